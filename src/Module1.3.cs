@@ -1,0 +1,1274 @@
+using System;
+
+internal unsafe partial class Module1 {
+    /// <summary>
+    /// Copies [first, last) into dest using the vector's allocator, and returns the pointer dvy
+    /// gives back.
+    /// </summary>
+    internal static char* dea(std.eo* vector, char* first, char* last, char* dest)
+    {
+        char* result;
+
+        result = dvy(first, last, dest, gbg(vector));
+        return result;
+    }
+
+    /// <summary>
+    /// With the one-then-variadic tag, the given allocator is used. With the zero tag (ded), the
+    /// allocator part is default-made at the very start of the pair. In both forms dpn then
+    /// receives the pair.
+    /// </summary>
+    internal static std.ku* deb(std.ku* pair, std._One_then_variadic_args_t tag, std.ge* allocator)
+    {
+        dwa(allocator);
+        dpn((std.kv*)pair);
+        return pair;
+    }
+
+    internal static std.ku* ded(std.ku* pair, std._Zero_then_variadic_args_t tag)
+    {
+        clq((std.ge*)pair);
+        dpn((std.kv*)pair);
+        return pair;
+    }
+
+    /// <summary>
+    /// Resizes a vector of 4-byte elements to newSize and keeps the first min(old, new) elements.
+    /// The vector is three pointers: begin at offset 0, end at 4 and capacity end at 8. These
+    /// offsets depend on 32-bit pointers.
+    /// </summary>
+    internal static void dee(std.gf* vector, uint newSize, std._Value_init_tag* value)
+    {
+        uint** end;
+        uint* newEnd;
+        uint oldSize;
+        uint** begin;
+        std.kx* storage;
+        storage = (std.kx*)vector;
+        begin = (uint**)storage;
+        end = (uint**)((int)storage + 4);
+        // Pointer difference counts elements, not bytes: begin and end 20 bytes apart give 5.
+        oldSize = (uint)(*end - *begin);
+        // Shrinking never reallocates. For old size 5 and new size 3, elements 3 and 4 are passed
+        // to cqx and cqz, and then end moves back to begin + 3. Equal sizes match neither branch
+        // and change nothing.
+        if (newSize < oldSize) {
+            newEnd = *begin + newSize;
+            cqx(vector, newEnd, *end);
+            cqz(vector, newEnd, *end);
+            *end = newEnd;
+        } else if (newSize > oldSize) {
+            uint* oldEnd;
+            uint capacity;
+            capacity = (uint)(*(uint**)((int)storage + 8) - *begin);
+            // If growth needs more than the capacity, dwb gets the whole new size. Otherwise the
+            // newSize - oldSize extra elements are built in the spare room from the old end, and
+            // end takes the pointer dpx returns.
+            if (newSize > capacity) {
+                dwb(vector, newSize, value);
+            } else {
+                oldEnd = *end;
+                *end = dpx(vector, oldEnd, newSize - oldSize, *value);
+                cqx(vector, oldEnd, oldEnd);
+            }
+        }
+    }
+
+    internal static std.gf* def(std.gf* value)
+    {
+        std.gf* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static uint* deg(uint* value)
+    {
+        uint* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static uint* deh(uint* value)
+    {
+        uint* result;
+
+        result = value;
+        return result;
+    }
+
+    /// <summary>
+    /// Builds a 4-byte element in place at target by copying the 32-bit value from source. Nothing
+    /// already at target is destroyed first.
+    /// </summary>
+    internal static void dei(std.gg* allocator, uint* target, uint* source)
+    {
+        *(int*)@new(4, dwc(target)) = *(int*)deg(source);
+    }
+
+    internal static std.gf* dek(std.gf* value)
+    {
+        std.gf* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.kw* del(std.kw* pair, std._One_then_variadic_args_t tag, std.gg* allocator)
+    {
+        dwd(allocator);
+        dpq((std.kx*)pair);
+        return pair;
+    }
+
+    internal static std.kw* den(std.kw* pair, std._Zero_then_variadic_args_t tag)
+    {
+        ckq((std.gg*)pair);
+        dpq((std.kx*)pair);
+        return pair;
+    }
+
+    internal static std.kz* deo(std.kz* value)
+    {
+        std.kz* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.kz* dep(std.kz* value)
+    {
+        std.kz* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static sbyte* deq(sbyte* value)
+    {
+        sbyte* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static void der(std.gh* allocator, sbyte* target)
+    {
+    }
+
+    /// <summary>
+    /// Works like dee for 1-byte elements, but each new slot is filled from the element that value
+    /// points to.
+    /// </summary>
+    internal static void des(std.en* vector, uint newSize, sbyte* value)
+    {
+        sbyte** end;
+        sbyte* newEnd;
+        uint oldSize;
+        sbyte** begin;
+        std.kz* storage;
+        storage = (std.kz*)vector;
+        begin = (sbyte**)storage;
+        end = (sbyte**)((int)storage + 4);
+        oldSize = (uint)(*end - *begin);
+        if (newSize < oldSize) {
+            newEnd = *begin + newSize;
+            crd(vector, newEnd, *end);
+            crg(vector, newEnd, *end);
+            *end = newEnd;
+        } else if (newSize > oldSize) {
+            sbyte* oldEnd;
+            uint capacity;
+            capacity = (uint)(*(sbyte**)((int)storage + 8) - *begin);
+            if (newSize > capacity) {
+                dwe(vector, newSize, value);
+            } else {
+                oldEnd = *end;
+                *end = dqe(vector, oldEnd, newSize - oldSize, value);
+                crd(vector, oldEnd, oldEnd);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Works like des, but new slots are value-initialized from the tag instead of copied.
+    /// </summary>
+    internal static void det(std.en* vector, uint newSize, std._Value_init_tag* value)
+    {
+        sbyte** end;
+        sbyte* newEnd;
+        uint oldSize;
+        sbyte** begin;
+        std.kz* storage;
+        storage = (std.kz*)vector;
+        begin = (sbyte**)storage;
+        end = (sbyte**)((int)storage + 4);
+        oldSize = (uint)(*end - *begin);
+        if (newSize < oldSize) {
+            newEnd = *begin + newSize;
+            crd(vector, newEnd, *end);
+            crg(vector, newEnd, *end);
+            *end = newEnd;
+        } else if (newSize > oldSize) {
+            sbyte* oldEnd;
+            uint capacity;
+            capacity = (uint)(*(sbyte**)((int)storage + 8) - *begin);
+            if (newSize > capacity) {
+                dwf(vector, newSize, value);
+            } else {
+                oldEnd = *end;
+                *end = dqe(vector, oldEnd, newSize - oldSize, *value);
+                crd(vector, oldEnd, oldEnd);
+            }
+        }
+    }
+
+    internal static std.en* deu(std.en* value)
+    {
+        std.en* result;
+
+        result = value;
+        return result;
+    }
+
+    /// <summary>
+    /// Appends one element by building it at the current end and then moving end forward by one.
+    /// Capacity is not checked here, so the caller must ensure end is below the capacity pointer at
+    /// offset 8.
+    /// </summary>
+    internal static void dew(std.en* vector, sbyte* value)
+    {
+        sbyte** end;
+        std.kz* storage;
+        storage = (std.kz*)vector;
+        end = (sbyte**)((int)storage + 4);
+        dwh(gbi(vector), deq(*end), dwg(value));
+        crd(vector, *end, *end);
+        *end = *end + 1;
+    }
+
+    internal static std.en* dex(std.en* value)
+    {
+        std.en* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.ky* dey(std.ky* pair, std._One_then_variadic_args_t tag, std.gh* allocator)
+    {
+        dwo(allocator);
+        dqa((std.kz*)pair);
+        return pair;
+    }
+
+    internal static sbyte* dez(std.en* vector, sbyte* first, sbyte* last, sbyte* dest)
+    {
+        sbyte* result;
+
+        result = dwp(first, last, dest, gbi(vector));
+        return result;
+    }
+
+    internal static std.ky* dfa(std.ky* pair, std._One_then_variadic_args_t tag, std.gh* allocator)
+    {
+        dwr(allocator);
+        dqa((std.kz*)pair);
+        return pair;
+    }
+
+    internal static std.ky* dfd(std.ky* pair, std._Zero_then_variadic_args_t tag)
+    {
+        cmb((std.gh*)pair);
+        dqa((std.kz*)pair);
+        return pair;
+    }
+
+    internal static char* dfe(char** iterator)
+    {
+        char* result;
+
+        result = *iterator;
+        return result;
+    }
+
+    internal static sbyte* dff(sbyte** iterator)
+    {
+        sbyte* result;
+
+        result = *iterator;
+        return result;
+    }
+
+    /// <summary>
+    /// Returns a pointer to the smaller of the two values. On a tie left is returned, because right
+    /// is chosen only when it is strictly less: for 3 and 3 the result is left.
+    /// </summary>
+    internal static uint* dfg(uint* left, uint* right)
+    {
+        uint* chosen;
+        uint* result;
+        if (*right < *left) {
+            chosen = right;
+        } else {
+            chosen = left;
+        }
+
+        result = chosen;
+        return result;
+    }
+
+    internal static char* dfh(char* value)
+    {
+        char* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.ig* dfi(std.ig* value)
+    {
+        std.ig* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.ge* dfj(std.ge* value)
+    {
+        std.ge* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.ia* dfk(std.ia* pair, std._One_then_variadic_args_t tag, std.ge* allocator)
+    {
+        dvx(allocator);
+        dqg((std.ig*)pair);
+        return pair;
+    }
+
+    internal static std.ia* dfl(std.ia* pair, std._Zero_then_variadic_args_t tag)
+    {
+        clq((std.ge*)pair);
+        dqg((std.ig*)pair);
+        return pair;
+    }
+
+    internal static sbyte* dfm(sbyte* value)
+    {
+        sbyte* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.ih* dfn(std.ih* value)
+    {
+        std.ih* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static uint dfo(uint length)
+    {
+        uint result;
+
+        result = length;
+        return result;
+    }
+
+    internal static std.ec* dfp(std.ec* value)
+    {
+        std.ec* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.gh* dfq(std.gh* value)
+    {
+        std.gh* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.ib* dfr(std.ib* pair, std._One_then_variadic_args_t tag, std.gh* allocator)
+    {
+        dwo(allocator);
+        dqi((std.ih*)pair);
+        return pair;
+    }
+
+    internal static std.ib* dfs(std.ib* pair, std._Zero_then_variadic_args_t tag)
+    {
+        cmb((std.gh*)pair);
+        dqi((std.ih*)pair);
+        return pair;
+    }
+
+    internal static std.fd* dft(std.fd* value)
+    {
+        std.fd* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.fa* dfu(std.fa* value)
+    {
+        std.fa* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.hv* dfv(std.hv* value)
+    {
+        std.hv* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.mf* dfw(std.mf* pair, std._One_then_variadic_args_t tag, std.ip* allocator, std._Zero_then_variadic_args_t* args)
+    {
+        dws(allocator);
+        dth((std.jr*)pair, *dwt(args));
+        return pair;
+    }
+
+    internal static std.hx* dfx(std.hx* value)
+    {
+        std.hx* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.mg* dfy(std.mg* pair, std._One_then_variadic_args_t tag, std.ir* allocator, std._Zero_then_variadic_args_t* args)
+    {
+        dwu(allocator);
+        dti((std.js*)pair, *dwt(args));
+        return pair;
+    }
+
+    /// <summary>
+    /// Each destroy loop walks [first, last) by a fixed byte stride and hands each element to the
+    /// allocator. An empty range does nothing. The stride (4 here) must equal the element's real
+    /// size, or every element after the first is read at the wrong address.
+    /// </summary>
+    internal static void dfz(RefCount.fh* first, RefCount.fh* last, std.it* allocator)
+    {
+        while (first != last) {
+            czn(allocator, czm(first));
+            first = (RefCount.fh*)((int)first + 4);
+        }
+    }
+
+    internal static void dga(YExcel.Worksheet* first, YExcel.Worksheet* last, std.iu* allocator)
+    {
+        while (first != last) {
+            czx(allocator, czw(first));
+            first = (YExcel.Worksheet*)((int)first + 356);
+        }
+    }
+
+    internal static void dgb(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* first, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* last, std.ke* allocator)
+    {
+    }
+
+    internal static void dgc(std.iz* left, std.iz* right)
+    {
+    }
+
+    internal static YExcel.Worksheet.ColInfo* dge(YExcel.Worksheet.ColInfo** iterator)
+    {
+        YExcel.Worksheet.ColInfo* result;
+
+        result = *iterator;
+        return result;
+    }
+
+    internal static void dgf(std.ja* left, std.ja* right)
+    {
+        dwx(right);
+    }
+
+    internal static void dgg(std.jb* left, std.jb* right)
+    {
+        dwy(right);
+    }
+
+    internal static void dgh(std.jc* left, std.jc* right)
+    {
+        dwz(right);
+    }
+
+    internal static void dgi(std.jd* left, std.jd* right)
+    {
+        dxa(right);
+    }
+
+    internal static void dgj(std.je* left, std.je* right)
+    {
+        dxb(right);
+    }
+
+    internal static void dgk(ushort* first, ushort* last, std.gb* allocator)
+    {
+    }
+
+    internal static void dgl(std.gb* left, std.gb* right)
+    {
+        dxc(right);
+    }
+
+    /// <summary>
+    /// LargeString elements are 32 bytes apart.
+    /// </summary>
+    internal static void dgm(YExcel.LargeString* first, YExcel.LargeString* last, std.jf* allocator)
+    {
+        while (first != last) {
+            dxd(allocator, ddm(first));
+            first = (YExcel.LargeString*)((int)first + 32);
+        }
+    }
+
+    internal static void dgn(std.jf* left, std.jf* right)
+    {
+        dxe(right);
+    }
+
+    internal static void dgo(char* first, char* last, std.ge* allocator)
+    {
+    }
+
+    internal static void dgp(std.ge* left, std.ge* right)
+    {
+    }
+
+    internal static void dgr(std.ge* left, std.ge* right)
+    {
+        dfj(right);
+    }
+
+    internal static void dgs(uint* first, uint* last, std.gg* allocator)
+    {
+    }
+
+    internal static void dgt(std.gg* left, std.gg* right)
+    {
+    }
+
+    internal static uint* dgv(uint** iterator)
+    {
+        uint* result;
+
+        result = *iterator;
+        return result;
+    }
+
+    internal static void dgw(std.gg* left, std.gg* right)
+    {
+        dxi(right);
+    }
+
+    internal static void dgx(sbyte* first, sbyte* last, std.gh* allocator)
+    {
+    }
+
+    internal static void dgy(std.gh* left, std.gh* right)
+    {
+    }
+
+    internal static void dha(std.gh* left, std.gh* right)
+    {
+        dfq(right);
+    }
+
+    internal static void dhb(char** target)
+    {
+    }
+
+    /// <summary>
+    /// Builds a pointer slot in place at target. Only the 32-bit pointer value is copied, not the
+    /// characters it points to.
+    /// </summary>
+    internal static void dhe(char** target, char** source)
+    {
+        *(int*)@new(4, dxl(dxk(target))) = *(int*)dxm(source);
+    }
+
+    internal static void dhf(sbyte** target)
+    {
+    }
+
+    internal static void dhi(sbyte** target, sbyte** source)
+    {
+        *(int*)@new(4, dxo(dxn(target))) = *(int*)dxp(source);
+    }
+
+    internal static void dhj(sbyte** target, sbyte** source)
+    {
+        *(int*)@new(4, dxo(dxn(target))) = *(int*)dxq(source);
+    }
+
+    /// <summary>
+    /// Cell elements are 56 bytes apart.
+    /// </summary>
+    internal static void dhk(YExcel.BasicExcelCell* first, YExcel.BasicExcelCell* last, std.ez* allocator)
+    {
+        while (first != last) {
+            dxs(allocator, dxr(first));
+            first = (YExcel.BasicExcelCell*)((int)first + 56);
+        }
+    }
+
+    /// <summary>
+    /// These elements are 12 bytes apart, the size that dhs counts in.
+    /// </summary>
+    internal static void dho(std.ey* first, std.ey* last, std.jt* allocator)
+    {
+        while (first != last) {
+            dxw(allocator, dxv(first));
+            first = (std.ey*)((int)first + 12);
+        }
+    }
+
+    /// <summary>
+    /// Returns the byte size of count 4-byte elements. 1073741823 is the largest count whose
+    /// product still fits in a uint (1073741823 * 4 = 4294967292). Any larger count reaches bmy
+    /// before the multiply.
+    /// </summary>
+    internal static uint dhp(uint count)
+    {
+        uint result;
+        if (count > 1073741823) {
+            bmy();
+        }
+
+        result = count * 4;
+        return result;
+    }
+
+    /// <summary>
+    /// Chooses how to allocate by size. Requests of 4096 bytes or more go through dxx, and 1 to
+    /// 4095 bytes go through bmz. A request of zero bytes calls neither and returns null, so
+    /// callers must accept a null block for an empty buffer.
+    /// </summary>
+    internal static void* dhq(uint bytes)
+    {
+        void* result;
+
+        if (bytes >= 4096) {
+            result = dxx(bytes);
+        } else if (bytes != 0) {
+            result = bmz(bytes);
+        } else {
+            result = null;
+        }
+
+        return result;
+    }
+
+    internal static void dhr(YExcel.Worksheet.MergedCells.MergedCell* first, YExcel.Worksheet.MergedCells.MergedCell* last, std.iv* allocator)
+    {
+    }
+
+    /// <summary>
+    /// Returns the byte size of count 12-byte elements, the same size the dho loop steps by. The
+    /// cap keeps the product in range: 357913941 * 12 = 4294967292.
+    /// </summary>
+    internal static uint dhs(uint count)
+    {
+        uint result;
+        if (count > 357913941) {
+            bmy();
+        }
+
+        result = count * 12;
+        return result;
+    }
+
+    /// <summary>
+    /// RowBlock elements are 80 bytes apart, the size that dhu counts in.
+    /// </summary>
+    internal static void dht(YExcel.Worksheet.CellTable.RowBlock* first, YExcel.Worksheet.CellTable.RowBlock* last, std.iw* allocator)
+    {
+        while (first != last) {
+            dxy(allocator, dam(first));
+            first = (YExcel.Worksheet.CellTable.RowBlock*)((int)first + 80);
+        }
+    }
+
+    /// <summary>
+    /// Returns the byte size of count 80-byte elements, matching the RowBlock stride in dht.
+    /// 53687091 * 80 = 4294967280, and one more element would pass 4294967295.
+    /// </summary>
+    internal static uint dhu(uint count)
+    {
+        uint result;
+        if (count > 53687091) {
+            bmy();
+        }
+
+        result = count * 80;
+        return result;
+    }
+
+    internal static void dhv(RefCount.fk* first, RefCount.fk* last, std.ix* allocator)
+    {
+        while (first != last) {
+            dxz(allocator, das(first));
+            first = (RefCount.fk*)((int)first + 4);
+        }
+    }
+
+    internal static void dhw(YExcel.Worksheet.CellTable.RowBlock.Row* first, YExcel.Worksheet.CellTable.RowBlock.Row* last, std.iy* allocator)
+    {
+        while (first != last) {
+            dya(allocator, dax(first));
+            first = (YExcel.Worksheet.CellTable.RowBlock.Row*)((int)first + 56);
+        }
+    }
+
+    /// <summary>
+    /// ColInfo elements are 52 bytes apart.
+    /// </summary>
+    internal static void dhx(YExcel.Worksheet.ColInfo* first, YExcel.Worksheet.ColInfo* last, std.iz* allocator)
+    {
+        while (first != last) {
+            dyb(allocator, dbf(first));
+            first = (YExcel.Worksheet.ColInfo*)((int)first + 52);
+        }
+    }
+
+    /// <summary>
+    /// BoundSheet elements are 60 bytes apart.
+    /// </summary>
+    internal static void dhy(YExcel.Workbook.BoundSheet* first, YExcel.Workbook.BoundSheet* last, std.ja* allocator)
+    {
+        while (first != last) {
+            dbm(allocator, dbl(first));
+            first = (YExcel.Workbook.BoundSheet*)((int)first + 60);
+        }
+    }
+
+    /// <summary>
+    /// Format and Style elements are both 76 bytes apart.
+    /// </summary>
+    internal static void dhz(YExcel.Workbook.Format* first, YExcel.Workbook.Format* last, std.jb* allocator)
+    {
+        while (first != last) {
+            dyc(allocator, dbx(first));
+            first = (YExcel.Workbook.Format*)((int)first + 76);
+        }
+    }
+
+    internal static void dia(YExcel.Workbook.Style* first, YExcel.Workbook.Style* last, std.jc* allocator)
+    {
+        while (first != last) {
+            dyd(allocator, dcf(first));
+            first = (YExcel.Workbook.Style*)((int)first + 76);
+        }
+    }
+
+    /// <summary>
+    /// XF elements are 64 bytes apart.
+    /// </summary>
+    internal static void dib(YExcel.Workbook.XF* first, YExcel.Workbook.XF* last, std.jd* allocator)
+    {
+        while (first != last) {
+            dye(allocator, dcn(first));
+            first = (YExcel.Workbook.XF*)((int)first + 64);
+        }
+    }
+
+    /// <summary>
+    /// Font elements are 68 bytes apart.
+    /// </summary>
+    internal static void dic(YExcel.Workbook.Font* first, YExcel.Workbook.Font* last, std.je* allocator)
+    {
+        while (first != last) {
+            dyf(allocator, dcv(first));
+            first = (YExcel.Workbook.Font*)((int)first + 68);
+        }
+    }
+
+    internal static char* did(char* value)
+    {
+        char* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.ig* die(std.ig* value)
+    {
+        std.ig* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static void dif(char** target, char** source)
+    {
+        *(int*)@new(4, dxl(dxk(target))) = *(int*)dyg(source);
+    }
+
+    /// <summary>
+    /// Returns the byte size of count 2-byte elements. 2147483647 * 2 = 4294967294 is the largest
+    /// product that fits.
+    /// </summary>
+    internal static uint dig(uint count)
+    {
+        uint result;
+        if (count > 2147483647) {
+            bmy();
+        }
+
+        result = count * 2;
+        return result;
+    }
+
+    internal static sbyte* dih(sbyte* value)
+    {
+        sbyte* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static std.ih* dii(std.ih* value)
+    {
+        std.ih* result;
+
+        result = value;
+        return result;
+    }
+
+    internal static uint dij(uint count)
+    {
+        uint result;
+        result = count;
+        return result;
+    }
+
+    internal static RefCount.fh* dil(RefCount.fh** iterator)
+    {
+        RefCount.fh* result;
+
+        result = *iterator;
+        return result;
+    }
+
+    internal static YExcel.Worksheet.MergedCells.MergedCell* din(YExcel.Worksheet.MergedCells.MergedCell** iterator)
+    {
+        YExcel.Worksheet.MergedCells.MergedCell* result;
+
+        result = *iterator;
+        return result;
+    }
+
+    internal static YExcel.Worksheet.CellTable.RowBlock* dip(YExcel.Worksheet.CellTable.RowBlock** iterator)
+    {
+        YExcel.Worksheet.CellTable.RowBlock* result;
+
+        result = *iterator;
+        return result;
+    }
+
+    internal static RefCount.fk* dir(RefCount.fk** iterator)
+    {
+        RefCount.fk* result;
+
+        result = *iterator;
+        return result;
+    }
+
+    /// <summary>
+    /// Runs cdf on the object, then frees its 4 bytes only when bit 0 of flags is set. With the bit
+    /// clear the storage stays with the caller. The pointer is returned in both cases and must not
+    /// be dereferenced after a freeing call.
+    /// </summary>
+    internal static void* dis(RefCount.fh* instance, uint flags)
+    {
+        void* result;
+
+        cdf(instance);
+        if ((flags & 1) != 0) {
+            delete(instance, 4);
+        }
+
+        result = instance;
+        return result;
+    }
+
+    /// <summary>
+    /// Copies a Worksheet part by part at fixed offsets: BOF at 0, Index at 56, ColInfos at 124,
+    /// Dimensions at 176, CellTable at 232, Window2 at 244, MergedCells at 304 and YEOF at 316. If
+    /// the layout changes, these offsets, the 356-byte size in dga and diz, and the part-copy
+    /// routines must all change together.
+    /// </summary>
+    internal static YExcel.Worksheet* dit(YExcel.Worksheet* target, YExcel.Worksheet* source)
+    {
+        YExcel.Worksheet* result;
+
+        bzl((YExcel.BOF*)target, (YExcel.BOF*)source);
+        diu((YExcel.Worksheet.Index*)((int)target + 56), (YExcel.Worksheet.Index*)((int)source + 56));
+        fzz((YExcel.Worksheet.ColInfos*)((int)target + 124), (YExcel.Worksheet.ColInfos*)((int)source + 124));
+        div((YExcel.Worksheet.Dimensions*)((int)target + 176), (YExcel.Worksheet.Dimensions*)((int)source + 176));
+        diw((YExcel.Worksheet.CellTable*)((int)target + 232), (YExcel.Worksheet.CellTable*)((int)source + 232));
+        dix((YExcel.Worksheet.Window2*)((int)target + 244), (YExcel.Worksheet.Window2*)((int)source + 244));
+        diy((YExcel.Worksheet.MergedCells*)((int)target + 304), (YExcel.Worksheet.MergedCells*)((int)source + 304));
+        bzq((YExcel.YEOF*)((int)target + 316), (YExcel.YEOF*)((int)source + 316));
+        result = target;
+        return result;
+    }
+
+    /// <summary>
+    /// The Record base is copied first by bzm. Then four 32-bit fields at offsets 40 to 52 are
+    /// copied, and the vector at 56 is copied through gag.
+    /// </summary>
+    internal static YExcel.Worksheet.Index* diu(YExcel.Worksheet.Index* target, YExcel.Worksheet.Index* source)
+    {
+        YExcel.Worksheet.Index* result;
+
+        bzm((YExcel.Record*)target, (YExcel.Record*)source);
+        *(int*)((int)target + 40) = *(int*)((int)source + 40);
+        *(int*)((int)target + 44) = *(int*)((int)source + 44);
+        *(int*)((int)target + 48) = *(int*)((int)source + 48);
+        *(int*)((int)target + 52) = *(int*)((int)source + 52);
+        gag((std.gf*)((int)target + 56), (std.gf*)((int)source + 56));
+        result = target;
+        return result;
+    }
+
+    internal static YExcel.Worksheet.ColInfos* fzz(YExcel.Worksheet.ColInfos* target, YExcel.Worksheet.ColInfos* source)
+    {
+        YExcel.Worksheet.ColInfos* result;
+
+        bzm((YExcel.Record*)target, (YExcel.Record*)source);
+        gae((std.fu*)((int)target + 40), (std.fu*)((int)source + 40));
+        result = target;
+        return result;
+    }
+
+    /// <summary>
+    /// Copies the base record, then two 32-bit fields and three 16-bit fields that end at offset
+    /// 54.
+    /// </summary>
+    internal static YExcel.Worksheet.Dimensions* div(YExcel.Worksheet.Dimensions* target, YExcel.Worksheet.Dimensions* source)
+    {
+        YExcel.Worksheet.Dimensions* result;
+
+        bzm((YExcel.Record*)target, (YExcel.Record*)source);
+        *(int*)((int)target + 40) = *(int*)((int)source + 40);
+        *(int*)((int)target + 44) = *(int*)((int)source + 44);
+        *(ushort*)((int)target + 48) = *(ushort*)((int)source + 48);
+        *(ushort*)((int)target + 50) = *(ushort*)((int)source + 50);
+        *(ushort*)((int)target + 52) = *(ushort*)((int)source + 52);
+        result = target;
+        return result;
+    }
+
+    internal static YExcel.Worksheet.CellTable* diw(YExcel.Worksheet.CellTable* target, YExcel.Worksheet.CellTable* source)
+    {
+        YExcel.Worksheet.CellTable* result;
+
+        dls((std.ex*)target, (std.ex*)source);
+        result = target;
+        return result;
+    }
+
+    /// <summary>
+    /// Copies the base record, seven 16-bit fields at offsets 40 to 52, and a 32-bit field at 56.
+    /// </summary>
+    internal static YExcel.Worksheet.Window2* dix(YExcel.Worksheet.Window2* target, YExcel.Worksheet.Window2* source)
+    {
+        YExcel.Worksheet.Window2* result;
+
+        bzm((YExcel.Record*)target, (YExcel.Record*)source);
+        *(ushort*)((int)target + 40) = *(ushort*)((int)source + 40);
+        *(ushort*)((int)target + 42) = *(ushort*)((int)source + 42);
+        *(ushort*)((int)target + 44) = *(ushort*)((int)source + 44);
+        *(ushort*)((int)target + 46) = *(ushort*)((int)source + 46);
+        *(ushort*)((int)target + 48) = *(ushort*)((int)source + 48);
+        *(ushort*)((int)target + 50) = *(ushort*)((int)source + 50);
+        *(ushort*)((int)target + 52) = *(ushort*)((int)source + 52);
+        *(int*)((int)target + 56) = *(int*)((int)source + 56);
+        result = target;
+        return result;
+    }
+
+    internal static YExcel.Worksheet.MergedCells* diy(YExcel.Worksheet.MergedCells* target, YExcel.Worksheet.MergedCells* source)
+    {
+        YExcel.Worksheet.MergedCells* result;
+
+        dlm((std.fq*)target, (std.fq*)source);
+        result = target;
+        return result;
+    }
+
+    /// <summary>
+    /// Follows the same pattern for a Worksheet of 356 bytes, the size the dga loop also steps by.
+    /// </summary>
+    internal static void* diz(YExcel.Worksheet* instance, uint flags)
+    {
+        void* result;
+
+        bzx(instance);
+        if ((flags & 1) != 0) {
+            delete(instance, 356);
+        }
+
+        result = instance;
+        return result;
+    }
+
+    internal static YExcel.Worksheet.CellTable* gct(YExcel.Worksheet.CellTable* target, YExcel.Worksheet.CellTable* source)
+    {
+        gdi((std.ex*)target, (std.ex*)source);
+        return target;
+    }
+
+    internal static YExcel.Worksheet.MergedCells* gcv(YExcel.Worksheet.MergedCells* target, YExcel.Worksheet.MergedCells* source)
+    {
+        gdh((std.fq*)target, (std.fq*)source);
+        return target;
+    }
+
+    /// <summary>
+    /// Copies the base record, a 32-bit field, single bytes at 44 and 45, and then the SmallString
+    /// at 48.
+    /// </summary>
+    internal static YExcel.Workbook.BoundSheet* dja(YExcel.Workbook.BoundSheet* target, YExcel.Workbook.BoundSheet* source)
+    {
+        YExcel.Workbook.BoundSheet* result;
+
+        bzm((YExcel.Record*)target, (YExcel.Record*)source);
+        *(int*)((int)target + 40) = *(int*)((int)source + 40);
+        *(byte*)((int)target + 44) = *(byte*)((int)source + 44);
+        *(byte*)((int)target + 45) = *(byte*)((int)source + 45);
+        bqc((YExcel.SmallString*)((int)target + 48), (YExcel.SmallString*)((int)source + 48));
+        result = target;
+        return result;
+    }
+
+    /// <summary>
+    /// Release sets first equal to last, so a later djc sees an empty range and destroys nothing.
+    /// The end of the range is returned.
+    /// </summary>
+    internal static RefCount.fk* djb(std.mk* guard)
+    {
+        *(int*)guard = *(int*)((int)guard + 4);
+        RefCount.fk* last = *(RefCount.fk**)((int)guard + 4);
+        return last;
+    }
+
+    /// <summary>
+    /// Destroys the guarded range from first (offset 0) to last (offset 4) using the allocator at
+    /// offset 8.
+    /// </summary>
+    internal static void djc(std.mk* guard)
+    {
+        dhv(*(RefCount.fk**)guard, *(RefCount.fk**)((int)guard + 4), *(std.ix**)((int)guard + 8));
+    }
+
+    /// <summary>
+    /// Starts a guard over an empty range. first at 0 and last at 4 both equal dest, and the
+    /// allocator is stored at 8.
+    /// </summary>
+    internal static std.mk* djd(std.mk* guard, RefCount.fk* dest, std.ix* allocator)
+    {
+        *(int*)guard = (int)dest;
+        *(int*)((int)guard + 4) = (int)dest;
+        *(int*)((int)guard + 8) = (int)allocator;
+        return guard;
+    }
+
+    internal static YExcel.Worksheet.CellTable.RowBlock* dje(std.ml* guard)
+    {
+        *(int*)guard = *(int*)((int)guard + 4);
+        YExcel.Worksheet.CellTable.RowBlock* last = *(YExcel.Worksheet.CellTable.RowBlock**)((int)guard + 4);
+        return last;
+    }
+
+    internal static void djf(std.ml* guard)
+    {
+        dht(*(YExcel.Worksheet.CellTable.RowBlock**)guard, *(YExcel.Worksheet.CellTable.RowBlock**)((int)guard + 4), *(std.iw**)((int)guard + 8));
+    }
+
+    /// <summary>
+    /// Uses the same guard layout as djd, for 80-byte RowBlock elements.
+    /// </summary>
+    internal static std.ml* djg(std.ml* guard, YExcel.Worksheet.CellTable.RowBlock* dest, std.iw* allocator)
+    {
+        *(int*)guard = (int)dest;
+        *(int*)((int)guard + 4) = (int)dest;
+        *(int*)((int)guard + 8) = (int)allocator;
+        return guard;
+    }
+
+    internal static YExcel.Worksheet.MergedCells.MergedCell* djh(std.mm* guard)
+    {
+        *(int*)guard = *(int*)((int)guard + 4);
+        YExcel.Worksheet.MergedCells.MergedCell* last = *(YExcel.Worksheet.MergedCells.MergedCell**)((int)guard + 4);
+        return last;
+    }
+
+    internal static void dji(std.mm* guard)
+    {
+        dhr(*(YExcel.Worksheet.MergedCells.MergedCell**)guard, *(YExcel.Worksheet.MergedCells.MergedCell**)((int)guard + 4), *(std.iv**)((int)guard + 8));
+    }
+
+    /// <summary>
+    /// Uses the same guard layout as djd, for MergedCell elements.
+    /// </summary>
+    internal static std.mm* djj(std.mm* guard, YExcel.Worksheet.MergedCells.MergedCell* dest, std.iv* allocator)
+    {
+        *(int*)guard = (int)dest;
+        *(int*)((int)guard + 4) = (int)dest;
+        *(int*)((int)guard + 8) = (int)allocator;
+        return guard;
+    }
+
+    internal static RefCount.fh* djk(std.mn* guard)
+    {
+        *(int*)guard = *(int*)((int)guard + 4);
+        RefCount.fh* last = *(RefCount.fh**)((int)guard + 4);
+        return last;
+    }
+
+    internal static void djl(std.mn* guard)
+    {
+        dfz(*(RefCount.fh**)guard, *(RefCount.fh**)((int)guard + 4), *(std.it**)((int)guard + 8));
+    }
+
+    /// <summary>
+    /// Uses the same guard layout as djd, for 4-byte RefCount.fh elements.
+    /// </summary>
+    internal static std.mn* djm(std.mn* guard, RefCount.fh* dest, std.it* allocator)
+    {
+        *(int*)guard = (int)dest;
+        *(int*)((int)guard + 4) = (int)dest;
+        *(int*)((int)guard + 8) = (int)allocator;
+        return guard;
+    }
+
+    /// <summary>
+    /// The temporary holds the allocator pointer at offset 0 and the object itself from offset 4.
+    /// This destroys that object through the allocator.
+    /// </summary>
+    internal static void djn(std.mo* temporary)
+    {
+        der(*(std.gh**)temporary, dwj(djo(temporary)));
+    }
+
+    /// <summary>
+    /// The held object starts 4 bytes in, just after the allocator pointer.
+    /// </summary>
+    internal static sbyte* djo(std.mo* temporary)
+    {
+        sbyte* result;
+
+        result = (sbyte*)((int)temporary + 4);
+        return result;
+    }
+
+    /// <summary>
+    /// A zero handle means nothing is owned, so the release call is skipped.
+    /// </summary>
+    internal static void djp(std.mq* guard)
+    {
+        if (*(int*)guard != 0) {
+            cqy(*(int*)guard);
+        }
+    }
+
+    internal static void djq(std.mr* guard)
+    {
+        if (*(int*)guard != 0) {
+            cqf(*(int*)guard);
+        }
+    }
+
+    internal static void djr(std.ms* temporary)
+    {
+        dbm(*(std.ja**)temporary, dvg(djs(temporary)));
+    }
+
+    internal static YExcel.Workbook.BoundSheet* djs(std.ms* temporary)
+    {
+        YExcel.Workbook.BoundSheet* result;
+
+        result = (YExcel.Workbook.BoundSheet*)((int)temporary + 4);
+        return result;
+    }
+
+    internal static void djt(std.mu* temporary)
+    {
+        czx(*(std.iu**)temporary, duu(dju(temporary)));
+    }
+
+    internal static YExcel.Worksheet* dju(std.mu* temporary)
+    {
+        YExcel.Worksheet* result;
+
+        result = (YExcel.Worksheet*)((int)temporary + 4);
+        return result;
+    }
+
+    internal static void djv(std.mw* temporary)
+    {
+        czn(*(std.it**)temporary, dup(djw(temporary)));
+    }
+
+    internal static RefCount.fh* djw(std.mw* temporary)
+    {
+        RefCount.fh* result;
+
+        result = (RefCount.fh*)((int)temporary + 4);
+        return result;
+    }
+
+    internal static void dkb(std.nc* guard)
+    {
+        if (*(int*)guard != 0) {
+            cmw(*(int*)guard);
+        }
+    }
+
+    /// <summary>
+    /// The stored handle is released through the allocator only when it is non-zero.
+    /// </summary>
+    internal static void dkd(std.nd* holder)
+    {
+        if (*(int*)holder != 0) {
+            dqq(dqp((std.nr*)holder), *(int*)holder);
+        }
+    }
+
+    /// <summary>
+    /// Zeroes begin, end and capacity end, which leaves an empty vector that owns no storage.
+    /// </summary>
+    internal static std.nf* dke(std.nf* value)
+    {
+        std.nf* result;
+
+        *(int*)value = 0;
+        *(int*)((int)value + 4) = 0;
+        *(int*)((int)value + 8) = 0;
+        result = value;
+        return result;
+    }
+
+    internal static void dkf(std.ey* vector, YExcel.BasicExcelCell* first, YExcel.BasicExcelCell* last)
+    {
+    }
+}

@@ -1,0 +1,1157 @@
+#pragma warning disable 108
+
+internal partial class Module1 {
+  /// <summary>
+  /// Builds one byte at _Ptr with a 1-byte placement new. _0 is not read.
+  /// </summary>
+  internal static unsafe void dwh(std.gh* _0, sbyte* _Ptr, sbyte* _P0) {
+   *(sbyte*)@new(1u, ehw(_Ptr)) = *dwg(_P0);
+  }
+
+  /// <summary>
+  /// The allocator pointer is stored at offset 0 before the one-byte construct that uses it.
+  /// </summary>
+  internal static unsafe std.mo* dwi(std.mo* _This, std.gh* _Al_, sbyte* _Alloc) {
+   *(std.gh**)_This = _Al_;
+   dwh(*(std.gh**)_This, dwj(djo(_This)), dwg(_Alloc));
+   return _This;
+  }
+
+  internal static unsafe sbyte* dwj(sbyte* _Val) {
+   sbyte* _Uarg;
+   _Uarg = _Val;
+   return (_Uarg);
+  }
+
+  internal static unsafe sbyte* dwk(sbyte* _Arg) {
+   sbyte* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe void dwl(std.gh* _0, sbyte* _Ptr, sbyte* _P0) {
+   *(sbyte*)@new(1u, ehw(_Ptr)) = *(sbyte*)ehx(_P0);
+  }
+
+  internal static unsafe sbyte* dwm(sbyte* _First, sbyte* _Last, sbyte* _Dest) {
+   sbyte* _Result;
+   _Result = ehy(_First, _Last, _Dest);
+   return (_Result);
+  }
+
+  internal static unsafe std.gh* dwo(std.gh* _Arg) {
+   std.gh* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe sbyte* dwq(sbyte** _It) {
+   sbyte* _Result;
+   _Result = *_It;
+   return (_Result);
+  }
+
+  internal static unsafe std.gh* dwr(std.gh* _Arg) {
+   std.gh* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe std.ip* dws(std.ip* _Arg) {
+   std.ip* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe std._Zero_then_variadic_args_t* dwt(std._Zero_then_variadic_args_t* _Arg) {
+   std._Zero_then_variadic_args_t* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe std.ir* dwu(std.ir* _Arg) {
+   std.ir* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe void dwv(YExcel.Worksheet.ColInfo** _First, YExcel.Worksheet.ColInfo** _Last) {
+  }
+
+  /// <summary>
+  /// Replaces the contents of a ColInfo vector with [_First, _Last). The vector holds three 4-byte
+  /// pointers: first element at +0, end of elements at +4 and end of capacity at +8. Pointers are
+  /// read and written as int, so this layout assumes 32-bit pointers.
+  /// </summary>
+  internal static unsafe void dww(std.fu* _This, YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last, std.forward_iterator_tag _0) {
+   YExcel.Worksheet.ColInfo** _Mylast;
+   YExcel.Worksheet.ColInfo** _Myfirst;
+   std.nm* _Vec;
+   uint _Count;
+
+   _Count = (uint)dfo((uint)eia(_First, _Last));
+   _Vec = (std.nm*)_This;
+   _Myfirst = (YExcel.Worksheet.ColInfo**)_Vec;
+   _Mylast = (YExcel.Worksheet.ColInfo**)((nint)_Vec + 4);
+   YExcel.Worksheet.ColInfo** _Mypair = (YExcel.Worksheet.ColInfo**)((nint)_Vec + 8);
+
+   bnb((std._Container_base0*)_Vec);
+
+   // Size and capacity are byte distances divided by the 52-byte ColInfo size. For example, a
+   // 156-byte gap means 3 elements.
+   uint _Oldsize = (uint)((*(int*)_Mylast - *(int*)_Myfirst) / 52);
+
+   if (_Count > _Oldsize) {
+    uint _Oldcapacity = (uint)((*(int*)_Mypair - *(int*)_Myfirst) / 52);
+
+    // After efh grows the storage, no element in it is live, so _Oldsize drops to 0. Every source
+    // item is then handled by the second call on raw memory rather than written over an existing
+    // element.
+    if (_Count > _Oldcapacity) {
+     efh(_This, _Count);
+     _Oldsize = 0;
+    }
+
+    // The first _Oldsize source items go over live elements starting at *_Myfirst. The rest, from
+    // _Newfirst on, go to the current end, and _Mylast takes the end that call returns.
+    YExcel.Worksheet.ColInfo* _Newfirst = (YExcel.Worksheet.ColInfo*)eib(_First, (int)_Oldsize);
+
+    eic(_First, _Newfirst, *_Myfirst);
+    *_Mylast = (YExcel.Worksheet.ColInfo*)eid(_This, _Newfirst, _Last, *_Mylast);
+   } else {
+    // When the new count fits in the current size, the split point is first + _Count * 52 bytes.
+    // For example, 3 items give first + 156.
+    YExcel.Worksheet.ColInfo* _Splitpoint = (YExcel.Worksheet.ColInfo*)(*(int*)_Myfirst + (int)(_Count * 52u));
+
+    eic(_First, _Last, *_Myfirst);
+
+    // cur receives the surplus range [split point, old end) while _Mylast still marks the old end.
+    // The end pointer is moved back only afterwards.
+    cur(_This, _Splitpoint, *_Mylast);
+    *_Mylast = _Splitpoint;
+   }
+  }
+
+  internal static unsafe std.ja* dwx(std.ja* _Arg) {
+   std.ja* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe std.jb* dwy(std.jb* _Arg) {
+   std.jb* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe std.jc* dwz(std.jc* _Arg) {
+   std.jc* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe std.jd* dxa(std.jd* _Arg) {
+   std.jd* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe std.je* dxb(std.je* _Arg) {
+   std.je* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe std.gb* dxc(std.gb* _Arg) {
+   std.gb* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  /// <summary>
+  /// Passes 0, so the LargeString is only torn down in place. Its memory is never freed here.
+  /// </summary>
+  internal static unsafe void dxd(std.jf* _0, YExcel.LargeString* _Ptr) {
+   eca(_Ptr, 0);
+  }
+
+  internal static unsafe std.jf* dxe(std.jf* _Arg) {
+   std.jf* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe void dxf(std.eo* _This, char* _First, char* _Last, std.forward_iterator_tag _0) {
+   std.kv* _Vec;
+   char** _Myfirst;
+   uint _Count;
+
+   _Count = (uint)dfo((uint)eie(_First, _Last));
+   _Vec = (std.kv*)_This;
+   _Myfirst = (char**)_Vec;
+   char** _Mylast = (char**)((nint)_Vec + 4);
+   char** _Mypair = (char**)((nint)_Vec + 8);
+
+   bnb((std._Container_base0*)_Vec);
+
+   uint _Oldsize = (uint)((*(int*)_Mylast - *(int*)_Myfirst) / sizeof(char));
+   // Growth happens only when the count exceeds capacity. After that, the whole source range is
+   // always written from *_Myfirst, and _Mylast is set from the returned end, so the size becomes
+   // exactly the count whether it grew or shrank. The element sizes are 2 bytes here, 4 bytes in
+   // dxh and 1 byte in dxj.
+   if (_Count > _Oldsize) {
+    uint _Oldcapacity = (uint)((*(int*)_Mypair - *(int*)_Myfirst) / sizeof(char));
+    if (_Count > _Oldcapacity) {
+     efm(_This, _Count);
+    }
+   }
+   *(int*)_Mylast = (int)did(eht(_First, _Last, ddt(*_Myfirst)));
+  }
+
+  internal static unsafe void dxg(uint** _First, uint** _Last) {
+  }
+
+  internal static unsafe void dxh(std.gf* _This, uint* _First, uint* _Last, std.forward_iterator_tag _0) {
+   std.kx* _Vec;
+   uint** _Myfirst;
+   uint _Count;
+
+   _Count = (uint)dfo((uint)eih(_First, _Last));
+   _Vec = (std.kx*)_This;
+   _Myfirst = (uint**)_Vec;
+   uint** _Mylast = (uint**)((nint)_Vec + 4);
+   uint** _Mypair = (uint**)((nint)_Vec + 8);
+
+   bnb((std._Container_base0*)_Vec);
+
+   uint _Oldsize = (uint)((*(int*)_Mylast - *(int*)_Myfirst) / sizeof(uint));
+   if (_Count > _Oldsize) {
+    uint _Oldcapacity = (uint)((*(int*)_Mypair - *(int*)_Myfirst) / sizeof(uint));
+    if (_Count > _Oldcapacity) {
+     efn(_This, _Count);
+    }
+   }
+   *(int*)_Mylast = (int)eik(eii(_First, _Last, deh(*_Myfirst)));
+  }
+
+  internal static unsafe std.gg* dxi(std.gg* _Arg) {
+   std.gg* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe void dxj(std.en* _This, sbyte* _First, sbyte* _Last, std.forward_iterator_tag _0) {
+   std.kz* _Vec;
+   sbyte** _Myfirst;
+   uint _Count;
+
+   _Count = (uint)dfo((uint)ein(_First, _Last));
+   _Vec = (std.kz*)_This;
+   _Myfirst = (sbyte**)_Vec;
+   sbyte** _Mylast = (sbyte**)((nint)_Vec + 4);
+   sbyte** _Mypair = (sbyte**)((nint)_Vec + 8);
+
+   bnb((std._Container_base0*)_Vec);
+
+   uint _Oldsize = (uint)((*(int*)_Mylast - *(int*)_Myfirst) / sizeof(sbyte));
+   if (_Count > _Oldsize) {
+    uint _Oldcapacity = (uint)((*(int*)_Mypair - *(int*)_Myfirst) / sizeof(sbyte));
+    if (_Count > _Oldcapacity) {
+     efs(_This, _Count);
+    }
+   }
+   *(int*)_Mylast = (int)dih(egv(_First, _Last, deq(*_Myfirst)));
+  }
+
+  internal static unsafe char** dxk(char** _Val) {
+   char** _Uarg;
+   _Uarg = _Val;
+   return (_Uarg);
+  }
+
+  internal static unsafe void* dxl(char** _It) {
+   void* _Result;
+   _Result = _It;
+   return (_Result );
+  }
+
+  internal static unsafe char** dxm(char** _Arg) {
+   char** _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe sbyte** dxn(sbyte** _Val) {
+   sbyte** _Uarg;
+   _Uarg = _Val;
+   return (_Uarg);
+  }
+
+  internal static unsafe void* dxo(sbyte** _It) {
+   void* _Result;
+   _Result = _It;
+   return (_Result );
+  }
+
+  internal static unsafe sbyte** dxp(sbyte** _Arg) {
+   sbyte** _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe sbyte** dxq(sbyte** _Arg) {
+   sbyte** _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe YExcel.BasicExcelCell* dxr(YExcel.BasicExcelCell* _Ptr) {
+   YExcel.BasicExcelCell* _Uarg;
+   _Uarg = _Ptr;
+   return (_Uarg);
+  }
+
+  internal static unsafe void dxs(std.ez* _0, YExcel.BasicExcelCell* _Ptr) {
+   ecb(_Ptr, 0);
+  }
+
+  /// <summary>
+  /// Builds one 4-byte pointer slot at _Obj and copies the value read through _P0.
+  /// </summary>
+  internal static unsafe void dxt(std.hu** _Obj, std.hu** _P0) {
+   *(int*)@new(4u, eiq(eip(_Obj))) = *(int*)egz(_P0);
+  }
+
+  internal static unsafe void dxu(std.hw** _Obj, std.hw** _P0) {
+   *(int*)@new(4u, eis(eir(_Obj))) = *(int*)ehl(_P0);
+  }
+
+  internal static unsafe std.ey* dxv(std.ey* _Ptr) {
+   std.ey* _Uarg;
+   _Uarg = _Ptr;
+   return (_Uarg);
+  }
+
+  internal static unsafe void dxw(std.jt* _0, std.ey* _Ptr) {
+   ecc(_Ptr, 0);
+  }
+
+  /// <summary>
+  /// Returns a block aligned to 32 bytes. The address that bmz gave back is stored in the 4 bytes
+  /// just before the returned pointer, so whatever frees this block must read it from there rather
+  /// than pass the aligned pointer on.
+  /// </summary>
+  internal static unsafe void* dxx(uint _Bytes) {
+   uint _Block;
+   uint _Ptr;
+   void* _Result;
+
+   // When _Bytes is within 35 of the uint maximum, the addition wraps and the sum is no larger
+   // than _Bytes. For example, 0xFFFFFFF0 + 35 wraps to 0x13. bmy is reached before any allocation
+   // is tried.
+   if (_Bytes+35 <= _Bytes) {
+    bmy();
+   }
+   // The 35 extra bytes are 31 bytes of slack for rounding up to a 32-byte boundary plus 4 bytes
+   // for the stored block address.
+   _Block = bmz(_Bytes + 35);
+   // A zero block is never aligned or written through; it goes to
+   // _invalid_parameter_noinfo_noreturn instead.
+   if (_Block != 0) {
+   } else {
+    _invalid_parameter_noinfo_noreturn();
+   }
+   // Rounding (_Block + 35) down to a multiple of 32 always leaves at least 4 bytes between _Block
+   // and _Ptr. For example, block 0x1000 gives 0x1023 & ~31 = 0x1020, and the address is written
+   // at 0x101C.
+   _Ptr = _Block + 35 & ~(uint)31;
+   *(int*)((nint)_Ptr - sizeof(uint)) = (int)_Block;
+   _Result = (void*)_Ptr;
+   return (_Result );
+  }
+
+  internal static unsafe void dxy(std.iw* _0, YExcel.Worksheet.CellTable.RowBlock* _Ptr) {
+   ecd(_Ptr, 0);
+  }
+
+  internal static unsafe void dxz(std.ix* _0, RefCount.fk* _Ptr) {
+   ece(_Ptr, 0);
+  }
+
+  internal static unsafe char** dyg(char** _Arg) {
+   char** _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  /// <summary>
+  /// Builds one element at the current end (offset +4) using the allocator pointer at +8, then
+  /// advances the end by 4 bytes. There is no capacity check here, so the caller must already have
+  /// spare room. The end moves only after the element is built.
+  /// </summary>
+  internal static unsafe void dyh(std.mn* _This, RefCount.fh* _Val) {
+   eiu(*(int*)((nint)_This + 8), czm(*(int*)((nint)_This + 4)), eit(_Val));
+   *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 4;
+  }
+
+  internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* dyi(YExcel.Worksheet.MergedCells.MergedCell* _Arg) {
+   YExcel.Worksheet.MergedCells.MergedCell* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  /// <summary>
+  /// The same append pattern for 12-byte MergedCell records.
+  /// </summary>
+  internal static unsafe void dyj(std.mm* _This, YExcel.Worksheet.MergedCells.MergedCell* _Val) {
+   eiw(*(int*)((nint)_This + 8), dag(*(int*)((nint)_This + 4)), eiv(_Val));
+   *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 12;
+  }
+
+  /// <summary>
+  /// The same append pattern for 80-byte RowBlock records. The step must match the 80 used when a
+  /// RowBlock is released.
+  /// </summary>
+  internal static unsafe void dyk(std.ml* _This, YExcel.Worksheet.CellTable.RowBlock* _Val) {
+   eiy(*(int*)((nint)_This + 8), dam(*(int*)((nint)_This + 4)), eix(_Val));
+   *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 80;
+  }
+
+  /// <summary>
+  /// The same append pattern for 4-byte entries.
+  /// </summary>
+  internal static unsafe void dyl(std.mk* _This, RefCount.fk* _Val) {
+   eja(*(int*)((nint)_This + 8), das(*(int*)((nint)_This + 4)), eiz(_Val));
+   *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 4;
+  }
+
+  internal static unsafe void dym(std.hw** _Obj) {
+   // do nothing
+  }
+
+  internal static unsafe void dyn(std.iq* _0, std.fd* _Ptr) {
+   ecf(_Ptr, 0);
+  }
+
+  /// <summary>
+  /// Exchanges a pointer: the new value is stored and the old one is returned. Only 4 bytes are
+  /// copied. The functions of the same shape below work the same way.
+  /// </summary>
+  internal static unsafe std.hw* dyo(std.hw** _Val, void** _New_val) {
+   std.hw* _Ptr = *_Val;
+   *(int*)_Val = *(int*)_New_val;
+   std.hw* _Result = _Ptr;
+   return (_Result);
+  }
+
+  internal static unsafe void dyp(std.hu** _Obj) {
+   // do nothing
+  }
+
+  internal static unsafe void dyq(std.io* _0, std.fa* _Ptr) {
+   ecg(_Ptr, 0);
+  }
+
+  internal static unsafe std.hu* dyr(std.hu** _Val, void** _New_val) {
+   std.hu* _Ptr = *_Val;
+   *(int*)_Val = *(int*)_New_val;
+   std.hu* _Result = _Ptr;
+   return (_Result);
+  }
+
+  internal static unsafe std._Facet_base* dys(std._Facet_base** _Val, void** _New_val) {
+   std._Facet_base* _Ptr = *_Val;
+   *(int*)_Val = *(int*)_New_val;
+   std._Facet_base* _Result = _Ptr;
+   return (_Result);
+  }
+
+  internal static unsafe std.hv* dyu(std.hv* _Val) {
+   std.hv* _Uarg;
+   _Uarg = _Val;
+   return (_Uarg);
+  }
+
+  /// <summary>
+  /// 134217727 is the largest count whose size in 32-byte units fits in a uint: 134217727 * 32 =
+  /// 4294967264. Larger counts reach bmy.
+  /// </summary>
+  internal static uint dyv(uint _Count) {
+   uint _Sx;
+   uint _Ix;
+   bool _1 = true;
+   _Ix = 134217727;
+   if (_Count > 134217727) {
+    bmy();
+   }
+   _Sx = _Count * 32;
+   return (_Sx);
+  }
+
+  internal static unsafe std.hx* dyw(std.hx* _Val) {
+   std.hx* _Uarg;
+   _Uarg = _Val;
+   return (_Uarg);
+  }
+
+  internal static unsafe YExcel.Worksheet* dza(YExcel.Worksheet** _It) {
+   YExcel.Worksheet* _Result;
+   _Result = *_It;
+   return (_Result);
+  }
+
+  /// <summary>
+  /// 12064514 * 356 = 4294966984, the last multiple of 356 that fits in a uint. One more element
+  /// would give 4294967340.
+  /// </summary>
+  internal static uint dzc(uint _Count) {
+   uint _Sx;
+   uint _Ix;
+   bool _1 = true;
+   _Ix = 12064514;
+   if (_Count > 12064514) {
+    bmy();
+   }
+   _Sx = _Count * 356;
+   return (_Sx);
+  }
+
+  internal static unsafe std.fq* dzd(std.fq* _Val) {
+   std.fq* _Uarg;
+   _Uarg = _Val;
+   return (_Uarg);
+  }
+
+  internal static unsafe std.iv* dze(std.iv* _Arg) {
+   std.iv* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* dzf(YExcel.Worksheet.MergedCells.MergedCell** _Val, void** _New_val) {
+   YExcel.Worksheet.MergedCells.MergedCell* _Ptr = *_Val;
+   *(int*)_Val = *(int*)_New_val;
+   YExcel.Worksheet.MergedCells.MergedCell* _Result = _Ptr;
+   return (_Result);
+  }
+
+  /// <summary>
+  /// Builds the vector body from three pointers (first, last, end of capacity) read through ejh, in
+  /// that order.
+  /// </summary>
+  internal static unsafe std.jx* dzg(std.jx* _This, std._One_then_variadic_args_t _0, std.iv* __first_val1, YExcel.Worksheet.MergedCells.MergedCell** __first_val, YExcel.Worksheet.MergedCells.MergedCell** _0_0_, YExcel.Worksheet.MergedCells.MergedCell** _P0) {
+   ejg(__first_val1);
+   dlj((std.nh*)_This, *(int*)ejh(__first_val), *(int*)ejh(_0_0_), *(int*)ejh(_P0));
+   return _This;
+  }
+
+  internal static unsafe std.ex* dzj(std.ex* _Val) {
+   std.ex* _Uarg;
+   _Uarg = _Val;
+   return (_Uarg);
+  }
+
+  internal static unsafe std.iw* dzk(std.iw* _Arg) {
+   std.iw* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe YExcel.Worksheet.CellTable.RowBlock* dzl(YExcel.Worksheet.CellTable.RowBlock** _Val, void** _New_val) {
+   YExcel.Worksheet.CellTable.RowBlock* _Ptr = *_Val;
+   *(int*)_Val = *(int*)_New_val;
+   YExcel.Worksheet.CellTable.RowBlock* _Result = _Ptr;
+   return (_Result);
+  }
+
+  internal static unsafe std.jz* dzm(std.jz* _This, std._One_then_variadic_args_t _0, std.iw* __first_val1, YExcel.Worksheet.CellTable.RowBlock** __first_val, YExcel.Worksheet.CellTable.RowBlock** _0_0_, YExcel.Worksheet.CellTable.RowBlock** _P0) {
+   ejl(__first_val1);
+   dlo((std.ni*)_This, *(int*)ejm(__first_val), *(int*)ejm(_0_0_), *(int*)ejm(_P0));
+   return _This;
+  }
+
+  internal static unsafe std.kb* dzo(std.kb* _This, std._One_then_variadic_args_t _0, std.ix* __first_val1) {
+   ejo(__first_val1);
+   dlu((std.nj*)_This);
+   return _This;
+  }
+
+  internal static unsafe RefCount.fk* dzp(std.fr* _This, RefCount.fk* _First, RefCount.fk* _Last, RefCount.fk* _Dest) {
+   RefCount.fk* _Result;
+   _Result = diq(_First, _Last, _Dest, cot(_This));
+   return (_Result);
+  }
+
+  internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* dzr(YExcel.Worksheet.CellTable.RowBlock.Row** _It) {
+   YExcel.Worksheet.CellTable.RowBlock.Row* _Result;
+   _Result = *_It;
+   return (_Result);
+  }
+
+  internal static unsafe std.kd* dzs(std.kd* _This, std._One_then_variadic_args_t _0, std.iy* __first_val1) {
+   ejr(__first_val1);
+   dly((std.nk*)_This);
+   return _This;
+  }
+
+  internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* dzt(std.fs* _This, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _Dest) {
+   YExcel.Worksheet.CellTable.RowBlock.Row* _Result;
+   _Result = ebr(_First, _Last, _Dest, cpa(_This));
+   return (_Result);
+  }
+
+  /// <summary>
+  /// The limit times the 56-byte size is 4294967264, still within a uint.
+  /// </summary>
+  internal static uint dzu(uint _Count) {
+   uint _Sx;
+   uint _Ix;
+   bool _1 = true;
+   _Ix = 76695844;
+   if (_Count > 76695844) {
+    bmy();
+   }
+   _Sx = _Count * 56;
+   return (_Sx);
+  }
+
+  internal static unsafe YExcel.Worksheet.ColInfo* dzx(YExcel.Worksheet.ColInfo** _It) {
+   YExcel.Worksheet.ColInfo* _Result;
+   _Result = *_It;
+   return (_Result);
+  }
+
+  internal static unsafe std.fu* dzy(std.fu* _Val) {
+   std.fu* _Uarg;
+   _Uarg = _Val;
+   return (_Uarg);
+  }
+
+  internal static unsafe std.iz* dzz(std.iz* _Arg) {
+   std.iz* _Uarg;
+   _Uarg = _Arg;
+   return (_Uarg);
+  }
+
+  internal static unsafe YExcel.Worksheet.ColInfo* eaa(YExcel.Worksheet.ColInfo** _Val, void** _New_val) {
+   YExcel.Worksheet.ColInfo* _Ptr = *_Val;
+   *(int*)_Val = *(int*)_New_val;
+   YExcel.Worksheet.ColInfo* _Result = _Ptr;
+   return (_Result);
+  }
+
+  internal static unsafe std.kf* eab(std.kf* _This, std._One_then_variadic_args_t _0, std.iz* __first_val1, YExcel.Worksheet.ColInfo** __first_val, YExcel.Worksheet.ColInfo** _0_0_, YExcel.Worksheet.ColInfo** _P0) {
+   ejv(__first_val1);
+   dml((std.nm*)_This, *(int*)ejw(__first_val), *(int*)ejw(_0_0_), *(int*)ejw(_P0));
+   return _This;
+  }
+
+  /// <summary>
+  /// The limit times 52 is 4294967248, the largest count of 52-byte ColInfo records that a 32-bit
+  /// byte size can hold.
+  /// </summary>
+  internal static uint eac(uint _Count) {
+   uint _Sx;
+   uint _Ix;
+   bool _1 = true;
+   _Ix = 82595524;
+   if (_Count > 82595524) {
+    bmy();
+   }
+   _Sx = _Count * 52;
+   return (_Sx);
+  }
+
+  internal static unsafe YExcel.Workbook.BoundSheet* eae(YExcel.Workbook.BoundSheet** _It) {
+   YExcel.Workbook.BoundSheet* _Result;
+   _Result = *_It;
+   return (_Result);
+  }
+
+  /// <summary>
+  /// The limit times 60 is 4294967280.
+  /// </summary>
+  internal static uint eag(uint _Count) {
+   uint _Sx;
+   uint _Ix;
+   bool _1 = true;
+   _Ix = 71582788;
+   if (_Count > 71582788) {
+    bmy();
+   }
+   _Sx = _Count * 60;
+   return (_Sx);
+  }
+
+  internal static unsafe YExcel.Workbook.Format* eai(YExcel.Workbook.Format** _It) {
+   YExcel.Workbook.Format* _Result;
+   _Result = *_It;
+   return (_Result);
+  }
+
+  /// <summary>
+  /// The limit times 76 is 4294967252.
+  /// </summary>
+  internal static uint eaj(uint _Count) {
+   uint _Sx;
+   uint _Ix;
+   bool _1 = true;
+   _Ix = 56512727;
+   if (_Count > 56512727) {
+    bmy();
+   }
+   _Sx = _Count * 76;
+   return (_Sx);
+  }
+
+  internal static unsafe YExcel.Workbook.Style* eal(YExcel.Workbook.Style** _It) {
+   YExcel.Workbook.Style* _Result;
+   _Result = *_It;
+   return (_Result);
+  }
+
+  internal static unsafe YExcel.Workbook.XF* eao(YExcel.Workbook.XF** _It) {
+   YExcel.Workbook.XF* _Result;
+   _Result = *_It;
+   return (_Result);
+  }
+
+  /// <summary>
+  /// 67108863 * 64 = 4294967232.
+  /// </summary>
+  internal static uint eaq(uint _Count) {
+   uint _Sx;
+   uint _Ix;
+   bool _1 = true;
+   _Ix = 67108863;
+   if (_Count > 67108863) {
+    bmy();
+   }
+   _Sx = _Count * 64;
+   return (_Sx);
+  }
+
+  internal static unsafe YExcel.Workbook.Font* eas(YExcel.Workbook.Font** _It) {
+   YExcel.Workbook.Font* _Result;
+   _Result = *_It;
+   return (_Result);
+  }
+
+  /// <summary>
+  /// The limit times 68 is 4294967244.
+  /// </summary>
+  internal static uint eau(uint _Count) {
+   uint _Sx;
+   uint _Ix;
+   bool _1 = true;
+   _Ix = 63161283;
+   if (_Count > 63161283) {
+    bmy();
+   }
+   _Sx = _Count * 68;
+   return (_Sx);
+  }
+
+  internal static unsafe ushort* eaw(ushort** _It) {
+   ushort* _Result;
+   _Result = *_It;
+   return (_Result);
+  }
+
+  /// <summary>
+  /// Value-initializes _Count ushort slots starting at _First and returns the address just past
+  /// them. For example, a count of 5 returns _First + 10 bytes. ebd, ebh and ebm do the same for
+  /// 2-, 4- and 1-byte elements.
+  /// </summary>
+  internal static unsafe ushort* eax(ushort* _First, uint _Count, std.gb* _Al) {
+   ushort* _Result;
+   ushort* _Dest;
+
+   _Dest = ddd(_First);
+   ekj(_Dest, (ushort*)((nint)_Dest + (int)_Count * sizeof(ushort)));
+   _Result = (ushort*)((nint)_First + (int)_Count * sizeof(ushort));
+   return (_Result);
+  }
+
+  internal static unsafe std.kq* eay(std.kq* _This, std._One_then_variadic_args_t _0, std.gb* __first_val1) {
+   ekl(__first_val1);
+   dos((std.kr*)_This);
+   return _This;
+  }
+
+  internal static unsafe ushort* eaz(std.ga* _This, ushort* _First, ushort* _Last, ushort* _Dest) {
+   ushort* _Result;
+   _Result = ekm(_First, _Last, _Dest, cqd(_This));
+   return (_Result);
+  }
+
+  internal static unsafe YExcel.LargeString* ebb(YExcel.LargeString** _It) {
+   YExcel.LargeString* _Result;
+   _Result = *_It;
+   return (_Result);
+  }
+
+  internal static unsafe char* ebd(char* _First, uint _Count, std.ge* _Al) {
+   char* _Result;
+   char* _Dest;
+
+   _Dest = ddt(_First);
+   ekq(_Dest, (char*)((nint)_Dest + (int)_Count * sizeof(char)));
+   _Result = (char*)((nint)_First + (int)_Count * sizeof(char));
+   return (_Result);
+  }
+
+  internal static unsafe uint* ebg(uint** _It) {
+   uint* _Result;
+   _Result = *_It;
+   return (_Result);
+  }
+
+  internal static unsafe uint* ebh(uint* _First, uint _Count, std.gg* _Al) {
+   uint* _Result;
+   uint* _Dest;
+
+   _Dest = deh(_First);
+   ekx(_Dest, (uint*)((nint)_Dest + (int)_Count * sizeof(uint)));
+   _Result = (uint*)((nint)_First + (int)_Count * sizeof(uint));
+   return (_Result);
+  }
+
+  internal static unsafe uint* ebi(uint** _Val, void** _New_val) {
+   uint* _Ptr = *_Val;
+   *(int*)_Val = *(int*)_New_val;
+   uint* _Result = _Ptr;
+   return (_Result);
+  }
+
+  internal static unsafe std.kw* ebj(std.kw* _This, std._One_then_variadic_args_t _0, std.gg* __first_val1, uint** __first_val, uint** _0_0_, uint** _P0) {
+   ekz(__first_val1);
+   dpq((std.kx*)_This, *(int*)ela(__first_val), *(int*)ela(_0_0_), *(int*)ela(_P0));
+   return _This;
+  }
+
+  /// <summary>
+  /// The same body built with no pointers passed to dpq.
+  /// </summary>
+  internal static unsafe std.kw* ebk(std.kw* _This, std._One_then_variadic_args_t _0, std.gg* __first_val1) {
+   ekz(__first_val1);
+   dpq((std.kx*)_This);
+   return _This;
+  }
+
+  internal static unsafe uint* ebl(std.gf* _This, uint* _First, uint* _Last, uint* _Dest) {
+   uint* _Result;
+   _Result = elb(_First, _Last, _Dest, cqw(_This));
+   return (_Result);
+  }
+
+  internal static unsafe sbyte* ebm(sbyte* _First, uint _Count, std.gh* _Al) {
+   sbyte* _Result;
+   sbyte* _Dest;
+
+   _Dest = deq(_First);
+   elc(_Dest, (sbyte*)((nint)_Dest + (int)_Count * sizeof(sbyte)));
+   _Result = (sbyte*)((nint)_First + (int)_Count * sizeof(sbyte));
+   return (_Result);
+  }
+
+  /// <summary>
+  /// Writes _Count copies of *_Val from _First and returns _First + _Count. A count of 0 writes
+  /// nothing and returns _First.
+  /// </summary>
+  internal static unsafe sbyte* ebn(sbyte* _First, uint _Count, sbyte* _Val, std.gh* _Al) {
+   ele(deq(_First), *_Val, _Count);
+   sbyte* _Result = (sbyte*)((nint)_First + (int)_Count * sizeof(sbyte));
+   return (_Result);
+  }
+
+  internal static unsafe void ebp(std.iv* _Left, std.iv* _Right) {
+   dze(_Right);
+  }
+
+  internal static unsafe void ebq(std.iw* _Left, std.iw* _Right) {
+   dzk(_Right);
+  }
+
+  internal static unsafe void ebt(std.iz* _Left, std.iz* _Right) {
+   dzz(_Right);
+  }
+
+  /// <summary>
+  /// Always runs bqk on the object. Bit 0 of _1 decides whether its 32 bytes are also freed. With
+  /// the flag at 0, the storage stays with its owner. The sizes passed to delete in the functions
+  /// below (56, 12, 80, 4, 16, 16) match each record type.
+  /// </summary>
+  internal static unsafe void* eca(YExcel.LargeString* _0, uint _1) {
+   void* _Result;
+
+   bqk(_0);
+   if ((_1 & 0x1) != 0) {
+    delete(_0, 32);
+   }
+   _Result = _0;
+   return (_Result);
+  }
+
+  internal static unsafe void* ecb(YExcel.BasicExcelCell* _0, uint _1) {
+   void* _Result;
+
+   ech(_0);
+   if ((_1 & 0x1) != 0) {
+    delete(_0, 56);
+   }
+   _Result = _0;
+   return (_Result);
+  }
+
+  internal static unsafe void* ecc(std.ey* _0, uint _1) {
+   void* _Result;
+
+   cce(_0);
+   if ((_1 & 0x1) != 0) {
+    delete(_0, 12);
+   }
+   _Result = _0;
+   return (_Result);
+  }
+
+  internal static unsafe void* ecd(YExcel.Worksheet.CellTable.RowBlock* _0, uint _1) {
+   void* _Result;
+
+   byl(_0);
+   if ((_1 & 0x1) != 0) {
+    delete(_0, 80);
+   }
+   _Result = _0;
+   return (_Result);
+  }
+
+  internal static unsafe void* ece(RefCount.fk* _0, uint _1) {
+   void* _Result;
+
+   cdj(_0);
+   if ((_1 & 0x1) != 0) {
+    delete(_0, 4);
+   }
+   _Result = _0;
+   return (_Result);
+  }
+
+  internal static unsafe void* ecf(std.fd* _0, uint _1) {
+   void* _Result;
+
+   eci(_0);
+   if ((_1 & 0x1) != 0) {
+    delete(_0, 16);
+   }
+   _Result = _0;
+   return (_Result);
+  }
+
+  internal static unsafe void* ecg(std.fa* _0, uint _1) {
+   void* _Result;
+
+   ecj(_0);
+   if ((_1 & 0x1) != 0) {
+    delete(_0, 16);
+   }
+   _Result = _0;
+   return (_Result);
+  }
+
+  internal static unsafe void eci(std.fd* _This) {
+   clc((std.en*)_This);
+  }
+
+  internal static unsafe void ecj(std.fa* _This) {
+   ckd((std.eo*)_This);
+  }
+
+  /// <summary>
+  /// Copies the end into the begin field and returns the end. After this, ecl sees an empty range
+  /// and touches none of the elements built so far.
+  /// </summary>
+  internal static unsafe uint* eck(std.oi* _This) {
+   *(int*)_This = *(int*)((nint)_This + 4);
+   uint* _Result = *(uint**)((nint)_This + 4);
+   return (_Result);
+  }
+
+  /// <summary>
+  /// Hands [begin, end) and the allocator to dgs. If eck was not called first, every element
+  /// between them is included.
+  /// </summary>
+  internal static unsafe void ecl(std.oi* _This) {
+   dgs(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+  }
+
+  /// <summary>
+  /// Sets up a guard over elements to be built from _Dest onward. Begin and end both start at
+  /// _Dest, so the range is empty, and the allocator sits at +8.
+  /// </summary>
+  internal static unsafe std.oi* ecm(std.oi* _This, uint* _Dest, std.gg* _Al_) {
+   *(uint**)_This = _Dest;
+   *(uint**)((nint)_This + 4) = _Dest;
+   *(std.gg**)((nint)_This + 8) = _Al_;
+   return _This;
+  }
+
+  internal static unsafe YExcel.LargeString* ecn(std.oj* _This) {
+   *(int*)_This = *(int*)((nint)_This + 4);
+   YExcel.LargeString* _Result = *(YExcel.LargeString**)((nint)_This + 4);
+   return (_Result);
+  }
+
+  internal static unsafe void eco(std.oj* _This) {
+   dgm(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+  }
+
+  internal static unsafe std.oj* ecp(std.oj* _This, YExcel.LargeString* _Dest, std.jf* _Al_) {
+   *(YExcel.LargeString**)_This = _Dest;
+   *(YExcel.LargeString**)((nint)_This + 4) = _Dest;
+   *(std.jf**)((nint)_This + 8) = _Al_;
+   return _This;
+  }
+
+  internal static unsafe ushort* ecq(std.ok* _This) {
+   *(int*)_This = *(int*)((nint)_This + 4);
+   ushort* _Result = *(ushort**)((nint)_This + 4);
+   return (_Result);
+  }
+
+  internal static unsafe void ecr(std.ok* _This) {
+   dgk(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+  }
+
+  internal static unsafe std.ok* ecs(std.ok* _This, ushort* _Dest, std.gb* _Al_) {
+   *(ushort**)_This = _Dest;
+   *(ushort**)((nint)_This + 4) = _Dest;
+   *(std.gb**)((nint)_This + 8) = _Al_;
+   return _This;
+  }
+
+  internal static unsafe YExcel.Workbook.Font* ect(std.ol* _This) {
+   *(int*)_This = *(int*)((nint)_This + 4);
+   YExcel.Workbook.Font* _Result = *(YExcel.Workbook.Font**)((nint)_This + 4);
+   return (_Result);
+  }
+
+  internal static unsafe void ecu(std.ol* _This) {
+   dic(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+  }
+
+  internal static unsafe std.ol* ecv(std.ol* _This, YExcel.Workbook.Font* _Dest, std.je* _Al_) {
+   *(YExcel.Workbook.Font**)_This = _Dest;
+   *(YExcel.Workbook.Font**)((nint)_This + 4) = _Dest;
+   *(std.je**)((nint)_This + 8) = _Al_;
+   return _This;
+  }
+
+  internal static unsafe YExcel.Workbook.XF* ecw(std.om* _This) {
+   *(int*)_This = *(int*)((nint)_This + 4);
+   YExcel.Workbook.XF* _Result = *(YExcel.Workbook.XF**)((nint)_This + 4);
+   return (_Result);
+  }
+
+  internal static unsafe void ecx(std.om* _This) {
+   dib(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+  }
+
+  internal static unsafe std.om* ecy(std.om* _This, YExcel.Workbook.XF* _Dest, std.jd* _Al_) {
+   *(YExcel.Workbook.XF**)_This = _Dest;
+   *(YExcel.Workbook.XF**)((nint)_This + 4) = _Dest;
+   *(std.jd**)((nint)_This + 8) = _Al_;
+   return _This;
+  }
+
+  internal static unsafe YExcel.Workbook.Style* ecz(std.oo* _This) {
+   *(int*)_This = *(int*)((nint)_This + 4);
+   YExcel.Workbook.Style* _Result = *(YExcel.Workbook.Style**)((nint)_This + 4);
+   return (_Result);
+  }
+
+  internal static unsafe void eda(std.oo* _This) {
+   dia(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+  }
+
+  internal static unsafe std.oo* edb(std.oo* _This, YExcel.Workbook.Style* _Dest, std.jc* _Al_) {
+   *(YExcel.Workbook.Style**)_This = _Dest;
+   *(YExcel.Workbook.Style**)((nint)_This + 4) = _Dest;
+   *(std.jc**)((nint)_This + 8) = _Al_;
+   return _This;
+  }
+
+  internal static unsafe YExcel.Workbook.Format* edc(std.op* _This) {
+   *(int*)_This = *(int*)((nint)_This + 4);
+   YExcel.Workbook.Format* _Result = *(YExcel.Workbook.Format**)((nint)_This + 4);
+   return (_Result);
+  }
+
+  internal static unsafe void edd(std.op* _This) {
+   dhz(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+  }
+
+  internal static unsafe std.op* ede(std.op* _This, YExcel.Workbook.Format* _Dest, std.jb* _Al_) {
+   *(YExcel.Workbook.Format**)_This = _Dest;
+   *(YExcel.Workbook.Format**)((nint)_This + 4) = _Dest;
+   *(std.jb**)((nint)_This + 8) = _Al_;
+   return _This;
+  }
+
+  internal static unsafe YExcel.Workbook.BoundSheet* edf(std.oq* _This) {
+   *(int*)_This = *(int*)((nint)_This + 4);
+   YExcel.Workbook.BoundSheet* _Result = *(YExcel.Workbook.BoundSheet**)((nint)_This + 4);
+   return (_Result);
+  }
+
+  internal static unsafe void edg(std.oq* _This) {
+   dhy(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+  }
+
+  internal static unsafe std.oq* edh(std.oq* _This, YExcel.Workbook.BoundSheet* _Dest, std.ja* _Al_) {
+   *(YExcel.Workbook.BoundSheet**)_This = _Dest;
+   *(YExcel.Workbook.BoundSheet**)((nint)_This + 4) = _Dest;
+   *(std.ja**)((nint)_This + 8) = _Al_;
+   return _This;
+  }
+
+  internal static unsafe YExcel.Worksheet.ColInfo* edi(std.ot* _This) {
+   *(int*)_This = *(int*)((nint)_This + 4);
+   YExcel.Worksheet.ColInfo* _Result = *(YExcel.Worksheet.ColInfo**)((nint)_This + 4);
+   return (_Result);
+  }
+
+  internal static unsafe void edj(std.ot* _This) {
+   dhx(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+  }
+
+  internal static unsafe std.ot* edk(std.ot* _This, YExcel.Worksheet.ColInfo* _Dest, std.iz* _Al_) {
+   *(YExcel.Worksheet.ColInfo**)_This = _Dest;
+   *(YExcel.Worksheet.ColInfo**)((nint)_This + 4) = _Dest;
+   *(std.iz**)((nint)_This + 8) = _Al_;
+   return _This;
+  }
+
+  internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* edl(std.ou* _This) {
+   *(int*)_This = *(int*)((nint)_This + 4);
+   YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Result = *(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_This + 4);
+   return (_Result);
+  }
+
+  internal static unsafe void edm(std.ou* _This) {
+   dgb(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+  }
+
+  internal static unsafe std.ou* edn(std.ou* _This, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Dest, std.ke* _Al_) {
+   *(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)_This = _Dest;
+   *(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_This + 4) = _Dest;
+   *(std.ke**)((nint)_This + 8) = _Al_;
+   return _This;
+  }
+
+  internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* edo(std.ov* _This) {
+   *(int*)_This = *(int*)((nint)_This + 4);
+   YExcel.Worksheet.CellTable.RowBlock.Row* _Result = *(YExcel.Worksheet.CellTable.RowBlock.Row**)((nint)_This + 4);
+   return (_Result);
+  }
+ }

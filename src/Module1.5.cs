@@ -1,0 +1,740 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// The list keeps its end pointer at offset 4 and its allocator at offset 8. A copy of _Val is
+	/// built in place at the end, and only then does the end advance by one 356-byte Worksheet, so
+	/// the end always marks the first unbuilt slot.
+	/// </summary>
+	internal static unsafe void eje(std.ow* _Args_0, YExcel.Worksheet* _Val)
+	{
+		dac(*(int*)((nint)_Args_0 + 8), czw(*(int*)((nint)_Args_0 + 4)), dab(_Val));
+		*(int*)((nint)_Args_0 + 4) += 356;
+	}
+
+	/// <summary>
+	/// Appends a default-built Worksheet. The step of 356 must match the size passed to the
+	/// placement new in enf, or later elements will overlap.
+	/// </summary>
+	internal static unsafe void ejf(std.ow* _Args_0)
+	{
+		enf(*(std.iu**)((nint)_Args_0 + 8), czw(*(int*)((nint)_Args_0 + 4)));
+		*(int*)((nint)_Args_0 + 4) += 356;
+	}
+
+	internal static unsafe std.iv* ejg(std.iv* _Arg) => _Arg;
+
+	internal static unsafe YExcel.Worksheet.MergedCells.MergedCell** ejh(YExcel.Worksheet.MergedCells.MergedCell** _Arg) => _Arg;
+
+	internal static unsafe YExcel.Worksheet.CellTable.RowBlock* eji(YExcel.Worksheet.CellTable.RowBlock* _Arg) => _Arg;
+
+	/// <summary>
+	/// Appends a copy of a RowBlock. The 80-byte step matches the 80 bytes allocated in enh.
+	/// </summary>
+	internal static unsafe void ejj(std.ml* _Args_0, YExcel.Worksheet.CellTable.RowBlock* _Val)
+	{
+		enh(*(std.iw**)((nint)_Args_0 + 8), dam(*(int*)((nint)_Args_0 + 4)), eng(_Val));
+		*(int*)((nint)_Args_0 + 4) += 80;
+	}
+
+	internal static unsafe void ejk(std.ml* _Args_0)
+	{
+		eni(*(int*)((nint)_Args_0 + 8), dam(*(int*)((nint)_Args_0 + 4)));
+		*(int*)((nint)_Args_0 + 4) += 80;
+	}
+
+	internal static unsafe std.iw* ejl(std.iw* _Arg) => _Arg;
+
+	internal static unsafe YExcel.Worksheet.CellTable.RowBlock** ejm(YExcel.Worksheet.CellTable.RowBlock** _Arg) => _Arg;
+
+	internal static unsafe void ejn(std.mk* _Args_0, RefCount.fk* _Val)
+	{
+		dat(*(int*)((nint)_Args_0 + 8), das(*(int*)((nint)_Args_0 + 4)), dar(_Val));
+		*(int*)((nint)_Args_0 + 4) += 4;
+	}
+
+	internal static unsafe std.ix* ejo(std.ix* _Arg) => _Arg;
+
+	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* ejp(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg) => _Arg;
+
+	/// <summary>
+	/// Appends a copy of a Row. The 56-byte step matches enk and eoj.
+	/// </summary>
+	internal static unsafe void ejq(std.ov* _Args_0, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
+	{
+		enk(*(std.iy**)((nint)_Args_0 + 8), dax(*(int*)((nint)_Args_0 + 4)), enj(_Val));
+		*(int*)((nint)_Args_0 + 4) += 56;
+	}
+
+	internal static unsafe std.iy* ejr(std.iy* _Arg) => _Arg;
+
+	/// <summary>
+	/// The end slot is read as an XFRK pointer and advanced by 8, the size built in enm.
+	/// </summary>
+	internal static unsafe void ejs(std.ou* _Args_0)
+	{
+		enm(*(std.ke**)((nint)_Args_0 + 8), enl(*(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_Args_0 + 4)));
+		*(int*)((nint)_Args_0 + 4) += 8;
+	}
+
+	internal static unsafe YExcel.Worksheet.ColInfo* ejt(YExcel.Worksheet.ColInfo* _Arg) => _Arg;
+
+	/// <summary>
+	/// Appends a copy of a ColInfo. The 52-byte step matches eno and eol.
+	/// </summary>
+	internal static unsafe void eju(std.ot* _Args_0, YExcel.Worksheet.ColInfo* _Val)
+	{
+		eno(*(std.iz**)((nint)_Args_0 + 8), dbf(*(int*)((nint)_Args_0 + 4)), enn(_Val));
+		*(int*)((nint)_Args_0 + 4) += 52;
+	}
+
+	internal static unsafe std.iz* ejv(std.iz* _Arg) => _Arg;
+
+	internal static unsafe YExcel.Worksheet.ColInfo** ejw(YExcel.Worksheet.ColInfo** _Arg) => _Arg;
+
+	internal static unsafe void ejx(std.oq* _Args_0, YExcel.Workbook.BoundSheet* _Val)
+	{
+		dbr(*(int*)((nint)_Args_0 + 8), dbl(*(int*)((nint)_Args_0 + 4)), dbq(_Val));
+		*(int*)((nint)_Args_0 + 4) += 60;
+	}
+
+	internal static unsafe void ejy(std.oq* _Args_0)
+	{
+		enp(*(std.ja**)((nint)_Args_0 + 8), dbl(*(int*)((nint)_Args_0 + 4)));
+		*(int*)((nint)_Args_0 + 4) += 60;
+	}
+
+	internal static unsafe void ejz(std.op* _Args_0, YExcel.Workbook.Format* _Val)
+	{
+		dby(*(int*)((nint)_Args_0 + 8), dbx(*(int*)((nint)_Args_0 + 4)), dbw(_Val));
+		*(int*)((nint)_Args_0 + 4) += 76;
+	}
+
+	internal static unsafe void eka(std.oo* _Args_0, YExcel.Workbook.Style* _Val)
+	{
+		dcg(*(int*)((nint)_Args_0 + 8), dcf(*(int*)((nint)_Args_0 + 4)), dce(_Val));
+		*(int*)((nint)_Args_0 + 4) += 76;
+	}
+
+	internal static unsafe void ekb(std.oo* _Args_0)
+	{
+		enq(*(std.jc**)((nint)_Args_0 + 8), dcf(*(int*)((nint)_Args_0 + 4)));
+		*(int*)((nint)_Args_0 + 4) += 76;
+	}
+
+	internal static unsafe void ekc(std.om* _Args_0, YExcel.Workbook.XF* _Val)
+	{
+		dco(*(int*)((nint)_Args_0 + 8), dcn(*(int*)((nint)_Args_0 + 4)), dcm(_Val));
+		*(int*)((nint)_Args_0 + 4) += 64;
+	}
+
+	internal static unsafe void ekd(std.om* _Args_0)
+	{
+		enr(*(std.jd**)((nint)_Args_0 + 8), dcn(*(int*)((nint)_Args_0 + 4)));
+		*(int*)((nint)_Args_0 + 4) += 64;
+	}
+
+	internal static unsafe void eke(std.ol* _Args_0, YExcel.Workbook.Font* _Val)
+	{
+		dcw(*(int*)((nint)_Args_0 + 8), dcv(*(int*)((nint)_Args_0 + 4)), dcu(_Val));
+		*(int*)((nint)_Args_0 + 4) += 68;
+	}
+
+	internal static unsafe void ekf(std.ol* _Args_0)
+	{
+		ens(*(std.je**)((nint)_Args_0 + 8), dcv(*(int*)((nint)_Args_0 + 4)));
+		*(int*)((nint)_Args_0 + 4) += 68;
+	}
+
+	internal static unsafe ushort* ekh(ushort** _Val) => *_Val;
+
+	/// <summary>
+	/// Appends one 16-bit value and advances the end by 2 bytes.
+	/// </summary>
+	internal static unsafe void eki(std.ok* _Args_0, ushort* _Val)
+	{
+		dde(*(int*)((nint)_Args_0 + 8), ddd(*(int*)((nint)_Args_0 + 4)), ddc(_Val));
+		*(int*)((nint)_Args_0 + 4) += 2;
+	}
+
+	internal static unsafe void ekk(std.ok* _Args_0)
+	{
+		ent(*(int*)((nint)_Args_0 + 8), ddd(*(int*)((nint)_Args_0 + 4)));
+		*(int*)((nint)_Args_0 + 4) += 2;
+	}
+
+	internal static unsafe std.gb* ekl(std.gb* _Arg) => _Arg;
+
+	internal static unsafe YExcel.LargeString* ekn(YExcel.LargeString* _Arg) => _Arg;
+
+	internal static unsafe void eko(std.oj* _Args_0, YExcel.LargeString* _Val)
+	{
+		enw(*(std.jf**)((nint)_Args_0 + 8), ddm(*(int*)((nint)_Args_0 + 4)), env(_Val));
+		*(int*)((nint)_Args_0 + 4) += 32;
+	}
+
+	internal static unsafe void ekp(std.oj* _Args_0)
+	{
+		enx(*(std.jf**)((nint)_Args_0 + 8), ddm(*(int*)((nint)_Args_0 + 4)));
+		*(int*)((nint)_Args_0 + 4) += 32;
+	}
+
+	internal static unsafe void ekr(std.pa* _Args_0)
+	{
+		eny(*(int*)((nint)_Args_0 + 8), ddt(*(int*)((nint)_Args_0 + 4)));
+		*(int*)((nint)_Args_0 + 4) += 2;
+	}
+
+	internal static unsafe void eku(std.pa* _Args_0, char* _Val)
+	{
+		eoa(*(std.ge**)((nint)_Args_0 + 8), ddt(*(int*)((nint)_Args_0 + 4)), enz(_Val));
+		*(int*)((nint)_Args_0 + 4) += 2;
+	}
+
+	internal static unsafe uint* ekv(uint* _Arg) => _Arg;
+
+	internal static unsafe void ekw(std.oi* _Args_0, uint* _Val)
+	{
+		eoc(*(std.gg**)((nint)_Args_0 + 8), deh(*(int*)((nint)_Args_0 + 4)), eob(_Val));
+		*(int*)((nint)_Args_0 + 4) += 4;
+	}
+
+	internal static unsafe void eky(std.oi* _Args_0)
+	{
+		eod(*(int*)((nint)_Args_0 + 8), deh(*(int*)((nint)_Args_0 + 4)));
+		*(int*)((nint)_Args_0 + 4) += 4;
+	}
+
+	internal static unsafe std.gg* ekz(std.gg* _Arg) => _Arg;
+
+	internal static unsafe uint** ela(uint** _Arg) => _Arg;
+
+	/// <summary>
+	/// Appends a single byte, so the end advances by 1.
+	/// </summary>
+	internal static unsafe void eld(std.oz* _Args_0)
+	{
+		eof(*(int*)((nint)_Args_0 + 8), deq(*(int*)((nint)_Args_0 + 4)));
+		*(int*)((nint)_Args_0 + 4) += 1;
+	}
+
+	internal static unsafe void elf(std.oz* _Args_0, sbyte* _Val)
+	{
+		dwh(*(int*)((nint)_Args_0 + 8), deq(*(int*)((nint)_Args_0 + 4)), dwg(_Val));
+		*(int*)((nint)_Args_0 + 4) += 1;
+	}
+
+	internal static unsafe void elg(std.ow* _Args_0, YExcel.Worksheet* _Val)
+	{
+		eoh(*(std.iu**)((nint)_Args_0 + 8), czw(*(int*)((nint)_Args_0 + 4)), eog(_Val));
+		*(int*)((nint)_Args_0 + 4) += 356;
+	}
+
+	internal static unsafe void elh(std.ov* _Args_0, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
+	{
+		eoj(*(std.iy**)((nint)_Args_0 + 8), dax(*(int*)((nint)_Args_0 + 4)), eoi(_Val));
+		*(int*)((nint)_Args_0 + 4) += 56;
+	}
+
+	internal static unsafe void eli(std.ot* _Args_0, YExcel.Worksheet.ColInfo* _Val)
+	{
+		eol(*(std.iz**)((nint)_Args_0 + 8), dbf(*(int*)((nint)_Args_0 + 4)), eok(_Val));
+		*(int*)((nint)_Args_0 + 4) += 52;
+	}
+
+	internal static unsafe void elj(std.oq* _Args_0, YExcel.Workbook.BoundSheet* _Val)
+	{
+		eon(*(std.ja**)((nint)_Args_0 + 8), dbl(*(int*)((nint)_Args_0 + 4)), eom(_Val));
+		*(int*)((nint)_Args_0 + 4) += 60;
+	}
+
+	internal static unsafe void elk(std.op* _Args_0, YExcel.Workbook.Format* _Val)
+	{
+		eop(*(std.jb**)((nint)_Args_0 + 8), dbx(*(int*)((nint)_Args_0 + 4)), eoo(_Val));
+		*(int*)((nint)_Args_0 + 4) += 76;
+	}
+
+	internal static unsafe void ell(std.oo* _Args_0, YExcel.Workbook.Style* _Val)
+	{
+		eor(*(std.jc**)((nint)_Args_0 + 8), dcf(*(int*)((nint)_Args_0 + 4)), eoq(_Val));
+		*(int*)((nint)_Args_0 + 4) += 76;
+	}
+
+	internal static unsafe void elm(std.om* _Args_0, YExcel.Workbook.XF* _Val)
+	{
+		eot(*(std.jd**)((nint)_Args_0 + 8), dcn(*(int*)((nint)_Args_0 + 4)), eos(_Val));
+		*(int*)((nint)_Args_0 + 4) += 64;
+	}
+
+	internal static unsafe void eln(std.ol* _Args_0, YExcel.Workbook.Font* _Val)
+	{
+		eov(*(std.je**)((nint)_Args_0 + 8), dcv(*(int*)((nint)_Args_0 + 4)), eou(_Val));
+		*(int*)((nint)_Args_0 + 4) += 68;
+	}
+
+	internal static unsafe void elo(std.oj* _Args_0, YExcel.LargeString* _Val)
+	{
+		eox(*(std.jf**)((nint)_Args_0 + 8), ddm(*(int*)((nint)_Args_0 + 4)), eow(_Val));
+		*(int*)((nint)_Args_0 + 4) += 32;
+	}
+
+	/// <summary>
+	/// Compares the two ranges start to end. eme reads the start at offset 0 and emd reads the end
+	/// at offset 4. Two empty ranges are passed as start equal to end.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool elp(std.eo* _Left, std.eo* _Right)
+	{
+		bool result = eoy(eme(_Left), emd(_Left), eme(_Right), emd(_Right));
+		return result;
+	}
+
+	/// <summary>
+	/// Same comparison for byte ranges, using emg for the start and emf for the end.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool elq(std.en* _Left, std.en* _Right)
+	{
+		bool result = eoz(emg(_Left), emf(_Left), emg(_Right), emf(_Right));
+		return result;
+	}
+
+	/// <summary>
+	/// Rejects counts above 536870911 before multiplying by 8, because 536870911 * 8 = 4294967288
+	/// still fits in 32 bits while 536870912 * 8 = 4294967296 wraps to 0 and would request a
+	/// zero-byte block.
+	/// </summary>
+	internal static uint elr(uint _Count)
+	{
+		uint result;
+		if (_Count > 536870911u)
+		{
+			bmy();
+		}
+		// Byte size for _Count 8-byte elements, for example 100 elements give 800 bytes.
+		result = _Count * 8u;
+		return result;
+	}
+
+	internal static unsafe YExcel.BasicExcelCell* elu(YExcel.BasicExcelCell** _It) => *_It;
+
+	internal static unsafe std.ey* elw(std.ey** _It) => *_It;
+
+	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* ely(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK** _It) => *_It;
+
+	/// <summary>
+	/// Copies the Record base first, then the six 16-bit fields at offsets 40 to 50, which together
+	/// fill the 52-byte ColInfo. Returns _This so assignments can be chained.
+	/// </summary>
+	internal static unsafe YExcel.Worksheet.ColInfo* emc(YExcel.Worksheet.ColInfo* _This, YExcel.Worksheet.ColInfo* _Right)
+	{
+		bzm((YExcel.Record*)_This, (YExcel.Record*)_Right);
+		*(ushort*)((nint)_This + 40) = *(ushort*)((nint)_Right + 40);
+		*(ushort*)((nint)_This + 42) = *(ushort*)((nint)_Right + 42);
+		*(ushort*)((nint)_This + 44) = *(ushort*)((nint)_Right + 44);
+		*(ushort*)((nint)_This + 46) = *(ushort*)((nint)_Right + 46);
+		*(ushort*)((nint)_This + 48) = *(ushort*)((nint)_Right + 48);
+		*(ushort*)((nint)_This + 50) = *(ushort*)((nint)_Right + 50);
+		return _This;
+	}
+
+	internal static unsafe char* emd(std.eo* _This) => *(char**)((nint)_This + 4);
+
+	internal static unsafe char* eme(std.eo* _This) => *(char**)_This;
+
+	internal static unsafe sbyte* emf(std.en* _This) => *(sbyte**)((nint)_This + 4);
+
+	internal static unsafe sbyte* emg(std.en* _This) => *(sbyte**)_This;
+
+	internal static unsafe std._Facet_base** emh(std._Facet_base** _Arg) => _Arg;
+
+	/// <summary>
+	/// The pointer is updated through a 32-bit int, which assumes 4-byte pointers. The offsets 4
+	/// and 8 used throughout this class rely on the same layout.
+	/// </summary>
+	internal static unsafe void emi(sbyte** _Where, int _Off)
+	{
+		*(int*)_Where += _Off;
+	}
+
+	internal static unsafe sbyte* emk(sbyte** _It) => *_It;
+
+	/// <summary>
+	/// The base part is set up first, and then the stored value is taken from _This_arg.
+	/// </summary>
+	internal static unsafe std.od* emm(std.od* _This, std._Exact_args_t _Unused, std.eo* _This_arg)
+	{
+		std._Exact_args_t _Tag = default;
+		ept((std.eb*)_This, _Tag);
+		epu((std.ph*)_This, dtx(_This_arg));
+		return _This;
+	}
+
+	internal static unsafe void* emn(std.fa* _It) => _It;
+
+	internal static unsafe std.hu** emp(std.hu** _Arg) => _Arg;
+
+	internal static unsafe std.of* emq(std.of* _This, std._Exact_args_t _Unused, std.en* _This_arg)
+	{
+		std._Exact_args_t _Tag = default;
+		ept((std.eb*)_This, _Tag);
+		epx((std.pi*)_This, duh(_This_arg));
+		return _This;
+	}
+
+	internal static unsafe void* emr(std.fd* _It) => _It;
+
+	internal static unsafe std.hw** emt(std.hw** _Arg) => _Arg;
+
+	internal static unsafe char* emu(char* _Arg) => _Arg;
+
+	/// <summary>
+	/// Copies one 2-byte char into uninitialized storage at _Ptr. The allocator argument is not
+	/// used.
+	/// </summary>
+	internal static unsafe void emv(std.ge* _Al, char* _Ptr, char* _Val)
+	{
+		*(ushort*)@new(2u, eqa(_Ptr)) = *(ushort*)emu(_Val);
+	}
+
+	internal static unsafe sbyte* emw(sbyte* _Arg) => _Arg;
+
+	/// <summary>
+	/// Copies one byte into the slot at _Ptr.
+	/// </summary>
+	internal static unsafe void emx(std.gh* _Al, sbyte* _Ptr, sbyte* _Val)
+	{
+		*(sbyte*)@new(1u, ehw(_Ptr)) = *emw(_Val);
+	}
+
+	/// <summary>
+	/// _Off counts whole ColInfo elements, so an offset of 3 moves the pointer 156 bytes.
+	/// </summary>
+	internal static unsafe void emy(YExcel.Worksheet.ColInfo** _Where, int _Off)
+	{
+		*(int*)_Where += _Off * 52;
+	}
+
+	/// <summary>
+	/// _Off counts chars, so an offset of 5 moves the pointer 10 bytes.
+	/// </summary>
+	internal static unsafe void emz(char** _Where, int _Off)
+	{
+		*(int*)_Where += _Off * 2;
+	}
+
+	/// <summary>
+	/// _Off counts 4-byte values, so an offset of 5 moves the pointer 20 bytes.
+	/// </summary>
+	internal static unsafe void ena(uint** _Where, int _Off)
+	{
+		*(int*)_Where += _Off * 4;
+	}
+
+	internal static unsafe void enb(sbyte** _Where, int _Off)
+	{
+		*(int*)_Where += _Off;
+	}
+
+	/// <summary>
+	/// Builds a default BasicExcelCell in 56 bytes of existing storage. No memory is allocated
+	/// here.
+	/// </summary>
+	internal static unsafe void enc(std.ez* _Al, YExcel.BasicExcelCell* _Ptr)
+	{
+		cbi((YExcel.BasicExcelCell*)@new(56u, eqb(_Ptr)));
+	}
+
+	internal static unsafe std.ey* end(std.ey* _Arg) => _Arg;
+
+	internal static unsafe void ene(std.jt* _Al, std.ey* _Ptr, std.ey* _Val)
+	{
+		ccf((std.ey*)@new(12u, eqc(_Ptr)), end(_Val));
+	}
+
+	/// <summary>
+	/// Default-builds a Worksheet in place. eoh is the copying form.
+	/// </summary>
+	internal static unsafe void enf(std.iu* _Al, YExcel.Worksheet* _Ptr)
+	{
+		bsx((YExcel.Worksheet*)@new(356u, duw(_Ptr)));
+	}
+
+	internal static unsafe YExcel.Worksheet.CellTable.RowBlock* eng(YExcel.Worksheet.CellTable.RowBlock* _Arg) => _Arg;
+
+	internal static unsafe void enh(std.iw* _Al, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Val)
+	{
+		gcy((YExcel.Worksheet.CellTable.RowBlock*)@new(80u, duz(_Ptr)), eng(_Val));
+	}
+
+	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* enj(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg) => _Arg;
+
+	internal static unsafe void enk(std.iy* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
+	{
+		gda((YExcel.Worksheet.CellTable.RowBlock.Row*)@new(56u, dvb(_Ptr)), enj(_Val));
+	}
+
+	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* enl(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr) => _Ptr;
+
+	internal static unsafe void enm(std.ke* _Al, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr)
+	{
+		bva((YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)@new(8u, eqd(_Ptr)));
+	}
+
+	internal static unsafe YExcel.Worksheet.ColInfo* enn(YExcel.Worksheet.ColInfo* _Arg) => _Arg;
+
+	internal static unsafe void eno(std.iz* _Al, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
+	{
+		gdb((YExcel.Worksheet.ColInfo*)@new(52u, dvd(_Ptr)), enn(_Val));
+	}
+
+	internal static unsafe void enp(std.ja* _Al, YExcel.Workbook.BoundSheet* _Ptr)
+	{
+		bsf((YExcel.Workbook.BoundSheet*)@new(60u, dvi(_Ptr)));
+	}
+
+	internal static unsafe void enq(std.jc* _Al, YExcel.Workbook.Style* _Ptr)
+	{
+		brz((YExcel.Workbook.Style*)@new(76u, dvl(_Ptr)));
+	}
+
+	internal static unsafe void enr(std.jd* _Al, YExcel.Workbook.XF* _Ptr)
+	{
+		brv((YExcel.Workbook.XF*)@new(64u, dvn(_Ptr)));
+	}
+
+	internal static unsafe void ens(std.je* _Al, YExcel.Workbook.Font* _Ptr)
+	{
+		brj((YExcel.Workbook.Font*)@new(68u, dvp(_Ptr)));
+	}
+
+	internal static unsafe void enu(std.ok* _This, ushort* _Val)
+	{
+		eqf(*(int*)((nint)_This + 8), ddd(*(int*)((nint)_This + 4)), eqe(_Val));
+		*(int*)((nint)_This + 4) += 2;
+	}
+
+	internal static unsafe YExcel.LargeString* env(YExcel.LargeString* _Arg) => _Arg;
+
+	internal static unsafe void enw(std.jf* _Al, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
+	{
+		bqj((YExcel.LargeString*)@new(32u, dvu(_Ptr)), env(_Val));
+	}
+
+	/// <summary>
+	/// Default-builds a LargeString in the 32-byte slot. enw and eox copy from an existing value
+	/// instead.
+	/// </summary>
+	internal static unsafe void enx(std.jf* _Al, YExcel.LargeString* _Ptr)
+	{
+		bqj((YExcel.LargeString*)@new(32u, dvu(_Ptr)));
+	}
+
+	internal static unsafe char* enz(char* _Arg) => _Arg;
+
+	internal static unsafe void eoa(std.ge* _Al, char* _Ptr, char* _Val)
+	{
+		*(ushort*)@new(2u, eqa(_Ptr)) = *(ushort*)enz(_Val);
+	}
+
+	internal static unsafe uint* eob(uint* _Arg) => _Arg;
+
+	/// <summary>
+	/// Stores the 32-bit value bit for bit in a 4-byte slot.
+	/// </summary>
+	internal static unsafe void eoc(std.gg* _Al, uint* _Ptr, uint* _Val)
+	{
+		*(int*)@new(4u, dwc(_Ptr)) = *(int*)eob(_Val);
+	}
+
+	internal static unsafe void eoe(std.oi* _This, uint* _Val)
+	{
+		eqh(*(int*)((nint)_This + 8), deh(*(int*)((nint)_This + 4)), eqg(_Val));
+		*(int*)((nint)_This + 4) += 4;
+	}
+
+	internal static unsafe YExcel.Worksheet* eog(YExcel.Worksheet* _Arg) => _Arg;
+
+	internal static unsafe void eoh(std.iu* _Al, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Val)
+	{
+		bsx((YExcel.Worksheet*)@new(356u, duw(_Ptr)), eog(_Val));
+	}
+
+	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* eoi(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg) => _Arg;
+
+	internal static unsafe void eoj(std.iy* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
+	{
+		bxj((YExcel.Worksheet.CellTable.RowBlock.Row*)@new(56u, dvb(_Ptr)), eoi(_Val));
+	}
+
+	internal static unsafe YExcel.Worksheet.ColInfo* eok(YExcel.Worksheet.ColInfo* _Arg) => _Arg;
+
+	internal static unsafe void eol(std.iz* _Al, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
+	{
+		bts((YExcel.Worksheet.ColInfo*)@new(52u, dvd(_Ptr)), eok(_Val));
+	}
+
+	internal static unsafe YExcel.Workbook.BoundSheet* eom(YExcel.Workbook.BoundSheet* _Arg) => _Arg;
+
+	internal static unsafe void eon(std.ja* _Al, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Val)
+	{
+		bsf((YExcel.Workbook.BoundSheet*)@new(60u, dvi(_Ptr)), eom(_Val));
+	}
+
+	internal static unsafe YExcel.Workbook.Format* eoo(YExcel.Workbook.Format* _Arg) => _Arg;
+
+	internal static unsafe void eop(std.jb* _Al, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Val)
+	{
+		brp((YExcel.Workbook.Format*)@new(76u, dvj(_Ptr)), eoo(_Val));
+	}
+
+	internal static unsafe YExcel.Workbook.Style* eoq(YExcel.Workbook.Style* _Arg) => _Arg;
+
+	internal static unsafe void eor(std.jc* _Al, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Val)
+	{
+		brz((YExcel.Workbook.Style*)@new(76u, dvl(_Ptr)), eoq(_Val));
+	}
+
+	internal static unsafe YExcel.Workbook.XF* eos(YExcel.Workbook.XF* _Arg) => _Arg;
+
+	internal static unsafe void eot(std.jd* _Al, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Val)
+	{
+		brv((YExcel.Workbook.XF*)@new(64u, dvn(_Ptr)), eos(_Val));
+	}
+
+	internal static unsafe YExcel.Workbook.Font* eou(YExcel.Workbook.Font* _Arg) => _Arg;
+
+	internal static unsafe void eov(std.je* _Al, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Val)
+	{
+		brj((YExcel.Workbook.Font*)@new(68u, dvp(_Ptr)), eou(_Val));
+	}
+
+	internal static unsafe YExcel.LargeString* eow(YExcel.LargeString* _Arg) => _Arg;
+
+	internal static unsafe void eox(std.jf* _Al, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
+	{
+		bqj((YExcel.LargeString*)@new(32u, dvu(_Ptr)), eow(_Val));
+	}
+
+	internal static unsafe void epa(std.oz* _This, sbyte* _Val)
+	{
+		dwl(*(int*)((nint)_This + 8), deq(*(int*)((nint)_This + 4)), ehx(_Val));
+		*(int*)((nint)_This + 4) += 1;
+	}
+
+	internal static unsafe void epb(std.oy* _This, YExcel.BasicExcelCell* _Val)
+	{
+		eqo(*(int*)((nint)_This + 8), dxr(*(int*)((nint)_This + 4)), eqn(_Val));
+		*(int*)((nint)_This + 4) += 56;
+	}
+
+	internal static unsafe std.ey* epc(std.ey* _Arg) => _Arg;
+
+	internal static unsafe void epd(std.ox* _This, std.ey* _Val)
+	{
+		eqq(*(int*)((nint)_This + 8), dxv(*(int*)((nint)_This + 4)), eqp(_Val));
+		*(int*)((nint)_This + 4) += 12;
+	}
+
+	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* epe(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Arg) => _Arg;
+
+	internal static unsafe void epf(std.ou* _This, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Val)
+	{
+		eqs(*(int*)((nint)_This + 8), enl(*(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_This + 4)), eqr(_Val));
+		*(int*)((nint)_This + 4) += 8;
+	}
+
+	internal static unsafe char* epg(char* _Arg) => _Arg;
+
+	internal static unsafe void eph(std.pa* _This, char* _Val)
+	{
+		equ(*(int*)((nint)_This + 8), ddt(*(int*)((nint)_This + 4)), eqt(_Val));
+		*(int*)((nint)_This + 4) += 2;
+	}
+
+	/// <summary>
+	/// Assignment delegates the whole body to cfq on the underlying container and returns _This for
+	/// chaining.
+	/// </summary>
+	[SpecialName]
+	internal static unsafe YExcel.Worksheet.CellTable* bsz(YExcel.Worksheet.CellTable* _This, YExcel.Worksheet.CellTable* _Right)
+	{
+		cfq((std.ex*)_This, (std.ex*)_Right);
+		return _This;
+	}
+
+	/// <summary>
+	/// Assignment delegates to cfg on the underlying container.
+	/// </summary>
+	[SpecialName]
+	internal static unsafe YExcel.Worksheet.MergedCells* bta(YExcel.Worksheet.MergedCells* _This, YExcel.Worksheet.MergedCells* _Right)
+	{
+		cfg((std.fq*)_This, (std.fq*)_Right);
+		return _This;
+	}
+
+	/// <summary>
+	/// A zero handle means nothing is held, so the release call only runs when a handle is present.
+	/// </summary>
+	internal static unsafe void epi(std.pe* _This)
+	{
+		if (*(int*)_This != 0)
+		{
+			cph(*(int*)_This);
+		}
+	}
+
+	/// <summary>
+	/// Releases only a non-zero handle.
+	/// </summary>
+	internal static unsafe void epj(std.pf* _This)
+	{
+		if (*(int*)_This != 0)
+		{
+			cop(*(int*)_This);
+		}
+	}
+
+	/// <summary>
+	/// Releases only a non-zero handle.
+	/// </summary>
+	internal static unsafe void epk(std.pg* _This)
+	{
+		if (*(int*)_This != 0)
+		{
+			coh(*(int*)_This);
+		}
+	}
+
+	/// <summary>
+	/// The allocator argument is ignored, and the object is returned unchanged.
+	/// </summary>
+	internal static unsafe std.ez* epl(std.ez* _This, std.ez* _Al)
+	{
+		std.ez* result = _This;
+		return result;
+	}
+
+	/// <summary>
+	/// Points first and last at the new block, so the list holds no elements afterwards. Any
+	/// existing elements are neither moved nor released here.
+	/// </summary>
+	internal static unsafe void epm(std.fq* _This, uint _Newcapacity)
+	{
+		YExcel.Worksheet.MergedCells.MergedCell* _Ptr;
+		std.nh* _Vec = (std.nh*)_This;
+		YExcel.Worksheet.MergedCells.MergedCell** _Memory;
+		YExcel.Worksheet.MergedCells.MergedCell** last;
+		YExcel.Worksheet.MergedCells.MergedCell** _First = (YExcel.Worksheet.MergedCells.MergedCell**)_Vec;
+		last = (YExcel.Worksheet.MergedCells.MergedCell**)((nint)_Vec + 4);
+		_Memory = (YExcel.Worksheet.MergedCells.MergedCell**)((nint)_Vec + 8);
+		_Ptr = ctv(coe(_This), _Newcapacity);
+		*_First = _Ptr;
+		*last = _Ptr;
+		*_Memory = (YExcel.Worksheet.MergedCells.MergedCell*)((nint)_Ptr + (int)_Newcapacity * 12);
+	}
+
+	internal static unsafe std.iv* epn(std.iv* _This, std.iv* _Al) => _This;
+}
