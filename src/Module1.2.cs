@@ -105,7 +105,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static std.lf* cza(std.lf* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.ez* _Val1)
     {
-        dtt(_Val1);
+        ForwardCellAllocator(_Val1);
         dke((std.nf*)__unnamed000);
         return __unnamed000;
     }
@@ -204,7 +204,7 @@ internal partial class Module1
 
     internal unsafe static void czr(std.it* __unnamed000, RefCount.fh* _Ptr, RefCount.fh* _Arg)
     {
-        var _NewPtr = (RefCount.fh*)@new(4U, dur(_Ptr));
+        var _NewPtr = (RefCount.fh*)PlacementNew(4U, dur(_Ptr));
         cdg(_NewPtr, czq(_Arg));
     }
 
@@ -322,8 +322,8 @@ internal partial class Module1
     internal unsafe static void dac(std.iu* __unnamed000, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Arg)
     {
         {
-            var _NewPtr = (YExcel.Worksheet*)@new(356U, duw(_Ptr));
-            gco(_NewPtr, dab(_Arg));
+            var _NewPtr = (YExcel.Worksheet*)PlacementNew(356U, duw(_Ptr));
+            bsx(_NewPtr, dab(_Arg));
         }
     }
 
@@ -352,7 +352,7 @@ internal partial class Module1
     internal unsafe static void dah(std.iv* __unnamed000, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* _Arg)
     {
         
-        var _NewPtr = (YExcel.Worksheet.MergedCells.MergedCell*)@new(12U, dux(_Ptr));
+        var _NewPtr = (YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12U, dux(_Ptr));
         byx(_NewPtr, daf(_Arg));
        
     }
@@ -430,7 +430,7 @@ internal partial class Module1
     internal unsafe static void dan(std.iw* __unnamed000, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Arg)
     {
         
-        var _NewPtr = (YExcel.Worksheet.CellTable.RowBlock*)@new(80U, duz(_Ptr));
+        var _NewPtr = (YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80U, duz(_Ptr));
         byk(_NewPtr, dal(_Arg));
 
     }
@@ -466,7 +466,7 @@ internal partial class Module1
     internal unsafe static void dat(std.ix* __unnamed000, RefCount.fk* _Ptr, RefCount.fk* _Arg)
     {
         {
-            var ptr = (RefCount.fk*)@new(4U, dva(_Ptr));
+            var ptr = (RefCount.fk*)PlacementNew(4U, dva(_Ptr));
             cdk(ptr, dar(_Arg));
         }
     }
@@ -496,7 +496,7 @@ internal partial class Module1
     internal unsafe static void day(std.iy* __unnamed000, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Arg)
     {
         
-        var ptr = (YExcel.Worksheet.CellTable.RowBlock.Row*)@new(56U, dvb(_Ptr));
+        var ptr = (YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56U, dvb(_Ptr));
         bxj(ptr, daw(_Arg));
 
     }
@@ -587,7 +587,7 @@ internal partial class Module1
     internal unsafe static void dbg(std.iz* __unnamed000, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Arg)
     {
         
-        var _NewPtr = (YExcel.Worksheet.ColInfo*)@new(52U, dvd(_Ptr));
+        var _NewPtr = (YExcel.Worksheet.ColInfo*)PlacementNew(52U, dvd(_Ptr));
         bts(_NewPtr, dbe(_Arg));
       
     }
@@ -649,7 +649,7 @@ internal partial class Module1
         {
             ptr2 = (YExcel.Workbook.BoundSheet*)((nint)(*ptr3) + (int)(_Newsize * 60U));
             cpk((std.fv*)__unnamed000, ptr2, *ptr);
-            cuv((std.fv*)__unnamed000, ptr2, *ptr);
+            DestroyBoundSheets((std.fv*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -693,8 +693,8 @@ internal partial class Module1
     internal unsafe static void dbr(std.ja* __unnamed000, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Arg)
     {
         
-        var _NewPtr = (YExcel.Workbook.BoundSheet*)@new(60U, dvi(_Ptr));
-        gdc(_NewPtr, dbq(_Arg));
+        var _NewPtr = (YExcel.Workbook.BoundSheet*)PlacementNew(60U, dvi(_Ptr));
+        bsf(_NewPtr, dbq(_Arg));
 
     }
 
@@ -735,8 +735,8 @@ internal partial class Module1
     internal unsafe static void dby(std.jb* __unnamed000, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Arg)
     {
         
-        var _NewPtr = (YExcel.Workbook.Format*)@new(76U, dvj(_Ptr));
-        gdd(_NewPtr, dbw(_Arg));
+        var _NewPtr = (YExcel.Workbook.Format*)PlacementNew(76U, dvj(_Ptr));
+        brp(_NewPtr, dbw(_Arg));
      
     }
 
@@ -773,7 +773,7 @@ internal partial class Module1
         {
             ptr2 = (YExcel.Workbook.Style*)((nint)(*ptr3) + (int)(_Newsize * 76U));
             cps((std.fx*)__unnamed000, ptr2, *ptr);
-            cvd((std.fx*)__unnamed000, ptr2, *ptr);
+            DestroyStyles((std.fx*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -823,8 +823,8 @@ internal partial class Module1
     internal unsafe static void dcg(std.jc* __unnamed000, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Arg)
     {
         
-        var _NewPtr = (YExcel.Workbook.Style*)@new(76U, dvl(_Ptr));
-        gde(_NewPtr, dce(_Arg));
+        var _NewPtr = (YExcel.Workbook.Style*)PlacementNew(76U, dvl(_Ptr));
+        brz(_NewPtr, dce(_Arg));
     }
 
     internal unsafe static std.fx* dci(std.fx* _Val)
@@ -862,7 +862,7 @@ internal partial class Module1
         {
             ptr2 = (YExcel.Workbook.XF*)((nint)(*ptr3) + (int)(_Newsize * 64U));
             cpw((std.fy*)__unnamed000, ptr2, *ptr);
-            cvh((std.fy*)__unnamed000, ptr2, *ptr);
+            DestroyXfs((std.fy*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -912,8 +912,8 @@ internal partial class Module1
     internal unsafe static void dco(std.jd* __unnamed000, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Arg)
     {
         
-        var _NewPtr = (YExcel.Workbook.XF*)@new(64U, dvn(_Ptr));
-        gdf(_NewPtr, dcm(_Arg));
+        var _NewPtr = (YExcel.Workbook.XF*)PlacementNew(64U, dvn(_Ptr));
+        brv(_NewPtr, dcm(_Arg));
     
     }
 
@@ -950,7 +950,7 @@ internal partial class Module1
         {
             ptr2 = (YExcel.Workbook.Font*)((nint)(*ptr3) + (int)(_Newsize * 68U));
             cqa((std.fz*)__unnamed000, ptr2, *ptr);
-            cvl((std.fz*)__unnamed000, ptr2, *ptr);
+            DestroyFonts((std.fz*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1000,8 +1000,8 @@ internal partial class Module1
     internal unsafe static void dcw(std.je* __unnamed000, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Arg)
     {
         
-        var _NewPtr = (YExcel.Workbook.Font*)@new(68U, dvp(_Ptr));
-        gdg(_NewPtr, dcu(_Arg));
+        var _NewPtr = (YExcel.Workbook.Font*)PlacementNew(68U, dvp(_Ptr));
+        brj(_NewPtr, dcu(_Arg));
     }
 
     internal unsafe static std.fz* dcy(std.fz* _Val)
@@ -1090,7 +1090,7 @@ internal partial class Module1
     {
         
         // The size requested matches the 2-byte stride that dda uses.
-        var ptr = (ushort*)@new(2U, dvr(_Ptr));
+        var ptr = (ushort*)PlacementNew(2U, dvr(_Ptr));
         *ptr = *ddc(_Arg);
 
     }
@@ -1107,7 +1107,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static std.kq* ddh(std.kq* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.gb* _Val1)
     {
-        dvs(_Val1);
+        ekl(_Val1);
         dos((std.kr*)__unnamed000);
         return __unnamed000;
     }
@@ -1187,7 +1187,7 @@ internal partial class Module1
     internal unsafe static void ddn(std.jf* __unnamed000, YExcel.LargeString* _Ptr, YExcel.LargeString* _Arg)
     {
         
-        var _NewPtr = (YExcel.LargeString*)@new(32U, dvu(_Ptr));
+        var _NewPtr = (YExcel.LargeString*)PlacementNew(32U, dvu(_Ptr));
         bqj(_NewPtr, ddl(_Arg));
 
     }
@@ -1347,7 +1347,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static std.ku* ddz(std.ku* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.ge* _Val1)
     {
-        dvx(_Val1);
+        dfj(_Val1);
         dpn((std.kv*)__unnamed000);
         return __unnamed000;
     }

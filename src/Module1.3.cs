@@ -20,7 +20,7 @@ internal unsafe partial class Module1 {
     /// </summary>
     internal static std.ku* deb(std.ku* pair, std._One_then_variadic_args_t tag, std.ge* allocator)
     {
-        dwa(allocator);
+        dfj(allocator);
         dpn((std.kv*)pair);
         return pair;
     }
@@ -104,7 +104,7 @@ internal unsafe partial class Module1 {
     /// </summary>
     internal static void dei(std.gg* allocator, uint* target, uint* source)
     {
-        *(int*)@new(4, dwc(target)) = *(int*)deg(source);
+        *(int*)PlacementNew(4, dwc(target)) = *(int*)deg(source);
     }
 
     internal static std.gf* dek(std.gf* value)
@@ -117,7 +117,7 @@ internal unsafe partial class Module1 {
 
     internal static std.kw* del(std.kw* pair, std._One_then_variadic_args_t tag, std.gg* allocator)
     {
-        dwd(allocator);
+        ekz(allocator);
         dpq((std.kx*)pair);
         return pair;
     }
@@ -243,7 +243,7 @@ internal unsafe partial class Module1 {
         std.kz* storage;
         storage = (std.kz*)vector;
         end = (sbyte**)((int)storage + 4);
-        dwh(gbi(vector), deq(*end), dwg(value));
+        dwh(gbi(vector), deq(*end), emw(value));
         crd(vector, *end, *end);
         *end = *end + 1;
     }
@@ -345,7 +345,7 @@ internal unsafe partial class Module1 {
 
     internal static std.ia* dfk(std.ia* pair, std._One_then_variadic_args_t tag, std.ge* allocator)
     {
-        dvx(allocator);
+        dfj(allocator);
         dqg((std.ig*)pair);
         return pair;
     }
@@ -601,7 +601,7 @@ internal unsafe partial class Module1 {
     /// </summary>
     internal static void dhe(char** target, char** source)
     {
-        *(int*)@new(4, dxl(dxk(target))) = *(int*)dxm(source);
+        *(int*)PlacementNew(4, dxl(dxk(target))) = *(int*)dxm(source);
     }
 
     internal static void dhf(sbyte** target)
@@ -610,12 +610,12 @@ internal unsafe partial class Module1 {
 
     internal static void dhi(sbyte** target, sbyte** source)
     {
-        *(int*)@new(4, dxo(dxn(target))) = *(int*)dxp(source);
+        *(int*)PlacementNew(4, dxo(dxn(target))) = *(int*)dxp(source);
     }
 
     internal static void dhj(sbyte** target, sbyte** source)
     {
-        *(int*)@new(4, dxo(dxn(target))) = *(int*)dxq(source);
+        *(int*)PlacementNew(4, dxo(dxn(target))) = *(int*)dxq(source);
     }
 
     /// <summary>
@@ -818,7 +818,7 @@ internal unsafe partial class Module1 {
 
     internal static void dif(char** target, char** source)
     {
-        *(int*)@new(4, dxl(dxk(target))) = *(int*)dyg(source);
+        *(int*)PlacementNew(4, dxl(dxk(target))) = *(int*)dyg(source);
     }
 
     /// <summary>
@@ -1200,7 +1200,7 @@ internal unsafe partial class Module1 {
 
     internal static void djr(std.ms* temporary)
     {
-        dbm(*(std.ja**)temporary, dvg(djs(temporary)));
+        dbm(*(std.ja**)temporary, dbl(djs(temporary)));
     }
 
     internal static YExcel.Workbook.BoundSheet* djs(std.ms* temporary)
@@ -1213,7 +1213,7 @@ internal unsafe partial class Module1 {
 
     internal static void djt(std.mu* temporary)
     {
-        czx(*(std.iu**)temporary, duu(dju(temporary)));
+        czx(*(std.iu**)temporary, czw(dju(temporary)));
     }
 
     internal static YExcel.Worksheet* dju(std.mu* temporary)
@@ -1226,7 +1226,7 @@ internal unsafe partial class Module1 {
 
     internal static void djv(std.mw* temporary)
     {
-        czn(*(std.it**)temporary, dup(djw(temporary)));
+        czn(*(std.it**)temporary, czm(djw(temporary)));
     }
 
     internal static RefCount.fh* djw(std.mw* temporary)

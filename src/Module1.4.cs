@@ -5,7 +5,7 @@ internal partial class Module1 {
   /// Builds one byte at _Ptr with a 1-byte placement new. _0 is not read.
   /// </summary>
   internal static unsafe void dwh(std.gh* _0, sbyte* _Ptr, sbyte* _P0) {
-   *(sbyte*)@new(1u, ehw(_Ptr)) = *dwg(_P0);
+   *(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *emw(_P0);
   }
 
   /// <summary>
@@ -13,7 +13,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe std.mo* dwi(std.mo* _This, std.gh* _Al_, sbyte* _Alloc) {
    *(std.gh**)_This = _Al_;
-   dwh(*(std.gh**)_This, dwj(djo(_This)), dwg(_Alloc));
+   dwh(*(std.gh**)_This, dwj(djo(_This)), emw(_Alloc));
    return _This;
   }
 
@@ -30,12 +30,12 @@ internal partial class Module1 {
   }
 
   internal static unsafe void dwl(std.gh* _0, sbyte* _Ptr, sbyte* _P0) {
-   *(sbyte*)@new(1u, ehw(_Ptr)) = *(sbyte*)ehx(_P0);
+   *(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *(sbyte*)emw(_P0);
   }
 
   internal static unsafe sbyte* dwm(sbyte* _First, sbyte* _Last, sbyte* _Dest) {
    sbyte* _Result;
-   _Result = ehy(_First, _Last, _Dest);
+   _Result = egv(_First, _Last, _Dest);
    return (_Result);
   }
 
@@ -127,7 +127,7 @@ internal partial class Module1 {
 
     // cur receives the surplus range [split point, old end) while _Mylast still marks the old end.
     // The end pointer is moved back only afterwards.
-    cur(_This, _Splitpoint, *_Mylast);
+    DestroyColInfos(_This, _Splitpoint, *_Mylast);
     *_Mylast = _Splitpoint;
    }
   }
@@ -231,7 +231,7 @@ internal partial class Module1 {
      efn(_This, _Count);
     }
    }
-   *(int*)_Mylast = (int)eik(eii(_First, _Last, deh(*_Myfirst)));
+   *(int*)_Mylast = (int)deh(eii(_First, _Last, deh(*_Myfirst)));
   }
 
   internal static unsafe std.gg* dxi(std.gg* _Arg) {
@@ -319,11 +319,11 @@ internal partial class Module1 {
   /// Builds one 4-byte pointer slot at _Obj and copies the value read through _P0.
   /// </summary>
   internal static unsafe void dxt(std.hu** _Obj, std.hu** _P0) {
-   *(int*)@new(4u, eiq(eip(_Obj))) = *(int*)egz(_P0);
+   *(int*)PlacementNew(4u, eiq(emp(_Obj))) = *(int*)emp(_P0);
   }
 
   internal static unsafe void dxu(std.hw** _Obj, std.hw** _P0) {
-   *(int*)@new(4u, eis(eir(_Obj))) = *(int*)ehl(_P0);
+   *(int*)PlacementNew(4u, eis(emt(_Obj))) = *(int*)emt(_P0);
   }
 
   internal static unsafe std.ey* dxv(std.ey* _Ptr) {
@@ -390,7 +390,7 @@ internal partial class Module1 {
   /// spare room. The end moves only after the element is built.
   /// </summary>
   internal static unsafe void dyh(std.mn* _This, RefCount.fh* _Val) {
-   eiu(*(int*)((nint)_This + 8), czm(*(int*)((nint)_This + 4)), eit(_Val));
+   czr((std.it*)*(int*)((nint)_This + 8), czm((RefCount.fh*)*(int*)((nint)_This + 4)), czq(_Val));
    *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 4;
   }
 
@@ -404,7 +404,7 @@ internal partial class Module1 {
   /// The same append pattern for 12-byte MergedCell records.
   /// </summary>
   internal static unsafe void dyj(std.mm* _This, YExcel.Worksheet.MergedCells.MergedCell* _Val) {
-   eiw(*(int*)((nint)_This + 8), dag(*(int*)((nint)_This + 4)), eiv(_Val));
+   ConstructMergedCell((std.iv*)*(int*)((nint)_This + 8), dag((YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((nint)_This + 4)), ForwardMergedCell(_Val));
    *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 12;
   }
 
@@ -413,7 +413,7 @@ internal partial class Module1 {
   /// RowBlock is released.
   /// </summary>
   internal static unsafe void dyk(std.ml* _This, YExcel.Worksheet.CellTable.RowBlock* _Val) {
-   eiy(*(int*)((nint)_This + 8), dam(*(int*)((nint)_This + 4)), eix(_Val));
+   dan((std.iw*)*(int*)((nint)_This + 8), dam((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_This + 4)), dal(_Val));
    *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 80;
   }
 
@@ -421,7 +421,7 @@ internal partial class Module1 {
   /// The same append pattern for 4-byte entries.
   /// </summary>
   internal static unsafe void dyl(std.mk* _This, RefCount.fk* _Val) {
-   eja(*(int*)((nint)_This + 8), das(*(int*)((nint)_This + 4)), eiz(_Val));
+   dat((std.ix*)*(int*)((nint)_This + 8), das((RefCount.fk*)*(int*)((nint)_This + 4)), dar(_Val));
    *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 4;
   }
 
@@ -841,7 +841,7 @@ internal partial class Module1 {
 
   internal static unsafe uint* ebl(std.gf* _This, uint* _First, uint* _Last, uint* _Dest) {
    uint* _Result;
-   _Result = elb(_First, _Last, _Dest, cqw(_This));
+   _Result = elb(_First, _Last, _Dest, UInt32AllocatorFromVector(_This));
    return (_Result);
   }
 
@@ -860,7 +860,7 @@ internal partial class Module1 {
   /// nothing and returns _First.
   /// </summary>
   internal static unsafe sbyte* ebn(sbyte* _First, uint _Count, sbyte* _Val, std.gh* _Al) {
-   ele(deq(_First), *_Val, _Count);
+   AssignChar(deq(_First), _Count, *_Val);
    sbyte* _Result = (sbyte*)((nint)_First + (int)_Count * sizeof(sbyte));
    return (_Result);
   }
@@ -982,7 +982,7 @@ internal partial class Module1 {
   /// between them is included.
   /// </summary>
   internal static unsafe void ecl(std.oi* _This) {
-   dgs(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+   dgs((uint*)*(int*)_This, (uint*)*(int*)((nint)_This + 4), (std.gg*)*(int*)((nint)_This + 8));
   }
 
   /// <summary>
@@ -1003,7 +1003,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void eco(std.oj* _This) {
-   dgm(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+   dgm((YExcel.LargeString*)*(int*)_This, (YExcel.LargeString*)*(int*)((nint)_This + 4), (std.jf*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.oj* ecp(std.oj* _This, YExcel.LargeString* _Dest, std.jf* _Al_) {
@@ -1020,7 +1020,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void ecr(std.ok* _This) {
-   dgk(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+   dgk((ushort*)*(int*)_This, (ushort*)*(int*)((nint)_This + 4), (std.gb*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.ok* ecs(std.ok* _This, ushort* _Dest, std.gb* _Al_) {
@@ -1037,7 +1037,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void ecu(std.ol* _This) {
-   dic(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+   dic((YExcel.Workbook.Font*)*(int*)_This, (YExcel.Workbook.Font*)*(int*)((nint)_This + 4), (std.je*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.ol* ecv(std.ol* _This, YExcel.Workbook.Font* _Dest, std.je* _Al_) {
@@ -1054,7 +1054,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void ecx(std.om* _This) {
-   dib(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+   dib((YExcel.Workbook.XF*)*(int*)_This, (YExcel.Workbook.XF*)*(int*)((nint)_This + 4), (std.jd*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.om* ecy(std.om* _This, YExcel.Workbook.XF* _Dest, std.jd* _Al_) {
@@ -1071,7 +1071,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void eda(std.oo* _This) {
-   dia(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+   dia((YExcel.Workbook.Style*)*(int*)_This, (YExcel.Workbook.Style*)*(int*)((nint)_This + 4), (std.jc*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.oo* edb(std.oo* _This, YExcel.Workbook.Style* _Dest, std.jc* _Al_) {
@@ -1088,7 +1088,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void edd(std.op* _This) {
-   dhz(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+   dhz((YExcel.Workbook.Format*)*(int*)_This, (YExcel.Workbook.Format*)*(int*)((nint)_This + 4), (std.jb*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.op* ede(std.op* _This, YExcel.Workbook.Format* _Dest, std.jb* _Al_) {
@@ -1105,7 +1105,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void edg(std.oq* _This) {
-   dhy(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+   dhy((YExcel.Workbook.BoundSheet*)*(int*)_This, (YExcel.Workbook.BoundSheet*)*(int*)((nint)_This + 4), (std.ja*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.oq* edh(std.oq* _This, YExcel.Workbook.BoundSheet* _Dest, std.ja* _Al_) {
@@ -1122,7 +1122,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void edj(std.ot* _This) {
-   dhx(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+   dhx((YExcel.Worksheet.ColInfo*)*(int*)_This, (YExcel.Worksheet.ColInfo*)*(int*)((nint)_This + 4), (std.iz*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.ot* edk(std.ot* _This, YExcel.Worksheet.ColInfo* _Dest, std.iz* _Al_) {
@@ -1139,7 +1139,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void edm(std.ou* _This) {
-   dgb(*(int*)_This, *(int*)((nint)_This + 4), *(int*)((nint)_This + 8));
+   dgb((YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)*(int*)_This, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)*(int*)((nint)_This + 4), (std.ke*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.ou* edn(std.ou* _This, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Dest, std.ke* _Al_) {

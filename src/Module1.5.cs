@@ -10,7 +10,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void eje(std.ow* _Args_0, YExcel.Worksheet* _Val)
 	{
-		dac(*(int*)((nint)_Args_0 + 8), czw(*(int*)((nint)_Args_0 + 4)), dab(_Val));
+		dac((std.iu*)*(int*)((nint)_Args_0 + 8), czw((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)), dab(_Val));
 		*(int*)((nint)_Args_0 + 4) += 356;
 	}
 
@@ -20,7 +20,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ejf(std.ow* _Args_0)
 	{
-		enf(*(std.iu**)((nint)_Args_0 + 8), czw(*(int*)((nint)_Args_0 + 4)));
+		enf(*(std.iu**)((nint)_Args_0 + 8), czw((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 356;
 	}
 
@@ -35,13 +35,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ejj(std.ml* _Args_0, YExcel.Worksheet.CellTable.RowBlock* _Val)
 	{
-		enh(*(std.iw**)((nint)_Args_0 + 8), dam(*(int*)((nint)_Args_0 + 4)), eng(_Val));
+		enh(*(std.iw**)((nint)_Args_0 + 8), dam((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_Args_0 + 4)), eng(_Val));
 		*(int*)((nint)_Args_0 + 4) += 80;
 	}
 
 	internal static unsafe void ejk(std.ml* _Args_0)
 	{
-		eni(*(int*)((nint)_Args_0 + 8), dam(*(int*)((nint)_Args_0 + 4)));
+		eni(*(int*)((nint)_Args_0 + 8), dam((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 80;
 	}
 
@@ -51,7 +51,7 @@ internal partial class Module1
 
 	internal static unsafe void ejn(std.mk* _Args_0, RefCount.fk* _Val)
 	{
-		dat(*(int*)((nint)_Args_0 + 8), das(*(int*)((nint)_Args_0 + 4)), dar(_Val));
+		dat((std.ix*)*(int*)((nint)_Args_0 + 8), das((RefCount.fk*)*(int*)((nint)_Args_0 + 4)), dar(_Val));
 		*(int*)((nint)_Args_0 + 4) += 4;
 	}
 
@@ -64,7 +64,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ejq(std.ov* _Args_0, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
-		enk(*(std.iy**)((nint)_Args_0 + 8), dax(*(int*)((nint)_Args_0 + 4)), enj(_Val));
+		enk(*(std.iy**)((nint)_Args_0 + 8), dax((YExcel.Worksheet.CellTable.RowBlock.Row*)*(int*)((nint)_Args_0 + 4)), enj(_Val));
 		*(int*)((nint)_Args_0 + 4) += 56;
 	}
 
@@ -86,7 +86,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void eju(std.ot* _Args_0, YExcel.Worksheet.ColInfo* _Val)
 	{
-		eno(*(std.iz**)((nint)_Args_0 + 8), dbf(*(int*)((nint)_Args_0 + 4)), enn(_Val));
+		eno(*(std.iz**)((nint)_Args_0 + 8), dbf((YExcel.Worksheet.ColInfo*)*(int*)((nint)_Args_0 + 4)), enn(_Val));
 		*(int*)((nint)_Args_0 + 4) += 52;
 	}
 
@@ -96,55 +96,55 @@ internal partial class Module1
 
 	internal static unsafe void ejx(std.oq* _Args_0, YExcel.Workbook.BoundSheet* _Val)
 	{
-		dbr(*(int*)((nint)_Args_0 + 8), dbl(*(int*)((nint)_Args_0 + 4)), dbq(_Val));
+		dbr((std.ja*)*(int*)((nint)_Args_0 + 8), dbl((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)), dbq(_Val));
 		*(int*)((nint)_Args_0 + 4) += 60;
 	}
 
 	internal static unsafe void ejy(std.oq* _Args_0)
 	{
-		enp(*(std.ja**)((nint)_Args_0 + 8), dbl(*(int*)((nint)_Args_0 + 4)));
+		enp(*(std.ja**)((nint)_Args_0 + 8), dbl((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 60;
 	}
 
 	internal static unsafe void ejz(std.op* _Args_0, YExcel.Workbook.Format* _Val)
 	{
-		dby(*(int*)((nint)_Args_0 + 8), dbx(*(int*)((nint)_Args_0 + 4)), dbw(_Val));
+		dby((std.jb*)*(int*)((nint)_Args_0 + 8), dbx((YExcel.Workbook.Format*)*(int*)((nint)_Args_0 + 4)), dbw(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
 	internal static unsafe void eka(std.oo* _Args_0, YExcel.Workbook.Style* _Val)
 	{
-		dcg(*(int*)((nint)_Args_0 + 8), dcf(*(int*)((nint)_Args_0 + 4)), dce(_Val));
+		dcg((std.jc*)*(int*)((nint)_Args_0 + 8), dcf((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)), dce(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
 	internal static unsafe void ekb(std.oo* _Args_0)
 	{
-		enq(*(std.jc**)((nint)_Args_0 + 8), dcf(*(int*)((nint)_Args_0 + 4)));
+		enq(*(std.jc**)((nint)_Args_0 + 8), dcf((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
 	internal static unsafe void ekc(std.om* _Args_0, YExcel.Workbook.XF* _Val)
 	{
-		dco(*(int*)((nint)_Args_0 + 8), dcn(*(int*)((nint)_Args_0 + 4)), dcm(_Val));
+		dco((std.jd*)*(int*)((nint)_Args_0 + 8), dcn((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)), dcm(_Val));
 		*(int*)((nint)_Args_0 + 4) += 64;
 	}
 
 	internal static unsafe void ekd(std.om* _Args_0)
 	{
-		enr(*(std.jd**)((nint)_Args_0 + 8), dcn(*(int*)((nint)_Args_0 + 4)));
+		enr(*(std.jd**)((nint)_Args_0 + 8), dcn((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 64;
 	}
 
 	internal static unsafe void eke(std.ol* _Args_0, YExcel.Workbook.Font* _Val)
 	{
-		dcw(*(int*)((nint)_Args_0 + 8), dcv(*(int*)((nint)_Args_0 + 4)), dcu(_Val));
+		dcw((std.je*)*(int*)((nint)_Args_0 + 8), dcv((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)), dcu(_Val));
 		*(int*)((nint)_Args_0 + 4) += 68;
 	}
 
 	internal static unsafe void ekf(std.ol* _Args_0)
 	{
-		ens(*(std.je**)((nint)_Args_0 + 8), dcv(*(int*)((nint)_Args_0 + 4)));
+		ens(*(std.je**)((nint)_Args_0 + 8), dcv((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 68;
 	}
 
@@ -155,13 +155,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void eki(std.ok* _Args_0, ushort* _Val)
 	{
-		dde(*(int*)((nint)_Args_0 + 8), ddd(*(int*)((nint)_Args_0 + 4)), ddc(_Val));
+		dde((std.gb*)*(int*)((nint)_Args_0 + 8), ddd((ushort*)*(int*)((nint)_Args_0 + 4)), ddc(_Val));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
 	internal static unsafe void ekk(std.ok* _Args_0)
 	{
-		ent(*(int*)((nint)_Args_0 + 8), ddd(*(int*)((nint)_Args_0 + 4)));
+		ent(*(int*)((nint)_Args_0 + 8), ddd((ushort*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
@@ -171,25 +171,25 @@ internal partial class Module1
 
 	internal static unsafe void eko(std.oj* _Args_0, YExcel.LargeString* _Val)
 	{
-		enw(*(std.jf**)((nint)_Args_0 + 8), ddm(*(int*)((nint)_Args_0 + 4)), env(_Val));
+		enw(*(std.jf**)((nint)_Args_0 + 8), ddm((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)), env(_Val));
 		*(int*)((nint)_Args_0 + 4) += 32;
 	}
 
 	internal static unsafe void ekp(std.oj* _Args_0)
 	{
-		enx(*(std.jf**)((nint)_Args_0 + 8), ddm(*(int*)((nint)_Args_0 + 4)));
+		enx(*(std.jf**)((nint)_Args_0 + 8), ddm((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 32;
 	}
 
 	internal static unsafe void ekr(std.pa* _Args_0)
 	{
-		eny(*(int*)((nint)_Args_0 + 8), ddt(*(int*)((nint)_Args_0 + 4)));
+		eny(*(int*)((nint)_Args_0 + 8), ddt((char*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
 	internal static unsafe void eku(std.pa* _Args_0, char* _Val)
 	{
-		eoa(*(std.ge**)((nint)_Args_0 + 8), ddt(*(int*)((nint)_Args_0 + 4)), enz(_Val));
+		eoa(*(std.ge**)((nint)_Args_0 + 8), ddt((char*)*(int*)((nint)_Args_0 + 4)), enz(_Val));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
@@ -197,13 +197,13 @@ internal partial class Module1
 
 	internal static unsafe void ekw(std.oi* _Args_0, uint* _Val)
 	{
-		eoc(*(std.gg**)((nint)_Args_0 + 8), deh(*(int*)((nint)_Args_0 + 4)), eob(_Val));
+		eoc(*(std.gg**)((nint)_Args_0 + 8), deh((uint*)*(int*)((nint)_Args_0 + 4)), eob(_Val));
 		*(int*)((nint)_Args_0 + 4) += 4;
 	}
 
 	internal static unsafe void eky(std.oi* _Args_0)
 	{
-		eod(*(int*)((nint)_Args_0 + 8), deh(*(int*)((nint)_Args_0 + 4)));
+		eod(*(int*)((nint)_Args_0 + 8), deh((uint*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 4;
 	}
 
@@ -216,67 +216,67 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void eld(std.oz* _Args_0)
 	{
-		eof(*(int*)((nint)_Args_0 + 8), deq(*(int*)((nint)_Args_0 + 4)));
+		eof(*(int*)((nint)_Args_0 + 8), deq((sbyte*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 1;
 	}
 
 	internal static unsafe void elf(std.oz* _Args_0, sbyte* _Val)
 	{
-		dwh(*(int*)((nint)_Args_0 + 8), deq(*(int*)((nint)_Args_0 + 4)), dwg(_Val));
+		dwh((std.gh*)*(int*)((nint)_Args_0 + 8), deq((sbyte*)*(int*)((nint)_Args_0 + 4)), emw(_Val));
 		*(int*)((nint)_Args_0 + 4) += 1;
 	}
 
 	internal static unsafe void elg(std.ow* _Args_0, YExcel.Worksheet* _Val)
 	{
-		eoh(*(std.iu**)((nint)_Args_0 + 8), czw(*(int*)((nint)_Args_0 + 4)), eog(_Val));
+		eoh(*(std.iu**)((nint)_Args_0 + 8), czw((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)), eog(_Val));
 		*(int*)((nint)_Args_0 + 4) += 356;
 	}
 
 	internal static unsafe void elh(std.ov* _Args_0, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
-		eoj(*(std.iy**)((nint)_Args_0 + 8), dax(*(int*)((nint)_Args_0 + 4)), eoi(_Val));
+		eoj(*(std.iy**)((nint)_Args_0 + 8), dax((YExcel.Worksheet.CellTable.RowBlock.Row*)*(int*)((nint)_Args_0 + 4)), eoi(_Val));
 		*(int*)((nint)_Args_0 + 4) += 56;
 	}
 
 	internal static unsafe void eli(std.ot* _Args_0, YExcel.Worksheet.ColInfo* _Val)
 	{
-		eol(*(std.iz**)((nint)_Args_0 + 8), dbf(*(int*)((nint)_Args_0 + 4)), eok(_Val));
+		eol(*(std.iz**)((nint)_Args_0 + 8), dbf((YExcel.Worksheet.ColInfo*)*(int*)((nint)_Args_0 + 4)), eok(_Val));
 		*(int*)((nint)_Args_0 + 4) += 52;
 	}
 
 	internal static unsafe void elj(std.oq* _Args_0, YExcel.Workbook.BoundSheet* _Val)
 	{
-		eon(*(std.ja**)((nint)_Args_0 + 8), dbl(*(int*)((nint)_Args_0 + 4)), eom(_Val));
+		eon(*(std.ja**)((nint)_Args_0 + 8), dbl((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)), eom(_Val));
 		*(int*)((nint)_Args_0 + 4) += 60;
 	}
 
 	internal static unsafe void elk(std.op* _Args_0, YExcel.Workbook.Format* _Val)
 	{
-		eop(*(std.jb**)((nint)_Args_0 + 8), dbx(*(int*)((nint)_Args_0 + 4)), eoo(_Val));
+		eop(*(std.jb**)((nint)_Args_0 + 8), dbx((YExcel.Workbook.Format*)*(int*)((nint)_Args_0 + 4)), eoo(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
 	internal static unsafe void ell(std.oo* _Args_0, YExcel.Workbook.Style* _Val)
 	{
-		eor(*(std.jc**)((nint)_Args_0 + 8), dcf(*(int*)((nint)_Args_0 + 4)), eoq(_Val));
+		eor(*(std.jc**)((nint)_Args_0 + 8), dcf((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)), eoq(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
 	internal static unsafe void elm(std.om* _Args_0, YExcel.Workbook.XF* _Val)
 	{
-		eot(*(std.jd**)((nint)_Args_0 + 8), dcn(*(int*)((nint)_Args_0 + 4)), eos(_Val));
+		eot(*(std.jd**)((nint)_Args_0 + 8), dcn((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)), eos(_Val));
 		*(int*)((nint)_Args_0 + 4) += 64;
 	}
 
 	internal static unsafe void eln(std.ol* _Args_0, YExcel.Workbook.Font* _Val)
 	{
-		eov(*(std.je**)((nint)_Args_0 + 8), dcv(*(int*)((nint)_Args_0 + 4)), eou(_Val));
+		eov(*(std.je**)((nint)_Args_0 + 8), dcv((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)), eou(_Val));
 		*(int*)((nint)_Args_0 + 4) += 68;
 	}
 
 	internal static unsafe void elo(std.oj* _Args_0, YExcel.LargeString* _Val)
 	{
-		eox(*(std.jf**)((nint)_Args_0 + 8), ddm(*(int*)((nint)_Args_0 + 4)), eow(_Val));
+		eox(*(std.jf**)((nint)_Args_0 + 8), ddm((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)), eow(_Val));
 		*(int*)((nint)_Args_0 + 4) += 32;
 	}
 
@@ -367,8 +367,8 @@ internal partial class Module1
 	internal static unsafe std.od* emm(std.od* _This, std._Exact_args_t _Unused, std.eo* _This_arg)
 	{
 		std._Exact_args_t _Tag = default;
-		ept((std.eb*)_This, _Tag);
-		epu((std.ph*)_This, dtx(_This_arg));
+		InitExactPair((std.eb*)_This, _Tag);
+		ConstructEoTuple((std.ph*)_This, dtx(_This_arg));
 		return _This;
 	}
 
@@ -379,8 +379,8 @@ internal partial class Module1
 	internal static unsafe std.of* emq(std.of* _This, std._Exact_args_t _Unused, std.en* _This_arg)
 	{
 		std._Exact_args_t _Tag = default;
-		ept((std.eb*)_This, _Tag);
-		epx((std.pi*)_This, duh(_This_arg));
+		InitExactPair((std.eb*)_This, _Tag);
+		ConstructEnTuple((std.pi*)_This, duh(_This_arg));
 		return _This;
 	}
 
@@ -396,7 +396,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void emv(std.ge* _Al, char* _Ptr, char* _Val)
 	{
-		*(ushort*)@new(2u, eqa(_Ptr)) = *(ushort*)emu(_Val);
+		*(ushort*)PlacementNew(2u, VoidifyChar(_Ptr)) = *(ushort*)emu(_Val);
 	}
 
 	internal static unsafe sbyte* emw(sbyte* _Arg) => _Arg;
@@ -406,7 +406,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void emx(std.gh* _Al, sbyte* _Ptr, sbyte* _Val)
 	{
-		*(sbyte*)@new(1u, ehw(_Ptr)) = *emw(_Val);
+		*(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *emw(_Val);
 	}
 
 	/// <summary>
@@ -444,14 +444,14 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void enc(std.ez* _Al, YExcel.BasicExcelCell* _Ptr)
 	{
-		cbi((YExcel.BasicExcelCell*)@new(56u, eqb(_Ptr)));
+		cbi((YExcel.BasicExcelCell*)PlacementNew(56u, VoidifyCell(_Ptr)));
 	}
 
 	internal static unsafe std.ey* end(std.ey* _Arg) => _Arg;
 
 	internal static unsafe void ene(std.jt* _Al, std.ey* _Ptr, std.ey* _Val)
 	{
-		ccf((std.ey*)@new(12u, eqc(_Ptr)), end(_Val));
+		ccf((std.ey*)PlacementNew(12u, VoidifyEy(_Ptr)), end(_Val));
 	}
 
 	/// <summary>
@@ -459,60 +459,60 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void enf(std.iu* _Al, YExcel.Worksheet* _Ptr)
 	{
-		bsx((YExcel.Worksheet*)@new(356u, duw(_Ptr)));
+		bsx((YExcel.Worksheet*)PlacementNew(356u, duw(_Ptr)));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock* eng(YExcel.Worksheet.CellTable.RowBlock* _Arg) => _Arg;
 
 	internal static unsafe void enh(std.iw* _Al, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Val)
 	{
-		gcy((YExcel.Worksheet.CellTable.RowBlock*)@new(80u, duz(_Ptr)), eng(_Val));
+		byk((YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80u, duz(_Ptr)), eng(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* enj(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg) => _Arg;
 
 	internal static unsafe void enk(std.iy* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
-		gda((YExcel.Worksheet.CellTable.RowBlock.Row*)@new(56u, dvb(_Ptr)), enj(_Val));
+		bxj((YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56u, dvb(_Ptr)), enj(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* enl(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr) => _Ptr;
 
 	internal static unsafe void enm(std.ke* _Al, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr)
 	{
-		bva((YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)@new(8u, eqd(_Ptr)));
+		bva((YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)PlacementNew(8u, VoidifyXfrk(_Ptr)));
 	}
 
 	internal static unsafe YExcel.Worksheet.ColInfo* enn(YExcel.Worksheet.ColInfo* _Arg) => _Arg;
 
 	internal static unsafe void eno(std.iz* _Al, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
 	{
-		gdb((YExcel.Worksheet.ColInfo*)@new(52u, dvd(_Ptr)), enn(_Val));
+		bts((YExcel.Worksheet.ColInfo*)PlacementNew(52u, dvd(_Ptr)), enn(_Val));
 	}
 
 	internal static unsafe void enp(std.ja* _Al, YExcel.Workbook.BoundSheet* _Ptr)
 	{
-		bsf((YExcel.Workbook.BoundSheet*)@new(60u, dvi(_Ptr)));
+		bsf((YExcel.Workbook.BoundSheet*)PlacementNew(60u, dvi(_Ptr)));
 	}
 
 	internal static unsafe void enq(std.jc* _Al, YExcel.Workbook.Style* _Ptr)
 	{
-		brz((YExcel.Workbook.Style*)@new(76u, dvl(_Ptr)));
+		brz((YExcel.Workbook.Style*)PlacementNew(76u, dvl(_Ptr)));
 	}
 
 	internal static unsafe void enr(std.jd* _Al, YExcel.Workbook.XF* _Ptr)
 	{
-		brv((YExcel.Workbook.XF*)@new(64u, dvn(_Ptr)));
+		brv((YExcel.Workbook.XF*)PlacementNew(64u, dvn(_Ptr)));
 	}
 
 	internal static unsafe void ens(std.je* _Al, YExcel.Workbook.Font* _Ptr)
 	{
-		brj((YExcel.Workbook.Font*)@new(68u, dvp(_Ptr)));
+		brj((YExcel.Workbook.Font*)PlacementNew(68u, dvp(_Ptr)));
 	}
 
 	internal static unsafe void enu(std.ok* _This, ushort* _Val)
 	{
-		eqf(*(int*)((nint)_This + 8), ddd(*(int*)((nint)_This + 4)), eqe(_Val));
+		ConstructUShort((std.gb*)*(int*)((nint)_This + 8), ddd((ushort*)*(int*)((nint)_This + 4)), ForwardUShort(_Val));
 		*(int*)((nint)_This + 4) += 2;
 	}
 
@@ -520,7 +520,7 @@ internal partial class Module1
 
 	internal static unsafe void enw(std.jf* _Al, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
 	{
-		bqj((YExcel.LargeString*)@new(32u, dvu(_Ptr)), env(_Val));
+		bqj((YExcel.LargeString*)PlacementNew(32u, dvu(_Ptr)), env(_Val));
 	}
 
 	/// <summary>
@@ -529,14 +529,14 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void enx(std.jf* _Al, YExcel.LargeString* _Ptr)
 	{
-		bqj((YExcel.LargeString*)@new(32u, dvu(_Ptr)));
+		bqj((YExcel.LargeString*)PlacementNew(32u, dvu(_Ptr)));
 	}
 
 	internal static unsafe char* enz(char* _Arg) => _Arg;
 
 	internal static unsafe void eoa(std.ge* _Al, char* _Ptr, char* _Val)
 	{
-		*(ushort*)@new(2u, eqa(_Ptr)) = *(ushort*)enz(_Val);
+		*(ushort*)PlacementNew(2u, VoidifyChar(_Ptr)) = *(ushort*)enz(_Val);
 	}
 
 	internal static unsafe uint* eob(uint* _Arg) => _Arg;
@@ -546,12 +546,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void eoc(std.gg* _Al, uint* _Ptr, uint* _Val)
 	{
-		*(int*)@new(4u, dwc(_Ptr)) = *(int*)eob(_Val);
+		*(int*)PlacementNew(4u, dwc(_Ptr)) = *(int*)eob(_Val);
 	}
 
 	internal static unsafe void eoe(std.oi* _This, uint* _Val)
 	{
-		eqh(*(int*)((nint)_This + 8), deh(*(int*)((nint)_This + 4)), eqg(_Val));
+		ConstructUInt((std.gg*)*(int*)((nint)_This + 8), deh((uint*)*(int*)((nint)_This + 4)), ForwardUInt(_Val));
 		*(int*)((nint)_This + 4) += 4;
 	}
 
@@ -559,74 +559,74 @@ internal partial class Module1
 
 	internal static unsafe void eoh(std.iu* _Al, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Val)
 	{
-		bsx((YExcel.Worksheet*)@new(356u, duw(_Ptr)), eog(_Val));
+		bsx((YExcel.Worksheet*)PlacementNew(356u, duw(_Ptr)), eog(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* eoi(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg) => _Arg;
 
 	internal static unsafe void eoj(std.iy* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
-		bxj((YExcel.Worksheet.CellTable.RowBlock.Row*)@new(56u, dvb(_Ptr)), eoi(_Val));
+		bxj((YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56u, dvb(_Ptr)), eoi(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.ColInfo* eok(YExcel.Worksheet.ColInfo* _Arg) => _Arg;
 
 	internal static unsafe void eol(std.iz* _Al, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
 	{
-		bts((YExcel.Worksheet.ColInfo*)@new(52u, dvd(_Ptr)), eok(_Val));
+		bts((YExcel.Worksheet.ColInfo*)PlacementNew(52u, dvd(_Ptr)), eok(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.BoundSheet* eom(YExcel.Workbook.BoundSheet* _Arg) => _Arg;
 
 	internal static unsafe void eon(std.ja* _Al, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Val)
 	{
-		bsf((YExcel.Workbook.BoundSheet*)@new(60u, dvi(_Ptr)), eom(_Val));
+		bsf((YExcel.Workbook.BoundSheet*)PlacementNew(60u, dvi(_Ptr)), eom(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.Format* eoo(YExcel.Workbook.Format* _Arg) => _Arg;
 
 	internal static unsafe void eop(std.jb* _Al, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Val)
 	{
-		brp((YExcel.Workbook.Format*)@new(76u, dvj(_Ptr)), eoo(_Val));
+		brp((YExcel.Workbook.Format*)PlacementNew(76u, dvj(_Ptr)), eoo(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.Style* eoq(YExcel.Workbook.Style* _Arg) => _Arg;
 
 	internal static unsafe void eor(std.jc* _Al, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Val)
 	{
-		brz((YExcel.Workbook.Style*)@new(76u, dvl(_Ptr)), eoq(_Val));
+		brz((YExcel.Workbook.Style*)PlacementNew(76u, dvl(_Ptr)), eoq(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.XF* eos(YExcel.Workbook.XF* _Arg) => _Arg;
 
 	internal static unsafe void eot(std.jd* _Al, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Val)
 	{
-		brv((YExcel.Workbook.XF*)@new(64u, dvn(_Ptr)), eos(_Val));
+		brv((YExcel.Workbook.XF*)PlacementNew(64u, dvn(_Ptr)), eos(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.Font* eou(YExcel.Workbook.Font* _Arg) => _Arg;
 
 	internal static unsafe void eov(std.je* _Al, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Val)
 	{
-		brj((YExcel.Workbook.Font*)@new(68u, dvp(_Ptr)), eou(_Val));
+		brj((YExcel.Workbook.Font*)PlacementNew(68u, dvp(_Ptr)), eou(_Val));
 	}
 
 	internal static unsafe YExcel.LargeString* eow(YExcel.LargeString* _Arg) => _Arg;
 
 	internal static unsafe void eox(std.jf* _Al, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
 	{
-		bqj((YExcel.LargeString*)@new(32u, dvu(_Ptr)), eow(_Val));
+		bqj((YExcel.LargeString*)PlacementNew(32u, dvu(_Ptr)), eow(_Val));
 	}
 
 	internal static unsafe void epa(std.oz* _This, sbyte* _Val)
 	{
-		dwl(*(int*)((nint)_This + 8), deq(*(int*)((nint)_This + 4)), ehx(_Val));
+		dwl((std.gh*)*(int*)((nint)_This + 8), deq((sbyte*)*(int*)((nint)_This + 4)), emw(_Val));
 		*(int*)((nint)_This + 4) += 1;
 	}
 
 	internal static unsafe void epb(std.oy* _This, YExcel.BasicExcelCell* _Val)
 	{
-		eqo(*(int*)((nint)_This + 8), dxr(*(int*)((nint)_This + 4)), eqn(_Val));
+		ConstructCell((std.ez*)*(int*)((nint)_This + 8), dxr((YExcel.BasicExcelCell*)*(int*)((nint)_This + 4)), ForwardCell(_Val));
 		*(int*)((nint)_This + 4) += 56;
 	}
 
@@ -634,7 +634,7 @@ internal partial class Module1
 
 	internal static unsafe void epd(std.ox* _This, std.ey* _Val)
 	{
-		eqq(*(int*)((nint)_This + 8), dxv(*(int*)((nint)_This + 4)), eqp(_Val));
+		ConstructEy((std.jt*)*(int*)((nint)_This + 8), dxv((std.ey*)*(int*)((nint)_This + 4)), ForwardEy(_Val));
 		*(int*)((nint)_This + 4) += 12;
 	}
 
@@ -642,7 +642,7 @@ internal partial class Module1
 
 	internal static unsafe void epf(std.ou* _This, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Val)
 	{
-		eqs(*(int*)((nint)_This + 8), enl(*(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_This + 4)), eqr(_Val));
+		eqs(*(int*)((nint)_This + 8), enl(*(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_This + 4)), ForwardXfrk(_Val));
 		*(int*)((nint)_This + 4) += 8;
 	}
 
@@ -650,7 +650,7 @@ internal partial class Module1
 
 	internal static unsafe void eph(std.pa* _This, char* _Val)
 	{
-		equ(*(int*)((nint)_This + 8), ddt(*(int*)((nint)_This + 4)), eqt(_Val));
+		ConstructChar((std.ge*)*(int*)((nint)_This + 8), ddt((char*)*(int*)((nint)_This + 4)), ForwardChar(_Val));
 		*(int*)((nint)_This + 4) += 2;
 	}
 
@@ -661,7 +661,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe YExcel.Worksheet.CellTable* bsz(YExcel.Worksheet.CellTable* _This, YExcel.Worksheet.CellTable* _Right)
 	{
-		cfq((std.ex*)_This, (std.ex*)_Right);
+		dls((std.ex*)_This, (std.ex*)_Right);
 		return _This;
 	}
 
@@ -671,7 +671,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe YExcel.Worksheet.MergedCells* bta(YExcel.Worksheet.MergedCells* _This, YExcel.Worksheet.MergedCells* _Right)
 	{
-		cfg((std.fq*)_This, (std.fq*)_Right);
+		dlm((std.fq*)_This, (std.fq*)_Right);
 		return _This;
 	}
 

@@ -150,7 +150,7 @@ internal partial class Module1
     internal static unsafe void ConstructEy(std.jt* allocator, std.ey* _Ptr, std.ey* value)
     {
         // An ey element takes 12 bytes.
-        gdo((std.ey*)PlacementNew(12u, VoidifyEy(_Ptr)), ForwardEy(value));
+        ccf((std.ey*)PlacementNew(12u, VoidifyEy(_Ptr)), ForwardEy(value));
     }
 
     internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* ForwardXfrk(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Arg)
@@ -388,7 +388,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void AppendMergedCell(std.mm* backout, YExcel.Worksheet.MergedCells.MergedCell* cell)
     {
-        ConstructMergedCell((std.iv*)(*(int*)((byte*)backout + 8)), dag(*(int*)((byte*)backout + 4)), ForwardMergedCell(cell));
+        ConstructMergedCell((std.iv*)(*(int*)((byte*)backout + 8)), dag((YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((byte*)backout + 4)), ForwardMergedCell(cell));
         *(int*)((byte*)backout + 4) = *(int*)((byte*)backout + 4) + 12;
     }
 
@@ -595,8 +595,8 @@ internal partial class Module1
     internal static unsafe std.tz* StringMapBegin(std.ty* map, std.tz* result)
     {
         std.uf* data = GetStringMapData(map);
-        // The begin node is read from the first word of the list data.
-        ConstructStringMapIterator(result, (std.ue*)(*(int*)data), data);
+        // The first word of the data is the head node (end); begin is the head's left link.
+        ConstructStringMapIterator(result, (std.ue*)(*(int*)(*(int*)data)), data);
         return result;
     }
 
@@ -617,14 +617,14 @@ internal partial class Module1
         std.uh* data = GetIntMapData(map);
         // Const overload. The mutable overload below builds the same position from the mutable
         // data.
-        ConstructIntMapConstIterator(result, (std.ug*)(*(int*)data), data);
+        ConstructIntMapConstIterator(result, (std.ug*)(*(int*)(*(int*)data)), data);
         return result;
     }
 
     internal static unsafe std.ub* IntMapBegin(std.ua* map, std.ub* result)
     {
         std.uh* data = GetIntMapDataMutable(map);
-        ConstructIntMapIterator(result, (std.ug*)(*(int*)data), data);
+        ConstructIntMapIterator(result, (std.ug*)(*(int*)(*(int*)data)), data);
         return result;
     }
 
@@ -828,7 +828,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MoveAssignStringByCopy(std.ek* target, std.ek* _Right, std.cb tag)
     {
-        dgp(crl(target), gbj(_Right));
+        dgp(WideStringAllocator(target), WideStringAllocator(_Right));
         crp(target, crv((std.ig*)_Right), (uint)(*(int*)((byte*)_Right + 16)));
     }
 
@@ -840,7 +840,7 @@ internal partial class Module1
     internal static unsafe void MoveAssignStringByTakingContents(std.ek* target, std.ek* _Right, std._Equal_allocators tag)
     {
         crm(target);
-        dgr(crl(target), crl(_Right));
+        dgr(WideStringAllocator(target), WideStringAllocator(_Right));
         crt(target, _Right);
     }
 
@@ -934,7 +934,7 @@ internal partial class Module1
 
     internal static unsafe std.uf* GetStringMapDataMutable(std.ty* map)
     {
-        return eyf((std.uf*)map);
+        return PassStringMapData((std.uf*)map);
     }
 
     /// <summary>
@@ -1002,13 +1002,13 @@ internal partial class Module1
     {
         if (*(int*)((byte*)guard + 4) != 0)
         {
-            ews(*(int*)guard, *(int*)((byte*)guard + 4), 1u);
+            ewu(*(int*)guard, *(int*)((byte*)guard + 4), 1u);
         }
     }
 
     internal static unsafe std.um* GetStringMapAllocatorMutable(std.ty* map)
     {
-        return gdv((std.uq*)map);
+        return GetStringListAllocator((std.uq*)map);
     }
 
     internal static unsafe uint GetStringMapMaxSize(std.um* allocator)

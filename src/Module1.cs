@@ -59,7 +59,7 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyColInfos(std.fu* self, YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last) {
-		dhx(_First, _Last, cpf(self));
+		dhx(_First, _Last, ColInfoAllocatorFromVector(self));
 	}
 
 	internal static unsafe void DeallocateColInfos(std.iz* self, YExcel.Worksheet.ColInfo* _Ptr, uint _Count) {
@@ -464,7 +464,7 @@ partial class Module1
 	}
 
 	internal static unsafe void UninitializedMoveMergedCells(std.fq* self, YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest, std.cu __unnamed003) {
-		dim(_First, _Last, _Dest, coe(self));
+		erq(_First, _Last, _Dest, coe(self));
 	}
 
 	internal static unsafe std.iw* RowBlockAllocatorFromBase(std.jz* self) {
@@ -679,7 +679,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*gah(buffer, (pos + (uint)i))) = ((SByte)(val));
+			(*cks(buffer, (pos + (uint)i))) = ((SByte)(val));
 			val = ((UInt16)(((uint)(val) >> 8)));
 			i = (i + 1);
 		}
@@ -693,7 +693,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*gah(buffer, (pos + (uint)i))) = ((SByte)(val));
+			(*cks(buffer, (pos + (uint)i))) = ((SByte)(val));
 			val = (val >> 8);
 			i = (i + 1);
 		}
@@ -784,7 +784,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*gah(buffer, (pos + (uint)i))) = ((SByte)(val));
+			(*cks(buffer, (pos + (uint)i))) = ((SByte)(val));
 			val = ((Byte)(((uint)(val) >> 8)));
 			i = (i + 1);
 		}
@@ -826,7 +826,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*gah(buffer, (pos + (uint)i))) = ((SByte)(val));
+			(*cks(buffer, (pos + (uint)i))) = ((SByte)(val));
 			val = (val >> 8);
 			i = (i + 1);
 		}
@@ -887,7 +887,7 @@ partial class Module1
 		// The arithmetic shift fills the upper bytes of a negative value with 0xFF.
 		while ((i < bytes))
 		{
-			(*gah(buffer, (pos + (uint)i))) = ((SByte)(val));
+			(*cks(buffer, (pos + (uint)i))) = ((SByte)(val));
 			val = (val >> 8);
 			i = (i + 1);
 		}
@@ -954,7 +954,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*gah(buffer, (pos + (uint)i))) = ((SByte)(val));
+			(*cks(buffer, (pos + (uint)i))) = ((SByte)(val));
 			val = ((Int16)((val >> 8)));
 			i = (i + 1);
 		}
@@ -968,7 +968,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*gah(buffer, (pos + (uint)i))) = (val);
+			(*cks(buffer, (pos + (uint)i))) = (val);
 			val = ((SByte)((val >> 8)));
 			i = (i + 1);
 		}
