@@ -668,7 +668,7 @@ internal unsafe partial class Module1 {
         if (bytes >= 4096) {
             result = dxx(bytes);
         } else if (bytes != 0) {
-            result = bmz(bytes);
+            result = (void*)bmz(bytes);
         } else {
             result = null;
         }

@@ -368,7 +368,7 @@ internal partial class Module1
 	{
 		std._Exact_args_t _Tag = default;
 		InitExactPair((std.eb*)_This, _Tag);
-		ConstructEoTuple((std.ph*)_This, dtx(_This_arg));
+		ConstructEoTuple((std.ph*)_This, (std.eo*)dtx(_This_arg));
 		return _This;
 	}
 
@@ -380,7 +380,7 @@ internal partial class Module1
 	{
 		std._Exact_args_t _Tag = default;
 		InitExactPair((std.eb*)_This, _Tag);
-		ConstructEnTuple((std.pi*)_This, duh(_This_arg));
+		ConstructEnTuple((std.pi*)_This, (std.en*)duh(_This_arg));
 		return _This;
 	}
 

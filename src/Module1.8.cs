@@ -1,0 +1,562 @@
+using System;
+
+internal partial class Module1
+{
+    internal static unsafe YExcel.SmallString* bqc(YExcel.SmallString* target, YExcel.SmallString* source)
+    {
+        if (target != source)
+        {
+            memcpy(target, source, 12);
+        }
+        return target;
+    }
+
+    internal static unsafe YExcel.LargeString* bqj(YExcel.LargeString* self)
+    {
+        memset(self, 0, 32);
+        return self;
+    }
+
+    internal static unsafe YExcel.LargeString* bqj(YExcel.LargeString* self, YExcel.LargeString* source)
+    {
+        memcpy(self, source, 32);
+        return self;
+    }
+
+    internal static unsafe void bqk(YExcel.LargeString* self)
+    {
+    }
+
+    internal static unsafe YExcel.Workbook.Font* brj(YExcel.Workbook.Font* self)
+    {
+        memset(self, 0, 68);
+        return self;
+    }
+
+    internal static unsafe YExcel.Workbook.Font* brj(YExcel.Workbook.Font* self, YExcel.Workbook.Font* source)
+    {
+        memcpy(self, source, 68);
+        return self;
+    }
+
+    internal static unsafe YExcel.Workbook.Format* brp(YExcel.Workbook.Format* self, YExcel.Workbook.Format* source)
+    {
+        memcpy(self, source, 76);
+        return self;
+    }
+
+    internal static unsafe YExcel.Workbook.XF* brv(YExcel.Workbook.XF* self)
+    {
+        memset(self, 0, 64);
+        return self;
+    }
+
+    internal static unsafe YExcel.Workbook.XF* brv(YExcel.Workbook.XF* self, YExcel.Workbook.XF* source)
+    {
+        memcpy(self, source, 64);
+        return self;
+    }
+
+    internal static unsafe YExcel.Workbook.Style* brz(YExcel.Workbook.Style* self)
+    {
+        memset(self, 0, 76);
+        return self;
+    }
+
+    internal static unsafe YExcel.Workbook.Style* brz(YExcel.Workbook.Style* self, YExcel.Workbook.Style* source)
+    {
+        memcpy(self, source, 76);
+        return self;
+    }
+
+    internal static unsafe YExcel.Workbook.BoundSheet* bsf(YExcel.Workbook.BoundSheet* self)
+    {
+        memset(self, 0, 60);
+        return self;
+    }
+
+    internal static unsafe YExcel.Workbook.BoundSheet* bsf(YExcel.Workbook.BoundSheet* self, YExcel.Workbook.BoundSheet* source)
+    {
+        memcpy(self, source, 60);
+        return self;
+    }
+
+    internal static unsafe YExcel.Worksheet* bsx(YExcel.Worksheet* self)
+    {
+        // All four vectors start empty.
+        memset(self, 0, 356);
+        return self;
+    }
+
+    internal static unsafe YExcel.Worksheet* bsx(YExcel.Worksheet* self, YExcel.Worksheet* source)
+    {
+        // Assigning onto empty vectors gives the copy its own storage.
+        memset(self, 0, 356);
+        dit(self, source);
+        return self;
+    }
+
+    internal static unsafe YExcel.Worksheet.ColInfo* bts(YExcel.Worksheet.ColInfo* self, YExcel.Worksheet.ColInfo* source)
+    {
+        memcpy(self, source, 52);
+        return self;
+    }
+
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* bva(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* self)
+    {
+        memset(self, 0, 8);
+        return self;
+    }
+
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* bxj(YExcel.Worksheet.CellTable.RowBlock.Row* self, YExcel.Worksheet.CellTable.RowBlock.Row* source)
+    {
+        memcpy(self, source, 56);
+        return self;
+    }
+
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* byk(YExcel.Worksheet.CellTable.RowBlock* self, YExcel.Worksheet.CellTable.RowBlock* source)
+    {
+        memcpy(self, source, 80);
+        return self;
+    }
+
+    internal static unsafe void byl(YExcel.Worksheet.CellTable.RowBlock* self)
+    {
+    }
+
+    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* byx(YExcel.Worksheet.MergedCells.MergedCell* self, YExcel.Worksheet.MergedCells.MergedCell* source)
+    {
+        memcpy(self, source, 12);
+        return self;
+    }
+
+    internal static unsafe YExcel.BOF* bzl(YExcel.BOF* target, YExcel.BOF* source)
+    {
+        if (target != source)
+        {
+            memcpy(target, source, 56);
+        }
+        return target;
+    }
+
+    /// <summary>
+    /// Copies only the 40-byte Record base; each caller copies its own fields from +40 on.
+    /// </summary>
+    internal static unsafe YExcel.Record* bzm(YExcel.Record* target, YExcel.Record* source)
+    {
+        if (target != source)
+        {
+            memcpy(target, source, 40);
+        }
+        return target;
+    }
+
+    internal static unsafe YExcel.YEOF* bzq(YExcel.YEOF* target, YExcel.YEOF* source)
+    {
+        bzm((YExcel.Record*)target, (YExcel.Record*)source);
+        return target;
+    }
+
+    /// <summary>
+    /// Frees the storage of the four vectors: Index at +112, ColInfos at +164, CellTable at +232
+    /// and MergedCells at +304. The other bytes hold nothing to release.
+    /// </summary>
+    internal static unsafe void bzx(YExcel.Worksheet* self)
+    {
+        cqy((int)self + 112);
+        cph((int)self + 164);
+        cop((int)self + 232);
+        coh((int)self + 304);
+    }
+
+    internal static unsafe YExcel.BasicExcelCell* cbi(YExcel.BasicExcelCell* self)
+    {
+        memset(self, 0, 56);
+        return self;
+    }
+
+    internal static unsafe YExcel.BasicExcelCell* cbi(YExcel.BasicExcelCell* self, YExcel.BasicExcelCell* source)
+    {
+        memcpy(self, source, 56);
+        return self;
+    }
+
+    internal static unsafe void cce(std.ey* self)
+    {
+        int first = *(int*)self;
+        if (first != 0)
+        {
+            cst(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)*(int*)((byte*)self + 4));
+            dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
+            dke((std.nf*)self);
+        }
+    }
+
+    internal static unsafe std.ey* ccf(std.ey* self, std.ey* source)
+    {
+        InitEmptyCellVectorPair((std.lf*)self, default, css(source));
+        uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 56);
+        if (count != 0)
+        {
+            YExcel.BasicExcelCell* storage = (YExcel.BasicExcelCell*)dhq(dzu(count));
+            SetCellVectorData((std.nf*)self, storage, storage, (YExcel.BasicExcelCell*)((byte*)storage + (int)count * 56));
+            *(int*)((byte*)self + 4) = (int)UninitializedCopyCells(self, (YExcel.BasicExcelCell*)*(int*)source, (YExcel.BasicExcelCell*)*(int*)((byte*)source + 4), storage);
+        }
+        return self;
+    }
+
+    /// <summary>
+    /// The handle points at a shared block whose first Int32 counts its holders; the last holder
+    /// frees the block.
+    /// </summary>
+    internal static unsafe void cdf(RefCount.fh* self)
+    {
+        int block = *(int*)self;
+        if (block != 0 && --*(int*)block == 0)
+        {
+            delete((void*)block, 4);
+        }
+    }
+
+    internal static unsafe RefCount.fh* cdg(RefCount.fh* self, RefCount.fh* source)
+    {
+        int block = *(int*)source;
+        *(int*)self = block;
+        if (block != 0)
+        {
+            ++*(int*)block;
+        }
+        return self;
+    }
+
+    internal static unsafe void cdj(RefCount.fk* self)
+    {
+        int block = *(int*)self;
+        if (block != 0 && --*(int*)block == 0)
+        {
+            delete((void*)block, 4);
+        }
+    }
+
+    internal static unsafe RefCount.fk* cdk(RefCount.fk* self, RefCount.fk* source)
+    {
+        int block = *(int*)source;
+        *(int*)self = block;
+        if (block != 0)
+        {
+            ++*(int*)block;
+        }
+        return self;
+    }
+
+    internal static unsafe void dbm(std.ja* _Al, YExcel.Workbook.BoundSheet* _Ptr)
+    {
+    }
+
+    internal static unsafe void dya(std.iy* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr)
+    {
+    }
+
+    internal static unsafe void dyb(std.iz* _Al, YExcel.Worksheet.ColInfo* _Ptr)
+    {
+    }
+
+    internal static unsafe void dyc(std.jb* _Al, YExcel.Workbook.Format* _Ptr)
+    {
+    }
+
+    internal static unsafe void dyd(std.jc* _Al, YExcel.Workbook.Style* _Ptr)
+    {
+    }
+
+    internal static unsafe void dye(std.jd* _Al, YExcel.Workbook.XF* _Ptr)
+    {
+    }
+
+    internal static unsafe void dyf(std.je* _Al, YExcel.Workbook.Font* _Ptr)
+    {
+    }
+
+    internal static unsafe void ech(YExcel.BasicExcelCell* self)
+    {
+    }
+
+    internal static unsafe void eni(int _Al, YExcel.Worksheet.CellTable.RowBlock* _Ptr)
+    {
+        memset(PlacementNew(80u, duz(_Ptr)), 0, 80);
+    }
+
+    internal static unsafe void ent(int _Al, ushort* _Ptr)
+    {
+        *_Ptr = 0;
+    }
+
+    internal static unsafe void eny(int _Al, char* _Ptr)
+    {
+        *(ushort*)_Ptr = 0;
+    }
+
+    internal static unsafe void eod(int _Al, uint* _Ptr)
+    {
+        *_Ptr = 0;
+    }
+
+    internal static unsafe void eof(int _Al, sbyte* _Ptr)
+    {
+        *_Ptr = 0;
+    }
+
+    internal static unsafe void eqs(int _Al, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Val)
+    {
+        *(long*)PlacementNew(8u, VoidifyXfrk(_Ptr)) = *(long*)ForwardXfrk(_Val);
+    }
+
+    internal static unsafe std.fu* gae(std.fu* target, std.fu* source)
+    {
+        if (target != source)
+        {
+            dww(target, (YExcel.Worksheet.ColInfo*)*(int*)source, (YExcel.Worksheet.ColInfo*)*(int*)((byte*)source + 4), default);
+        }
+        return target;
+    }
+
+    internal static unsafe std.gf* gag(std.gf* target, std.gf* source)
+    {
+        if (target != source)
+        {
+            dxh(target, (uint*)*(int*)source, (uint*)*(int*)((byte*)source + 4), default);
+        }
+        return target;
+    }
+
+    internal static unsafe std.fq* gdh(std.fq* self, std.fq* source)
+    {
+        InitMergedCellVectorPair((std.jx*)self, default, coe(source));
+        // 12 bytes per MergedCell
+        uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 12);
+        if (count != 0)
+        {
+            epm(self, count);
+            *(int*)((byte*)self + 4) = (int)UninitializedCopyMergedCells(self, (YExcel.Worksheet.MergedCells.MergedCell*)*(int*)source, (YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((byte*)source + 4), (YExcel.Worksheet.MergedCells.MergedCell*)*(int*)self);
+        }
+        return self;
+    }
+
+    internal static unsafe std.ex* gdi(std.ex* self, std.ex* source)
+    {
+        InitRowBlockVectorPair((std.jz*)self, default, com(source));
+        // 80 bytes per RowBlock
+        uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 80);
+        if (count != 0)
+        {
+            BuyRowBlockStorage(self, count);
+            *(int*)((byte*)self + 4) = (int)UninitializedCopyRowBlocks(self, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)source, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)((byte*)source + 4), (YExcel.Worksheet.CellTable.RowBlock*)*(int*)self);
+        }
+        return self;
+    }
+
+    /// <summary>
+    /// Copy-assigns the merged cells: the old block is kept when it holds them all, else it is
+    /// freed and a block of exactly the new count is bought.
+    /// </summary>
+    internal static unsafe std.fq* dlm(std.fq* self, std.fq* _Right)
+    {
+        if (self == _Right)
+        {
+            return self;
+        }
+        int first = *(int*)self;
+        uint count = (uint)((*(int*)((byte*)_Right + 4) - *(int*)_Right) / 12);
+        if (count > (uint)((*(int*)((byte*)self + 8) - first) / 12))
+        {
+            if (first != 0)
+            {
+                dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
+                dke((std.nf*)self);
+            }
+            epm(self, count);
+        }
+        *(int*)((byte*)self + 4) = (int)UninitializedCopyMergedCells(self, (YExcel.Worksheet.MergedCells.MergedCell*)*(int*)_Right, (YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((byte*)_Right + 4), (YExcel.Worksheet.MergedCells.MergedCell*)*(int*)self);
+        return self;
+    }
+
+    /// <summary>
+    /// Copy-assigns the row blocks the same way as dlm, after destroying the old ones.
+    /// </summary>
+    internal static unsafe std.ex* dls(std.ex* self, std.ex* _Right)
+    {
+        if (self == _Right)
+        {
+            return self;
+        }
+        int first = *(int*)self;
+        uint count = (uint)((*(int*)((byte*)_Right + 4) - *(int*)_Right) / 80);
+        dht((YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)((byte*)self + 4), com(self));
+        if (count > (uint)((*(int*)((byte*)self + 8) - first) / 80))
+        {
+            if (first != 0)
+            {
+                dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
+                dke((std.nf*)self);
+            }
+            BuyRowBlockStorage(self, count);
+        }
+        *(int*)((byte*)self + 4) = (int)UninitializedCopyRowBlocks(self, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)_Right, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)((byte*)_Right + 4), (YExcel.Worksheet.CellTable.RowBlock*)*(int*)self);
+        return self;
+    }
+
+    internal static unsafe YExcel.Workbook.Font* cin(int _Vector, uint _Index)
+    {
+        // 68 bytes per Font
+        return (YExcel.Workbook.Font*)(*(int*)_Vector + (int)_Index * 68);
+    }
+
+    internal static unsafe uint cio(int _Vector)
+    {
+        return (uint)((*(int*)(_Vector + 4) - *(int*)_Vector) / 68);
+    }
+
+    internal static unsafe sbyte* cks(std.en* self, uint _Pos)
+    {
+        return (sbyte*)(*(int*)self + (int)_Pos);
+    }
+
+    internal static unsafe void cod(std.fp* self, YExcel.Worksheet* _First, YExcel.Worksheet* _Last)
+    {
+        // The vector's own address serves as its allocator.
+        dga(_First, _Last, (std.iu*)self);
+    }
+
+    internal static unsafe void cph(int _Vector)
+    {
+        int first = *(int*)_Vector;
+        if (first != 0)
+        {
+            DestroyColInfos((std.fu*)_Vector, (YExcel.Worksheet.ColInfo*)first, (YExcel.Worksheet.ColInfo*)*(int*)(_Vector + 4));
+            DeallocateColInfos(ColInfoAllocatorFromVector((std.fu*)_Vector), (YExcel.Worksheet.ColInfo*)first, (uint)((*(int*)(_Vector + 8) - first) / 52));
+            dke((std.nf*)_Vector);
+        }
+    }
+
+    internal static unsafe void cop(int _Vector)
+    {
+        int first = *(int*)_Vector;
+        if (first != 0)
+        {
+            dht((YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)(_Vector + 4), com((std.ex*)_Vector));
+            dhl((void*)first, (uint)(*(int*)(_Vector + 8) - first));
+            dke((std.nf*)_Vector);
+        }
+    }
+
+    internal static unsafe void coh(int _Vector)
+    {
+        int first = *(int*)_Vector;
+        if (first != 0)
+        {
+            dhl((void*)first, (uint)(*(int*)(_Vector + 8) - first));
+            dke((std.nf*)_Vector);
+        }
+    }
+
+    internal static unsafe void cqf(int _Vector)
+    {
+        int first = *(int*)_Vector;
+        if (first != 0)
+        {
+            DeallocateUInt16s(cqd((std.ga*)_Vector), (ushort*)first, (uint)((*(int*)(_Vector + 8) - first) / 2));
+            dke((std.nf*)_Vector);
+        }
+    }
+
+    internal static unsafe void cqg(std.ga* self, ushort* _First, ushort* _Last)
+    {
+        dgk(_First, _Last, cqd(self));
+    }
+
+    internal static unsafe void cql(std.gc* self, YExcel.LargeString* _First, YExcel.LargeString* _Last)
+    {
+        dgm(_First, _Last, LargeStringAllocatorFromBase((std.ks*)self));
+    }
+
+    internal static unsafe void cqt(std.eo* self, char* _First, char* _Last)
+    {
+        dgo(_First, _Last, gbg(self));
+    }
+
+    internal static unsafe void cqy(int _Vector)
+    {
+        int first = *(int*)_Vector;
+        if (first != 0)
+        {
+            DeallocateUInt32s(UInt32AllocatorFromVector((std.gf*)_Vector), (uint*)first, (uint)((*(int*)(_Vector + 8) - first) / 4));
+            dke((std.nf*)_Vector);
+        }
+    }
+
+    internal static unsafe void cqz(std.gf* self, uint* _First, uint* _Last)
+    {
+        dgs(_First, _Last, UInt32AllocatorFromVector(self));
+    }
+
+    internal static unsafe void crg(std.en* self, sbyte* _First, sbyte* _Last)
+    {
+        dgx(_First, _Last, gbi(self));
+    }
+
+    internal static unsafe void cst(std.ey* self, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last)
+    {
+        dhk(_First, _Last, css(self));
+    }
+
+    internal static unsafe void ctg(std.fn* self, std.ey* _First, std.ey* _Last)
+    {
+        dho(_First, _Last, MapAllocatorFromBase((std.lg*)self));
+    }
+
+    internal static unsafe void ctz(std.ex* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last)
+    {
+        dht(_First, _Last, com(self));
+    }
+
+    /// <summary>
+    /// Frees the storage of the vector at _Vector. Its element type is not shown, so no element is
+    /// destroyed.
+    /// </summary>
+    internal static unsafe void cmw(int _Vector)
+    {
+        int first = *(int*)_Vector;
+        if (first != 0)
+        {
+            dhl((void*)first, (uint)(*(int*)(_Vector + 8) - first));
+            dke((std.nf*)_Vector);
+        }
+    }
+
+    internal static unsafe void ckd(std.eo* self)
+    {
+        int first = *(int*)self;
+        if (first != 0)
+        {
+            cqt(self, (char*)first, (char*)*(int*)((byte*)self + 4));
+            DeallocateWideChars(gbg(self), (char*)first, (uint)((*(int*)((byte*)self + 8) - first) / 2));
+            dke((std.nf*)self);
+        }
+    }
+
+    internal static unsafe void clc(std.en* self)
+    {
+        int first = *(int*)self;
+        if (first != 0)
+        {
+            crg(self, (sbyte*)first, (sbyte*)*(int*)((byte*)self + 4));
+            DeallocateChars(gbi(self), (sbyte*)first, (uint)(*(int*)((byte*)self + 8) - first));
+            dke((std.nf*)self);
+        }
+    }
+
+    internal static unsafe void cpe(std.ft* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _First, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Last)
+    {
+        dgb(_First, _Last, XfrkAllocatorFromVector(self));
+    }
+}

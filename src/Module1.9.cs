@@ -1,0 +1,840 @@
+using System;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Grows a vector of 56-byte cells past its capacity (recipe R, shared by dun … dwf): the new
+    /// slots are filled in the new block first, then the old elements are copied over and the old
+    /// block is destroyed and freed.
+    /// </summary>
+    internal static unsafe void dts(std.ey* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 76695844u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        int end = *(int*)((byte*)self + 8);
+        uint oldSize = (uint)((last - first) / 56);
+        uint newCapacity = GrowVectorCapacity((uint)((end - first) / 56), _Newsize, 76695844u);
+        YExcel.BasicExcelCell* storage = (YExcel.BasicExcelCell*)dhq(dzu(newCapacity));
+        dkh(self, (YExcel.BasicExcelCell*)((byte*)storage + oldSize * 56u), _Newsize - oldSize, *_Val);
+        UninitializedCopyCells(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)last, storage);
+        if (first != 0)
+        {
+            cst(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)last);
+            dhl((void*)first, (uint)(end - first));
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 56u);
+        *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 56u);
+    }
+
+    internal static unsafe void dun(std.fn* self, uint _Newsize, std.ey* _Val)
+    {
+        if (_Newsize > 357913941u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        int end = *(int*)((byte*)self + 8);
+        uint oldSize = (uint)((last - first) / 12);
+        uint newCapacity = GrowVectorCapacity((uint)((end - first) / 12), _Newsize, 357913941u);
+        std.ey* storage = (std.ey*)dhq(dhs(newCapacity));
+        // Fill before the old block is touched: _Val may be one of its elements.
+        dkr(self, (std.ey*)((byte*)storage + oldSize * 12u), _Newsize - oldSize, _Val);
+        byte* dest = (byte*)storage;
+        for (int src = first; src != last; src += 12, dest += 12)
+        {
+            ConstructEy(MapAllocatorFromBase((std.lg*)self), (std.ey*)dest, (std.ey*)src);
+        }
+        if (first != 0)
+        {
+            ctg(self, (std.ey*)first, (std.ey*)last);
+            dhl((void*)first, (uint)(end - first));
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 12u);
+        *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 12u);
+    }
+
+    internal static unsafe void dus(std.fp* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 12064514u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        int end = *(int*)((byte*)self + 8);
+        uint oldSize = (uint)((last - first) / 356);
+        uint newCapacity = GrowVectorCapacity((uint)((end - first) / 356), _Newsize, 12064514u);
+        YExcel.Worksheet* storage = (YExcel.Worksheet*)dhq(dzc(newCapacity));
+        dlf(self, (YExcel.Worksheet*)((byte*)storage + oldSize * 356u), _Newsize - oldSize, *_Val);
+        byte* dest = (byte*)storage;
+        for (int src = first; src != last; src += 356, dest += 356)
+        {
+            eoh((std.iu*)self, (YExcel.Worksheet*)dest, (YExcel.Worksheet*)src);
+        }
+        if (first != 0)
+        {
+            cod(self, (YExcel.Worksheet*)first, (YExcel.Worksheet*)last);
+            dhl((void*)first, (uint)(end - first));
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 356u);
+        *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 356u);
+    }
+
+    internal static unsafe void duy(std.ex* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 53687091u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        int end = *(int*)((byte*)self + 8);
+        uint oldSize = (uint)((last - first) / 80);
+        uint newCapacity = GrowVectorCapacity((uint)((end - first) / 80), _Newsize, 53687091u);
+        YExcel.Worksheet.CellTable.RowBlock* storage = cuc(com(self), newCapacity);
+        dlr(self, (YExcel.Worksheet.CellTable.RowBlock*)((byte*)storage + oldSize * 80u), _Newsize - oldSize, *_Val);
+        UninitializedCopyRowBlocks(self, (YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)last, storage);
+        if (first != 0)
+        {
+            ctz(self, (YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)last);
+            dhl((void*)first, (uint)(end - first));
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 80u);
+        *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 80u);
+    }
+
+    internal static unsafe void dvc(std.ft* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 536870911u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        uint oldSize = (uint)((last - first) / 8);
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 8);
+        uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 536870911u);
+        YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* storage = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)dhq(elr(newCapacity));
+        dmj(self, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)((byte*)storage + oldSize * 8u), _Newsize - oldSize, *_Val);
+        // An XFRK is 8 plain bytes, so the old elements move as one block.
+        memmove(storage, (void*)first, (uint)(last - first));
+        if (first != 0)
+        {
+            cpe(self, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)first, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)last);
+            DeallocateXfrks(XfrkAllocatorFromVector(self), (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)first, capacity);
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 8u);
+        *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 8u);
+    }
+
+    internal static unsafe void dve(std.fv* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 71582788u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        uint oldSize = (uint)((last - first) / 60);
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 60);
+        uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 71582788u);
+        YExcel.Workbook.BoundSheet* storage = (YExcel.Workbook.BoundSheet*)dhq(eag(newCapacity));
+        dnb(self, (YExcel.Workbook.BoundSheet*)((byte*)storage + oldSize * 60u), _Newsize - oldSize, *_Val);
+        byte* dest = (byte*)storage;
+        for (int src = first; src != last; src += 60, dest += 60)
+        {
+            eon(cpj(self), (YExcel.Workbook.BoundSheet*)dest, (YExcel.Workbook.BoundSheet*)src);
+        }
+        if (first != 0)
+        {
+            DestroyBoundSheets(self, (YExcel.Workbook.BoundSheet*)first, (YExcel.Workbook.BoundSheet*)last);
+            DeallocateBoundSheets(cpj(self), (YExcel.Workbook.BoundSheet*)first, capacity);
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 60u);
+        *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 60u);
+    }
+
+    internal static unsafe void dvk(std.fx* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 56512727u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        uint oldSize = (uint)((last - first) / 76);
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 76);
+        uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 56512727u);
+        YExcel.Workbook.Style* storage = (YExcel.Workbook.Style*)dhq(eaj(newCapacity));
+        dnu(self, (YExcel.Workbook.Style*)((byte*)storage + oldSize * 76u), _Newsize - oldSize, *_Val);
+        byte* dest = (byte*)storage;
+        for (int src = first; src != last; src += 76, dest += 76)
+        {
+            eor(cpr(self), (YExcel.Workbook.Style*)dest, (YExcel.Workbook.Style*)src);
+        }
+        if (first != 0)
+        {
+            DestroyStyles(self, (YExcel.Workbook.Style*)first, (YExcel.Workbook.Style*)last);
+            DeallocateStyles(cpr(self), (YExcel.Workbook.Style*)first, capacity);
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 76u);
+        *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 76u);
+    }
+
+    internal static unsafe void dvm(std.fy* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 67108863u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        uint oldSize = (uint)((last - first) / 64);
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 64);
+        uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 67108863u);
+        YExcel.Workbook.XF* storage = (YExcel.Workbook.XF*)dhq(eaq(newCapacity));
+        doe(self, (YExcel.Workbook.XF*)((byte*)storage + oldSize * 64u), _Newsize - oldSize, *_Val);
+        byte* dest = (byte*)storage;
+        for (int src = first; src != last; src += 64, dest += 64)
+        {
+            eot(cpv(self), (YExcel.Workbook.XF*)dest, (YExcel.Workbook.XF*)src);
+        }
+        if (first != 0)
+        {
+            DestroyXfs(self, (YExcel.Workbook.XF*)first, (YExcel.Workbook.XF*)last);
+            DeallocateXfs(cpv(self), (YExcel.Workbook.XF*)first, capacity);
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 64u);
+        *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 64u);
+    }
+
+    internal static unsafe void dvo(std.fz* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 63161283u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        uint oldSize = (uint)((last - first) / 68);
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 68);
+        uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 63161283u);
+        YExcel.Workbook.Font* storage = (YExcel.Workbook.Font*)dhq(eau(newCapacity));
+        doo(self, (YExcel.Workbook.Font*)((byte*)storage + oldSize * 68u), _Newsize - oldSize, *_Val);
+        byte* dest = (byte*)storage;
+        for (int src = first; src != last; src += 68, dest += 68)
+        {
+            eov(cpz(self), (YExcel.Workbook.Font*)dest, (YExcel.Workbook.Font*)src);
+        }
+        if (first != 0)
+        {
+            DestroyFonts(self, (YExcel.Workbook.Font*)first, (YExcel.Workbook.Font*)last);
+            DeallocateFonts(cpz(self), (YExcel.Workbook.Font*)first, capacity);
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 68u);
+        *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 68u);
+    }
+
+    internal static unsafe void dvq(std.ga* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 2147483647u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        uint oldSize = (uint)((last - first) / 2);
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 2);
+        uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
+        ushort* storage = (ushort*)dhq(dig(newCapacity));
+        doz(self, storage + oldSize, _Newsize - oldSize, *_Val);
+        eaz(self, (ushort*)first, (ushort*)last, storage);
+        if (first != 0)
+        {
+            cqg(self, (ushort*)first, (ushort*)last);
+            DeallocateUInt16s(cqd(self), (ushort*)first, capacity);
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)(storage + _Newsize);
+        *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
+    }
+
+    internal static unsafe void dvt(std.gc* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 134217727u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        uint oldSize = (uint)((last - first) / 32);
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 32);
+        uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 134217727u);
+        YExcel.LargeString* storage = (YExcel.LargeString*)dhq(dyv(newCapacity));
+        dpi(self, (YExcel.LargeString*)((byte*)storage + oldSize * 32u), _Newsize - oldSize, *_Val);
+        byte* dest = (byte*)storage;
+        for (int src = first; src != last; src += 32, dest += 32)
+        {
+            enw(LargeStringAllocatorFromBase((std.ks*)self), (YExcel.LargeString*)dest, (YExcel.LargeString*)src);
+        }
+        if (first != 0)
+        {
+            cql(self, (YExcel.LargeString*)first, (YExcel.LargeString*)last);
+            DeallocateLargeStrings(LargeStringAllocatorFromBase((std.ks*)self), (YExcel.LargeString*)first, capacity);
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 32u);
+        *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 32u);
+    }
+
+    internal static unsafe void dvv(std.eo* self, uint _Newsize, char* _Val)
+    {
+        if (_Newsize > 2147483647u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        uint oldSize = (uint)((last - first) / 2);
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 2);
+        uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
+        char* storage = AllocateWideChars(gbg(self), newCapacity);
+        // Fill before the old block is touched: _Val may point into it.
+        dpp(self, storage + oldSize, _Newsize - oldSize, _Val);
+        dea(self, (char*)first, (char*)last, storage);
+        if (first != 0)
+        {
+            cqt(self, (char*)first, (char*)last);
+            DeallocateWideChars(gbg(self), (char*)first, capacity);
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)(storage + _Newsize);
+        *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
+    }
+
+    internal static unsafe void dvw(std.eo* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 2147483647u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        uint oldSize = (uint)((last - first) / 2);
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 2);
+        uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
+        char* storage = AllocateWideChars(gbg(self), newCapacity);
+        dpp(self, storage + oldSize, _Newsize - oldSize, *_Val);
+        dea(self, (char*)first, (char*)last, storage);
+        if (first != 0)
+        {
+            cqt(self, (char*)first, (char*)last);
+            DeallocateWideChars(gbg(self), (char*)first, capacity);
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)(storage + _Newsize);
+        *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
+    }
+
+    internal static unsafe void dwb(std.gf* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 1073741823u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        uint oldSize = (uint)((last - first) / 4);
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 4);
+        uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 1073741823u);
+        uint* storage = (uint*)dhq(dhp(newCapacity));
+        dpx(self, storage + oldSize, _Newsize - oldSize, *_Val);
+        ebl(self, (uint*)first, (uint*)last, storage);
+        if (first != 0)
+        {
+            cqz(self, (uint*)first, (uint*)last);
+            DeallocateUInt32s(UInt32AllocatorFromVector(self), (uint*)first, capacity);
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)(storage + _Newsize);
+        *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
+    }
+
+    internal static unsafe void dwe(std.en* self, uint _Newsize, sbyte* _Val)
+    {
+        if (_Newsize > 2147483647u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        uint oldSize = (uint)(last - first);
+        uint capacity = (uint)(*(int*)((byte*)self + 8) - first);
+        uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
+        sbyte* storage = AllocateChars(gbi(self), newCapacity);
+        // Fill before the old block is touched: _Val may point into it.
+        dqe(self, storage + oldSize, _Newsize - oldSize, _Val);
+        dez(self, (sbyte*)first, (sbyte*)last, storage);
+        if (first != 0)
+        {
+            crg(self, (sbyte*)first, (sbyte*)last);
+            DeallocateChars(gbi(self), (sbyte*)first, capacity);
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)(storage + _Newsize);
+        *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
+    }
+
+    internal static unsafe void dwf(std.en* self, uint _Newsize, std._Value_init_tag* _Val)
+    {
+        if (_Newsize > 2147483647u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        int last = *(int*)((byte*)self + 4);
+        uint oldSize = (uint)(last - first);
+        uint capacity = (uint)(*(int*)((byte*)self + 8) - first);
+        uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
+        sbyte* storage = AllocateChars(gbi(self), newCapacity);
+        dqe(self, storage + oldSize, _Newsize - oldSize, *_Val);
+        dez(self, (sbyte*)first, (sbyte*)last, storage);
+        if (first != 0)
+        {
+            crg(self, (sbyte*)first, (sbyte*)last);
+            DeallocateChars(gbi(self), (sbyte*)first, capacity);
+        }
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)(storage + _Newsize);
+        *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
+    }
+
+    /// <summary>
+    /// Releases the elements and storage, then allocates room for at least _Count ColInfos and
+    /// leaves the vector empty on it (recipe C, shared by efm, efn and efs).
+    /// </summary>
+    internal static unsafe void efh(std.fu* self, uint _Count)
+    {
+        if (_Count > 82595524u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 52);
+        uint newCapacity = GrowVectorCapacity(capacity, _Count, 82595524u);
+        if (first != 0)
+        {
+            DestroyColInfos(self, (YExcel.Worksheet.ColInfo*)first, (YExcel.Worksheet.ColInfo*)*(int*)((byte*)self + 4));
+            DeallocateColInfos(ColInfoAllocatorFromVector(self), (YExcel.Worksheet.ColInfo*)first, capacity);
+            dke((std.nf*)self);
+        }
+        YExcel.Worksheet.ColInfo* storage = (YExcel.Worksheet.ColInfo*)dhq(eac(newCapacity));
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage;
+        *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 52u);
+    }
+
+    internal static unsafe void efm(std.eo* self, uint _Count)
+    {
+        if (_Count > 2147483647u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 2);
+        uint newCapacity = GrowVectorCapacity(capacity, _Count, 2147483647u);
+        if (first != 0)
+        {
+            DeallocateWideChars(gbg(self), (char*)first, capacity);
+            dke((std.nf*)self);
+        }
+        char* storage = AllocateWideChars(gbg(self), newCapacity);
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage;
+        *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
+    }
+
+    internal static unsafe void efn(std.gf* self, uint _Count)
+    {
+        if (_Count > 1073741823u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 4);
+        uint newCapacity = GrowVectorCapacity(capacity, _Count, 1073741823u);
+        if (first != 0)
+        {
+            DeallocateUInt32s(UInt32AllocatorFromVector(self), (uint*)first, capacity);
+            dke((std.nf*)self);
+        }
+        uint* storage = (uint*)dhq(dhp(newCapacity));
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage;
+        *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
+    }
+
+    internal static unsafe void efs(std.en* self, uint _Count)
+    {
+        if (_Count > 2147483647u)
+        {
+            bmy();
+        }
+        int first = *(int*)self;
+        uint capacity = (uint)(*(int*)((byte*)self + 8) - first);
+        uint newCapacity = GrowVectorCapacity(capacity, _Count, 2147483647u);
+        if (first != 0)
+        {
+            DeallocateChars(gbi(self), (sbyte*)first, capacity);
+            dke((std.nf*)self);
+        }
+        sbyte* storage = AllocateChars(gbi(self), newCapacity);
+        *(int*)self = (int)storage;
+        *(int*)((byte*)self + 4) = (int)storage;
+        *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
+    }
+
+    internal static unsafe YExcel.BasicExcelCell* dkh(std.ey* self, YExcel.BasicExcelCell* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        byte* slot = (byte*)_Dest;
+        for (; _Count > 0u; _Count--, slot += 56)
+        {
+            enc(css(self), (YExcel.BasicExcelCell*)slot);
+        }
+        return (YExcel.BasicExcelCell*)slot;
+    }
+
+    /// <summary>
+    /// Copies *_Val into each of the _Count slots; _Val itself is only read.
+    /// </summary>
+    internal static unsafe std.ey* dkr(std.fn* self, std.ey* _Dest, uint _Count, std.ey* _Val)
+    {
+        byte* slot = (byte*)_Dest;
+        for (; _Count > 0u; _Count--, slot += 12)
+        {
+            ene(MapAllocatorFromBase((std.lg*)self), (std.ey*)slot, _Val);
+        }
+        return (std.ey*)slot;
+    }
+
+    internal static unsafe YExcel.Worksheet* dlf(std.fp* self, YExcel.Worksheet* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        byte* slot = (byte*)_Dest;
+        for (; _Count > 0u; _Count--, slot += 356)
+        {
+            enf((std.iu*)self, (YExcel.Worksheet*)slot);
+        }
+        return (YExcel.Worksheet*)slot;
+    }
+
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* dlr(std.ex* self, YExcel.Worksheet.CellTable.RowBlock* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        byte* slot = (byte*)_Dest;
+        for (; _Count > 0u; _Count--, slot += 80)
+        {
+            eni((int)com(self), (YExcel.Worksheet.CellTable.RowBlock*)slot);
+        }
+        return (YExcel.Worksheet.CellTable.RowBlock*)slot;
+    }
+
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* dmj(std.ft* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        byte* slot = (byte*)_Dest;
+        for (; _Count > 0u; _Count--, slot += 8)
+        {
+            enm(XfrkAllocatorFromVector(self), (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)slot);
+        }
+        return (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)slot;
+    }
+
+    internal static unsafe YExcel.Workbook.BoundSheet* dnb(std.fv* self, YExcel.Workbook.BoundSheet* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        byte* slot = (byte*)_Dest;
+        for (; _Count > 0u; _Count--, slot += 60)
+        {
+            enp(cpj(self), (YExcel.Workbook.BoundSheet*)slot);
+        }
+        return (YExcel.Workbook.BoundSheet*)slot;
+    }
+
+    internal static unsafe YExcel.Workbook.Style* dnu(std.fx* self, YExcel.Workbook.Style* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        byte* slot = (byte*)_Dest;
+        for (; _Count > 0u; _Count--, slot += 76)
+        {
+            enq(cpr(self), (YExcel.Workbook.Style*)slot);
+        }
+        return (YExcel.Workbook.Style*)slot;
+    }
+
+    internal static unsafe YExcel.Workbook.XF* doe(std.fy* self, YExcel.Workbook.XF* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        byte* slot = (byte*)_Dest;
+        for (; _Count > 0u; _Count--, slot += 64)
+        {
+            enr(cpv(self), (YExcel.Workbook.XF*)slot);
+        }
+        return (YExcel.Workbook.XF*)slot;
+    }
+
+    internal static unsafe YExcel.Workbook.Font* doo(std.fz* self, YExcel.Workbook.Font* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        byte* slot = (byte*)_Dest;
+        for (; _Count > 0u; _Count--, slot += 68)
+        {
+            ens(cpz(self), (YExcel.Workbook.Font*)slot);
+        }
+        return (YExcel.Workbook.Font*)slot;
+    }
+
+    internal static unsafe ushort* doz(std.ga* self, ushort* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        return eax(_Dest, _Count, cqd(self));
+    }
+
+    internal static unsafe YExcel.LargeString* dpi(std.gc* self, YExcel.LargeString* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        byte* slot = (byte*)_Dest;
+        for (; _Count > 0u; _Count--, slot += 32)
+        {
+            enx(LargeStringAllocatorFromBase((std.ks*)self), (YExcel.LargeString*)slot);
+        }
+        return (YExcel.LargeString*)slot;
+    }
+
+    internal static unsafe char* dpp(std.eo* self, char* _Dest, uint _Count, char* _Val)
+    {
+        AssignWideChar(_Dest, _Count, *_Val);
+        return _Dest + _Count;
+    }
+
+    internal static unsafe char* dpp(std.eo* self, char* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        return ebd(_Dest, _Count, gbg(self));
+    }
+
+    internal static unsafe uint* dpx(std.gf* self, uint* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        return ebh(_Dest, _Count, UInt32AllocatorFromVector(self));
+    }
+
+    internal static unsafe sbyte* dqe(std.en* self, sbyte* _Dest, uint _Count, sbyte* _Val)
+    {
+        return ebn(_Dest, _Count, _Val, gbi(self));
+    }
+
+    internal static unsafe sbyte* dqe(std.en* self, sbyte* _Dest, uint _Count, std._Value_init_tag _Val)
+    {
+        return ebm(_Dest, _Count, gbi(self));
+    }
+
+    internal static unsafe RefCount.fh* dik(RefCount.fh* _First, RefCount.fh* _Last, RefCount.fh* _Dest, std.it* _Al)
+    {
+        byte* dest = (byte*)_Dest;
+        for (byte* src = (byte*)_First; src != (byte*)_Last; src += 4, dest += 4)
+        {
+            czr(_Al, (RefCount.fh*)dest, (RefCount.fh*)src);
+        }
+        return (RefCount.fh*)dest;
+    }
+
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* dio(YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest, std.iw* _Al)
+    {
+        byte* dest = (byte*)_Dest;
+        for (byte* src = (byte*)_First; src != (byte*)_Last; src += 80, dest += 80)
+        {
+            dan(_Al, (YExcel.Worksheet.CellTable.RowBlock*)dest, (YExcel.Worksheet.CellTable.RowBlock*)src);
+        }
+        return (YExcel.Worksheet.CellTable.RowBlock*)dest;
+    }
+
+    internal static unsafe RefCount.fk* diq(RefCount.fk* _First, RefCount.fk* _Last, RefCount.fk* _Dest, std.ix* _Al)
+    {
+        byte* dest = (byte*)_Dest;
+        for (byte* src = (byte*)_First; src != (byte*)_Last; src += 4, dest += 4)
+        {
+            dat(_Al, (RefCount.fk*)dest, (RefCount.fk*)src);
+        }
+        return (RefCount.fk*)dest;
+    }
+
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* ebr(YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _Dest, std.iy* _Al)
+    {
+        byte* dest = (byte*)_Dest;
+        for (byte* src = (byte*)_First; src != (byte*)_Last; src += 56, dest += 56)
+        {
+            eoj(_Al, (YExcel.Worksheet.CellTable.RowBlock.Row*)dest, (YExcel.Worksheet.CellTable.RowBlock.Row*)src);
+        }
+        return (YExcel.Worksheet.CellTable.RowBlock.Row*)dest;
+    }
+
+    internal static unsafe YExcel.BasicExcelCell* elt(YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last, YExcel.BasicExcelCell* _Dest, std.ez* _Al)
+    {
+        byte* dest = (byte*)_Dest;
+        for (byte* src = (byte*)_First; src != (byte*)_Last; src += 56, dest += 56)
+        {
+            ConstructCell(_Al, (YExcel.BasicExcelCell*)dest, (YExcel.BasicExcelCell*)src);
+        }
+        return (YExcel.BasicExcelCell*)dest;
+    }
+
+    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* erq(YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest, std.iv* _Al)
+    {
+        byte* dest = (byte*)_Dest;
+        for (byte* src = (byte*)_First; src != (byte*)_Last; src += 12, dest += 12)
+        {
+            ConstructMergedCell(_Al, (YExcel.Worksheet.MergedCells.MergedCell*)dest, (YExcel.Worksheet.MergedCells.MergedCell*)src);
+        }
+        return (YExcel.Worksheet.MergedCells.MergedCell*)dest;
+    }
+
+    internal static unsafe YExcel.Worksheet.ColInfo* eid(std.fu* self, YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last, YExcel.Worksheet.ColInfo* _Dest)
+    {
+        byte* dest = (byte*)_Dest;
+        for (byte* src = (byte*)_First; src != (byte*)_Last; src += 52, dest += 52)
+        {
+            eol(ColInfoAllocatorFromVector(self), (YExcel.Worksheet.ColInfo*)dest, (YExcel.Worksheet.ColInfo*)src);
+        }
+        return (YExcel.Worksheet.ColInfo*)dest;
+    }
+
+    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* ctv(std.iv* self, uint _Count)
+    {
+        return (YExcel.Worksheet.MergedCells.MergedCell*)dhq(dhs(_Count));
+    }
+
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* cuc(std.iw* self, uint _Count)
+    {
+        return (YExcel.Worksheet.CellTable.RowBlock*)dhq(dhu(_Count));
+    }
+
+    internal static unsafe int eia(YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last)
+    {
+        return ((int)_Last - (int)_First) / 52;
+    }
+
+    internal static unsafe YExcel.Worksheet.ColInfo* eib(YExcel.Worksheet.ColInfo* _First, int _Off)
+    {
+        return (YExcel.Worksheet.ColInfo*)((byte*)_First + _Off * 52);
+    }
+
+    internal static unsafe YExcel.Worksheet.ColInfo* eic(YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last, YExcel.Worksheet.ColInfo* _Dest)
+    {
+        byte* dest = (byte*)_Dest;
+        for (byte* src = (byte*)_First; src != (byte*)_Last; src += 52, dest += 52)
+        {
+            emc((YExcel.Worksheet.ColInfo*)dest, (YExcel.Worksheet.ColInfo*)src);
+        }
+        return (YExcel.Worksheet.ColInfo*)dest;
+    }
+
+    internal static unsafe int eie(char* _First, char* _Last)
+    {
+        return ((int)_Last - (int)_First) / 2;
+    }
+
+    internal static unsafe int eih(uint* _First, uint* _Last)
+    {
+        return ((int)_Last - (int)_First) / 4;
+    }
+
+    internal static unsafe uint* eii(uint* _First, uint* _Last, uint* _Dest)
+    {
+        uint bytes = (uint)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, bytes);
+        return (uint*)((byte*)_Dest + bytes);
+    }
+
+    internal static unsafe int ein(sbyte* _First, sbyte* _Last)
+    {
+        return (int)_Last - (int)_First;
+    }
+
+    internal static unsafe sbyte* egv(sbyte* _First, sbyte* _Last, sbyte* _Dest)
+    {
+        uint bytes = (uint)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, bytes);
+        return (sbyte*)((byte*)_Dest + bytes);
+    }
+
+    internal static unsafe char* eht(char* _First, char* _Last, char* _Dest)
+    {
+        uint bytes = (uint)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, bytes);
+        return (char*)((byte*)_Dest + bytes);
+    }
+
+    internal static unsafe ushort* ekj(ushort* _First, ushort* _Last)
+    {
+        memset(_First, 0, (uint)((byte*)_Last - (byte*)_First));
+        return _Last;
+    }
+
+    internal static unsafe ushort* ekm(ushort* _First, ushort* _Last, ushort* _Dest, std.gb* _Al)
+    {
+        uint bytes = (uint)((byte*)_Last - (byte*)_First);
+        memmove(_Dest, _First, bytes);
+        return (ushort*)((byte*)_Dest + bytes);
+    }
+
+    internal static unsafe char* ekq(char* _First, char* _Last)
+    {
+        memset(_First, 0, (uint)((byte*)_Last - (byte*)_First));
+        return _Last;
+    }
+
+    internal static unsafe uint* ekx(uint* _First, uint* _Last)
+    {
+        memset(_First, 0, (uint)((byte*)_Last - (byte*)_First));
+        return _Last;
+    }
+
+    internal static unsafe uint* elb(uint* _First, uint* _Last, uint* _Dest, std.gg* _Al)
+    {
+        return eii(_First, _Last, _Dest);
+    }
+
+    internal static unsafe sbyte* elc(sbyte* _First, sbyte* _Last)
+    {
+        memset(_First, 0, (uint)((byte*)_Last - (byte*)_First));
+        return _Last;
+    }
+
+    internal static unsafe char* dvy(char* _First, char* _Last, char* _Dest, std.ge* _Al)
+    {
+        return eht(_First, _Last, _Dest);
+    }
+
+    internal static unsafe sbyte* dwp(sbyte* _First, sbyte* _Last, sbyte* _Dest, std.gh* _Al)
+    {
+        return egv(_First, _Last, _Dest);
+    }
+
+    /// <summary>
+    /// The new capacity for at least newSize elements: half as much again as oldCapacity, or
+    /// newSize when that is more, but never past maxSize.
+    /// </summary>
+    internal static uint GrowVectorCapacity(uint oldCapacity, uint newSize, uint maxSize)
+    {
+        if (oldCapacity > maxSize - oldCapacity / 2)
+        {
+            return maxSize;
+        }
+        uint grown = oldCapacity + oldCapacity / 2;
+        return grown < newSize ? newSize : grown;
+    }
+}
