@@ -100,7 +100,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The first argument goes to dtt before the object itself is set up through dke. The object is
+    /// The first argument goes to ForwardCellAllocator before the object itself is set up through dke. The object is
     /// returned.
     /// </summary>
     internal unsafe static std.lf* cza(std.lf* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.ez* _Val1)
@@ -1343,7 +1343,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Hands _Val1 to dvx, then sets up the char list pointers through dpn.
+    /// Hands _Val1 to dfj, then sets up the char list pointers through dpn.
     /// </summary>
     internal unsafe static std.ku* ddz(std.ku* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.ge* _Val1)
     {

@@ -125,7 +125,7 @@ internal partial class Module1 {
 
     eic(_First, _Last, *_Myfirst);
 
-    // cur receives the surplus range [split point, old end) while _Mylast still marks the old end.
+    // DestroyColInfos receives the surplus range [split point, old end) while _Mylast still marks the old end.
     // The end pointer is moved back only afterwards.
     DestroyColInfos(_This, _Splitpoint, *_Mylast);
     *_Mylast = _Splitpoint;

@@ -655,7 +655,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Assignment delegates the whole body to cfq on the underlying container and returns _This for
+	/// Assignment delegates the whole body to dls on the underlying container and returns _This for
 	/// chaining.
 	/// </summary>
 	[SpecialName]
@@ -666,7 +666,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Assignment delegates to cfg on the underlying container.
+	/// Assignment delegates to dlm on the underlying container.
 	/// </summary>
 	[SpecialName]
 	internal static unsafe YExcel.Worksheet.MergedCells* bta(YExcel.Worksheet.MergedCells* _This, YExcel.Worksheet.MergedCells* _Right)
