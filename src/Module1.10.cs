@@ -53,10 +53,7 @@ internal partial class Module1
         *(ushort*)_Right = 0;
     }
 
-    internal static unsafe char* crv(std.ig* self)
-    {
-        return WideStringIsLarge(self) ? *(char**)self : (char*)self;
-    }
+    internal static unsafe char* crv(std.ig* self) => WideStringIsLarge(self) ? *(char**)self : (char*)self;
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ewx(std.ek* _Left, std.ek* _Right)
@@ -165,10 +162,7 @@ internal partial class Module1
         *(int*)((byte*)_Data + 4) = 0;
     }
 
-    internal static unsafe uint ewn(std.ty* map)
-    {
-        return GetStringMapMaxSize(GetStringMapAllocator(map));
-    }
+    internal static unsafe uint ewn(std.ty* map) => GetStringMapMaxSize(GetStringMapAllocator(map));
 
     internal static unsafe uint ewq(std.ua* map)
     {

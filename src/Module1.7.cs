@@ -13,22 +13,13 @@ internal partial class Module1
         throw new OutOfMemoryException();
     }
 
-    internal static unsafe uint bmz(uint bytes)
-    {
-        return (uint)Marshal.AllocHGlobal((IntPtr)(long)bytes).ToPointer();
-    }
+    internal static unsafe uint bmz(uint bytes) => (uint)Marshal.AllocHGlobal((IntPtr)(long)bytes).ToPointer();
 
-    internal static unsafe void bnb(std._Container_base0* self)
-    {
-    }
+    internal static unsafe void bnb(std._Container_base0* self) { }
 
-    internal static unsafe void bnc(std._Container_base0* self, std._Container_base0* _Right)
-    {
-    }
+    internal static unsafe void bnc(std._Container_base0* self, std._Container_base0* _Right) { }
 
-    internal static unsafe void bne(std._Iterator_base0* self, void* _Parent)
-    {
-    }
+    internal static unsafe void bne(std._Iterator_base0* self, void* _Parent) { }
 
     internal static void bon()
     {
@@ -105,235 +96,97 @@ internal partial class Module1
         return _Dst;
     }
 
-    internal static unsafe void* dur(RefCount.fh* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dur(RefCount.fh* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* duw(YExcel.Worksheet* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* duw(YExcel.Worksheet* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dux(YExcel.Worksheet.MergedCells.MergedCell* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dux(YExcel.Worksheet.MergedCells.MergedCell* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* duz(YExcel.Worksheet.CellTable.RowBlock* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* duz(YExcel.Worksheet.CellTable.RowBlock* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dva(RefCount.fk* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dva(RefCount.fk* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dvb(YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dvb(YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dvd(YExcel.Worksheet.ColInfo* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dvd(YExcel.Worksheet.ColInfo* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dvi(YExcel.Workbook.BoundSheet* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dvi(YExcel.Workbook.BoundSheet* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dvj(YExcel.Workbook.Format* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dvj(YExcel.Workbook.Format* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dvl(YExcel.Workbook.Style* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dvl(YExcel.Workbook.Style* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dvn(YExcel.Workbook.XF* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dvn(YExcel.Workbook.XF* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dvp(YExcel.Workbook.Font* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dvp(YExcel.Workbook.Font* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dvr(ushort* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dvr(ushort* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dvu(YExcel.LargeString* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dvu(YExcel.LargeString* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dwc(uint* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* dwc(uint* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* ehw(sbyte* _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* ehw(sbyte* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* eiq(std.hu** _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* eiq(std.hu** _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* eis(std.hw** _Ptr)
-    {
-        return (void*)_Ptr;
-    }
+    internal static unsafe void* eis(std.hw** _Ptr) => (void*)_Ptr;
 
-    internal static unsafe int dtx(std.eo* _Arg)
-    {
-        return (int)_Arg;
-    }
+    internal static unsafe int dtx(std.eo* _Arg) => (int)_Arg;
 
-    internal static unsafe int duh(std.en* _Arg)
-    {
-        return (int)_Arg;
-    }
+    internal static unsafe int duh(std.en* _Arg) => (int)_Arg;
 
-    internal static unsafe sbyte* dko(std.bv* _It)
-    {
-        return (sbyte*)(*(int*)_It);
-    }
+    internal static unsafe sbyte* dko(std.bv* _It) => (sbyte*)(*(int*)_It);
 
-    internal static unsafe std.un* ext(std.un* _Arg)
-    {
-        return _Arg;
-    }
+    internal static unsafe std.un* ext(std.un* _Arg) => _Arg;
 
-    internal static unsafe std.up* exu(std.up* _Arg)
-    {
-        return _Arg;
-    }
+    internal static unsafe std.up* exu(std.up* _Arg) => _Arg;
 
-    internal static unsafe std.gb* cjg(std.gb* self)
-    {
-        return self;
-    }
+    internal static unsafe std.gb* cjg(std.gb* self) => self;
 
-    internal static unsafe std.gg* ckq(std.gg* self)
-    {
-        return self;
-    }
+    internal static unsafe std.gg* ckq(std.gg* self) => self;
 
-    internal static unsafe std.ge* clq(std.ge* self)
-    {
-        return self;
-    }
+    internal static unsafe std.ge* clq(std.ge* self) => self;
 
-    internal static unsafe std.gh* cmb(std.gh* self)
-    {
-        return self;
-    }
+    internal static unsafe std.gh* cmb(std.gh* self) => self;
 
-    internal static unsafe std.jt* dks(std.jt* self)
-    {
-        return self;
-    }
+    internal static unsafe std.jt* dks(std.jt* self) => self;
 
-    internal static unsafe std.it* dkx(std.it* self)
-    {
-        return self;
-    }
+    internal static unsafe std.it* dkx(std.it* self) => self;
 
-    internal static unsafe std.iu* dli(std.iu* self)
-    {
-        return self;
-    }
+    internal static unsafe std.iu* dli(std.iu* self) => self;
 
-    internal static unsafe std.iv* dln(std.iv* self)
-    {
-        return self;
-    }
+    internal static unsafe std.iv* dln(std.iv* self) => self;
 
-    internal static unsafe std.iw* dlt(std.iw* self)
-    {
-        return self;
-    }
+    internal static unsafe std.iw* dlt(std.iw* self) => self;
 
-    internal static unsafe std.ix* dlx(std.ix* self)
-    {
-        return self;
-    }
+    internal static unsafe std.ix* dlx(std.ix* self) => self;
 
-    internal static unsafe std.iy* dmg(std.iy* self)
-    {
-        return self;
-    }
+    internal static unsafe std.iy* dmg(std.iy* self) => self;
 
-    internal static unsafe std.ke* dmk(std.ke* self)
-    {
-        return self;
-    }
+    internal static unsafe std.ke* dmk(std.ke* self) => self;
 
-    internal static unsafe std.iz* dmt(std.iz* self)
-    {
-        return self;
-    }
+    internal static unsafe std.iz* dmt(std.iz* self) => self;
 
-    internal static unsafe std.ja* dne(std.ja* self)
-    {
-        return self;
-    }
+    internal static unsafe std.ja* dne(std.ja* self) => self;
 
-    internal static unsafe std.jb* dnn(std.jb* self)
-    {
-        return self;
-    }
+    internal static unsafe std.jb* dnn(std.jb* self) => self;
 
-    internal static unsafe std.jc* dnx(std.jc* self)
-    {
-        return self;
-    }
+    internal static unsafe std.jc* dnx(std.jc* self) => self;
 
-    internal static unsafe std.jd* doh(std.jd* self)
-    {
-        return self;
-    }
+    internal static unsafe std.jd* doh(std.jd* self) => self;
 
-    internal static unsafe std.je* dor(std.je* self)
-    {
-        return self;
-    }
+    internal static unsafe std.je* dor(std.je* self) => self;
 
-    internal static unsafe std.jf* dpl(std.jf* self)
-    {
-        return self;
-    }
+    internal static unsafe std.jf* dpl(std.jf* self) => self;
 
-    internal static unsafe std.ng* dkp(std.ng* self)
-    {
-        return (std.ng*)dke((std.nf*)self);
-    }
+    internal static unsafe std.ng* dkp(std.ng* self) => (std.ng*)dke((std.nf*)self);
 
-    internal static unsafe std.ln* dkt(std.ln* self)
-    {
-        return (std.ln*)dke((std.nf*)self);
-    }
+    internal static unsafe std.ln* dkt(std.ln* self) => (std.ln*)dke((std.nf*)self);
 
-    internal static unsafe std.lo* dky(std.lo* self)
-    {
-        return (std.lo*)dke((std.nf*)self);
-    }
+    internal static unsafe std.lo* dky(std.lo* self) => (std.lo*)dke((std.nf*)self);
 
-    internal static unsafe std.nh* dlj(std.nh* self)
-    {
-        return (std.nh*)dke((std.nf*)self);
-    }
+    internal static unsafe std.nh* dlj(std.nh* self) => (std.nh*)dke((std.nf*)self);
 
     internal static unsafe std.nh* dlj(std.nh* self, int _First, int _Last, int _End)
     {
@@ -343,10 +196,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ni* dlo(std.ni* self)
-    {
-        return (std.ni*)dke((std.nf*)self);
-    }
+    internal static unsafe std.ni* dlo(std.ni* self) => (std.ni*)dke((std.nf*)self);
 
     internal static unsafe std.ni* dlo(std.ni* self, int _First, int _Last, int _End)
     {
@@ -356,25 +206,13 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.nj* dlu(std.nj* self)
-    {
-        return (std.nj*)dke((std.nf*)self);
-    }
+    internal static unsafe std.nj* dlu(std.nj* self) => (std.nj*)dke((std.nf*)self);
 
-    internal static unsafe std.nk* dly(std.nk* self)
-    {
-        return (std.nk*)dke((std.nf*)self);
-    }
+    internal static unsafe std.nk* dly(std.nk* self) => (std.nk*)dke((std.nf*)self);
 
-    internal static unsafe std.nl* dmh(std.nl* self)
-    {
-        return (std.nl*)dke((std.nf*)self);
-    }
+    internal static unsafe std.nl* dmh(std.nl* self) => (std.nl*)dke((std.nf*)self);
 
-    internal static unsafe std.nm* dml(std.nm* self)
-    {
-        return (std.nm*)dke((std.nf*)self);
-    }
+    internal static unsafe std.nm* dml(std.nm* self) => (std.nm*)dke((std.nf*)self);
 
     internal static unsafe std.nm* dml(std.nm* self, int _First, int _Last, int _End)
     {
@@ -384,50 +222,23 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.kh* dmu(std.kh* self)
-    {
-        return (std.kh*)dke((std.nf*)self);
-    }
+    internal static unsafe std.kh* dmu(std.kh* self) => (std.kh*)dke((std.nf*)self);
 
-    internal static unsafe std.kj* dnf(std.kj* self)
-    {
-        return (std.kj*)dke((std.nf*)self);
-    }
+    internal static unsafe std.kj* dnf(std.kj* self) => (std.kj*)dke((std.nf*)self);
 
-    internal static unsafe std.kl* dno(std.kl* self)
-    {
-        return (std.kl*)dke((std.nf*)self);
-    }
+    internal static unsafe std.kl* dno(std.kl* self) => (std.kl*)dke((std.nf*)self);
 
-    internal static unsafe std.kn* dny(std.kn* self)
-    {
-        return (std.kn*)dke((std.nf*)self);
-    }
+    internal static unsafe std.kn* dny(std.kn* self) => (std.kn*)dke((std.nf*)self);
 
-    internal static unsafe std.kp* doi(std.kp* self)
-    {
-        return (std.kp*)dke((std.nf*)self);
-    }
+    internal static unsafe std.kp* doi(std.kp* self) => (std.kp*)dke((std.nf*)self);
 
-    internal static unsafe std.kr* dos(std.kr* self)
-    {
-        return (std.kr*)dke((std.nf*)self);
-    }
+    internal static unsafe std.kr* dos(std.kr* self) => (std.kr*)dke((std.nf*)self);
 
-    internal static unsafe std.kt* dpc(std.kt* self)
-    {
-        return (std.kt*)dke((std.nf*)self);
-    }
+    internal static unsafe std.kt* dpc(std.kt* self) => (std.kt*)dke((std.nf*)self);
 
-    internal static unsafe std.kv* dpn(std.kv* self)
-    {
-        return (std.kv*)dke((std.nf*)self);
-    }
+    internal static unsafe std.kv* dpn(std.kv* self) => (std.kv*)dke((std.nf*)self);
 
-    internal static unsafe std.kx* dpq(std.kx* self)
-    {
-        return (std.kx*)dke((std.nf*)self);
-    }
+    internal static unsafe std.kx* dpq(std.kx* self) => (std.kx*)dke((std.nf*)self);
 
     internal static unsafe std.kx* dpq(std.kx* self, int _First, int _Last, int _End)
     {
@@ -437,10 +248,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.kz* dqa(std.kz* self)
-    {
-        return (std.kz*)dke((std.nf*)self);
-    }
+    internal static unsafe std.kz* dqa(std.kz* self) => (std.kz*)dke((std.nf*)self);
 
     internal static unsafe std.ig* dqg(std.ig* self)
     {
@@ -458,10 +266,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.nr* dqp(std.nr* self)
-    {
-        return self;
-    }
+    internal static unsafe std.nr* dqp(std.nr* self) => self;
 
     internal static unsafe void dqq(std.nr* _Deleter, int _Ptr)
     {
@@ -500,125 +305,57 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void cob(std.fp* self, YExcel.Worksheet* _First, YExcel.Worksheet* _Last)
-    {
-    }
+    internal static unsafe void cob(std.fp* self, YExcel.Worksheet* _First, YExcel.Worksheet* _Last) { }
 
-    internal static unsafe void con(std.ex* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last)
-    {
-    }
+    internal static unsafe void con(std.ex* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last) { }
 
-    internal static unsafe void cpk(std.fv* self, YExcel.Workbook.BoundSheet* _First, YExcel.Workbook.BoundSheet* _Last)
-    {
-    }
+    internal static unsafe void cpk(std.fv* self, YExcel.Workbook.BoundSheet* _First, YExcel.Workbook.BoundSheet* _Last) { }
 
-    internal static unsafe void cps(std.fx* self, YExcel.Workbook.Style* _First, YExcel.Workbook.Style* _Last)
-    {
-    }
+    internal static unsafe void cps(std.fx* self, YExcel.Workbook.Style* _First, YExcel.Workbook.Style* _Last) { }
 
-    internal static unsafe void cpw(std.fy* self, YExcel.Workbook.XF* _First, YExcel.Workbook.XF* _Last)
-    {
-    }
+    internal static unsafe void cpw(std.fy* self, YExcel.Workbook.XF* _First, YExcel.Workbook.XF* _Last) { }
 
-    internal static unsafe void cqa(std.fz* self, YExcel.Workbook.Font* _First, YExcel.Workbook.Font* _Last)
-    {
-    }
+    internal static unsafe void cqa(std.fz* self, YExcel.Workbook.Font* _First, YExcel.Workbook.Font* _Last) { }
 
-    internal static unsafe void cqe(std.ga* self, ushort* _First, ushort* _Last)
-    {
-    }
+    internal static unsafe void cqe(std.ga* self, ushort* _First, ushort* _Last) { }
 
-    internal static unsafe void cqj(std.gc* self, YExcel.LargeString* _First, YExcel.LargeString* _Last)
-    {
-    }
+    internal static unsafe void cqj(std.gc* self, YExcel.LargeString* _First, YExcel.LargeString* _Last) { }
 
-    internal static unsafe void cqq(std.eo* self, char* _First, char* _Last)
-    {
-    }
+    internal static unsafe void cqq(std.eo* self, char* _First, char* _Last) { }
 
-    internal static unsafe void cqx(std.gf* self, uint* _First, uint* _Last)
-    {
-    }
+    internal static unsafe void cqx(std.gf* self, uint* _First, uint* _Last) { }
 
-    internal static unsafe void crd(std.en* self, sbyte* _First, sbyte* _Last)
-    {
-    }
+    internal static unsafe void crd(std.en* self, sbyte* _First, sbyte* _Last) { }
 
-    internal static unsafe void dkq(std.fn* self, std.ey* _First, std.ey* _Last)
-    {
-    }
+    internal static unsafe void dkq(std.fn* self, std.ey* _First, std.ey* _Last) { }
 
-    internal static unsafe void dmi(std.ft* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _First, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Last)
-    {
-    }
+    internal static unsafe void dmi(std.ft* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _First, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Last) { }
 
-    internal static unsafe std.it* cns(std.fo* self)
-    {
-        return RefCountEntryAllocatorFromBase((std.ju*)self);
-    }
+    internal static unsafe std.it* cns(std.fo* self) => RefCountEntryAllocatorFromBase((std.ju*)self);
 
-    internal static unsafe std.iv* coe(std.fq* self)
-    {
-        return MergedCellAllocatorFromBase((std.jx*)self);
-    }
+    internal static unsafe std.iv* coe(std.fq* self) => MergedCellAllocatorFromBase((std.jx*)self);
 
-    internal static unsafe std.iw* com(std.ex* self)
-    {
-        return RowBlockAllocatorFromBase((std.jz*)self);
-    }
+    internal static unsafe std.iw* com(std.ex* self) => RowBlockAllocatorFromBase((std.jz*)self);
 
-    internal static unsafe std.ix* cot(std.fr* self)
-    {
-        return RefCountItemAllocatorFromBase((std.kb*)self);
-    }
+    internal static unsafe std.ix* cot(std.fr* self) => RefCountItemAllocatorFromBase((std.kb*)self);
 
-    internal static unsafe std.iy* cpa(std.fs* self)
-    {
-        return RowAllocatorFromBase((std.kd*)self);
-    }
+    internal static unsafe std.iy* cpa(std.fs* self) => RowAllocatorFromBase((std.kd*)self);
 
-    internal static unsafe std.ja* cpj(std.fv* self)
-    {
-        return BoundSheetAllocatorFromBase((std.kg*)self);
-    }
+    internal static unsafe std.ja* cpj(std.fv* self) => BoundSheetAllocatorFromBase((std.kg*)self);
 
-    internal static unsafe std.jb* cpn(std.fw* self)
-    {
-        return FormatAllocatorFromBase((std.ki*)self);
-    }
+    internal static unsafe std.jb* cpn(std.fw* self) => FormatAllocatorFromBase((std.ki*)self);
 
-    internal static unsafe std.jc* cpr(std.fx* self)
-    {
-        return StyleAllocatorFromBase((std.kk*)self);
-    }
+    internal static unsafe std.jc* cpr(std.fx* self) => StyleAllocatorFromBase((std.kk*)self);
 
-    internal static unsafe std.jd* cpv(std.fy* self)
-    {
-        return XfAllocatorFromBase((std.km*)self);
-    }
+    internal static unsafe std.jd* cpv(std.fy* self) => XfAllocatorFromBase((std.km*)self);
 
-    internal static unsafe std.je* cpz(std.fz* self)
-    {
-        return FontAllocatorFromBase((std.ko*)self);
-    }
+    internal static unsafe std.je* cpz(std.fz* self) => FontAllocatorFromBase((std.ko*)self);
 
-    internal static unsafe std.gb* cqd(std.ga* self)
-    {
-        return UInt16AllocatorFromBase((std.kq*)self);
-    }
+    internal static unsafe std.gb* cqd(std.ga* self) => UInt16AllocatorFromBase((std.kq*)self);
 
-    internal static unsafe std.ez* css(std.ey* self)
-    {
-        return ListAllocatorFromBase((std.lf*)self);
-    }
+    internal static unsafe std.ez* css(std.ey* self) => ListAllocatorFromBase((std.lf*)self);
 
-    internal static unsafe std.ge* gbg(std.eo* self)
-    {
-        return WideCharAllocatorFromBase((std.ku*)self);
-    }
+    internal static unsafe std.ge* gbg(std.eo* self) => WideCharAllocatorFromBase((std.ku*)self);
 
-    internal static unsafe std.gh* gbi(std.en* self)
-    {
-        return CharAllocatorFromBase((std.ky*)self);
-    }
+    internal static unsafe std.gh* gbi(std.en* self) => CharAllocatorFromBase((std.ky*)self);
 }

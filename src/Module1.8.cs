@@ -23,9 +23,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void bqk(YExcel.LargeString* self)
-    {
-    }
+    internal static unsafe void bqk(YExcel.LargeString* self) { }
 
     internal static unsafe YExcel.Workbook.Font* brj(YExcel.Workbook.Font* self)
     {
@@ -120,9 +118,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void byl(YExcel.Worksheet.CellTable.RowBlock* self)
-    {
-    }
+    internal static unsafe void byl(YExcel.Worksheet.CellTable.RowBlock* self) { }
 
     internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* byx(YExcel.Worksheet.MergedCells.MergedCell* self, YExcel.Worksheet.MergedCells.MergedCell* source)
     {
@@ -249,37 +245,21 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void dbm(std.ja* _Al, YExcel.Workbook.BoundSheet* _Ptr)
-    {
-    }
+    internal static unsafe void dbm(std.ja* _Al, YExcel.Workbook.BoundSheet* _Ptr) { }
 
-    internal static unsafe void dya(std.iy* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr)
-    {
-    }
+    internal static unsafe void dya(std.iy* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr) { }
 
-    internal static unsafe void dyb(std.iz* _Al, YExcel.Worksheet.ColInfo* _Ptr)
-    {
-    }
+    internal static unsafe void dyb(std.iz* _Al, YExcel.Worksheet.ColInfo* _Ptr) { }
 
-    internal static unsafe void dyc(std.jb* _Al, YExcel.Workbook.Format* _Ptr)
-    {
-    }
+    internal static unsafe void dyc(std.jb* _Al, YExcel.Workbook.Format* _Ptr) { }
 
-    internal static unsafe void dyd(std.jc* _Al, YExcel.Workbook.Style* _Ptr)
-    {
-    }
+    internal static unsafe void dyd(std.jc* _Al, YExcel.Workbook.Style* _Ptr) { }
 
-    internal static unsafe void dye(std.jd* _Al, YExcel.Workbook.XF* _Ptr)
-    {
-    }
+    internal static unsafe void dye(std.jd* _Al, YExcel.Workbook.XF* _Ptr) { }
 
-    internal static unsafe void dyf(std.je* _Al, YExcel.Workbook.Font* _Ptr)
-    {
-    }
+    internal static unsafe void dyf(std.je* _Al, YExcel.Workbook.Font* _Ptr) { }
 
-    internal static unsafe void ech(YExcel.BasicExcelCell* self)
-    {
-    }
+    internal static unsafe void ech(YExcel.BasicExcelCell* self) { }
 
     internal static unsafe void eni(int _Al, YExcel.Worksheet.CellTable.RowBlock* _Ptr)
     {
@@ -411,15 +391,9 @@ internal partial class Module1
         return (YExcel.Workbook.Font*)(*(int*)_Vector + (int)_Index * 68);
     }
 
-    internal static unsafe uint cio(int _Vector)
-    {
-        return (uint)((*(int*)(_Vector + 4) - *(int*)_Vector) / 68);
-    }
+    internal static unsafe uint cio(int _Vector) => (uint)((*(int*)(_Vector + 4) - *(int*)_Vector) / 68);
 
-    internal static unsafe sbyte* cks(std.en* self, uint _Pos)
-    {
-        return (sbyte*)(*(int*)self + (int)_Pos);
-    }
+    internal static unsafe sbyte* cks(std.en* self, uint _Pos) => (sbyte*)(*(int*)self + (int)_Pos);
 
     internal static unsafe void cod(std.fp* self, YExcel.Worksheet* _First, YExcel.Worksheet* _Last)
     {

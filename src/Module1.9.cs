@@ -601,10 +601,7 @@ internal partial class Module1
         return (YExcel.Workbook.Font*)slot;
     }
 
-    internal static unsafe ushort* doz(std.ga* self, ushort* _Dest, uint _Count, std._Value_init_tag _Val)
-    {
-        return eax(_Dest, _Count, cqd(self));
-    }
+    internal static unsafe ushort* doz(std.ga* self, ushort* _Dest, uint _Count, std._Value_init_tag _Val) => eax(_Dest, _Count, cqd(self));
 
     internal static unsafe YExcel.LargeString* dpi(std.gc* self, YExcel.LargeString* _Dest, uint _Count, std._Value_init_tag _Val)
     {
@@ -622,25 +619,13 @@ internal partial class Module1
         return _Dest + _Count;
     }
 
-    internal static unsafe char* dpp(std.eo* self, char* _Dest, uint _Count, std._Value_init_tag _Val)
-    {
-        return ebd(_Dest, _Count, gbg(self));
-    }
+    internal static unsafe char* dpp(std.eo* self, char* _Dest, uint _Count, std._Value_init_tag _Val) => ebd(_Dest, _Count, gbg(self));
 
-    internal static unsafe uint* dpx(std.gf* self, uint* _Dest, uint _Count, std._Value_init_tag _Val)
-    {
-        return ebh(_Dest, _Count, UInt32AllocatorFromVector(self));
-    }
+    internal static unsafe uint* dpx(std.gf* self, uint* _Dest, uint _Count, std._Value_init_tag _Val) => ebh(_Dest, _Count, UInt32AllocatorFromVector(self));
 
-    internal static unsafe sbyte* dqe(std.en* self, sbyte* _Dest, uint _Count, sbyte* _Val)
-    {
-        return ebn(_Dest, _Count, _Val, gbi(self));
-    }
+    internal static unsafe sbyte* dqe(std.en* self, sbyte* _Dest, uint _Count, sbyte* _Val) => ebn(_Dest, _Count, _Val, gbi(self));
 
-    internal static unsafe sbyte* dqe(std.en* self, sbyte* _Dest, uint _Count, std._Value_init_tag _Val)
-    {
-        return ebm(_Dest, _Count, gbi(self));
-    }
+    internal static unsafe sbyte* dqe(std.en* self, sbyte* _Dest, uint _Count, std._Value_init_tag _Val) => ebm(_Dest, _Count, gbi(self));
 
     internal static unsafe RefCount.fh* dik(RefCount.fh* _First, RefCount.fh* _Last, RefCount.fh* _Dest, std.it* _Al)
     {
@@ -712,25 +697,13 @@ internal partial class Module1
         return (YExcel.Worksheet.ColInfo*)dest;
     }
 
-    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* ctv(std.iv* self, uint _Count)
-    {
-        return (YExcel.Worksheet.MergedCells.MergedCell*)dhq(dhs(_Count));
-    }
+    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* ctv(std.iv* self, uint _Count) => (YExcel.Worksheet.MergedCells.MergedCell*)dhq(dhs(_Count));
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* cuc(std.iw* self, uint _Count)
-    {
-        return (YExcel.Worksheet.CellTable.RowBlock*)dhq(dhu(_Count));
-    }
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* cuc(std.iw* self, uint _Count) => (YExcel.Worksheet.CellTable.RowBlock*)dhq(dhu(_Count));
 
-    internal static unsafe int eia(YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last)
-    {
-        return ((int)_Last - (int)_First) / 52;
-    }
+    internal static unsafe int eia(YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last) => ((int)_Last - (int)_First) / 52;
 
-    internal static unsafe YExcel.Worksheet.ColInfo* eib(YExcel.Worksheet.ColInfo* _First, int _Off)
-    {
-        return (YExcel.Worksheet.ColInfo*)((byte*)_First + _Off * 52);
-    }
+    internal static unsafe YExcel.Worksheet.ColInfo* eib(YExcel.Worksheet.ColInfo* _First, int _Off) => (YExcel.Worksheet.ColInfo*)((byte*)_First + _Off * 52);
 
     internal static unsafe YExcel.Worksheet.ColInfo* eic(YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last, YExcel.Worksheet.ColInfo* _Dest)
     {
@@ -742,15 +715,9 @@ internal partial class Module1
         return (YExcel.Worksheet.ColInfo*)dest;
     }
 
-    internal static unsafe int eie(char* _First, char* _Last)
-    {
-        return ((int)_Last - (int)_First) / 2;
-    }
+    internal static unsafe int eie(char* _First, char* _Last) => ((int)_Last - (int)_First) / 2;
 
-    internal static unsafe int eih(uint* _First, uint* _Last)
-    {
-        return ((int)_Last - (int)_First) / 4;
-    }
+    internal static unsafe int eih(uint* _First, uint* _Last) => ((int)_Last - (int)_First) / 4;
 
     internal static unsafe uint* eii(uint* _First, uint* _Last, uint* _Dest)
     {
@@ -759,10 +726,7 @@ internal partial class Module1
         return (uint*)((byte*)_Dest + bytes);
     }
 
-    internal static unsafe int ein(sbyte* _First, sbyte* _Last)
-    {
-        return (int)_Last - (int)_First;
-    }
+    internal static unsafe int ein(sbyte* _First, sbyte* _Last) => (int)_Last - (int)_First;
 
     internal static unsafe sbyte* egv(sbyte* _First, sbyte* _Last, sbyte* _Dest)
     {
@@ -803,10 +767,7 @@ internal partial class Module1
         return _Last;
     }
 
-    internal static unsafe uint* elb(uint* _First, uint* _Last, uint* _Dest, std.gg* _Al)
-    {
-        return eii(_First, _Last, _Dest);
-    }
+    internal static unsafe uint* elb(uint* _First, uint* _Last, uint* _Dest, std.gg* _Al) => eii(_First, _Last, _Dest);
 
     internal static unsafe sbyte* elc(sbyte* _First, sbyte* _Last)
     {
@@ -814,15 +775,9 @@ internal partial class Module1
         return _Last;
     }
 
-    internal static unsafe char* dvy(char* _First, char* _Last, char* _Dest, std.ge* _Al)
-    {
-        return eht(_First, _Last, _Dest);
-    }
+    internal static unsafe char* dvy(char* _First, char* _Last, char* _Dest, std.ge* _Al) => eht(_First, _Last, _Dest);
 
-    internal static unsafe sbyte* dwp(sbyte* _First, sbyte* _Last, sbyte* _Dest, std.gh* _Al)
-    {
-        return egv(_First, _Last, _Dest);
-    }
+    internal static unsafe sbyte* dwp(sbyte* _First, sbyte* _Last, sbyte* _Dest, std.gh* _Al) => egv(_First, _Last, _Dest);
 
     /// <summary>
     /// The new capacity for at least newSize elements: half as much again as oldCapacity, or
