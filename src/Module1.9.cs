@@ -719,12 +719,7 @@ internal partial class Module1
 
     internal static unsafe int eih(uint* _First, uint* _Last) => ((int)_Last - (int)_First) / 4;
 
-    internal static unsafe uint* eii(uint* _First, uint* _Last, uint* _Dest)
-    {
-        uint bytes = (uint)((byte*)_Last - (byte*)_First);
-        memmove(_Dest, _First, bytes);
-        return (uint*)((byte*)_Dest + bytes);
-    }
+    internal static unsafe uint* eii(uint* _First, uint* _Last, uint* _Dest) => (uint*)egv((sbyte*)_First, (sbyte*)_Last, (sbyte*)_Dest);
 
     internal static unsafe int ein(sbyte* _First, sbyte* _Last) => (int)_Last - (int)_First;
 
@@ -735,37 +730,15 @@ internal partial class Module1
         return (sbyte*)((byte*)_Dest + bytes);
     }
 
-    internal static unsafe char* eht(char* _First, char* _Last, char* _Dest)
-    {
-        uint bytes = (uint)((byte*)_Last - (byte*)_First);
-        memmove(_Dest, _First, bytes);
-        return (char*)((byte*)_Dest + bytes);
-    }
+    internal static unsafe char* eht(char* _First, char* _Last, char* _Dest) => (char*)egv((sbyte*)_First, (sbyte*)_Last, (sbyte*)_Dest);
 
-    internal static unsafe ushort* ekj(ushort* _First, ushort* _Last)
-    {
-        memset(_First, 0, (uint)((byte*)_Last - (byte*)_First));
-        return _Last;
-    }
+    internal static unsafe ushort* ekj(ushort* _First, ushort* _Last) => (ushort*)elc((sbyte*)_First, (sbyte*)_Last);
 
-    internal static unsafe ushort* ekm(ushort* _First, ushort* _Last, ushort* _Dest, std.gb* _Al)
-    {
-        uint bytes = (uint)((byte*)_Last - (byte*)_First);
-        memmove(_Dest, _First, bytes);
-        return (ushort*)((byte*)_Dest + bytes);
-    }
+    internal static unsafe ushort* ekm(ushort* _First, ushort* _Last, ushort* _Dest, std.gb* _Al) => (ushort*)egv((sbyte*)_First, (sbyte*)_Last, (sbyte*)_Dest);
 
-    internal static unsafe char* ekq(char* _First, char* _Last)
-    {
-        memset(_First, 0, (uint)((byte*)_Last - (byte*)_First));
-        return _Last;
-    }
+    internal static unsafe char* ekq(char* _First, char* _Last) => (char*)elc((sbyte*)_First, (sbyte*)_Last);
 
-    internal static unsafe uint* ekx(uint* _First, uint* _Last)
-    {
-        memset(_First, 0, (uint)((byte*)_Last - (byte*)_First));
-        return _Last;
-    }
+    internal static unsafe uint* ekx(uint* _First, uint* _Last) => (uint*)elc((sbyte*)_First, (sbyte*)_Last);
 
     internal static unsafe uint* elb(uint* _First, uint* _Last, uint* _Dest, std.gg* _Al) => eii(_First, _Last, _Dest);
 
