@@ -461,9 +461,9 @@ internal partial class Module1
         // widens the record side, so only indices that fit the record field can match.
         return *(ushort*)(record + 40) == *(int*)(source + 8)
             && *(ushort*)(record + 42) == *(int*)(source + 12)
-            && record[46] == *(sbyte*)(source + 16)
-            && record[47] == *(sbyte*)(source + 17)
-            && record[48] == *(sbyte*)(source + 18)
+            && record[46] == (byte)*(sbyte*)(source + 16)
+            && record[47] == (byte)*(sbyte*)(source + 17)
+            && record[48] == (byte)*(sbyte*)(source + 18)
             && *(int*)(record + 52) == *(int*)(source + 20)
             && *(int*)(record + 56) == *(int*)(source + 24)
             && *(ushort*)(record + 60) == *(ushort*)(source + 28);

@@ -48,6 +48,9 @@ public unsafe class JobTests
         var xf = (YExcel.Workbook.XF*)Zero(64);
         Module1.CopyToXF((ExcelFormat.CellFormat*)format, xf);
         Assert.True(Module1.MatchesXF((ExcelFormat.CellFormat*)format, xf));
+        format[18] = 0xFF; // stacked text rotation, negative as a signed byte
+        Module1.CopyToXF((ExcelFormat.CellFormat*)format, xf);
+        Assert.True(Module1.MatchesXF((ExcelFormat.CellFormat*)format, xf));
         Assert.Equal(6, Module1.GetFontIndex((ExcelFormat.CellFormat*)format));
         Assert.Equal(164, Module1.GetFormatIndex((ExcelFormat.CellFormat*)format));
 
