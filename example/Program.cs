@@ -25,7 +25,7 @@ internal static unsafe class Program
         var xf = (YExcel.Workbook.XF*)Zero(64);
         Module1.CopyToXF((ExcelFormat.CellFormat*)format, xf);
         var workbook = Zero(132);
-        Module1.dcs((std.fz*)(workbook + 120), 6, &tag);
+        Module1.dcs((std.FontVector*)(workbook + 120), 6, &tag);
         var manager = Zero(4);
         *(int*)manager = (int)workbook;
         var font = Module1.GetFont((ExcelFormat.XLSFormatManager*)manager, (ExcelFormat.CellFormat*)format);
@@ -33,24 +33,24 @@ internal static unsafe class Program
 
         // J3: a walk over three XF records.
         var xfs = Zero(12);
-        Module1.dck((std.fy*)xfs, 3, &tag);
-        std.uc it, end;
+        Module1.dck((std.XFVector*)xfs, 3, &tag);
+        std.XFIterator it, end;
         int walked = 0;
-        for (Module1.XFVectorBegin((std.fy*)xfs, &it), Module1.XFVectorEnd((std.fy*)xfs, &end); Module1.XFIteratorsDiffer((std.ts*)&it, (std.ts*)&end); Module1.NextXF((std.ts*)&it))
+        for (Module1.XFVectorBegin((std.XFVector*)xfs, &it), Module1.XFVectorEnd((std.XFVector*)xfs, &end); Module1.XFIteratorsDiffer((std.XFConstIterator*)&it, (std.XFConstIterator*)&end); Module1.NextXF((std.XFConstIterator*)&it))
             walked++;
         Console.WriteLine($"J3 walk: {walked} XF records");
 
         // J4: a map<int,wstring> of number formats: find, walk, destroy.
         var map = IntMap((14, "d/m/yy"), (164, "0.000"), (170, "#,##0.00_);(#,##0.00)"));
         int key = 170;
-        std.tw found, entry, last;
-        Module1.FindInIntMap((std.ua*)map, &found, &key);
+        std.IntMapConstIterator found, entry, last;
+        Module1.FindInIntMap((std.IntMapTree*)map, &found, &key);
         *(int*)&last = *(int*)map;
         var keys = "";
-        for (Module1.IntMapBegin((std.ua*)map, &entry); Module1.IntMapIteratorsDiffer(&entry, &last); Module1.NextIntMapEntry(&entry))
+        for (Module1.IntMapBegin((std.IntMapTree*)map, &entry); Module1.IntMapIteratorsDiffer(&entry, &last); Module1.NextIntMapEntry(&entry))
             keys += " " + *(int*)Module1.IntMapEntry(&entry);
         var text = Text((byte*)Module1.IntMapEntry(&found) + 4);
-        Module1.DestroyIntMap((std.tq*)map);
+        Module1.DestroyIntMap((std.IntMap*)map);
         Console.WriteLine($"J4 map: 170 -> \"{text}\", keys{keys}, size after destroy {*(int*)(map + 4)}");
 
         // J5: a wide string copied and then taken over.
@@ -63,17 +63,17 @@ internal static unsafe class Program
 
         // J6: a list of ushort grown past its capacity, then shrunk.
         var values = Zero(12);
-        Module1.dda((std.ga*)values, 2, &tag);
+        Module1.dda((std.UInt16Vector*)values, 2, &tag);
         *(ushort*)At(values, 0, 2) = 7;
-        Module1.dda((std.ga*)values, 5, &tag);
+        Module1.dda((std.UInt16Vector*)values, 5, &tag);
         int grown = Count(values, 2);
-        Module1.dda((std.ga*)values, 1, &tag);
+        Module1.dda((std.UInt16Vector*)values, 1, &tag);
         Console.WriteLine($"J6 list: grown to {grown} (first {*(ushort*)At(values, 0, 2)}), shrunk to {Count(values, 2)}, capacity {Capacity(values, 2)}");
 
         // J7: a worksheet copied; the copy has its own index list.
         var sheet = Zero(356);
         Module1.enf(null, (YExcel.Worksheet*)sheet);
-        Module1.dee((std.gf*)(sheet + 112), 3, &tag);
+        Module1.dee((std.UInt32Vector*)(sheet + 112), 3, &tag);
         *(uint*)At(sheet + 112, 2, 4) = 99;
         var sheetCopy = Zero(356);
         Module1.eoh(null, (YExcel.Worksheet*)sheetCopy, (YExcel.Worksheet*)sheet);
@@ -85,8 +85,8 @@ internal static unsafe class Program
         // J8: a RefCount handle copied and destroyed.
         var block = (int*)Module1.dhq(4);
         *block = 1;
-        var owner = (RefCount.fk*)Zero(4);
-        var holder = (RefCount.fk*)Zero(4);
+        var owner = (RefCount.Item*)Zero(4);
+        var holder = (RefCount.Item*)Zero(4);
         *(int*)owner = (int)block;
         Module1.dat(null, holder, owner);
         int shared = *block;

@@ -3,9 +3,9 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe void crm(std.ek* self)
+    internal static unsafe void crm(std.WideString* self)
     {
-        if (WideStringIsLarge((std.ig*)self))
+        if (WideStringIsLarge((std.WideStringData*)self))
         {
             DeallocateWideChars(WideStringAllocator(self), *(char**)self, (uint)*(int*)((byte*)self + 20) + 1);
         }
@@ -14,12 +14,12 @@ internal partial class Module1
         *(ushort*)self = 0;
     }
 
-    internal static unsafe std.ek* crp(std.ek* self, char* _Ptr, uint _Count)
+    internal static unsafe std.WideString* crp(std.WideString* self, char* _Ptr, uint _Count)
     {
         uint cap = (uint)*(int*)((byte*)self + 20);
         if (_Count <= cap)
         {
-            char* p = crv((std.ig*)self);
+            char* p = crv((std.WideStringData*)self);
             *(int*)((byte*)self + 16) = (int)_Count;
             MoveWideChars(p, _Ptr, _Count);
             *(ushort*)(p + _Count) = 0;
@@ -44,7 +44,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void crt(std.ek* self, std.ek* _Right)
+    internal static unsafe void crt(std.WideString* self, std.WideString* _Right)
     {
         AdoptWideStringProxy(self, _Right);
         CopyWideStringBuffer(self, _Right);
@@ -53,16 +53,16 @@ internal partial class Module1
         *(ushort*)_Right = 0;
     }
 
-    internal static unsafe char* crv(std.ig* self) => WideStringIsLarge(self) ? *(char**)self : (char*)self;
+    internal static unsafe char* crv(std.WideStringData* self) => WideStringIsLarge(self) ? *(char**)self : (char*)self;
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ewx(std.ek* _Left, std.ek* _Right)
+    internal static unsafe bool ewx(std.WideString* _Left, std.WideString* _Right)
     {
         uint size = (uint)*(int*)((byte*)_Left + 16);
-        return size == (uint)*(int*)((byte*)_Right + 16) && wmemcmp(crv((std.ig*)_Left), crv((std.ig*)_Right), size) == 0;
+        return size == (uint)*(int*)((byte*)_Right + 16) && wmemcmp(crv((std.WideStringData*)_Left), crv((std.WideStringData*)_Right), size) == 0;
     }
 
-    internal static unsafe std.ue* evd(std.ty* map, std.ek* _Keyval)
+    internal static unsafe std.StringMapNode* evd(std.StringMapTree* map, std.WideString* _Keyval)
     {
         // Lower-bound walk from the root (head +4); leaf links point at the head (byte +13 set).
         int head = *(int*)map;
@@ -70,7 +70,7 @@ internal partial class Module1
         int node = *(int*)(head + 4);
         while (*(byte*)(node + 13) == 0)
         {
-            if (CompareWideStrings((std.ek*)(node + 16), _Keyval) < 0)
+            if (CompareWideStrings((std.WideString*)(node + 16), _Keyval) < 0)
             {
                 node = *(int*)(node + 8);
             }
@@ -80,14 +80,14 @@ internal partial class Module1
                 node = *(int*)node;
             }
         }
-        if (*(byte*)(bound + 13) == 0 && CompareWideStrings(_Keyval, (std.ek*)(bound + 16)) >= 0)
+        if (*(byte*)(bound + 13) == 0 && CompareWideStrings(_Keyval, (std.WideString*)(bound + 16)) >= 0)
         {
-            return (std.ue*)bound;
+            return (std.StringMapNode*)bound;
         }
-        return (std.ue*)head;
+        return (std.StringMapNode*)head;
     }
 
-    internal static unsafe std.ug* evi(std.ua* map, int* _Keyval)
+    internal static unsafe std.IntMapNode* evi(std.IntMapTree* map, int* _Keyval)
     {
         int head = *(int*)map;
         int bound = head;
@@ -106,12 +106,12 @@ internal partial class Module1
         }
         if (*(byte*)(bound + 13) == 0 && !(*_Keyval < *(int*)(bound + 16)))
         {
-            return (std.ug*)bound;
+            return (std.IntMapNode*)bound;
         }
-        return (std.ug*)head;
+        return (std.IntMapNode*)head;
     }
 
-    internal static unsafe std.ul* euk(std.ul* self)
+    internal static unsafe std.IntMapUncheckedIterator* euk(std.IntMapUncheckedIterator* self)
     {
         int p = *(int*)self;
         int q = *(int*)(p + 8);
@@ -136,7 +136,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void eve(std.uf* _Data, std.um* _Al)
+    internal static unsafe void eve(std.StringMapData* _Data, std.StringMapNodeAllocator* _Al)
     {
         int head = *(int*)_Data;
         if (head == 0)
@@ -149,7 +149,7 @@ internal partial class Module1
         *(int*)((byte*)_Data + 4) = 0;
     }
 
-    internal static unsafe void evj(std.uh* _Data, std.uo* _Al)
+    internal static unsafe void evj(std.IntMapData* _Data, std.IntMapNodeAllocator* _Al)
     {
         int head = *(int*)_Data;
         if (head == 0)
@@ -162,9 +162,9 @@ internal partial class Module1
         *(int*)((byte*)_Data + 4) = 0;
     }
 
-    internal static unsafe uint ewn(std.ty* map) => GetStringMapMaxSize(GetStringMapAllocator(map));
+    internal static unsafe uint ewn(std.StringMapTree* map) => GetStringMapMaxSize(GetStringMapAllocator(map));
 
-    internal static unsafe uint ewq(std.ua* map)
+    internal static unsafe uint ewq(std.IntMapTree* map)
     {
         // 0xFFFFFFFF / 44, the same node size as the string map.
         return 97612893u;
@@ -229,11 +229,11 @@ internal partial class Module1
         return Math.Max(masked, oldCapacity + oldCapacity / 2);
     }
 
-    internal static unsafe int CompareWideStrings(std.ek* left, std.ek* right)
+    internal static unsafe int CompareWideStrings(std.WideString* left, std.WideString* right)
     {
         uint leftSize = (uint)*(int*)((byte*)left + 16);
         uint rightSize = (uint)*(int*)((byte*)right + 16);
-        int c = wmemcmp(crv((std.ig*)left), crv((std.ig*)right), Math.Min(leftSize, rightSize));
+        int c = wmemcmp(crv((std.WideStringData*)left), crv((std.WideStringData*)right), Math.Min(leftSize, rightSize));
         if (c != 0)
         {
             return c;
@@ -247,7 +247,7 @@ internal partial class Module1
         {
             FreeMapSubtree(*(int*)(node + 8), stringOffset);
             int next = *(int*)node;
-            crm((std.ek*)(node + stringOffset));
+            crm((std.WideString*)(node + stringOffset));
             dhl((void*)node, 44);
             node = next;
         }

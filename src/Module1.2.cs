@@ -30,7 +30,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static sbyte* cyw(std.bv* __unnamed000)
+    internal unsafe static sbyte* cyw(std.NarrowStringIterator* __unnamed000)
     {
         sbyte* result = dko(__unnamed000);
         return result;
@@ -41,7 +41,7 @@ internal partial class Module1
     /// grows within capacity, new slots are value-initialized in place. If it grows past capacity,
     /// the work goes to dts. An equal size changes nothing.
     /// </summary>
-    internal unsafe static void cyz(std.ey* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void cyz(std.CellVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.BasicExcelCell** ptr = null;
         YExcel.BasicExcelCell* ptr2 = null;
@@ -51,7 +51,7 @@ internal partial class Module1
         // The list object is three pointers 4 bytes apart: first element at offset 0, one past the
         // last element at 4, and end of storage at 8. Reading them as int matches that 32-bit
         // layout.
-        std.nf* ptr4 = (std.nf*)__unnamed000;
+        std.CellVectorData* ptr4 = (std.CellVectorData*)__unnamed000;
         ptr3 = (YExcel.BasicExcelCell**)ptr4;
         ptr = (YExcel.BasicExcelCell**)((nint)ptr4 + 4);
         // The count is the byte distance divided by the element size. It relies on last never
@@ -65,8 +65,8 @@ internal partial class Module1
             ptr2 = (YExcel.BasicExcelCell*)((nint)(*ptr3) + (int)(_Newsize * 56U));
             // Both calls run on the tail [new end, old last) before the last pointer is moved.
             // Once moved, that range is no longer reachable through the list.
-            dkf((std.ey*)__unnamed000, ptr2, *ptr);
-            cst((std.ey*)__unnamed000, ptr2, *ptr);
+            dkf((std.CellVector*)__unnamed000, ptr2, *ptr);
+            cst((std.CellVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -84,16 +84,16 @@ internal partial class Module1
                 {
                     // Past capacity the whole resize is handed over, with the target size rather
                     // than the number of elements to add.
-                    dts((std.ey*)__unnamed000, _Newsize, _Val);
+                    dts((std.CellVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     // The old last is kept so that construction starts right after the existing
                     // elements.
                     ptr2 = *ptr;
-                    *ptr = dkh((std.ey*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = dkh((std.CellVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     // Both ends are the old last here, so this call receives an empty range.
-                    dkf((std.ey*)__unnamed000, ptr2, ptr2);
+                    dkf((std.CellVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -103,37 +103,37 @@ internal partial class Module1
     /// The first argument goes to ForwardCellAllocator before the object itself is set up through dke. The object is
     /// returned.
     /// </summary>
-    internal unsafe static std.lf* cza(std.lf* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.ez* _Val1)
+    internal unsafe static std.CellVectorPair* cza(std.CellVectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.CellAllocator* _Val1)
     {
         ForwardCellAllocator(_Val1);
-        dke((std.nf*)__unnamed000);
+        dke((std.CellVectorData*)__unnamed000);
         return __unnamed000;
     }
 
     /// <summary>
-    /// Same resize scheme for a list of 12-byte std.ey elements, the three-pointer list type that
+    /// Same resize scheme for a list of 12-byte std.CellVector elements, the three-pointer list type that
     /// cyz resizes. This is a list of cell lists. New slots are filled from the list at _Val rather
     /// than value-initialized.
     /// </summary>
-    internal unsafe static void czi(std.fn* __unnamed000, uint _Newsize, std.ey* _Val)
+    internal unsafe static void czi(std.CellVectorVector* __unnamed000, uint _Newsize, std.CellVector* _Val)
     {
-        std.ey** ptr = null;
-        std.ey* ptr2 = null;
+        std.CellVector** ptr = null;
+        std.CellVector* ptr2 = null;
         uint num = 0U;
-        std.ey** ptr3 = null;
+        std.CellVector** ptr3 = null;
 
-        std.ng* ptr4 = (std.ng*)__unnamed000;
-        ptr3 = (std.ey**)ptr4;
-        ptr = (std.ey**)((nint)ptr4 + 4);
+        std.CellVectorVectorData* ptr4 = (std.CellVectorVectorData*)__unnamed000;
+        ptr3 = (std.CellVector**)ptr4;
+        ptr = (std.CellVector**)((nint)ptr4 + 4);
         // Example: a byte distance of 36 means three inner lists.
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 12);
         bool flag = _Newsize < num;
         bool flag2 = flag;
         if (flag2)
         {
-            ptr2 = (std.ey*)((nint)(*ptr3) + (int)(_Newsize * 12U));
-            dkq((std.fn*)__unnamed000, ptr2, *ptr);
-            ctg((std.fn*)__unnamed000, ptr2, *ptr);
+            ptr2 = (std.CellVector*)((nint)(*ptr3) + (int)(_Newsize * 12U));
+            dkq((std.CellVectorVector*)__unnamed000, ptr2, *ptr);
+            ctg((std.CellVectorVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -147,13 +147,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dun((std.fn*)__unnamed000, _Newsize, _Val);
+                    dun((std.CellVectorVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dkr((std.fn*)__unnamed000, ptr2, _Newsize - num, _Val);
-                    dkq((std.fn*)__unnamed000, ptr2, ptr2);
+                    *ptr = dkr((std.CellVectorVector*)__unnamed000, ptr2, _Newsize - num, _Val);
+                    dkq((std.CellVectorVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -163,61 +163,61 @@ internal partial class Module1
     /// Runs dks and then dkp on the same object and returns it, so the call can be used as an
     /// initializer expression.
     /// </summary>
-    internal unsafe static std.lg* czj(std.lg* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.CellVectorVectorPair* czj(std.CellVectorVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dks((std.jt*)__unnamed000);
-        dkp((std.ng*)__unnamed000);
+        dks((std.CellVectorAllocator*)__unnamed000);
+        dkp((std.CellVectorVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static std.ln* czk(std.ln* _Val)
+    internal unsafe static std.RefCountEntryVectorData* czk(std.RefCountEntryVectorData* _Val)
     {
-        std.ln* result = _Val;
+        std.RefCountEntryVectorData* result = _Val;
         return result;
     }
 
-    internal unsafe static RefCount.fh* czm(RefCount.fh* _Ptr)
+    internal unsafe static RefCount.Entry* czm(RefCount.Entry* _Ptr)
     {
-        RefCount.fh* result = _Ptr;
+        RefCount.Entry* result = _Ptr;
         return result;
     }
 
     /// <summary>
     /// Passes zero as the second argument of dis for the element at _Ptr.
     /// </summary>
-    internal unsafe static void czn(std.it* __unnamed000, RefCount.fh* _Ptr)
+    internal unsafe static void czn(std.RefCountEntryAllocator* __unnamed000, RefCount.Entry* _Ptr)
     {
         dis(_Ptr, 0U);
     }
 
-    internal unsafe static RefCount.fh* czo(RefCount.fh* _Arg)
+    internal unsafe static RefCount.Entry* czo(RefCount.Entry* _Arg)
     {
-        RefCount.fh* result = _Arg;
+        RefCount.Entry* result = _Arg;
         return result;
     }
 
-    internal unsafe static RefCount.fh* czq(RefCount.fh* _Arg)
+    internal unsafe static RefCount.Entry* czq(RefCount.Entry* _Arg)
     {
-        RefCount.fh* result = _Arg;
+        RefCount.Entry* result = _Arg;
         return result;
     }
 
-    internal unsafe static void czr(std.it* __unnamed000, RefCount.fh* _Ptr, RefCount.fh* _Arg)
+    internal unsafe static void czr(std.RefCountEntryAllocator* __unnamed000, RefCount.Entry* _Ptr, RefCount.Entry* _Arg)
     {
-        var _NewPtr = (RefCount.fh*)PlacementNew(4U, dur(_Ptr));
+        var _NewPtr = (RefCount.Entry*)PlacementNew(4U, dur(_Ptr));
         cdg(_NewPtr, czq(_Arg));
     }
 
-    internal unsafe static std.ju* czt(std.ju* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.RefCountEntryVectorPair* czt(std.RefCountEntryVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dkx((std.it*)__unnamed000);
-        dkt((std.ln*)__unnamed000);
+        dkx((std.RefCountEntryAllocator*)__unnamed000);
+        dkt((std.RefCountEntryVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static std.lo* czu(std.lo* _Val)
+    internal unsafe static std.WorksheetVectorData* czu(std.WorksheetVectorData* _Val)
     {
-        std.lo* result = _Val;
+        std.WorksheetVectorData* result = _Val;
         return result;
     }
 
@@ -250,7 +250,7 @@ internal partial class Module1
     /// <summary>
     /// Passes zero as the second argument of diz for the worksheet at _Ptr.
     /// </summary>
-    internal unsafe static void czx(std.iu* __unnamed000, YExcel.Worksheet* _Ptr)
+    internal unsafe static void czx(std.WorksheetAllocator* __unnamed000, YExcel.Worksheet* _Ptr)
     {
         diz(_Ptr, 0U);
     }
@@ -259,14 +259,14 @@ internal partial class Module1
     /// Resizes the worksheet list using the same shrink, in-place grow and reallocate paths as cyz.
     /// The element stride is 356 bytes.
     /// </summary>
-    internal unsafe static void czy(std.fp* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void czy(std.WorksheetVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Worksheet** ptr = null;
         YExcel.Worksheet* ptr2 = null;
         uint num = 0U;
         YExcel.Worksheet** ptr3 = null;
 
-        std.lo* ptr4 = (std.lo*)__unnamed000;
+        std.WorksheetVectorData* ptr4 = (std.WorksheetVectorData*)__unnamed000;
         ptr3 = (YExcel.Worksheet**)ptr4;
         ptr = (YExcel.Worksheet**)((nint)ptr4 + 4);
         // Example: a byte distance of 712 means two worksheets.
@@ -276,8 +276,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Worksheet*)((nint)(*ptr3) + (int)(_Newsize * 356U));
-            cob((std.fp*)__unnamed000, ptr2, *ptr);
-            cod((std.fp*)__unnamed000, ptr2, *ptr);
+            cob((std.WorksheetVector*)__unnamed000, ptr2, *ptr);
+            cod((std.WorksheetVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -291,13 +291,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dus((std.fp*)__unnamed000, _Newsize, _Val);
+                    dus((std.WorksheetVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dlf((std.fp*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cob((std.fp*)__unnamed000, ptr2, ptr2);
+                    *ptr = dlf((std.WorksheetVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    cob((std.WorksheetVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -319,7 +319,7 @@ internal partial class Module1
     /// Copy-constructs the worksheet _Arg into the slot at _Ptr. The 356 passed must equal the
     /// stride in czv and czy.
     /// </summary>
-    internal unsafe static void dac(std.iu* __unnamed000, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Arg)
+    internal unsafe static void dac(std.WorksheetAllocator* __unnamed000, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Arg)
     {
         {
             var _NewPtr = (YExcel.Worksheet*)PlacementNew(356U, duw(_Ptr));
@@ -327,10 +327,10 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.jw* dae(std.jw* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.WorksheetVectorPair* dae(std.WorksheetVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dli((std.iu*)__unnamed000);
-        dky((std.lo*)__unnamed000);
+        dli((std.WorksheetAllocator*)__unnamed000);
+        dky((std.WorksheetVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -349,7 +349,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a merged cell into a 12-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void dah(std.iv* __unnamed000, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* _Arg)
+    internal unsafe static void dah(std.MergedCellAllocator* __unnamed000, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* _Arg)
     {
         
         var _NewPtr = (YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12U, dux(_Ptr));
@@ -357,17 +357,17 @@ internal partial class Module1
        
     }
 
-    internal unsafe static std.jx* daj(std.jx* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.MergedCellVectorPair* daj(std.MergedCellVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dln((std.iv*)__unnamed000);
-        dlj((std.nh*)__unnamed000);
+        dln((std.MergedCellAllocator*)__unnamed000);
+        dlj((std.MergedCellVectorData*)__unnamed000);
         return __unnamed000;
     }
 
     /// <summary>
     /// Resizes the row-block list at an 80-byte stride, following the same three paths as cyz.
     /// </summary>
-    internal unsafe static void dak(std.ex* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void dak(std.RowBlockVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Worksheet.CellTable.RowBlock** ptr = null;
         YExcel.Worksheet.CellTable.RowBlock* ptr2 = null;
@@ -375,7 +375,7 @@ internal partial class Module1
         YExcel.Worksheet.CellTable.RowBlock** ptr3 = null;
 
 
-        std.ni* ptr4 = (std.ni*)__unnamed000;
+        std.RowBlockVectorData* ptr4 = (std.RowBlockVectorData*)__unnamed000;
         ptr3 = (YExcel.Worksheet.CellTable.RowBlock**)ptr4;
         ptr = (YExcel.Worksheet.CellTable.RowBlock**)((nint)ptr4 + 4);
         // Example: a byte distance of 240 means three row blocks.
@@ -385,8 +385,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Worksheet.CellTable.RowBlock*)((nint)(*ptr3) + (int)(_Newsize * 80U));
-            con((std.ex*)__unnamed000, ptr2, *ptr);
-            ctz((std.ex*)__unnamed000, ptr2, *ptr);
+            con((std.RowBlockVector*)__unnamed000, ptr2, *ptr);
+            ctz((std.RowBlockVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -400,13 +400,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    duy((std.ex*)__unnamed000, _Newsize, _Val);
+                    duy((std.RowBlockVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dlr((std.ex*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    con((std.ex*)__unnamed000, ptr2, ptr2);
+                    *ptr = dlr((std.RowBlockVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    con((std.RowBlockVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -427,7 +427,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a row block into its 80-byte slot. This matches the stride in dak.
     /// </summary>
-    internal unsafe static void dan(std.iw* __unnamed000, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Arg)
+    internal unsafe static void dan(std.RowBlockAllocator* __unnamed000, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Arg)
     {
         
         var _NewPtr = (YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80U, duz(_Ptr));
@@ -435,46 +435,46 @@ internal partial class Module1
 
     }
 
-    internal unsafe static std.jz* dap(std.jz* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.RowBlockVectorPair* dap(std.RowBlockVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dlt((std.iw*)__unnamed000);
-        dlo((std.ni*)__unnamed000);
+        dlt((std.RowBlockAllocator*)__unnamed000);
+        dlo((std.RowBlockVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static RefCount.fk* daq(RefCount.fk* _Arg)
+    internal unsafe static RefCount.Item* daq(RefCount.Item* _Arg)
     {
-        RefCount.fk* result = _Arg;
+        RefCount.Item* result = _Arg;
         return result;
     }
 
-    internal unsafe static RefCount.fk* dar(RefCount.fk* _Arg)
+    internal unsafe static RefCount.Item* dar(RefCount.Item* _Arg)
     {
-        RefCount.fk* result = _Arg;
+        RefCount.Item* result = _Arg;
         return result;
     }
 
-    internal unsafe static RefCount.fk* das(RefCount.fk* _Ptr)
+    internal unsafe static RefCount.Item* das(RefCount.Item* _Ptr)
     {
-        RefCount.fk* result = _Ptr;
+        RefCount.Item* result = _Ptr;
         return result;
     }
 
     /// <summary>
     /// Copy-constructs the 4-byte element _Arg into the slot at _Ptr.
     /// </summary>
-    internal unsafe static void dat(std.ix* __unnamed000, RefCount.fk* _Ptr, RefCount.fk* _Arg)
+    internal unsafe static void dat(std.RefCountItemAllocator* __unnamed000, RefCount.Item* _Ptr, RefCount.Item* _Arg)
     {
         {
-            var ptr = (RefCount.fk*)PlacementNew(4U, dva(_Ptr));
+            var ptr = (RefCount.Item*)PlacementNew(4U, dva(_Ptr));
             cdk(ptr, dar(_Arg));
         }
     }
 
-    internal unsafe static std.kb* dav(std.kb* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.RefCountItemVectorPair* dav(std.RefCountItemVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dlx((std.ix*)__unnamed000);
-        dlu((std.nj*)__unnamed000);
+        dlx((std.RefCountItemAllocator*)__unnamed000);
+        dlu((std.RefCountItemVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -493,7 +493,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a row into a 56-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void day(std.iy* __unnamed000, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Arg)
+    internal unsafe static void day(std.RowAllocator* __unnamed000, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Arg)
     {
         
         var ptr = (YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56U, dvb(_Ptr));
@@ -501,17 +501,17 @@ internal partial class Module1
 
     }
 
-    internal unsafe static std.kd* dba(std.kd* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.RowVectorPair* dba(std.RowVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dmg((std.iy*)__unnamed000);
-        dly((std.nk*)__unnamed000);
+        dmg((std.RowAllocator*)__unnamed000);
+        dly((std.RowVectorData*)__unnamed000);
         return __unnamed000;
     }
 
     /// <summary>
     /// Resizes the XFRK list. Elements are 8 bytes, so the shift by 3 divides by 8.
     /// </summary>
-    internal unsafe static void dbb(std.ft* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void dbb(std.XfrkVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK** ptr = null;
         YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* ptr2 = null;
@@ -519,7 +519,7 @@ internal partial class Module1
         YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK** ptr3 = null;
 
 
-        std.nl* ptr4 = (std.nl*)__unnamed000;
+        std.XfrkVectorData* ptr4 = (std.XfrkVectorData*)__unnamed000;
         ptr3 = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)ptr4;
         ptr = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)ptr4 + 4);
         // Example: a byte distance of 40 shifted right by 3 gives 5 entries.
@@ -529,8 +529,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)((nint)(*ptr3) + (int)(_Newsize * 8U));
-            dmi((std.ft*)__unnamed000, ptr2, *ptr);
-            cpe((std.ft*)__unnamed000, ptr2, *ptr);
+            dmi((std.XfrkVector*)__unnamed000, ptr2, *ptr);
+            cpe((std.XfrkVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -544,28 +544,28 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvc((std.ft*)__unnamed000, _Newsize, _Val);
+                    dvc((std.XfrkVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dmj((std.ft*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    dmi((std.ft*)__unnamed000, ptr2, ptr2);
+                    *ptr = dmj((std.XfrkVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    dmi((std.XfrkVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
     }
 
-    internal unsafe static std.lh* dbc(std.lh* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.XfrkVectorPair* dbc(std.XfrkVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dmk((std.ke*)__unnamed000);
-        dmh((std.nl*)__unnamed000);
+        dmk((std.XfrkAllocator*)__unnamed000);
+        dmh((std.XfrkVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static std.fu* dbd(std.fu* _Val)
+    internal unsafe static std.ColInfoVector* dbd(std.ColInfoVector* _Val)
     {
-        std.fu* result = _Val;
+        std.ColInfoVector* result = _Val;
         return result;
     }
 
@@ -584,7 +584,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs column info into a 52-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void dbg(std.iz* __unnamed000, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Arg)
+    internal unsafe static void dbg(std.ColInfoAllocator* __unnamed000, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Arg)
     {
         
         var _NewPtr = (YExcel.Worksheet.ColInfo*)PlacementNew(52U, dvd(_Ptr));
@@ -592,16 +592,16 @@ internal partial class Module1
       
     }
 
-    internal unsafe static std.kf* dbi(std.kf* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.ColInfoVectorPair* dbi(std.ColInfoVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dmt((std.iz*)__unnamed000);
-        dml((std.nm*)__unnamed000);
+        dmt((std.ColInfoAllocator*)__unnamed000);
+        dml((std.ColInfoVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static std.kh* dbj(std.kh* _Val)
+    internal unsafe static std.BoundSheetVectorData* dbj(std.BoundSheetVectorData* _Val)
     {
-        std.kh* result = _Val;
+        std.BoundSheetVectorData* result = _Val;
         return result;
     }
 
@@ -632,14 +632,14 @@ internal partial class Module1
     /// <summary>
     /// Resizes the bound-sheet list at a 60-byte stride, following the same three paths as cyz.
     /// </summary>
-    internal unsafe static void dbn(std.fv* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void dbn(std.BoundSheetVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Workbook.BoundSheet** ptr = null;
         YExcel.Workbook.BoundSheet* ptr2 = null;
         uint num = 0U;
         YExcel.Workbook.BoundSheet** ptr3 = null;
 
-        std.kh* ptr4 = (std.kh*)__unnamed000;
+        std.BoundSheetVectorData* ptr4 = (std.BoundSheetVectorData*)__unnamed000;
         ptr3 = (YExcel.Workbook.BoundSheet**)ptr4;
         ptr = (YExcel.Workbook.BoundSheet**)((nint)ptr4 + 4);
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 60);
@@ -648,8 +648,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Workbook.BoundSheet*)((nint)(*ptr3) + (int)(_Newsize * 60U));
-            cpk((std.fv*)__unnamed000, ptr2, *ptr);
-            DestroyBoundSheets((std.fv*)__unnamed000, ptr2, *ptr);
+            cpk((std.BoundSheetVector*)__unnamed000, ptr2, *ptr);
+            DestroyBoundSheets((std.BoundSheetVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -663,13 +663,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dve((std.fv*)__unnamed000, _Newsize, _Val);
+                    dve((std.BoundSheetVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dnb((std.fv*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cpk((std.fv*)__unnamed000, ptr2, ptr2);
+                    *ptr = dnb((std.BoundSheetVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    cpk((std.BoundSheetVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -690,7 +690,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a bound sheet into its slot. The 60 bytes match the stride in dbk and dbn.
     /// </summary>
-    internal unsafe static void dbr(std.ja* __unnamed000, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Arg)
+    internal unsafe static void dbr(std.BoundSheetAllocator* __unnamed000, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.BoundSheet*)PlacementNew(60U, dvi(_Ptr));
@@ -698,16 +698,16 @@ internal partial class Module1
 
     }
 
-    internal unsafe static std.fv* dbt(std.fv* _Val)
+    internal unsafe static std.BoundSheetVector* dbt(std.BoundSheetVector* _Val)
     {
-        std.fv* result = _Val;
+        std.BoundSheetVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.kg* dbu(std.kg* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.BoundSheetVectorPair* dbu(std.BoundSheetVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dne((std.ja*)__unnamed000);
-        dmu((std.kh*)__unnamed000);
+        dne((std.BoundSheetAllocator*)__unnamed000);
+        dmu((std.BoundSheetVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -732,7 +732,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a format into a 76-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void dby(std.jb* __unnamed000, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Arg)
+    internal unsafe static void dby(std.FormatAllocator* __unnamed000, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.Format*)PlacementNew(76U, dvj(_Ptr));
@@ -740,30 +740,30 @@ internal partial class Module1
      
     }
 
-    internal unsafe static std.fw* dca(std.fw* _Val)
+    internal unsafe static std.FormatVector* dca(std.FormatVector* _Val)
     {
-        std.fw* result = _Val;
+        std.FormatVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.ki* dcb(std.ki* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.FormatVectorPair* dcb(std.FormatVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dnn((std.jb*)__unnamed000);
-        dnf((std.kj*)__unnamed000);
+        dnn((std.FormatAllocator*)__unnamed000);
+        dnf((std.FormatVectorData*)__unnamed000);
         return __unnamed000;
     }
 
     /// <summary>
     /// Resizes the style list at a 76-byte stride, following the same three paths as cyz.
     /// </summary>
-    internal unsafe static void dcc(std.fx* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void dcc(std.StyleVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Workbook.Style** ptr = null;
         YExcel.Workbook.Style* ptr2 = null;
         uint num = 0U;
         YExcel.Workbook.Style** ptr3 = null;
 
-        std.kl* ptr4 = (std.kl*)__unnamed000;
+        std.StyleVectorData* ptr4 = (std.StyleVectorData*)__unnamed000;
         ptr3 = (YExcel.Workbook.Style**)ptr4;
         ptr = (YExcel.Workbook.Style**)((nint)ptr4 + 4);
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 76);
@@ -772,8 +772,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Workbook.Style*)((nint)(*ptr3) + (int)(_Newsize * 76U));
-            cps((std.fx*)__unnamed000, ptr2, *ptr);
-            DestroyStyles((std.fx*)__unnamed000, ptr2, *ptr);
+            cps((std.StyleVector*)__unnamed000, ptr2, *ptr);
+            DestroyStyles((std.StyleVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -787,13 +787,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvk((std.fx*)__unnamed000, _Newsize, _Val);
+                    dvk((std.StyleVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dnu((std.fx*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cps((std.fx*)__unnamed000, ptr2, ptr2);
+                    *ptr = dnu((std.StyleVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    cps((std.StyleVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -820,30 +820,30 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a style into its slot. The 76 bytes match the stride in dcc.
     /// </summary>
-    internal unsafe static void dcg(std.jc* __unnamed000, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Arg)
+    internal unsafe static void dcg(std.StyleAllocator* __unnamed000, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.Style*)PlacementNew(76U, dvl(_Ptr));
         brz(_NewPtr, dce(_Arg));
     }
 
-    internal unsafe static std.fx* dci(std.fx* _Val)
+    internal unsafe static std.StyleVector* dci(std.StyleVector* _Val)
     {
-        std.fx* result = _Val;
+        std.StyleVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.kk* dcj(std.kk* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.StyleVectorPair* dcj(std.StyleVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dnx((std.jc*)__unnamed000);
-        dno((std.kl*)__unnamed000);
+        dnx((std.StyleAllocator*)__unnamed000);
+        dno((std.StyleVectorData*)__unnamed000);
         return __unnamed000;
     }
 
     /// <summary>
     /// Resizes the XF list. Elements are 64 bytes, so the shift by 6 divides by 64.
     /// </summary>
-    internal unsafe static void dck(std.fy* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void dck(std.XFVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Workbook.XF** ptr = null;
         YExcel.Workbook.XF* ptr2 = null;
@@ -851,7 +851,7 @@ internal partial class Module1
         YExcel.Workbook.XF** ptr3 = null;
 
 
-        std.kn* ptr4 = (std.kn*)__unnamed000;
+        std.XFVectorData* ptr4 = (std.XFVectorData*)__unnamed000;
         ptr3 = (YExcel.Workbook.XF**)ptr4;
         ptr = (YExcel.Workbook.XF**)((nint)ptr4 + 4);
         // Example: a byte distance of 192 shifted right by 6 gives 3 XF entries.
@@ -861,8 +861,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Workbook.XF*)((nint)(*ptr3) + (int)(_Newsize * 64U));
-            cpw((std.fy*)__unnamed000, ptr2, *ptr);
-            DestroyXfs((std.fy*)__unnamed000, ptr2, *ptr);
+            cpw((std.XFVector*)__unnamed000, ptr2, *ptr);
+            DestroyXfs((std.XFVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -876,13 +876,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvm((std.fy*)__unnamed000, _Newsize, _Val);
+                    dvm((std.XFVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = doe((std.fy*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cpw((std.fy*)__unnamed000, ptr2, ptr2);
+                    *ptr = doe((std.XFVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    cpw((std.XFVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -909,7 +909,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs an XF entry into its slot. The 64 bytes match the shift by 6 in dck.
     /// </summary>
-    internal unsafe static void dco(std.jd* __unnamed000, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Arg)
+    internal unsafe static void dco(std.XFAllocator* __unnamed000, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.XF*)PlacementNew(64U, dvn(_Ptr));
@@ -917,30 +917,30 @@ internal partial class Module1
     
     }
 
-    internal unsafe static std.fy* dcq(std.fy* _Val)
+    internal unsafe static std.XFVector* dcq(std.XFVector* _Val)
     {
-        std.fy* result = _Val;
+        std.XFVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.km* dcr(std.km* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.XFVectorPair* dcr(std.XFVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        doh((std.jd*)__unnamed000);
-        dny((std.kn*)__unnamed000);
+        doh((std.XFAllocator*)__unnamed000);
+        dny((std.XFVectorData*)__unnamed000);
         return __unnamed000;
     }
 
     /// <summary>
     /// Resizes the font list at a 68-byte stride, following the same three paths as cyz.
     /// </summary>
-    internal unsafe static void dcs(std.fz* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void dcs(std.FontVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Workbook.Font** ptr = null;
         YExcel.Workbook.Font* ptr2 = null;
         uint num = 0U;
         YExcel.Workbook.Font** ptr3 = null;
 
-        std.kp* ptr4 = (std.kp*)__unnamed000;
+        std.FontVectorData* ptr4 = (std.FontVectorData*)__unnamed000;
         ptr3 = (YExcel.Workbook.Font**)ptr4;
         ptr = (YExcel.Workbook.Font**)((nint)ptr4 + 4);
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 68);
@@ -949,8 +949,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Workbook.Font*)((nint)(*ptr3) + (int)(_Newsize * 68U));
-            cqa((std.fz*)__unnamed000, ptr2, *ptr);
-            DestroyFonts((std.fz*)__unnamed000, ptr2, *ptr);
+            cqa((std.FontVector*)__unnamed000, ptr2, *ptr);
+            DestroyFonts((std.FontVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -964,13 +964,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvo((std.fz*)__unnamed000, _Newsize, _Val);
+                    dvo((std.FontVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = doo((std.fz*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cqa((std.fz*)__unnamed000, ptr2, ptr2);
+                    *ptr = doo((std.FontVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    cqa((std.FontVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -997,37 +997,37 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a font into its slot. The 68 bytes match the stride in dcs.
     /// </summary>
-    internal unsafe static void dcw(std.je* __unnamed000, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Arg)
+    internal unsafe static void dcw(std.FontAllocator* __unnamed000, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.Font*)PlacementNew(68U, dvp(_Ptr));
         brj(_NewPtr, dcu(_Arg));
     }
 
-    internal unsafe static std.fz* dcy(std.fz* _Val)
+    internal unsafe static std.FontVector* dcy(std.FontVector* _Val)
     {
-        std.fz* result = _Val;
+        std.FontVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.ko* dcz(std.ko* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.FontVectorPair* dcz(std.FontVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dor((std.je*)__unnamed000);
-        doi((std.kp*)__unnamed000);
+        dor((std.FontAllocator*)__unnamed000);
+        doi((std.FontVectorData*)__unnamed000);
         return __unnamed000;
     }
 
     /// <summary>
     /// Resizes a list of 16-bit values. The shift by 1 turns a byte distance into an element count.
     /// </summary>
-    internal unsafe static void dda(std.ga* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void dda(std.UInt16Vector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         ushort** ptr = null;
         ushort* ptr2 = null;
         uint num = 0U;
         ushort** ptr3 = null;
 
-        std.kr* ptr4 = (std.kr*)__unnamed000;
+        std.UInt16VectorData* ptr4 = (std.UInt16VectorData*)__unnamed000;
         ptr3 = (ushort**)ptr4;
         ptr = (ushort**)((nint)ptr4 + 4);
         // Example: a byte distance of 10 gives 5 values.
@@ -1037,8 +1037,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (ushort*)((nint)(*ptr3) + (int)(_Newsize * 2U));
-            cqe((std.ga*)__unnamed000, ptr2, *ptr);
-            cqg((std.ga*)__unnamed000, ptr2, *ptr);
+            cqe((std.UInt16Vector*)__unnamed000, ptr2, *ptr);
+            cqg((std.UInt16Vector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1052,13 +1052,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvq((std.ga*)__unnamed000, _Newsize, _Val);
+                    dvq((std.UInt16Vector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = doz((std.ga*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cqe((std.ga*)__unnamed000, ptr2, ptr2);
+                    *ptr = doz((std.UInt16Vector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    cqe((std.UInt16Vector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -1086,7 +1086,7 @@ internal partial class Module1
     /// A 16-bit value is copied by plain assignment into the 2-byte slot at _Ptr. There is no copy
     /// routine as there is for the struct element types.
     /// </summary>
-    internal unsafe static void dde(std.gb* __unnamed000, ushort* _Ptr, ushort* _Arg)
+    internal unsafe static void dde(std.UInt16Allocator* __unnamed000, ushort* _Ptr, ushort* _Arg)
     {
         
         // The size requested matches the 2-byte stride that dda uses.
@@ -1095,9 +1095,9 @@ internal partial class Module1
 
     }
 
-    internal unsafe static std.ga* ddg(std.ga* _Val)
+    internal unsafe static std.UInt16Vector* ddg(std.UInt16Vector* _Val)
     {
-        std.ga* result = _Val;
+        std.UInt16Vector* result = _Val;
         return result;
     }
 
@@ -1105,34 +1105,34 @@ internal partial class Module1
     /// Like ddj, except that the first step takes the supplied _Val1 instead of running on the
     /// object itself.
     /// </summary>
-    internal unsafe static std.kq* ddh(std.kq* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.gb* _Val1)
+    internal unsafe static std.UInt16VectorPair* ddh(std.UInt16VectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.UInt16Allocator* _Val1)
     {
         ekl(_Val1);
-        dos((std.kr*)__unnamed000);
+        dos((std.UInt16VectorData*)__unnamed000);
         return __unnamed000;
     }
 
     /// <summary>
     /// Initializes through cjg, then dos, and returns the same object.
     /// </summary>
-    internal unsafe static std.kq* ddj(std.kq* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.UInt16VectorPair* ddj(std.UInt16VectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        cjg((std.gb*)__unnamed000);
-        dos((std.kr*)__unnamed000);
+        cjg((std.UInt16Allocator*)__unnamed000);
+        dos((std.UInt16VectorData*)__unnamed000);
         return __unnamed000;
     }
 
     /// <summary>
     /// Resizes the large-string list. Elements are 32 bytes, so the shift by 5 divides by 32.
     /// </summary>
-    internal unsafe static void ddk(std.gc* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ddk(std.LargeStringVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.LargeString** ptr = null;
         YExcel.LargeString* ptr2 = null;
         uint num = 0U;
         YExcel.LargeString** ptr3 = null;
 
-        std.kt* ptr4 = (std.kt*)__unnamed000;
+        std.LargeStringVectorData* ptr4 = (std.LargeStringVectorData*)__unnamed000;
         ptr3 = (YExcel.LargeString**)ptr4;
         ptr = (YExcel.LargeString**)((nint)ptr4 + 4);
         // Example: a byte distance of 96 shifted right by 5 gives 3 strings.
@@ -1142,8 +1142,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.LargeString*)((nint)(*ptr3) + (int)(_Newsize * 32U));
-            cqj((std.gc*)__unnamed000, ptr2, *ptr);
-            cql((std.gc*)__unnamed000, ptr2, *ptr);
+            cqj((std.LargeStringVector*)__unnamed000, ptr2, *ptr);
+            cql((std.LargeStringVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1157,13 +1157,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvt((std.gc*)__unnamed000, _Newsize, _Val);
+                    dvt((std.LargeStringVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dpi((std.gc*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cqj((std.gc*)__unnamed000, ptr2, ptr2);
+                    *ptr = dpi((std.LargeStringVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    cqj((std.LargeStringVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -1184,7 +1184,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a large string into its slot. The 32 bytes match the shift by 5 in ddk.
     /// </summary>
-    internal unsafe static void ddn(std.jf* __unnamed000, YExcel.LargeString* _Ptr, YExcel.LargeString* _Arg)
+    internal unsafe static void ddn(std.LargeStringAllocator* __unnamed000, YExcel.LargeString* _Ptr, YExcel.LargeString* _Arg)
     {
         
         var _NewPtr = (YExcel.LargeString*)PlacementNew(32U, dvu(_Ptr));
@@ -1192,28 +1192,28 @@ internal partial class Module1
 
     }
 
-    internal unsafe static std.gc* ddp(std.gc* _Val)
+    internal unsafe static std.LargeStringVector* ddp(std.LargeStringVector* _Val)
     {
-        std.gc* result = _Val;
+        std.LargeStringVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.ks* ddq(std.ks* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.LargeStringVectorPair* ddq(std.LargeStringVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dpl((std.jf*)__unnamed000);
-        dpc((std.kt*)__unnamed000);
+        dpl((std.LargeStringAllocator*)__unnamed000);
+        dpc((std.LargeStringVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static std.kv* ddr(std.kv* _Val)
+    internal unsafe static std.WideCharVectorData* ddr(std.WideCharVectorData* _Val)
     {
-        std.kv* result = _Val;
+        std.WideCharVectorData* result = _Val;
         return result;
     }
 
-    internal unsafe static std.kv* dds(std.kv* _Val)
+    internal unsafe static std.WideCharVectorData* dds(std.WideCharVectorData* _Val)
     {
-        std.kv* result = _Val;
+        std.WideCharVectorData* result = _Val;
         return result;
     }
 
@@ -1226,7 +1226,7 @@ internal partial class Module1
     /// <summary>
     /// A char needs no destruction, so releasing one slot does nothing.
     /// </summary>
-    internal unsafe static void ddu(std.ge* __unnamed000, char* _Ptr)
+    internal unsafe static void ddu(std.WideCharAllocator* __unnamed000, char* _Ptr)
     {
     }
 
@@ -1234,7 +1234,7 @@ internal partial class Module1
     /// Resizes a char list. New slots are filled with the char at _Val, which is passed on as a
     /// pointer.
     /// </summary>
-    internal unsafe static void ddv(std.eo* __unnamed000, uint _Newsize, char* _Val)
+    internal unsafe static void ddv(std.WideCharVector* __unnamed000, uint _Newsize, char* _Val)
     {
         char** ptr = null;
         char* ptr2 = null;
@@ -1243,7 +1243,7 @@ internal partial class Module1
 
 
 
-        var ptr4 = (std.kv*)__unnamed000;
+        var ptr4 = (std.WideCharVectorData*)__unnamed000;
         ptr3 = (char**)ptr4;
         ptr = (char**)((nint)ptr4 + 4);
         // Chars here are 2 bytes, so the shift by 1 gives the count. Example: a byte distance of 8
@@ -1254,8 +1254,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (char*)((nint)(*ptr3) + (int)(_Newsize * 2U));
-            cqq((std.eo*)__unnamed000, ptr2, *ptr);
-            cqt((std.eo*)__unnamed000, ptr2, *ptr);
+            cqq((std.WideCharVector*)__unnamed000, ptr2, *ptr);
+            cqt((std.WideCharVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1269,13 +1269,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvv((std.eo*)__unnamed000, _Newsize, _Val);
+                    dvv((std.WideCharVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dpp((std.eo*)__unnamed000, ptr2, _Newsize - num, _Val);
-                    cqq((std.eo*)__unnamed000, ptr2, ptr2);
+                    *ptr = dpp((std.WideCharVector*)__unnamed000, ptr2, _Newsize - num, _Val);
+                    cqq((std.WideCharVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -1285,7 +1285,7 @@ internal partial class Module1
     /// Matches ddv, except that new chars are value-initialized through the tag instead of copied
     /// from a given char.
     /// </summary>
-    internal unsafe static void ddw(std.eo* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ddw(std.WideCharVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         char** ptr = null;
         char* ptr2 = null;
@@ -1294,7 +1294,7 @@ internal partial class Module1
 
 
 
-        var ptr4 = (std.kv*)__unnamed000;
+        var ptr4 = (std.WideCharVectorData*)__unnamed000;
         ptr3 = (char**)ptr4;
         ptr = (char**)((nint)ptr4 + 4);
         num = (uint)(*(int*)ptr - *(int*)ptr3 >> 1);
@@ -1303,8 +1303,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (char*)((nint)(*ptr3) + (int)(_Newsize * 2U));
-            cqq((std.eo*)__unnamed000, ptr2, *ptr);
-            cqt((std.eo*)__unnamed000, ptr2, *ptr);
+            cqq((std.WideCharVector*)__unnamed000, ptr2, *ptr);
+            cqt((std.WideCharVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1318,37 +1318,37 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvw((std.eo*)__unnamed000, _Newsize, _Val);
+                    dvw((std.WideCharVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dpp((std.eo*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cqq((std.eo*)__unnamed000, ptr2, ptr2);
+                    *ptr = dpp((std.WideCharVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    cqq((std.WideCharVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
     }
 
-    internal unsafe static std.eo* ddx(std.eo* _Val)
+    internal unsafe static std.WideCharVector* ddx(std.WideCharVector* _Val)
     {
-        std.eo* result = _Val;
+        std.WideCharVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.eo* ddy(std.eo* _Val)
+    internal unsafe static std.WideCharVector* ddy(std.WideCharVector* _Val)
     {
-        std.eo* result = _Val;
+        std.WideCharVector* result = _Val;
         return result;
     }
 
     /// <summary>
     /// Hands _Val1 to dfj, then sets up the char list pointers through dpn.
     /// </summary>
-    internal unsafe static std.ku* ddz(std.ku* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.ge* _Val1)
+    internal unsafe static std.WideCharVectorPair* ddz(std.WideCharVectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.WideCharAllocator* _Val1)
     {
         dfj(_Val1);
-        dpn((std.kv*)__unnamed000);
+        dpn((std.WideCharVectorData*)__unnamed000);
         return __unnamed000;
     }
 }

@@ -5,7 +5,7 @@ internal unsafe partial class Module1 {
     /// Copies [first, last) into dest using the vector's allocator, and returns the pointer dvy
     /// gives back.
     /// </summary>
-    internal static char* dea(std.eo* vector, char* first, char* last, char* dest)
+    internal static char* dea(std.WideCharVector* vector, char* first, char* last, char* dest)
     {
         char* result;
 
@@ -18,17 +18,17 @@ internal unsafe partial class Module1 {
     /// allocator part is default-made at the very start of the pair. In both forms dpn then
     /// receives the pair.
     /// </summary>
-    internal static std.ku* deb(std.ku* pair, std._One_then_variadic_args_t tag, std.ge* allocator)
+    internal static std.WideCharVectorPair* deb(std.WideCharVectorPair* pair, std._One_then_variadic_args_t tag, std.WideCharAllocator* allocator)
     {
         dfj(allocator);
-        dpn((std.kv*)pair);
+        dpn((std.WideCharVectorData*)pair);
         return pair;
     }
 
-    internal static std.ku* ded(std.ku* pair, std._Zero_then_variadic_args_t tag)
+    internal static std.WideCharVectorPair* ded(std.WideCharVectorPair* pair, std._Zero_then_variadic_args_t tag)
     {
-        clq((std.ge*)pair);
-        dpn((std.kv*)pair);
+        clq((std.WideCharAllocator*)pair);
+        dpn((std.WideCharVectorData*)pair);
         return pair;
     }
 
@@ -37,14 +37,14 @@ internal unsafe partial class Module1 {
     /// The vector is three pointers: begin at offset 0, end at 4 and capacity end at 8. These
     /// offsets depend on 32-bit pointers.
     /// </summary>
-    internal static void dee(std.gf* vector, uint newSize, std._Value_init_tag* value)
+    internal static void dee(std.UInt32Vector* vector, uint newSize, std._Value_init_tag* value)
     {
         uint** end;
         uint* newEnd;
         uint oldSize;
         uint** begin;
-        std.kx* storage;
-        storage = (std.kx*)vector;
+        std.UInt32VectorData* storage;
+        storage = (std.UInt32VectorData*)vector;
         begin = (uint**)storage;
         end = (uint**)((int)storage + 4);
         // Pointer difference counts elements, not bytes: begin and end 20 bytes apart give 5.
@@ -74,9 +74,9 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static std.gf* def(std.gf* value)
+    internal static std.UInt32Vector* def(std.UInt32Vector* value)
     {
-        std.gf* result;
+        std.UInt32Vector* result;
 
         result = value;
         return result;
@@ -102,44 +102,44 @@ internal unsafe partial class Module1 {
     /// Builds a 4-byte element in place at target by copying the 32-bit value from source. Nothing
     /// already at target is destroyed first.
     /// </summary>
-    internal static void dei(std.gg* allocator, uint* target, uint* source)
+    internal static void dei(std.UInt32Allocator* allocator, uint* target, uint* source)
     {
         *(int*)PlacementNew(4, dwc(target)) = *(int*)deg(source);
     }
 
-    internal static std.gf* dek(std.gf* value)
+    internal static std.UInt32Vector* dek(std.UInt32Vector* value)
     {
-        std.gf* result;
+        std.UInt32Vector* result;
 
         result = value;
         return result;
     }
 
-    internal static std.kw* del(std.kw* pair, std._One_then_variadic_args_t tag, std.gg* allocator)
+    internal static std.UInt32VectorPair* del(std.UInt32VectorPair* pair, std._One_then_variadic_args_t tag, std.UInt32Allocator* allocator)
     {
         ekz(allocator);
-        dpq((std.kx*)pair);
+        dpq((std.UInt32VectorData*)pair);
         return pair;
     }
 
-    internal static std.kw* den(std.kw* pair, std._Zero_then_variadic_args_t tag)
+    internal static std.UInt32VectorPair* den(std.UInt32VectorPair* pair, std._Zero_then_variadic_args_t tag)
     {
-        ckq((std.gg*)pair);
-        dpq((std.kx*)pair);
+        ckq((std.UInt32Allocator*)pair);
+        dpq((std.UInt32VectorData*)pair);
         return pair;
     }
 
-    internal static std.kz* deo(std.kz* value)
+    internal static std.CharVectorData* deo(std.CharVectorData* value)
     {
-        std.kz* result;
+        std.CharVectorData* result;
 
         result = value;
         return result;
     }
 
-    internal static std.kz* dep(std.kz* value)
+    internal static std.CharVectorData* dep(std.CharVectorData* value)
     {
-        std.kz* result;
+        std.CharVectorData* result;
 
         result = value;
         return result;
@@ -153,7 +153,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void der(std.gh* allocator, sbyte* target)
+    internal static void der(std.CharAllocator* allocator, sbyte* target)
     {
     }
 
@@ -161,14 +161,14 @@ internal unsafe partial class Module1 {
     /// Works like dee for 1-byte elements, but each new slot is filled from the element that value
     /// points to.
     /// </summary>
-    internal static void des(std.en* vector, uint newSize, sbyte* value)
+    internal static void des(std.CharVector* vector, uint newSize, sbyte* value)
     {
         sbyte** end;
         sbyte* newEnd;
         uint oldSize;
         sbyte** begin;
-        std.kz* storage;
-        storage = (std.kz*)vector;
+        std.CharVectorData* storage;
+        storage = (std.CharVectorData*)vector;
         begin = (sbyte**)storage;
         end = (sbyte**)((int)storage + 4);
         oldSize = (uint)(*end - *begin);
@@ -194,14 +194,14 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Works like des, but new slots are value-initialized from the tag instead of copied.
     /// </summary>
-    internal static void det(std.en* vector, uint newSize, std._Value_init_tag* value)
+    internal static void det(std.CharVector* vector, uint newSize, std._Value_init_tag* value)
     {
         sbyte** end;
         sbyte* newEnd;
         uint oldSize;
         sbyte** begin;
-        std.kz* storage;
-        storage = (std.kz*)vector;
+        std.CharVectorData* storage;
+        storage = (std.CharVectorData*)vector;
         begin = (sbyte**)storage;
         end = (sbyte**)((int)storage + 4);
         oldSize = (uint)(*end - *begin);
@@ -224,9 +224,9 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static std.en* deu(std.en* value)
+    internal static std.CharVector* deu(std.CharVector* value)
     {
-        std.en* result;
+        std.CharVector* result;
 
         result = value;
         return result;
@@ -237,33 +237,33 @@ internal unsafe partial class Module1 {
     /// Capacity is not checked here, so the caller must ensure end is below the capacity pointer at
     /// offset 8.
     /// </summary>
-    internal static void dew(std.en* vector, sbyte* value)
+    internal static void dew(std.CharVector* vector, sbyte* value)
     {
         sbyte** end;
-        std.kz* storage;
-        storage = (std.kz*)vector;
+        std.CharVectorData* storage;
+        storage = (std.CharVectorData*)vector;
         end = (sbyte**)((int)storage + 4);
         dwh(gbi(vector), deq(*end), emw(value));
         crd(vector, *end, *end);
         *end = *end + 1;
     }
 
-    internal static std.en* dex(std.en* value)
+    internal static std.CharVector* dex(std.CharVector* value)
     {
-        std.en* result;
+        std.CharVector* result;
 
         result = value;
         return result;
     }
 
-    internal static std.ky* dey(std.ky* pair, std._One_then_variadic_args_t tag, std.gh* allocator)
+    internal static std.CharVectorPair* dey(std.CharVectorPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
     {
         dwo(allocator);
-        dqa((std.kz*)pair);
+        dqa((std.CharVectorData*)pair);
         return pair;
     }
 
-    internal static sbyte* dez(std.en* vector, sbyte* first, sbyte* last, sbyte* dest)
+    internal static sbyte* dez(std.CharVector* vector, sbyte* first, sbyte* last, sbyte* dest)
     {
         sbyte* result;
 
@@ -271,17 +271,17 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.ky* dfa(std.ky* pair, std._One_then_variadic_args_t tag, std.gh* allocator)
+    internal static std.CharVectorPair* dfa(std.CharVectorPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
     {
         dwr(allocator);
-        dqa((std.kz*)pair);
+        dqa((std.CharVectorData*)pair);
         return pair;
     }
 
-    internal static std.ky* dfd(std.ky* pair, std._Zero_then_variadic_args_t tag)
+    internal static std.CharVectorPair* dfd(std.CharVectorPair* pair, std._Zero_then_variadic_args_t tag)
     {
-        cmb((std.gh*)pair);
-        dqa((std.kz*)pair);
+        cmb((std.CharAllocator*)pair);
+        dqa((std.CharVectorData*)pair);
         return pair;
     }
 
@@ -327,33 +327,33 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.ig* dfi(std.ig* value)
+    internal static std.WideStringData* dfi(std.WideStringData* value)
     {
-        std.ig* result;
+        std.WideStringData* result;
 
         result = value;
         return result;
     }
 
-    internal static std.ge* dfj(std.ge* value)
+    internal static std.WideCharAllocator* dfj(std.WideCharAllocator* value)
     {
-        std.ge* result;
+        std.WideCharAllocator* result;
 
         result = value;
         return result;
     }
 
-    internal static std.ia* dfk(std.ia* pair, std._One_then_variadic_args_t tag, std.ge* allocator)
+    internal static std.WideStringPair* dfk(std.WideStringPair* pair, std._One_then_variadic_args_t tag, std.WideCharAllocator* allocator)
     {
         dfj(allocator);
-        dqg((std.ig*)pair);
+        dqg((std.WideStringData*)pair);
         return pair;
     }
 
-    internal static std.ia* dfl(std.ia* pair, std._Zero_then_variadic_args_t tag)
+    internal static std.WideStringPair* dfl(std.WideStringPair* pair, std._Zero_then_variadic_args_t tag)
     {
-        clq((std.ge*)pair);
-        dqg((std.ig*)pair);
+        clq((std.WideCharAllocator*)pair);
+        dqg((std.WideStringData*)pair);
         return pair;
     }
 
@@ -365,9 +365,9 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.ih* dfn(std.ih* value)
+    internal static std.NarrowStringData* dfn(std.NarrowStringData* value)
     {
-        std.ih* result;
+        std.NarrowStringData* result;
 
         result = value;
         return result;
@@ -381,33 +381,33 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.ec* dfp(std.ec* value)
+    internal static std.NarrowString* dfp(std.NarrowString* value)
     {
-        std.ec* result;
+        std.NarrowString* result;
 
         result = value;
         return result;
     }
 
-    internal static std.gh* dfq(std.gh* value)
+    internal static std.CharAllocator* dfq(std.CharAllocator* value)
     {
-        std.gh* result;
+        std.CharAllocator* result;
 
         result = value;
         return result;
     }
 
-    internal static std.ib* dfr(std.ib* pair, std._One_then_variadic_args_t tag, std.gh* allocator)
+    internal static std.NarrowStringPair* dfr(std.NarrowStringPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
     {
         dwo(allocator);
-        dqi((std.ih*)pair);
+        dqi((std.NarrowStringData*)pair);
         return pair;
     }
 
-    internal static std.ib* dfs(std.ib* pair, std._Zero_then_variadic_args_t tag)
+    internal static std.NarrowStringPair* dfs(std.NarrowStringPair* pair, std._Zero_then_variadic_args_t tag)
     {
-        cmb((std.gh*)pair);
-        dqi((std.ih*)pair);
+        cmb((std.CharAllocator*)pair);
+        dqi((std.NarrowStringData*)pair);
         return pair;
     }
 
@@ -462,15 +462,15 @@ internal unsafe partial class Module1 {
     /// allocator. An empty range does nothing. The stride (4 here) must equal the element's real
     /// size, or every element after the first is read at the wrong address.
     /// </summary>
-    internal static void dfz(RefCount.fh* first, RefCount.fh* last, std.it* allocator)
+    internal static void dfz(RefCount.Entry* first, RefCount.Entry* last, std.RefCountEntryAllocator* allocator)
     {
         while (first != last) {
             czn(allocator, czm(first));
-            first = (RefCount.fh*)((int)first + 4);
+            first = (RefCount.Entry*)((int)first + 4);
         }
     }
 
-    internal static void dga(YExcel.Worksheet* first, YExcel.Worksheet* last, std.iu* allocator)
+    internal static void dga(YExcel.Worksheet* first, YExcel.Worksheet* last, std.WorksheetAllocator* allocator)
     {
         while (first != last) {
             czx(allocator, czw(first));
@@ -478,11 +478,11 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static void dgb(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* first, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* last, std.ke* allocator)
+    internal static void dgb(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* first, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* last, std.XfrkAllocator* allocator)
     {
     }
 
-    internal static void dgc(std.iz* left, std.iz* right)
+    internal static void dgc(std.ColInfoAllocator* left, std.ColInfoAllocator* right)
     {
     }
 
@@ -494,36 +494,36 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dgf(std.ja* left, std.ja* right)
+    internal static void dgf(std.BoundSheetAllocator* left, std.BoundSheetAllocator* right)
     {
         dwx(right);
     }
 
-    internal static void dgg(std.jb* left, std.jb* right)
+    internal static void dgg(std.FormatAllocator* left, std.FormatAllocator* right)
     {
         dwy(right);
     }
 
-    internal static void dgh(std.jc* left, std.jc* right)
+    internal static void dgh(std.StyleAllocator* left, std.StyleAllocator* right)
     {
         dwz(right);
     }
 
-    internal static void dgi(std.jd* left, std.jd* right)
+    internal static void dgi(std.XFAllocator* left, std.XFAllocator* right)
     {
         dxa(right);
     }
 
-    internal static void dgj(std.je* left, std.je* right)
+    internal static void dgj(std.FontAllocator* left, std.FontAllocator* right)
     {
         dxb(right);
     }
 
-    internal static void dgk(ushort* first, ushort* last, std.gb* allocator)
+    internal static void dgk(ushort* first, ushort* last, std.UInt16Allocator* allocator)
     {
     }
 
-    internal static void dgl(std.gb* left, std.gb* right)
+    internal static void dgl(std.UInt16Allocator* left, std.UInt16Allocator* right)
     {
         dxc(right);
     }
@@ -531,7 +531,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// LargeString elements are 32 bytes apart.
     /// </summary>
-    internal static void dgm(YExcel.LargeString* first, YExcel.LargeString* last, std.jf* allocator)
+    internal static void dgm(YExcel.LargeString* first, YExcel.LargeString* last, std.LargeStringAllocator* allocator)
     {
         while (first != last) {
             dxd(allocator, ddm(first));
@@ -539,29 +539,29 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static void dgn(std.jf* left, std.jf* right)
+    internal static void dgn(std.LargeStringAllocator* left, std.LargeStringAllocator* right)
     {
         dxe(right);
     }
 
-    internal static void dgo(char* first, char* last, std.ge* allocator)
+    internal static void dgo(char* first, char* last, std.WideCharAllocator* allocator)
     {
     }
 
-    internal static void dgp(std.ge* left, std.ge* right)
+    internal static void dgp(std.WideCharAllocator* left, std.WideCharAllocator* right)
     {
     }
 
-    internal static void dgr(std.ge* left, std.ge* right)
+    internal static void dgr(std.WideCharAllocator* left, std.WideCharAllocator* right)
     {
         dfj(right);
     }
 
-    internal static void dgs(uint* first, uint* last, std.gg* allocator)
+    internal static void dgs(uint* first, uint* last, std.UInt32Allocator* allocator)
     {
     }
 
-    internal static void dgt(std.gg* left, std.gg* right)
+    internal static void dgt(std.UInt32Allocator* left, std.UInt32Allocator* right)
     {
     }
 
@@ -573,20 +573,20 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dgw(std.gg* left, std.gg* right)
+    internal static void dgw(std.UInt32Allocator* left, std.UInt32Allocator* right)
     {
         dxi(right);
     }
 
-    internal static void dgx(sbyte* first, sbyte* last, std.gh* allocator)
+    internal static void dgx(sbyte* first, sbyte* last, std.CharAllocator* allocator)
     {
     }
 
-    internal static void dgy(std.gh* left, std.gh* right)
+    internal static void dgy(std.CharAllocator* left, std.CharAllocator* right)
     {
     }
 
-    internal static void dha(std.gh* left, std.gh* right)
+    internal static void dha(std.CharAllocator* left, std.CharAllocator* right)
     {
         dfq(right);
     }
@@ -621,7 +621,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Cell elements are 56 bytes apart.
     /// </summary>
-    internal static void dhk(YExcel.BasicExcelCell* first, YExcel.BasicExcelCell* last, std.ez* allocator)
+    internal static void dhk(YExcel.BasicExcelCell* first, YExcel.BasicExcelCell* last, std.CellAllocator* allocator)
     {
         while (first != last) {
             dxs(allocator, dxr(first));
@@ -632,11 +632,11 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// These elements are 12 bytes apart, the size that dhs counts in.
     /// </summary>
-    internal static void dho(std.ey* first, std.ey* last, std.jt* allocator)
+    internal static void dho(std.CellVector* first, std.CellVector* last, std.CellVectorAllocator* allocator)
     {
         while (first != last) {
             dxw(allocator, dxv(first));
-            first = (std.ey*)((int)first + 12);
+            first = (std.CellVector*)((int)first + 12);
         }
     }
 
@@ -676,7 +676,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dhr(YExcel.Worksheet.MergedCells.MergedCell* first, YExcel.Worksheet.MergedCells.MergedCell* last, std.iv* allocator)
+    internal static void dhr(YExcel.Worksheet.MergedCells.MergedCell* first, YExcel.Worksheet.MergedCells.MergedCell* last, std.MergedCellAllocator* allocator)
     {
     }
 
@@ -698,7 +698,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// RowBlock elements are 80 bytes apart, the size that dhu counts in.
     /// </summary>
-    internal static void dht(YExcel.Worksheet.CellTable.RowBlock* first, YExcel.Worksheet.CellTable.RowBlock* last, std.iw* allocator)
+    internal static void dht(YExcel.Worksheet.CellTable.RowBlock* first, YExcel.Worksheet.CellTable.RowBlock* last, std.RowBlockAllocator* allocator)
     {
         while (first != last) {
             dxy(allocator, dam(first));
@@ -721,15 +721,15 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dhv(RefCount.fk* first, RefCount.fk* last, std.ix* allocator)
+    internal static void dhv(RefCount.Item* first, RefCount.Item* last, std.RefCountItemAllocator* allocator)
     {
         while (first != last) {
             dxz(allocator, das(first));
-            first = (RefCount.fk*)((int)first + 4);
+            first = (RefCount.Item*)((int)first + 4);
         }
     }
 
-    internal static void dhw(YExcel.Worksheet.CellTable.RowBlock.Row* first, YExcel.Worksheet.CellTable.RowBlock.Row* last, std.iy* allocator)
+    internal static void dhw(YExcel.Worksheet.CellTable.RowBlock.Row* first, YExcel.Worksheet.CellTable.RowBlock.Row* last, std.RowAllocator* allocator)
     {
         while (first != last) {
             dya(allocator, dax(first));
@@ -740,7 +740,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// ColInfo elements are 52 bytes apart.
     /// </summary>
-    internal static void dhx(YExcel.Worksheet.ColInfo* first, YExcel.Worksheet.ColInfo* last, std.iz* allocator)
+    internal static void dhx(YExcel.Worksheet.ColInfo* first, YExcel.Worksheet.ColInfo* last, std.ColInfoAllocator* allocator)
     {
         while (first != last) {
             dyb(allocator, dbf(first));
@@ -751,7 +751,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// BoundSheet elements are 60 bytes apart.
     /// </summary>
-    internal static void dhy(YExcel.Workbook.BoundSheet* first, YExcel.Workbook.BoundSheet* last, std.ja* allocator)
+    internal static void dhy(YExcel.Workbook.BoundSheet* first, YExcel.Workbook.BoundSheet* last, std.BoundSheetAllocator* allocator)
     {
         while (first != last) {
             dbm(allocator, dbl(first));
@@ -762,7 +762,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Format and Style elements are both 76 bytes apart.
     /// </summary>
-    internal static void dhz(YExcel.Workbook.Format* first, YExcel.Workbook.Format* last, std.jb* allocator)
+    internal static void dhz(YExcel.Workbook.Format* first, YExcel.Workbook.Format* last, std.FormatAllocator* allocator)
     {
         while (first != last) {
             dyc(allocator, dbx(first));
@@ -770,7 +770,7 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static void dia(YExcel.Workbook.Style* first, YExcel.Workbook.Style* last, std.jc* allocator)
+    internal static void dia(YExcel.Workbook.Style* first, YExcel.Workbook.Style* last, std.StyleAllocator* allocator)
     {
         while (first != last) {
             dyd(allocator, dcf(first));
@@ -781,7 +781,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// XF elements are 64 bytes apart.
     /// </summary>
-    internal static void dib(YExcel.Workbook.XF* first, YExcel.Workbook.XF* last, std.jd* allocator)
+    internal static void dib(YExcel.Workbook.XF* first, YExcel.Workbook.XF* last, std.XFAllocator* allocator)
     {
         while (first != last) {
             dye(allocator, dcn(first));
@@ -792,7 +792,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Font elements are 68 bytes apart.
     /// </summary>
-    internal static void dic(YExcel.Workbook.Font* first, YExcel.Workbook.Font* last, std.je* allocator)
+    internal static void dic(YExcel.Workbook.Font* first, YExcel.Workbook.Font* last, std.FontAllocator* allocator)
     {
         while (first != last) {
             dyf(allocator, dcv(first));
@@ -808,9 +808,9 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.ig* die(std.ig* value)
+    internal static std.WideStringData* die(std.WideStringData* value)
     {
-        std.ig* result;
+        std.WideStringData* result;
 
         result = value;
         return result;
@@ -844,9 +844,9 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.ih* dii(std.ih* value)
+    internal static std.NarrowStringData* dii(std.NarrowStringData* value)
     {
-        std.ih* result;
+        std.NarrowStringData* result;
 
         result = value;
         return result;
@@ -859,9 +859,9 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static RefCount.fh* dil(RefCount.fh** iterator)
+    internal static RefCount.Entry* dil(RefCount.Entry** iterator)
     {
-        RefCount.fh* result;
+        RefCount.Entry* result;
 
         result = *iterator;
         return result;
@@ -883,9 +883,9 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static RefCount.fk* dir(RefCount.fk** iterator)
+    internal static RefCount.Item* dir(RefCount.Item** iterator)
     {
-        RefCount.fk* result;
+        RefCount.Item* result;
 
         result = *iterator;
         return result;
@@ -896,7 +896,7 @@ internal unsafe partial class Module1 {
     /// clear the storage stays with the caller. The pointer is returned in both cases and must not
     /// be dereferenced after a freeing call.
     /// </summary>
-    internal static void* dis(RefCount.fh* instance, uint flags)
+    internal static void* dis(RefCount.Entry* instance, uint flags)
     {
         void* result;
 
@@ -944,7 +944,7 @@ internal unsafe partial class Module1 {
         *(int*)((int)target + 44) = *(int*)((int)source + 44);
         *(int*)((int)target + 48) = *(int*)((int)source + 48);
         *(int*)((int)target + 52) = *(int*)((int)source + 52);
-        gag((std.gf*)((int)target + 56), (std.gf*)((int)source + 56));
+        gag((std.UInt32Vector*)((int)target + 56), (std.UInt32Vector*)((int)source + 56));
         result = target;
         return result;
     }
@@ -954,7 +954,7 @@ internal unsafe partial class Module1 {
         YExcel.Worksheet.ColInfos* result;
 
         bzm((YExcel.Record*)target, (YExcel.Record*)source);
-        gae((std.fu*)((int)target + 40), (std.fu*)((int)source + 40));
+        gae((std.ColInfoVector*)((int)target + 40), (std.ColInfoVector*)((int)source + 40));
         result = target;
         return result;
     }
@@ -981,7 +981,7 @@ internal unsafe partial class Module1 {
     {
         YExcel.Worksheet.CellTable* result;
 
-        dls((std.ex*)target, (std.ex*)source);
+        dls((std.RowBlockVector*)target, (std.RowBlockVector*)source);
         result = target;
         return result;
     }
@@ -1010,7 +1010,7 @@ internal unsafe partial class Module1 {
     {
         YExcel.Worksheet.MergedCells* result;
 
-        dlm((std.fq*)target, (std.fq*)source);
+        dlm((std.MergedCellVector*)target, (std.MergedCellVector*)source);
         result = target;
         return result;
     }
@@ -1033,13 +1033,13 @@ internal unsafe partial class Module1 {
 
     internal static YExcel.Worksheet.CellTable* gct(YExcel.Worksheet.CellTable* target, YExcel.Worksheet.CellTable* source)
     {
-        gdi((std.ex*)target, (std.ex*)source);
+        gdi((std.RowBlockVector*)target, (std.RowBlockVector*)source);
         return target;
     }
 
     internal static YExcel.Worksheet.MergedCells* gcv(YExcel.Worksheet.MergedCells* target, YExcel.Worksheet.MergedCells* source)
     {
-        gdh((std.fq*)target, (std.fq*)source);
+        gdh((std.MergedCellVector*)target, (std.MergedCellVector*)source);
         return target;
     }
 
@@ -1064,10 +1064,10 @@ internal unsafe partial class Module1 {
     /// Release sets first equal to last, so a later djc sees an empty range and destroys nothing.
     /// The end of the range is returned.
     /// </summary>
-    internal static RefCount.fk* djb(std.mk* guard)
+    internal static RefCount.Item* djb(std.RefCountItemBackoutGuard* guard)
     {
         *(int*)guard = *(int*)((int)guard + 4);
-        RefCount.fk* last = *(RefCount.fk**)((int)guard + 4);
+        RefCount.Item* last = *(RefCount.Item**)((int)guard + 4);
         return last;
     }
 
@@ -1075,16 +1075,16 @@ internal unsafe partial class Module1 {
     /// Destroys the guarded range from first (offset 0) to last (offset 4) using the allocator at
     /// offset 8.
     /// </summary>
-    internal static void djc(std.mk* guard)
+    internal static void djc(std.RefCountItemBackoutGuard* guard)
     {
-        dhv(*(RefCount.fk**)guard, *(RefCount.fk**)((int)guard + 4), *(std.ix**)((int)guard + 8));
+        dhv(*(RefCount.Item**)guard, *(RefCount.Item**)((int)guard + 4), *(std.RefCountItemAllocator**)((int)guard + 8));
     }
 
     /// <summary>
     /// Starts a guard over an empty range. first at 0 and last at 4 both equal dest, and the
     /// allocator is stored at 8.
     /// </summary>
-    internal static std.mk* djd(std.mk* guard, RefCount.fk* dest, std.ix* allocator)
+    internal static std.RefCountItemBackoutGuard* djd(std.RefCountItemBackoutGuard* guard, RefCount.Item* dest, std.RefCountItemAllocator* allocator)
     {
         *(int*)guard = (int)dest;
         *(int*)((int)guard + 4) = (int)dest;
@@ -1092,22 +1092,22 @@ internal unsafe partial class Module1 {
         return guard;
     }
 
-    internal static YExcel.Worksheet.CellTable.RowBlock* dje(std.ml* guard)
+    internal static YExcel.Worksheet.CellTable.RowBlock* dje(std.RowBlockBackoutGuard* guard)
     {
         *(int*)guard = *(int*)((int)guard + 4);
         YExcel.Worksheet.CellTable.RowBlock* last = *(YExcel.Worksheet.CellTable.RowBlock**)((int)guard + 4);
         return last;
     }
 
-    internal static void djf(std.ml* guard)
+    internal static void djf(std.RowBlockBackoutGuard* guard)
     {
-        dht(*(YExcel.Worksheet.CellTable.RowBlock**)guard, *(YExcel.Worksheet.CellTable.RowBlock**)((int)guard + 4), *(std.iw**)((int)guard + 8));
+        dht(*(YExcel.Worksheet.CellTable.RowBlock**)guard, *(YExcel.Worksheet.CellTable.RowBlock**)((int)guard + 4), *(std.RowBlockAllocator**)((int)guard + 8));
     }
 
     /// <summary>
     /// Uses the same guard layout as djd, for 80-byte RowBlock elements.
     /// </summary>
-    internal static std.ml* djg(std.ml* guard, YExcel.Worksheet.CellTable.RowBlock* dest, std.iw* allocator)
+    internal static std.RowBlockBackoutGuard* djg(std.RowBlockBackoutGuard* guard, YExcel.Worksheet.CellTable.RowBlock* dest, std.RowBlockAllocator* allocator)
     {
         *(int*)guard = (int)dest;
         *(int*)((int)guard + 4) = (int)dest;
@@ -1115,22 +1115,22 @@ internal unsafe partial class Module1 {
         return guard;
     }
 
-    internal static YExcel.Worksheet.MergedCells.MergedCell* djh(std.mm* guard)
+    internal static YExcel.Worksheet.MergedCells.MergedCell* djh(std.MergedCellBackoutGuard* guard)
     {
         *(int*)guard = *(int*)((int)guard + 4);
         YExcel.Worksheet.MergedCells.MergedCell* last = *(YExcel.Worksheet.MergedCells.MergedCell**)((int)guard + 4);
         return last;
     }
 
-    internal static void dji(std.mm* guard)
+    internal static void dji(std.MergedCellBackoutGuard* guard)
     {
-        dhr(*(YExcel.Worksheet.MergedCells.MergedCell**)guard, *(YExcel.Worksheet.MergedCells.MergedCell**)((int)guard + 4), *(std.iv**)((int)guard + 8));
+        dhr(*(YExcel.Worksheet.MergedCells.MergedCell**)guard, *(YExcel.Worksheet.MergedCells.MergedCell**)((int)guard + 4), *(std.MergedCellAllocator**)((int)guard + 8));
     }
 
     /// <summary>
     /// Uses the same guard layout as djd, for MergedCell elements.
     /// </summary>
-    internal static std.mm* djj(std.mm* guard, YExcel.Worksheet.MergedCells.MergedCell* dest, std.iv* allocator)
+    internal static std.MergedCellBackoutGuard* djj(std.MergedCellBackoutGuard* guard, YExcel.Worksheet.MergedCells.MergedCell* dest, std.MergedCellAllocator* allocator)
     {
         *(int*)guard = (int)dest;
         *(int*)((int)guard + 4) = (int)dest;
@@ -1138,22 +1138,22 @@ internal unsafe partial class Module1 {
         return guard;
     }
 
-    internal static RefCount.fh* djk(std.mn* guard)
+    internal static RefCount.Entry* djk(std.RefCountEntryBackoutGuard* guard)
     {
         *(int*)guard = *(int*)((int)guard + 4);
-        RefCount.fh* last = *(RefCount.fh**)((int)guard + 4);
+        RefCount.Entry* last = *(RefCount.Entry**)((int)guard + 4);
         return last;
     }
 
-    internal static void djl(std.mn* guard)
+    internal static void djl(std.RefCountEntryBackoutGuard* guard)
     {
-        dfz(*(RefCount.fh**)guard, *(RefCount.fh**)((int)guard + 4), *(std.it**)((int)guard + 8));
+        dfz(*(RefCount.Entry**)guard, *(RefCount.Entry**)((int)guard + 4), *(std.RefCountEntryAllocator**)((int)guard + 8));
     }
 
     /// <summary>
-    /// Uses the same guard layout as djd, for 4-byte RefCount.fh elements.
+    /// Uses the same guard layout as djd, for 4-byte RefCount.Entry elements.
     /// </summary>
-    internal static std.mn* djm(std.mn* guard, RefCount.fh* dest, std.it* allocator)
+    internal static std.RefCountEntryBackoutGuard* djm(std.RefCountEntryBackoutGuard* guard, RefCount.Entry* dest, std.RefCountEntryAllocator* allocator)
     {
         *(int*)guard = (int)dest;
         *(int*)((int)guard + 4) = (int)dest;
@@ -1165,15 +1165,15 @@ internal unsafe partial class Module1 {
     /// The temporary holds the allocator pointer at offset 0 and the object itself from offset 4.
     /// This destroys that object through the allocator.
     /// </summary>
-    internal static void djn(std.mo* temporary)
+    internal static void djn(std.CharTemporary* temporary)
     {
-        der(*(std.gh**)temporary, dwj(djo(temporary)));
+        der(*(std.CharAllocator**)temporary, dwj(djo(temporary)));
     }
 
     /// <summary>
     /// The held object starts 4 bytes in, just after the allocator pointer.
     /// </summary>
-    internal static sbyte* djo(std.mo* temporary)
+    internal static sbyte* djo(std.CharTemporary* temporary)
     {
         sbyte* result;
 
@@ -1184,26 +1184,26 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// A zero handle means nothing is owned, so the release call is skipped.
     /// </summary>
-    internal static void djp(std.mq* guard)
+    internal static void djp(std.UInt32VectorTidyGuard* guard)
     {
         if (*(int*)guard != 0) {
             cqy(*(int*)guard);
         }
     }
 
-    internal static void djq(std.mr* guard)
+    internal static void djq(std.UInt16VectorTidyGuard* guard)
     {
         if (*(int*)guard != 0) {
             cqf(*(int*)guard);
         }
     }
 
-    internal static void djr(std.ms* temporary)
+    internal static void djr(std.BoundSheetTemporary* temporary)
     {
-        dbm(*(std.ja**)temporary, dbl(djs(temporary)));
+        dbm(*(std.BoundSheetAllocator**)temporary, dbl(djs(temporary)));
     }
 
-    internal static YExcel.Workbook.BoundSheet* djs(std.ms* temporary)
+    internal static YExcel.Workbook.BoundSheet* djs(std.BoundSheetTemporary* temporary)
     {
         YExcel.Workbook.BoundSheet* result;
 
@@ -1211,12 +1211,12 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void djt(std.mu* temporary)
+    internal static void djt(std.WorksheetTemporary* temporary)
     {
-        czx(*(std.iu**)temporary, czw(dju(temporary)));
+        czx(*(std.WorksheetAllocator**)temporary, czw(dju(temporary)));
     }
 
-    internal static YExcel.Worksheet* dju(std.mu* temporary)
+    internal static YExcel.Worksheet* dju(std.WorksheetTemporary* temporary)
     {
         YExcel.Worksheet* result;
 
@@ -1224,16 +1224,16 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void djv(std.mw* temporary)
+    internal static void djv(std.RefCountEntryTemporary* temporary)
     {
-        czn(*(std.it**)temporary, czm(djw(temporary)));
+        czn(*(std.RefCountEntryAllocator**)temporary, czm(djw(temporary)));
     }
 
-    internal static RefCount.fh* djw(std.mw* temporary)
+    internal static RefCount.Entry* djw(std.RefCountEntryTemporary* temporary)
     {
-        RefCount.fh* result;
+        RefCount.Entry* result;
 
-        result = (RefCount.fh*)((int)temporary + 4);
+        result = (RefCount.Entry*)((int)temporary + 4);
         return result;
     }
 
@@ -1257,9 +1257,9 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Zeroes begin, end and capacity end, which leaves an empty vector that owns no storage.
     /// </summary>
-    internal static std.nf* dke(std.nf* value)
+    internal static std.CellVectorData* dke(std.CellVectorData* value)
     {
-        std.nf* result;
+        std.CellVectorData* result;
 
         *(int*)value = 0;
         *(int*)((int)value + 4) = 0;
@@ -1268,7 +1268,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dkf(std.ey* vector, YExcel.BasicExcelCell* first, YExcel.BasicExcelCell* last)
+    internal static void dkf(std.CellVector* vector, YExcel.BasicExcelCell* first, YExcel.BasicExcelCell* last)
     {
     }
 }

@@ -4,16 +4,16 @@ internal partial class Module1 {
   /// <summary>
   /// Builds one byte at _Ptr with a 1-byte placement new. _0 is not read.
   /// </summary>
-  internal static unsafe void dwh(std.gh* _0, sbyte* _Ptr, sbyte* _P0) {
+  internal static unsafe void dwh(std.CharAllocator* _0, sbyte* _Ptr, sbyte* _P0) {
    *(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *emw(_P0);
   }
 
   /// <summary>
   /// The allocator pointer is stored at offset 0 before the one-byte construct that uses it.
   /// </summary>
-  internal static unsafe std.mo* dwi(std.mo* _This, std.gh* _Al_, sbyte* _Alloc) {
-   *(std.gh**)_This = _Al_;
-   dwh(*(std.gh**)_This, dwj(djo(_This)), emw(_Alloc));
+  internal static unsafe std.CharTemporary* dwi(std.CharTemporary* _This, std.CharAllocator* _Al_, sbyte* _Alloc) {
+   *(std.CharAllocator**)_This = _Al_;
+   dwh(*(std.CharAllocator**)_This, dwj(djo(_This)), emw(_Alloc));
    return _This;
   }
 
@@ -29,7 +29,7 @@ internal partial class Module1 {
    return (_Uarg);
   }
 
-  internal static unsafe void dwl(std.gh* _0, sbyte* _Ptr, sbyte* _P0) {
+  internal static unsafe void dwl(std.CharAllocator* _0, sbyte* _Ptr, sbyte* _P0) {
    *(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *(sbyte*)emw(_P0);
   }
 
@@ -39,8 +39,8 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe std.gh* dwo(std.gh* _Arg) {
-   std.gh* _Uarg;
+  internal static unsafe std.CharAllocator* dwo(std.CharAllocator* _Arg) {
+   std.CharAllocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
@@ -51,8 +51,8 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe std.gh* dwr(std.gh* _Arg) {
-   std.gh* _Uarg;
+  internal static unsafe std.CharAllocator* dwr(std.CharAllocator* _Arg) {
+   std.CharAllocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
@@ -83,14 +83,14 @@ internal partial class Module1 {
   /// pointers: first element at +0, end of elements at +4 and end of capacity at +8. Pointers are
   /// read and written as int, so this layout assumes 32-bit pointers.
   /// </summary>
-  internal static unsafe void dww(std.fu* _This, YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last, std.forward_iterator_tag _0) {
+  internal static unsafe void dww(std.ColInfoVector* _This, YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last, std.forward_iterator_tag _0) {
    YExcel.Worksheet.ColInfo** _Mylast;
    YExcel.Worksheet.ColInfo** _Myfirst;
-   std.nm* _Vec;
+   std.ColInfoVectorData* _Vec;
    uint _Count;
 
    _Count = (uint)dfo((uint)eia(_First, _Last));
-   _Vec = (std.nm*)_This;
+   _Vec = (std.ColInfoVectorData*)_This;
    _Myfirst = (YExcel.Worksheet.ColInfo**)_Vec;
    _Mylast = (YExcel.Worksheet.ColInfo**)((nint)_Vec + 4);
    YExcel.Worksheet.ColInfo** _Mypair = (YExcel.Worksheet.ColInfo**)((nint)_Vec + 8);
@@ -132,38 +132,38 @@ internal partial class Module1 {
    }
   }
 
-  internal static unsafe std.ja* dwx(std.ja* _Arg) {
-   std.ja* _Uarg;
+  internal static unsafe std.BoundSheetAllocator* dwx(std.BoundSheetAllocator* _Arg) {
+   std.BoundSheetAllocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
 
-  internal static unsafe std.jb* dwy(std.jb* _Arg) {
-   std.jb* _Uarg;
+  internal static unsafe std.FormatAllocator* dwy(std.FormatAllocator* _Arg) {
+   std.FormatAllocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
 
-  internal static unsafe std.jc* dwz(std.jc* _Arg) {
-   std.jc* _Uarg;
+  internal static unsafe std.StyleAllocator* dwz(std.StyleAllocator* _Arg) {
+   std.StyleAllocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
 
-  internal static unsafe std.jd* dxa(std.jd* _Arg) {
-   std.jd* _Uarg;
+  internal static unsafe std.XFAllocator* dxa(std.XFAllocator* _Arg) {
+   std.XFAllocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
 
-  internal static unsafe std.je* dxb(std.je* _Arg) {
-   std.je* _Uarg;
+  internal static unsafe std.FontAllocator* dxb(std.FontAllocator* _Arg) {
+   std.FontAllocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
 
-  internal static unsafe std.gb* dxc(std.gb* _Arg) {
-   std.gb* _Uarg;
+  internal static unsafe std.UInt16Allocator* dxc(std.UInt16Allocator* _Arg) {
+   std.UInt16Allocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
@@ -171,23 +171,23 @@ internal partial class Module1 {
   /// <summary>
   /// Passes 0, so the LargeString is only torn down in place. Its memory is never freed here.
   /// </summary>
-  internal static unsafe void dxd(std.jf* _0, YExcel.LargeString* _Ptr) {
+  internal static unsafe void dxd(std.LargeStringAllocator* _0, YExcel.LargeString* _Ptr) {
    eca(_Ptr, 0);
   }
 
-  internal static unsafe std.jf* dxe(std.jf* _Arg) {
-   std.jf* _Uarg;
+  internal static unsafe std.LargeStringAllocator* dxe(std.LargeStringAllocator* _Arg) {
+   std.LargeStringAllocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
 
-  internal static unsafe void dxf(std.eo* _This, char* _First, char* _Last, std.forward_iterator_tag _0) {
-   std.kv* _Vec;
+  internal static unsafe void dxf(std.WideCharVector* _This, char* _First, char* _Last, std.forward_iterator_tag _0) {
+   std.WideCharVectorData* _Vec;
    char** _Myfirst;
    uint _Count;
 
    _Count = (uint)dfo((uint)eie(_First, _Last));
-   _Vec = (std.kv*)_This;
+   _Vec = (std.WideCharVectorData*)_This;
    _Myfirst = (char**)_Vec;
    char** _Mylast = (char**)((nint)_Vec + 4);
    char** _Mypair = (char**)((nint)_Vec + 8);
@@ -211,13 +211,13 @@ internal partial class Module1 {
   internal static unsafe void dxg(uint** _First, uint** _Last) {
   }
 
-  internal static unsafe void dxh(std.gf* _This, uint* _First, uint* _Last, std.forward_iterator_tag _0) {
-   std.kx* _Vec;
+  internal static unsafe void dxh(std.UInt32Vector* _This, uint* _First, uint* _Last, std.forward_iterator_tag _0) {
+   std.UInt32VectorData* _Vec;
    uint** _Myfirst;
    uint _Count;
 
    _Count = (uint)dfo((uint)eih(_First, _Last));
-   _Vec = (std.kx*)_This;
+   _Vec = (std.UInt32VectorData*)_This;
    _Myfirst = (uint**)_Vec;
    uint** _Mylast = (uint**)((nint)_Vec + 4);
    uint** _Mypair = (uint**)((nint)_Vec + 8);
@@ -234,19 +234,19 @@ internal partial class Module1 {
    *(int*)_Mylast = (int)deh(eii(_First, _Last, deh(*_Myfirst)));
   }
 
-  internal static unsafe std.gg* dxi(std.gg* _Arg) {
-   std.gg* _Uarg;
+  internal static unsafe std.UInt32Allocator* dxi(std.UInt32Allocator* _Arg) {
+   std.UInt32Allocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
 
-  internal static unsafe void dxj(std.en* _This, sbyte* _First, sbyte* _Last, std.forward_iterator_tag _0) {
-   std.kz* _Vec;
+  internal static unsafe void dxj(std.CharVector* _This, sbyte* _First, sbyte* _Last, std.forward_iterator_tag _0) {
+   std.CharVectorData* _Vec;
    sbyte** _Myfirst;
    uint _Count;
 
    _Count = (uint)dfo((uint)ein(_First, _Last));
-   _Vec = (std.kz*)_This;
+   _Vec = (std.CharVectorData*)_This;
    _Myfirst = (sbyte**)_Vec;
    sbyte** _Mylast = (sbyte**)((nint)_Vec + 4);
    sbyte** _Mypair = (sbyte**)((nint)_Vec + 8);
@@ -311,7 +311,7 @@ internal partial class Module1 {
    return (_Uarg);
   }
 
-  internal static unsafe void dxs(std.ez* _0, YExcel.BasicExcelCell* _Ptr) {
+  internal static unsafe void dxs(std.CellAllocator* _0, YExcel.BasicExcelCell* _Ptr) {
    ecb(_Ptr, 0);
   }
 
@@ -326,13 +326,13 @@ internal partial class Module1 {
    *(int*)PlacementNew(4u, eis(emt(_Obj))) = *(int*)emt(_P0);
   }
 
-  internal static unsafe std.ey* dxv(std.ey* _Ptr) {
-   std.ey* _Uarg;
+  internal static unsafe std.CellVector* dxv(std.CellVector* _Ptr) {
+   std.CellVector* _Uarg;
    _Uarg = _Ptr;
    return (_Uarg);
   }
 
-  internal static unsafe void dxw(std.jt* _0, std.ey* _Ptr) {
+  internal static unsafe void dxw(std.CellVectorAllocator* _0, std.CellVector* _Ptr) {
    ecc(_Ptr, 0);
   }
 
@@ -370,11 +370,11 @@ internal partial class Module1 {
    return (_Result );
   }
 
-  internal static unsafe void dxy(std.iw* _0, YExcel.Worksheet.CellTable.RowBlock* _Ptr) {
+  internal static unsafe void dxy(std.RowBlockAllocator* _0, YExcel.Worksheet.CellTable.RowBlock* _Ptr) {
    ecd(_Ptr, 0);
   }
 
-  internal static unsafe void dxz(std.ix* _0, RefCount.fk* _Ptr) {
+  internal static unsafe void dxz(std.RefCountItemAllocator* _0, RefCount.Item* _Ptr) {
    ece(_Ptr, 0);
   }
 
@@ -389,8 +389,8 @@ internal partial class Module1 {
   /// advances the end by 4 bytes. There is no capacity check here, so the caller must already have
   /// spare room. The end moves only after the element is built.
   /// </summary>
-  internal static unsafe void dyh(std.mn* _This, RefCount.fh* _Val) {
-   czr((std.it*)*(int*)((nint)_This + 8), czm((RefCount.fh*)*(int*)((nint)_This + 4)), czq(_Val));
+  internal static unsafe void dyh(std.RefCountEntryBackoutGuard* _This, RefCount.Entry* _Val) {
+   czr((std.RefCountEntryAllocator*)*(int*)((nint)_This + 8), czm((RefCount.Entry*)*(int*)((nint)_This + 4)), czq(_Val));
    *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 4;
   }
 
@@ -403,8 +403,8 @@ internal partial class Module1 {
   /// <summary>
   /// The same append pattern for 12-byte MergedCell records.
   /// </summary>
-  internal static unsafe void dyj(std.mm* _This, YExcel.Worksheet.MergedCells.MergedCell* _Val) {
-   ConstructMergedCell((std.iv*)*(int*)((nint)_This + 8), dag((YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((nint)_This + 4)), ForwardMergedCell(_Val));
+  internal static unsafe void dyj(std.MergedCellBackoutGuard* _This, YExcel.Worksheet.MergedCells.MergedCell* _Val) {
+   ConstructMergedCell((std.MergedCellAllocator*)*(int*)((nint)_This + 8), dag((YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((nint)_This + 4)), ForwardMergedCell(_Val));
    *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 12;
   }
 
@@ -412,16 +412,16 @@ internal partial class Module1 {
   /// The same append pattern for 80-byte RowBlock records. The step must match the 80 used when a
   /// RowBlock is released.
   /// </summary>
-  internal static unsafe void dyk(std.ml* _This, YExcel.Worksheet.CellTable.RowBlock* _Val) {
-   dan((std.iw*)*(int*)((nint)_This + 8), dam((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_This + 4)), dal(_Val));
+  internal static unsafe void dyk(std.RowBlockBackoutGuard* _This, YExcel.Worksheet.CellTable.RowBlock* _Val) {
+   dan((std.RowBlockAllocator*)*(int*)((nint)_This + 8), dam((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_This + 4)), dal(_Val));
    *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 80;
   }
 
   /// <summary>
   /// The same append pattern for 4-byte entries.
   /// </summary>
-  internal static unsafe void dyl(std.mk* _This, RefCount.fk* _Val) {
-   dat((std.ix*)*(int*)((nint)_This + 8), das((RefCount.fk*)*(int*)((nint)_This + 4)), dar(_Val));
+  internal static unsafe void dyl(std.RefCountItemBackoutGuard* _This, RefCount.Item* _Val) {
+   dat((std.RefCountItemAllocator*)*(int*)((nint)_This + 8), das((RefCount.Item*)*(int*)((nint)_This + 4)), dar(_Val));
    *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 4;
   }
 
@@ -516,14 +516,14 @@ internal partial class Module1 {
    return (_Sx);
   }
 
-  internal static unsafe std.fq* dzd(std.fq* _Val) {
-   std.fq* _Uarg;
+  internal static unsafe std.MergedCellVector* dzd(std.MergedCellVector* _Val) {
+   std.MergedCellVector* _Uarg;
    _Uarg = _Val;
    return (_Uarg);
   }
 
-  internal static unsafe std.iv* dze(std.iv* _Arg) {
-   std.iv* _Uarg;
+  internal static unsafe std.MergedCellAllocator* dze(std.MergedCellAllocator* _Arg) {
+   std.MergedCellAllocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
@@ -539,20 +539,20 @@ internal partial class Module1 {
   /// Builds the vector body from three pointers (first, last, end of capacity) read through ejh, in
   /// that order.
   /// </summary>
-  internal static unsafe std.jx* dzg(std.jx* _This, std._One_then_variadic_args_t _0, std.iv* __first_val1, YExcel.Worksheet.MergedCells.MergedCell** __first_val, YExcel.Worksheet.MergedCells.MergedCell** _0_0_, YExcel.Worksheet.MergedCells.MergedCell** _P0) {
+  internal static unsafe std.MergedCellVectorPair* dzg(std.MergedCellVectorPair* _This, std._One_then_variadic_args_t _0, std.MergedCellAllocator* __first_val1, YExcel.Worksheet.MergedCells.MergedCell** __first_val, YExcel.Worksheet.MergedCells.MergedCell** _0_0_, YExcel.Worksheet.MergedCells.MergedCell** _P0) {
    ejg(__first_val1);
-   dlj((std.nh*)_This, *(int*)ejh(__first_val), *(int*)ejh(_0_0_), *(int*)ejh(_P0));
+   dlj((std.MergedCellVectorData*)_This, *(int*)ejh(__first_val), *(int*)ejh(_0_0_), *(int*)ejh(_P0));
    return _This;
   }
 
-  internal static unsafe std.ex* dzj(std.ex* _Val) {
-   std.ex* _Uarg;
+  internal static unsafe std.RowBlockVector* dzj(std.RowBlockVector* _Val) {
+   std.RowBlockVector* _Uarg;
    _Uarg = _Val;
    return (_Uarg);
   }
 
-  internal static unsafe std.iw* dzk(std.iw* _Arg) {
-   std.iw* _Uarg;
+  internal static unsafe std.RowBlockAllocator* dzk(std.RowBlockAllocator* _Arg) {
+   std.RowBlockAllocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
@@ -564,20 +564,20 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe std.jz* dzm(std.jz* _This, std._One_then_variadic_args_t _0, std.iw* __first_val1, YExcel.Worksheet.CellTable.RowBlock** __first_val, YExcel.Worksheet.CellTable.RowBlock** _0_0_, YExcel.Worksheet.CellTable.RowBlock** _P0) {
+  internal static unsafe std.RowBlockVectorPair* dzm(std.RowBlockVectorPair* _This, std._One_then_variadic_args_t _0, std.RowBlockAllocator* __first_val1, YExcel.Worksheet.CellTable.RowBlock** __first_val, YExcel.Worksheet.CellTable.RowBlock** _0_0_, YExcel.Worksheet.CellTable.RowBlock** _P0) {
    ejl(__first_val1);
-   dlo((std.ni*)_This, *(int*)ejm(__first_val), *(int*)ejm(_0_0_), *(int*)ejm(_P0));
+   dlo((std.RowBlockVectorData*)_This, *(int*)ejm(__first_val), *(int*)ejm(_0_0_), *(int*)ejm(_P0));
    return _This;
   }
 
-  internal static unsafe std.kb* dzo(std.kb* _This, std._One_then_variadic_args_t _0, std.ix* __first_val1) {
+  internal static unsafe std.RefCountItemVectorPair* dzo(std.RefCountItemVectorPair* _This, std._One_then_variadic_args_t _0, std.RefCountItemAllocator* __first_val1) {
    ejo(__first_val1);
-   dlu((std.nj*)_This);
+   dlu((std.RefCountItemVectorData*)_This);
    return _This;
   }
 
-  internal static unsafe RefCount.fk* dzp(std.fr* _This, RefCount.fk* _First, RefCount.fk* _Last, RefCount.fk* _Dest) {
-   RefCount.fk* _Result;
+  internal static unsafe RefCount.Item* dzp(std.RefCountItemVector* _This, RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _Dest) {
+   RefCount.Item* _Result;
    _Result = diq(_First, _Last, _Dest, cot(_This));
    return (_Result);
   }
@@ -588,13 +588,13 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe std.kd* dzs(std.kd* _This, std._One_then_variadic_args_t _0, std.iy* __first_val1) {
+  internal static unsafe std.RowVectorPair* dzs(std.RowVectorPair* _This, std._One_then_variadic_args_t _0, std.RowAllocator* __first_val1) {
    ejr(__first_val1);
-   dly((std.nk*)_This);
+   dly((std.RowVectorData*)_This);
    return _This;
   }
 
-  internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* dzt(std.fs* _This, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _Dest) {
+  internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* dzt(std.RowVector* _This, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _Dest) {
    YExcel.Worksheet.CellTable.RowBlock.Row* _Result;
    _Result = ebr(_First, _Last, _Dest, cpa(_This));
    return (_Result);
@@ -621,14 +621,14 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe std.fu* dzy(std.fu* _Val) {
-   std.fu* _Uarg;
+  internal static unsafe std.ColInfoVector* dzy(std.ColInfoVector* _Val) {
+   std.ColInfoVector* _Uarg;
    _Uarg = _Val;
    return (_Uarg);
   }
 
-  internal static unsafe std.iz* dzz(std.iz* _Arg) {
-   std.iz* _Uarg;
+  internal static unsafe std.ColInfoAllocator* dzz(std.ColInfoAllocator* _Arg) {
+   std.ColInfoAllocator* _Uarg;
    _Uarg = _Arg;
    return (_Uarg);
   }
@@ -640,9 +640,9 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe std.kf* eab(std.kf* _This, std._One_then_variadic_args_t _0, std.iz* __first_val1, YExcel.Worksheet.ColInfo** __first_val, YExcel.Worksheet.ColInfo** _0_0_, YExcel.Worksheet.ColInfo** _P0) {
+  internal static unsafe std.ColInfoVectorPair* eab(std.ColInfoVectorPair* _This, std._One_then_variadic_args_t _0, std.ColInfoAllocator* __first_val1, YExcel.Worksheet.ColInfo** __first_val, YExcel.Worksheet.ColInfo** _0_0_, YExcel.Worksheet.ColInfo** _P0) {
    ejv(__first_val1);
-   dml((std.nm*)_This, *(int*)ejw(__first_val), *(int*)ejw(_0_0_), *(int*)ejw(_P0));
+   dml((std.ColInfoVectorData*)_This, *(int*)ejw(__first_val), *(int*)ejw(_0_0_), *(int*)ejw(_P0));
    return _This;
   }
 
@@ -763,7 +763,7 @@ internal partial class Module1 {
   /// them. For example, a count of 5 returns _First + 10 bytes. ebd, ebh and ebm do the same for
   /// 2-, 4- and 1-byte elements.
   /// </summary>
-  internal static unsafe ushort* eax(ushort* _First, uint _Count, std.gb* _Al) {
+  internal static unsafe ushort* eax(ushort* _First, uint _Count, std.UInt16Allocator* _Al) {
    ushort* _Result;
    ushort* _Dest;
 
@@ -773,13 +773,13 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe std.kq* eay(std.kq* _This, std._One_then_variadic_args_t _0, std.gb* __first_val1) {
+  internal static unsafe std.UInt16VectorPair* eay(std.UInt16VectorPair* _This, std._One_then_variadic_args_t _0, std.UInt16Allocator* __first_val1) {
    ekl(__first_val1);
-   dos((std.kr*)_This);
+   dos((std.UInt16VectorData*)_This);
    return _This;
   }
 
-  internal static unsafe ushort* eaz(std.ga* _This, ushort* _First, ushort* _Last, ushort* _Dest) {
+  internal static unsafe ushort* eaz(std.UInt16Vector* _This, ushort* _First, ushort* _Last, ushort* _Dest) {
    ushort* _Result;
    _Result = ekm(_First, _Last, _Dest, cqd(_This));
    return (_Result);
@@ -791,7 +791,7 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe char* ebd(char* _First, uint _Count, std.ge* _Al) {
+  internal static unsafe char* ebd(char* _First, uint _Count, std.WideCharAllocator* _Al) {
    char* _Result;
    char* _Dest;
 
@@ -807,7 +807,7 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe uint* ebh(uint* _First, uint _Count, std.gg* _Al) {
+  internal static unsafe uint* ebh(uint* _First, uint _Count, std.UInt32Allocator* _Al) {
    uint* _Result;
    uint* _Dest;
 
@@ -824,28 +824,28 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe std.kw* ebj(std.kw* _This, std._One_then_variadic_args_t _0, std.gg* __first_val1, uint** __first_val, uint** _0_0_, uint** _P0) {
+  internal static unsafe std.UInt32VectorPair* ebj(std.UInt32VectorPair* _This, std._One_then_variadic_args_t _0, std.UInt32Allocator* __first_val1, uint** __first_val, uint** _0_0_, uint** _P0) {
    ekz(__first_val1);
-   dpq((std.kx*)_This, *(int*)ela(__first_val), *(int*)ela(_0_0_), *(int*)ela(_P0));
+   dpq((std.UInt32VectorData*)_This, *(int*)ela(__first_val), *(int*)ela(_0_0_), *(int*)ela(_P0));
    return _This;
   }
 
   /// <summary>
   /// The same body built with no pointers passed to dpq.
   /// </summary>
-  internal static unsafe std.kw* ebk(std.kw* _This, std._One_then_variadic_args_t _0, std.gg* __first_val1) {
+  internal static unsafe std.UInt32VectorPair* ebk(std.UInt32VectorPair* _This, std._One_then_variadic_args_t _0, std.UInt32Allocator* __first_val1) {
    ekz(__first_val1);
-   dpq((std.kx*)_This);
+   dpq((std.UInt32VectorData*)_This);
    return _This;
   }
 
-  internal static unsafe uint* ebl(std.gf* _This, uint* _First, uint* _Last, uint* _Dest) {
+  internal static unsafe uint* ebl(std.UInt32Vector* _This, uint* _First, uint* _Last, uint* _Dest) {
    uint* _Result;
    _Result = elb(_First, _Last, _Dest, UInt32AllocatorFromVector(_This));
    return (_Result);
   }
 
-  internal static unsafe sbyte* ebm(sbyte* _First, uint _Count, std.gh* _Al) {
+  internal static unsafe sbyte* ebm(sbyte* _First, uint _Count, std.CharAllocator* _Al) {
    sbyte* _Result;
    sbyte* _Dest;
 
@@ -859,21 +859,21 @@ internal partial class Module1 {
   /// Writes _Count copies of *_Val from _First and returns _First + _Count. A count of 0 writes
   /// nothing and returns _First.
   /// </summary>
-  internal static unsafe sbyte* ebn(sbyte* _First, uint _Count, sbyte* _Val, std.gh* _Al) {
+  internal static unsafe sbyte* ebn(sbyte* _First, uint _Count, sbyte* _Val, std.CharAllocator* _Al) {
    AssignChar(deq(_First), _Count, *_Val);
    sbyte* _Result = (sbyte*)((nint)_First + (int)_Count * sizeof(sbyte));
    return (_Result);
   }
 
-  internal static unsafe void ebp(std.iv* _Left, std.iv* _Right) {
+  internal static unsafe void ebp(std.MergedCellAllocator* _Left, std.MergedCellAllocator* _Right) {
    dze(_Right);
   }
 
-  internal static unsafe void ebq(std.iw* _Left, std.iw* _Right) {
+  internal static unsafe void ebq(std.RowBlockAllocator* _Left, std.RowBlockAllocator* _Right) {
    dzk(_Right);
   }
 
-  internal static unsafe void ebt(std.iz* _Left, std.iz* _Right) {
+  internal static unsafe void ebt(std.ColInfoAllocator* _Left, std.ColInfoAllocator* _Right) {
    dzz(_Right);
   }
 
@@ -904,7 +904,7 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe void* ecc(std.ey* _0, uint _1) {
+  internal static unsafe void* ecc(std.CellVector* _0, uint _1) {
    void* _Result;
 
    cce(_0);
@@ -926,7 +926,7 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe void* ece(RefCount.fk* _0, uint _1) {
+  internal static unsafe void* ece(RefCount.Item* _0, uint _1) {
    void* _Result;
 
    cdj(_0);
@@ -960,18 +960,18 @@ internal partial class Module1 {
   }
 
   internal static unsafe void eci(std.fd* _This) {
-   clc((std.en*)_This);
+   clc((std.CharVector*)_This);
   }
 
   internal static unsafe void ecj(std.fa* _This) {
-   ckd((std.eo*)_This);
+   ckd((std.WideCharVector*)_This);
   }
 
   /// <summary>
   /// Copies the end into the begin field and returns the end. After this, ecl sees an empty range
   /// and touches none of the elements built so far.
   /// </summary>
-  internal static unsafe uint* eck(std.oi* _This) {
+  internal static unsafe uint* eck(std.UInt32BackoutGuard* _This) {
    *(int*)_This = *(int*)((nint)_This + 4);
    uint* _Result = *(uint**)((nint)_This + 4);
    return (_Result);
@@ -981,175 +981,175 @@ internal partial class Module1 {
   /// Hands [begin, end) and the allocator to dgs. If eck was not called first, every element
   /// between them is included.
   /// </summary>
-  internal static unsafe void ecl(std.oi* _This) {
-   dgs((uint*)*(int*)_This, (uint*)*(int*)((nint)_This + 4), (std.gg*)*(int*)((nint)_This + 8));
+  internal static unsafe void ecl(std.UInt32BackoutGuard* _This) {
+   dgs((uint*)*(int*)_This, (uint*)*(int*)((nint)_This + 4), (std.UInt32Allocator*)*(int*)((nint)_This + 8));
   }
 
   /// <summary>
   /// Sets up a guard over elements to be built from _Dest onward. Begin and end both start at
   /// _Dest, so the range is empty, and the allocator sits at +8.
   /// </summary>
-  internal static unsafe std.oi* ecm(std.oi* _This, uint* _Dest, std.gg* _Al_) {
+  internal static unsafe std.UInt32BackoutGuard* ecm(std.UInt32BackoutGuard* _This, uint* _Dest, std.UInt32Allocator* _Al_) {
    *(uint**)_This = _Dest;
    *(uint**)((nint)_This + 4) = _Dest;
-   *(std.gg**)((nint)_This + 8) = _Al_;
+   *(std.UInt32Allocator**)((nint)_This + 8) = _Al_;
    return _This;
   }
 
-  internal static unsafe YExcel.LargeString* ecn(std.oj* _This) {
+  internal static unsafe YExcel.LargeString* ecn(std.LargeStringBackoutGuard* _This) {
    *(int*)_This = *(int*)((nint)_This + 4);
    YExcel.LargeString* _Result = *(YExcel.LargeString**)((nint)_This + 4);
    return (_Result);
   }
 
-  internal static unsafe void eco(std.oj* _This) {
-   dgm((YExcel.LargeString*)*(int*)_This, (YExcel.LargeString*)*(int*)((nint)_This + 4), (std.jf*)*(int*)((nint)_This + 8));
+  internal static unsafe void eco(std.LargeStringBackoutGuard* _This) {
+   dgm((YExcel.LargeString*)*(int*)_This, (YExcel.LargeString*)*(int*)((nint)_This + 4), (std.LargeStringAllocator*)*(int*)((nint)_This + 8));
   }
 
-  internal static unsafe std.oj* ecp(std.oj* _This, YExcel.LargeString* _Dest, std.jf* _Al_) {
+  internal static unsafe std.LargeStringBackoutGuard* ecp(std.LargeStringBackoutGuard* _This, YExcel.LargeString* _Dest, std.LargeStringAllocator* _Al_) {
    *(YExcel.LargeString**)_This = _Dest;
    *(YExcel.LargeString**)((nint)_This + 4) = _Dest;
-   *(std.jf**)((nint)_This + 8) = _Al_;
+   *(std.LargeStringAllocator**)((nint)_This + 8) = _Al_;
    return _This;
   }
 
-  internal static unsafe ushort* ecq(std.ok* _This) {
+  internal static unsafe ushort* ecq(std.UInt16BackoutGuard* _This) {
    *(int*)_This = *(int*)((nint)_This + 4);
    ushort* _Result = *(ushort**)((nint)_This + 4);
    return (_Result);
   }
 
-  internal static unsafe void ecr(std.ok* _This) {
-   dgk((ushort*)*(int*)_This, (ushort*)*(int*)((nint)_This + 4), (std.gb*)*(int*)((nint)_This + 8));
+  internal static unsafe void ecr(std.UInt16BackoutGuard* _This) {
+   dgk((ushort*)*(int*)_This, (ushort*)*(int*)((nint)_This + 4), (std.UInt16Allocator*)*(int*)((nint)_This + 8));
   }
 
-  internal static unsafe std.ok* ecs(std.ok* _This, ushort* _Dest, std.gb* _Al_) {
+  internal static unsafe std.UInt16BackoutGuard* ecs(std.UInt16BackoutGuard* _This, ushort* _Dest, std.UInt16Allocator* _Al_) {
    *(ushort**)_This = _Dest;
    *(ushort**)((nint)_This + 4) = _Dest;
-   *(std.gb**)((nint)_This + 8) = _Al_;
+   *(std.UInt16Allocator**)((nint)_This + 8) = _Al_;
    return _This;
   }
 
-  internal static unsafe YExcel.Workbook.Font* ect(std.ol* _This) {
+  internal static unsafe YExcel.Workbook.Font* ect(std.FontBackoutGuard* _This) {
    *(int*)_This = *(int*)((nint)_This + 4);
    YExcel.Workbook.Font* _Result = *(YExcel.Workbook.Font**)((nint)_This + 4);
    return (_Result);
   }
 
-  internal static unsafe void ecu(std.ol* _This) {
-   dic((YExcel.Workbook.Font*)*(int*)_This, (YExcel.Workbook.Font*)*(int*)((nint)_This + 4), (std.je*)*(int*)((nint)_This + 8));
+  internal static unsafe void ecu(std.FontBackoutGuard* _This) {
+   dic((YExcel.Workbook.Font*)*(int*)_This, (YExcel.Workbook.Font*)*(int*)((nint)_This + 4), (std.FontAllocator*)*(int*)((nint)_This + 8));
   }
 
-  internal static unsafe std.ol* ecv(std.ol* _This, YExcel.Workbook.Font* _Dest, std.je* _Al_) {
+  internal static unsafe std.FontBackoutGuard* ecv(std.FontBackoutGuard* _This, YExcel.Workbook.Font* _Dest, std.FontAllocator* _Al_) {
    *(YExcel.Workbook.Font**)_This = _Dest;
    *(YExcel.Workbook.Font**)((nint)_This + 4) = _Dest;
-   *(std.je**)((nint)_This + 8) = _Al_;
+   *(std.FontAllocator**)((nint)_This + 8) = _Al_;
    return _This;
   }
 
-  internal static unsafe YExcel.Workbook.XF* ecw(std.om* _This) {
+  internal static unsafe YExcel.Workbook.XF* ecw(std.XFBackoutGuard* _This) {
    *(int*)_This = *(int*)((nint)_This + 4);
    YExcel.Workbook.XF* _Result = *(YExcel.Workbook.XF**)((nint)_This + 4);
    return (_Result);
   }
 
-  internal static unsafe void ecx(std.om* _This) {
-   dib((YExcel.Workbook.XF*)*(int*)_This, (YExcel.Workbook.XF*)*(int*)((nint)_This + 4), (std.jd*)*(int*)((nint)_This + 8));
+  internal static unsafe void ecx(std.XFBackoutGuard* _This) {
+   dib((YExcel.Workbook.XF*)*(int*)_This, (YExcel.Workbook.XF*)*(int*)((nint)_This + 4), (std.XFAllocator*)*(int*)((nint)_This + 8));
   }
 
-  internal static unsafe std.om* ecy(std.om* _This, YExcel.Workbook.XF* _Dest, std.jd* _Al_) {
+  internal static unsafe std.XFBackoutGuard* ecy(std.XFBackoutGuard* _This, YExcel.Workbook.XF* _Dest, std.XFAllocator* _Al_) {
    *(YExcel.Workbook.XF**)_This = _Dest;
    *(YExcel.Workbook.XF**)((nint)_This + 4) = _Dest;
-   *(std.jd**)((nint)_This + 8) = _Al_;
+   *(std.XFAllocator**)((nint)_This + 8) = _Al_;
    return _This;
   }
 
-  internal static unsafe YExcel.Workbook.Style* ecz(std.oo* _This) {
+  internal static unsafe YExcel.Workbook.Style* ecz(std.StyleBackoutGuard* _This) {
    *(int*)_This = *(int*)((nint)_This + 4);
    YExcel.Workbook.Style* _Result = *(YExcel.Workbook.Style**)((nint)_This + 4);
    return (_Result);
   }
 
-  internal static unsafe void eda(std.oo* _This) {
-   dia((YExcel.Workbook.Style*)*(int*)_This, (YExcel.Workbook.Style*)*(int*)((nint)_This + 4), (std.jc*)*(int*)((nint)_This + 8));
+  internal static unsafe void eda(std.StyleBackoutGuard* _This) {
+   dia((YExcel.Workbook.Style*)*(int*)_This, (YExcel.Workbook.Style*)*(int*)((nint)_This + 4), (std.StyleAllocator*)*(int*)((nint)_This + 8));
   }
 
-  internal static unsafe std.oo* edb(std.oo* _This, YExcel.Workbook.Style* _Dest, std.jc* _Al_) {
+  internal static unsafe std.StyleBackoutGuard* edb(std.StyleBackoutGuard* _This, YExcel.Workbook.Style* _Dest, std.StyleAllocator* _Al_) {
    *(YExcel.Workbook.Style**)_This = _Dest;
    *(YExcel.Workbook.Style**)((nint)_This + 4) = _Dest;
-   *(std.jc**)((nint)_This + 8) = _Al_;
+   *(std.StyleAllocator**)((nint)_This + 8) = _Al_;
    return _This;
   }
 
-  internal static unsafe YExcel.Workbook.Format* edc(std.op* _This) {
+  internal static unsafe YExcel.Workbook.Format* edc(std.FormatBackoutGuard* _This) {
    *(int*)_This = *(int*)((nint)_This + 4);
    YExcel.Workbook.Format* _Result = *(YExcel.Workbook.Format**)((nint)_This + 4);
    return (_Result);
   }
 
-  internal static unsafe void edd(std.op* _This) {
-   dhz((YExcel.Workbook.Format*)*(int*)_This, (YExcel.Workbook.Format*)*(int*)((nint)_This + 4), (std.jb*)*(int*)((nint)_This + 8));
+  internal static unsafe void edd(std.FormatBackoutGuard* _This) {
+   dhz((YExcel.Workbook.Format*)*(int*)_This, (YExcel.Workbook.Format*)*(int*)((nint)_This + 4), (std.FormatAllocator*)*(int*)((nint)_This + 8));
   }
 
-  internal static unsafe std.op* ede(std.op* _This, YExcel.Workbook.Format* _Dest, std.jb* _Al_) {
+  internal static unsafe std.FormatBackoutGuard* ede(std.FormatBackoutGuard* _This, YExcel.Workbook.Format* _Dest, std.FormatAllocator* _Al_) {
    *(YExcel.Workbook.Format**)_This = _Dest;
    *(YExcel.Workbook.Format**)((nint)_This + 4) = _Dest;
-   *(std.jb**)((nint)_This + 8) = _Al_;
+   *(std.FormatAllocator**)((nint)_This + 8) = _Al_;
    return _This;
   }
 
-  internal static unsafe YExcel.Workbook.BoundSheet* edf(std.oq* _This) {
+  internal static unsafe YExcel.Workbook.BoundSheet* edf(std.BoundSheetBackoutGuard* _This) {
    *(int*)_This = *(int*)((nint)_This + 4);
    YExcel.Workbook.BoundSheet* _Result = *(YExcel.Workbook.BoundSheet**)((nint)_This + 4);
    return (_Result);
   }
 
-  internal static unsafe void edg(std.oq* _This) {
-   dhy((YExcel.Workbook.BoundSheet*)*(int*)_This, (YExcel.Workbook.BoundSheet*)*(int*)((nint)_This + 4), (std.ja*)*(int*)((nint)_This + 8));
+  internal static unsafe void edg(std.BoundSheetBackoutGuard* _This) {
+   dhy((YExcel.Workbook.BoundSheet*)*(int*)_This, (YExcel.Workbook.BoundSheet*)*(int*)((nint)_This + 4), (std.BoundSheetAllocator*)*(int*)((nint)_This + 8));
   }
 
-  internal static unsafe std.oq* edh(std.oq* _This, YExcel.Workbook.BoundSheet* _Dest, std.ja* _Al_) {
+  internal static unsafe std.BoundSheetBackoutGuard* edh(std.BoundSheetBackoutGuard* _This, YExcel.Workbook.BoundSheet* _Dest, std.BoundSheetAllocator* _Al_) {
    *(YExcel.Workbook.BoundSheet**)_This = _Dest;
    *(YExcel.Workbook.BoundSheet**)((nint)_This + 4) = _Dest;
-   *(std.ja**)((nint)_This + 8) = _Al_;
+   *(std.BoundSheetAllocator**)((nint)_This + 8) = _Al_;
    return _This;
   }
 
-  internal static unsafe YExcel.Worksheet.ColInfo* edi(std.ot* _This) {
+  internal static unsafe YExcel.Worksheet.ColInfo* edi(std.ColInfoBackoutGuard* _This) {
    *(int*)_This = *(int*)((nint)_This + 4);
    YExcel.Worksheet.ColInfo* _Result = *(YExcel.Worksheet.ColInfo**)((nint)_This + 4);
    return (_Result);
   }
 
-  internal static unsafe void edj(std.ot* _This) {
-   dhx((YExcel.Worksheet.ColInfo*)*(int*)_This, (YExcel.Worksheet.ColInfo*)*(int*)((nint)_This + 4), (std.iz*)*(int*)((nint)_This + 8));
+  internal static unsafe void edj(std.ColInfoBackoutGuard* _This) {
+   dhx((YExcel.Worksheet.ColInfo*)*(int*)_This, (YExcel.Worksheet.ColInfo*)*(int*)((nint)_This + 4), (std.ColInfoAllocator*)*(int*)((nint)_This + 8));
   }
 
-  internal static unsafe std.ot* edk(std.ot* _This, YExcel.Worksheet.ColInfo* _Dest, std.iz* _Al_) {
+  internal static unsafe std.ColInfoBackoutGuard* edk(std.ColInfoBackoutGuard* _This, YExcel.Worksheet.ColInfo* _Dest, std.ColInfoAllocator* _Al_) {
    *(YExcel.Worksheet.ColInfo**)_This = _Dest;
    *(YExcel.Worksheet.ColInfo**)((nint)_This + 4) = _Dest;
-   *(std.iz**)((nint)_This + 8) = _Al_;
+   *(std.ColInfoAllocator**)((nint)_This + 8) = _Al_;
    return _This;
   }
 
-  internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* edl(std.ou* _This) {
+  internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* edl(std.XfrkBackoutGuard* _This) {
    *(int*)_This = *(int*)((nint)_This + 4);
    YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Result = *(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_This + 4);
    return (_Result);
   }
 
-  internal static unsafe void edm(std.ou* _This) {
-   dgb((YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)*(int*)_This, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)*(int*)((nint)_This + 4), (std.ke*)*(int*)((nint)_This + 8));
+  internal static unsafe void edm(std.XfrkBackoutGuard* _This) {
+   dgb((YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)*(int*)_This, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)*(int*)((nint)_This + 4), (std.XfrkAllocator*)*(int*)((nint)_This + 8));
   }
 
-  internal static unsafe std.ou* edn(std.ou* _This, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Dest, std.ke* _Al_) {
+  internal static unsafe std.XfrkBackoutGuard* edn(std.XfrkBackoutGuard* _This, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Dest, std.XfrkAllocator* _Al_) {
    *(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)_This = _Dest;
    *(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_This + 4) = _Dest;
-   *(std.ke**)((nint)_This + 8) = _Al_;
+   *(std.XfrkAllocator**)((nint)_This + 8) = _Al_;
    return _This;
   }
 
-  internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* edo(std.ov* _This) {
+  internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* edo(std.RowBackoutGuard* _This) {
    *(int*)_This = *(int*)((nint)_This + 4);
    YExcel.Worksheet.CellTable.RowBlock.Row* _Result = *(YExcel.Worksheet.CellTable.RowBlock.Row**)((nint)_This + 4);
    return (_Result);

@@ -8,9 +8,9 @@ internal partial class Module1
 	/// built in place at the end, and only then does the end advance by one 356-byte Worksheet, so
 	/// the end always marks the first unbuilt slot.
 	/// </summary>
-	internal static unsafe void eje(std.ow* _Args_0, YExcel.Worksheet* _Val)
+	internal static unsafe void eje(std.WorksheetBackoutGuard* _Args_0, YExcel.Worksheet* _Val)
 	{
-		dac((std.iu*)*(int*)((nint)_Args_0 + 8), czw((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)), dab(_Val));
+		dac((std.WorksheetAllocator*)*(int*)((nint)_Args_0 + 8), czw((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)), dab(_Val));
 		*(int*)((nint)_Args_0 + 4) += 356;
 	}
 
@@ -18,13 +18,13 @@ internal partial class Module1
 	/// Appends a default-built Worksheet. The step of 356 must match the size passed to the
 	/// placement new in enf, or later elements will overlap.
 	/// </summary>
-	internal static unsafe void ejf(std.ow* _Args_0)
+	internal static unsafe void ejf(std.WorksheetBackoutGuard* _Args_0)
 	{
-		enf(*(std.iu**)((nint)_Args_0 + 8), czw((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)));
+		enf(*(std.WorksheetAllocator**)((nint)_Args_0 + 8), czw((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 356;
 	}
 
-	internal static unsafe std.iv* ejg(std.iv* _Arg) => _Arg;
+	internal static unsafe std.MergedCellAllocator* ejg(std.MergedCellAllocator* _Arg) => _Arg;
 
 	internal static unsafe YExcel.Worksheet.MergedCells.MergedCell** ejh(YExcel.Worksheet.MergedCells.MergedCell** _Arg) => _Arg;
 
@@ -33,49 +33,49 @@ internal partial class Module1
 	/// <summary>
 	/// Appends a copy of a RowBlock. The 80-byte step matches the 80 bytes allocated in enh.
 	/// </summary>
-	internal static unsafe void ejj(std.ml* _Args_0, YExcel.Worksheet.CellTable.RowBlock* _Val)
+	internal static unsafe void ejj(std.RowBlockBackoutGuard* _Args_0, YExcel.Worksheet.CellTable.RowBlock* _Val)
 	{
-		enh(*(std.iw**)((nint)_Args_0 + 8), dam((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_Args_0 + 4)), eng(_Val));
+		enh(*(std.RowBlockAllocator**)((nint)_Args_0 + 8), dam((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_Args_0 + 4)), eng(_Val));
 		*(int*)((nint)_Args_0 + 4) += 80;
 	}
 
-	internal static unsafe void ejk(std.ml* _Args_0)
+	internal static unsafe void ejk(std.RowBlockBackoutGuard* _Args_0)
 	{
 		eni(*(int*)((nint)_Args_0 + 8), dam((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 80;
 	}
 
-	internal static unsafe std.iw* ejl(std.iw* _Arg) => _Arg;
+	internal static unsafe std.RowBlockAllocator* ejl(std.RowBlockAllocator* _Arg) => _Arg;
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock** ejm(YExcel.Worksheet.CellTable.RowBlock** _Arg) => _Arg;
 
-	internal static unsafe void ejn(std.mk* _Args_0, RefCount.fk* _Val)
+	internal static unsafe void ejn(std.RefCountItemBackoutGuard* _Args_0, RefCount.Item* _Val)
 	{
-		dat((std.ix*)*(int*)((nint)_Args_0 + 8), das((RefCount.fk*)*(int*)((nint)_Args_0 + 4)), dar(_Val));
+		dat((std.RefCountItemAllocator*)*(int*)((nint)_Args_0 + 8), das((RefCount.Item*)*(int*)((nint)_Args_0 + 4)), dar(_Val));
 		*(int*)((nint)_Args_0 + 4) += 4;
 	}
 
-	internal static unsafe std.ix* ejo(std.ix* _Arg) => _Arg;
+	internal static unsafe std.RefCountItemAllocator* ejo(std.RefCountItemAllocator* _Arg) => _Arg;
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* ejp(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg) => _Arg;
 
 	/// <summary>
 	/// Appends a copy of a Row. The 56-byte step matches enk and eoj.
 	/// </summary>
-	internal static unsafe void ejq(std.ov* _Args_0, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
+	internal static unsafe void ejq(std.RowBackoutGuard* _Args_0, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
-		enk(*(std.iy**)((nint)_Args_0 + 8), dax((YExcel.Worksheet.CellTable.RowBlock.Row*)*(int*)((nint)_Args_0 + 4)), enj(_Val));
+		enk(*(std.RowAllocator**)((nint)_Args_0 + 8), dax((YExcel.Worksheet.CellTable.RowBlock.Row*)*(int*)((nint)_Args_0 + 4)), enj(_Val));
 		*(int*)((nint)_Args_0 + 4) += 56;
 	}
 
-	internal static unsafe std.iy* ejr(std.iy* _Arg) => _Arg;
+	internal static unsafe std.RowAllocator* ejr(std.RowAllocator* _Arg) => _Arg;
 
 	/// <summary>
 	/// The end slot is read as an XFRK pointer and advanced by 8, the size built in enm.
 	/// </summary>
-	internal static unsafe void ejs(std.ou* _Args_0)
+	internal static unsafe void ejs(std.XfrkBackoutGuard* _Args_0)
 	{
-		enm(*(std.ke**)((nint)_Args_0 + 8), enl(*(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_Args_0 + 4)));
+		enm(*(std.XfrkAllocator**)((nint)_Args_0 + 8), enl(*(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 8;
 	}
 
@@ -84,67 +84,67 @@ internal partial class Module1
 	/// <summary>
 	/// Appends a copy of a ColInfo. The 52-byte step matches eno and eol.
 	/// </summary>
-	internal static unsafe void eju(std.ot* _Args_0, YExcel.Worksheet.ColInfo* _Val)
+	internal static unsafe void eju(std.ColInfoBackoutGuard* _Args_0, YExcel.Worksheet.ColInfo* _Val)
 	{
-		eno(*(std.iz**)((nint)_Args_0 + 8), dbf((YExcel.Worksheet.ColInfo*)*(int*)((nint)_Args_0 + 4)), enn(_Val));
+		eno(*(std.ColInfoAllocator**)((nint)_Args_0 + 8), dbf((YExcel.Worksheet.ColInfo*)*(int*)((nint)_Args_0 + 4)), enn(_Val));
 		*(int*)((nint)_Args_0 + 4) += 52;
 	}
 
-	internal static unsafe std.iz* ejv(std.iz* _Arg) => _Arg;
+	internal static unsafe std.ColInfoAllocator* ejv(std.ColInfoAllocator* _Arg) => _Arg;
 
 	internal static unsafe YExcel.Worksheet.ColInfo** ejw(YExcel.Worksheet.ColInfo** _Arg) => _Arg;
 
-	internal static unsafe void ejx(std.oq* _Args_0, YExcel.Workbook.BoundSheet* _Val)
+	internal static unsafe void ejx(std.BoundSheetBackoutGuard* _Args_0, YExcel.Workbook.BoundSheet* _Val)
 	{
-		dbr((std.ja*)*(int*)((nint)_Args_0 + 8), dbl((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)), dbq(_Val));
+		dbr((std.BoundSheetAllocator*)*(int*)((nint)_Args_0 + 8), dbl((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)), dbq(_Val));
 		*(int*)((nint)_Args_0 + 4) += 60;
 	}
 
-	internal static unsafe void ejy(std.oq* _Args_0)
+	internal static unsafe void ejy(std.BoundSheetBackoutGuard* _Args_0)
 	{
-		enp(*(std.ja**)((nint)_Args_0 + 8), dbl((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)));
+		enp(*(std.BoundSheetAllocator**)((nint)_Args_0 + 8), dbl((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 60;
 	}
 
-	internal static unsafe void ejz(std.op* _Args_0, YExcel.Workbook.Format* _Val)
+	internal static unsafe void ejz(std.FormatBackoutGuard* _Args_0, YExcel.Workbook.Format* _Val)
 	{
-		dby((std.jb*)*(int*)((nint)_Args_0 + 8), dbx((YExcel.Workbook.Format*)*(int*)((nint)_Args_0 + 4)), dbw(_Val));
+		dby((std.FormatAllocator*)*(int*)((nint)_Args_0 + 8), dbx((YExcel.Workbook.Format*)*(int*)((nint)_Args_0 + 4)), dbw(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
-	internal static unsafe void eka(std.oo* _Args_0, YExcel.Workbook.Style* _Val)
+	internal static unsafe void eka(std.StyleBackoutGuard* _Args_0, YExcel.Workbook.Style* _Val)
 	{
-		dcg((std.jc*)*(int*)((nint)_Args_0 + 8), dcf((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)), dce(_Val));
+		dcg((std.StyleAllocator*)*(int*)((nint)_Args_0 + 8), dcf((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)), dce(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
-	internal static unsafe void ekb(std.oo* _Args_0)
+	internal static unsafe void ekb(std.StyleBackoutGuard* _Args_0)
 	{
-		enq(*(std.jc**)((nint)_Args_0 + 8), dcf((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)));
+		enq(*(std.StyleAllocator**)((nint)_Args_0 + 8), dcf((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
-	internal static unsafe void ekc(std.om* _Args_0, YExcel.Workbook.XF* _Val)
+	internal static unsafe void ekc(std.XFBackoutGuard* _Args_0, YExcel.Workbook.XF* _Val)
 	{
-		dco((std.jd*)*(int*)((nint)_Args_0 + 8), dcn((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)), dcm(_Val));
+		dco((std.XFAllocator*)*(int*)((nint)_Args_0 + 8), dcn((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)), dcm(_Val));
 		*(int*)((nint)_Args_0 + 4) += 64;
 	}
 
-	internal static unsafe void ekd(std.om* _Args_0)
+	internal static unsafe void ekd(std.XFBackoutGuard* _Args_0)
 	{
-		enr(*(std.jd**)((nint)_Args_0 + 8), dcn((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)));
+		enr(*(std.XFAllocator**)((nint)_Args_0 + 8), dcn((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 64;
 	}
 
-	internal static unsafe void eke(std.ol* _Args_0, YExcel.Workbook.Font* _Val)
+	internal static unsafe void eke(std.FontBackoutGuard* _Args_0, YExcel.Workbook.Font* _Val)
 	{
-		dcw((std.je*)*(int*)((nint)_Args_0 + 8), dcv((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)), dcu(_Val));
+		dcw((std.FontAllocator*)*(int*)((nint)_Args_0 + 8), dcv((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)), dcu(_Val));
 		*(int*)((nint)_Args_0 + 4) += 68;
 	}
 
-	internal static unsafe void ekf(std.ol* _Args_0)
+	internal static unsafe void ekf(std.FontBackoutGuard* _Args_0)
 	{
-		ens(*(std.je**)((nint)_Args_0 + 8), dcv((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)));
+		ens(*(std.FontAllocator**)((nint)_Args_0 + 8), dcv((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 68;
 	}
 
@@ -153,130 +153,130 @@ internal partial class Module1
 	/// <summary>
 	/// Appends one 16-bit value and advances the end by 2 bytes.
 	/// </summary>
-	internal static unsafe void eki(std.ok* _Args_0, ushort* _Val)
+	internal static unsafe void eki(std.UInt16BackoutGuard* _Args_0, ushort* _Val)
 	{
-		dde((std.gb*)*(int*)((nint)_Args_0 + 8), ddd((ushort*)*(int*)((nint)_Args_0 + 4)), ddc(_Val));
+		dde((std.UInt16Allocator*)*(int*)((nint)_Args_0 + 8), ddd((ushort*)*(int*)((nint)_Args_0 + 4)), ddc(_Val));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
-	internal static unsafe void ekk(std.ok* _Args_0)
+	internal static unsafe void ekk(std.UInt16BackoutGuard* _Args_0)
 	{
 		ent(*(int*)((nint)_Args_0 + 8), ddd((ushort*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
-	internal static unsafe std.gb* ekl(std.gb* _Arg) => _Arg;
+	internal static unsafe std.UInt16Allocator* ekl(std.UInt16Allocator* _Arg) => _Arg;
 
 	internal static unsafe YExcel.LargeString* ekn(YExcel.LargeString* _Arg) => _Arg;
 
-	internal static unsafe void eko(std.oj* _Args_0, YExcel.LargeString* _Val)
+	internal static unsafe void eko(std.LargeStringBackoutGuard* _Args_0, YExcel.LargeString* _Val)
 	{
-		enw(*(std.jf**)((nint)_Args_0 + 8), ddm((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)), env(_Val));
+		enw(*(std.LargeStringAllocator**)((nint)_Args_0 + 8), ddm((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)), env(_Val));
 		*(int*)((nint)_Args_0 + 4) += 32;
 	}
 
-	internal static unsafe void ekp(std.oj* _Args_0)
+	internal static unsafe void ekp(std.LargeStringBackoutGuard* _Args_0)
 	{
-		enx(*(std.jf**)((nint)_Args_0 + 8), ddm((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)));
+		enx(*(std.LargeStringAllocator**)((nint)_Args_0 + 8), ddm((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 32;
 	}
 
-	internal static unsafe void ekr(std.pa* _Args_0)
+	internal static unsafe void ekr(std.WideCharBackoutGuard* _Args_0)
 	{
 		eny(*(int*)((nint)_Args_0 + 8), ddt((char*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
-	internal static unsafe void eku(std.pa* _Args_0, char* _Val)
+	internal static unsafe void eku(std.WideCharBackoutGuard* _Args_0, char* _Val)
 	{
-		eoa(*(std.ge**)((nint)_Args_0 + 8), ddt((char*)*(int*)((nint)_Args_0 + 4)), enz(_Val));
+		eoa(*(std.WideCharAllocator**)((nint)_Args_0 + 8), ddt((char*)*(int*)((nint)_Args_0 + 4)), enz(_Val));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
 	internal static unsafe uint* ekv(uint* _Arg) => _Arg;
 
-	internal static unsafe void ekw(std.oi* _Args_0, uint* _Val)
+	internal static unsafe void ekw(std.UInt32BackoutGuard* _Args_0, uint* _Val)
 	{
-		eoc(*(std.gg**)((nint)_Args_0 + 8), deh((uint*)*(int*)((nint)_Args_0 + 4)), eob(_Val));
+		eoc(*(std.UInt32Allocator**)((nint)_Args_0 + 8), deh((uint*)*(int*)((nint)_Args_0 + 4)), eob(_Val));
 		*(int*)((nint)_Args_0 + 4) += 4;
 	}
 
-	internal static unsafe void eky(std.oi* _Args_0)
+	internal static unsafe void eky(std.UInt32BackoutGuard* _Args_0)
 	{
 		eod(*(int*)((nint)_Args_0 + 8), deh((uint*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 4;
 	}
 
-	internal static unsafe std.gg* ekz(std.gg* _Arg) => _Arg;
+	internal static unsafe std.UInt32Allocator* ekz(std.UInt32Allocator* _Arg) => _Arg;
 
 	internal static unsafe uint** ela(uint** _Arg) => _Arg;
 
 	/// <summary>
 	/// Appends a single byte, so the end advances by 1.
 	/// </summary>
-	internal static unsafe void eld(std.oz* _Args_0)
+	internal static unsafe void eld(std.CharBackoutGuard* _Args_0)
 	{
 		eof(*(int*)((nint)_Args_0 + 8), deq((sbyte*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 1;
 	}
 
-	internal static unsafe void elf(std.oz* _Args_0, sbyte* _Val)
+	internal static unsafe void elf(std.CharBackoutGuard* _Args_0, sbyte* _Val)
 	{
-		dwh((std.gh*)*(int*)((nint)_Args_0 + 8), deq((sbyte*)*(int*)((nint)_Args_0 + 4)), emw(_Val));
+		dwh((std.CharAllocator*)*(int*)((nint)_Args_0 + 8), deq((sbyte*)*(int*)((nint)_Args_0 + 4)), emw(_Val));
 		*(int*)((nint)_Args_0 + 4) += 1;
 	}
 
-	internal static unsafe void elg(std.ow* _Args_0, YExcel.Worksheet* _Val)
+	internal static unsafe void elg(std.WorksheetBackoutGuard* _Args_0, YExcel.Worksheet* _Val)
 	{
-		eoh(*(std.iu**)((nint)_Args_0 + 8), czw((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)), eog(_Val));
+		eoh(*(std.WorksheetAllocator**)((nint)_Args_0 + 8), czw((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)), eog(_Val));
 		*(int*)((nint)_Args_0 + 4) += 356;
 	}
 
-	internal static unsafe void elh(std.ov* _Args_0, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
+	internal static unsafe void elh(std.RowBackoutGuard* _Args_0, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
-		eoj(*(std.iy**)((nint)_Args_0 + 8), dax((YExcel.Worksheet.CellTable.RowBlock.Row*)*(int*)((nint)_Args_0 + 4)), eoi(_Val));
+		eoj(*(std.RowAllocator**)((nint)_Args_0 + 8), dax((YExcel.Worksheet.CellTable.RowBlock.Row*)*(int*)((nint)_Args_0 + 4)), eoi(_Val));
 		*(int*)((nint)_Args_0 + 4) += 56;
 	}
 
-	internal static unsafe void eli(std.ot* _Args_0, YExcel.Worksheet.ColInfo* _Val)
+	internal static unsafe void eli(std.ColInfoBackoutGuard* _Args_0, YExcel.Worksheet.ColInfo* _Val)
 	{
-		eol(*(std.iz**)((nint)_Args_0 + 8), dbf((YExcel.Worksheet.ColInfo*)*(int*)((nint)_Args_0 + 4)), eok(_Val));
+		eol(*(std.ColInfoAllocator**)((nint)_Args_0 + 8), dbf((YExcel.Worksheet.ColInfo*)*(int*)((nint)_Args_0 + 4)), eok(_Val));
 		*(int*)((nint)_Args_0 + 4) += 52;
 	}
 
-	internal static unsafe void elj(std.oq* _Args_0, YExcel.Workbook.BoundSheet* _Val)
+	internal static unsafe void elj(std.BoundSheetBackoutGuard* _Args_0, YExcel.Workbook.BoundSheet* _Val)
 	{
-		eon(*(std.ja**)((nint)_Args_0 + 8), dbl((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)), eom(_Val));
+		eon(*(std.BoundSheetAllocator**)((nint)_Args_0 + 8), dbl((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)), eom(_Val));
 		*(int*)((nint)_Args_0 + 4) += 60;
 	}
 
-	internal static unsafe void elk(std.op* _Args_0, YExcel.Workbook.Format* _Val)
+	internal static unsafe void elk(std.FormatBackoutGuard* _Args_0, YExcel.Workbook.Format* _Val)
 	{
-		eop(*(std.jb**)((nint)_Args_0 + 8), dbx((YExcel.Workbook.Format*)*(int*)((nint)_Args_0 + 4)), eoo(_Val));
+		eop(*(std.FormatAllocator**)((nint)_Args_0 + 8), dbx((YExcel.Workbook.Format*)*(int*)((nint)_Args_0 + 4)), eoo(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
-	internal static unsafe void ell(std.oo* _Args_0, YExcel.Workbook.Style* _Val)
+	internal static unsafe void ell(std.StyleBackoutGuard* _Args_0, YExcel.Workbook.Style* _Val)
 	{
-		eor(*(std.jc**)((nint)_Args_0 + 8), dcf((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)), eoq(_Val));
+		eor(*(std.StyleAllocator**)((nint)_Args_0 + 8), dcf((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)), eoq(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
-	internal static unsafe void elm(std.om* _Args_0, YExcel.Workbook.XF* _Val)
+	internal static unsafe void elm(std.XFBackoutGuard* _Args_0, YExcel.Workbook.XF* _Val)
 	{
-		eot(*(std.jd**)((nint)_Args_0 + 8), dcn((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)), eos(_Val));
+		eot(*(std.XFAllocator**)((nint)_Args_0 + 8), dcn((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)), eos(_Val));
 		*(int*)((nint)_Args_0 + 4) += 64;
 	}
 
-	internal static unsafe void eln(std.ol* _Args_0, YExcel.Workbook.Font* _Val)
+	internal static unsafe void eln(std.FontBackoutGuard* _Args_0, YExcel.Workbook.Font* _Val)
 	{
-		eov(*(std.je**)((nint)_Args_0 + 8), dcv((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)), eou(_Val));
+		eov(*(std.FontAllocator**)((nint)_Args_0 + 8), dcv((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)), eou(_Val));
 		*(int*)((nint)_Args_0 + 4) += 68;
 	}
 
-	internal static unsafe void elo(std.oj* _Args_0, YExcel.LargeString* _Val)
+	internal static unsafe void elo(std.LargeStringBackoutGuard* _Args_0, YExcel.LargeString* _Val)
 	{
-		eox(*(std.jf**)((nint)_Args_0 + 8), ddm((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)), eow(_Val));
+		eox(*(std.LargeStringAllocator**)((nint)_Args_0 + 8), ddm((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)), eow(_Val));
 		*(int*)((nint)_Args_0 + 4) += 32;
 	}
 
@@ -285,7 +285,7 @@ internal partial class Module1
 	/// at offset 4. Two empty ranges are passed as start equal to end.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool elp(std.eo* _Left, std.eo* _Right)
+	internal static unsafe bool elp(std.WideCharVector* _Left, std.WideCharVector* _Right)
 	{
 		bool result = eoy(eme(_Left), emd(_Left), eme(_Right), emd(_Right));
 		return result;
@@ -295,7 +295,7 @@ internal partial class Module1
 	/// Same comparison for byte ranges, using emg for the start and emf for the end.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool elq(std.en* _Left, std.en* _Right)
+	internal static unsafe bool elq(std.CharVector* _Left, std.CharVector* _Right)
 	{
 		bool result = eoz(emg(_Left), emf(_Left), emg(_Right), emf(_Right));
 		return result;
@@ -320,7 +320,7 @@ internal partial class Module1
 
 	internal static unsafe YExcel.BasicExcelCell* elu(YExcel.BasicExcelCell** _It) => *_It;
 
-	internal static unsafe std.ey* elw(std.ey** _It) => *_It;
+	internal static unsafe std.CellVector* elw(std.CellVector** _It) => *_It;
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* ely(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK** _It) => *_It;
 
@@ -340,13 +340,13 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe char* emd(std.eo* _This) => *(char**)((nint)_This + 4);
+	internal static unsafe char* emd(std.WideCharVector* _This) => *(char**)((nint)_This + 4);
 
-	internal static unsafe char* eme(std.eo* _This) => *(char**)_This;
+	internal static unsafe char* eme(std.WideCharVector* _This) => *(char**)_This;
 
-	internal static unsafe sbyte* emf(std.en* _This) => *(sbyte**)((nint)_This + 4);
+	internal static unsafe sbyte* emf(std.CharVector* _This) => *(sbyte**)((nint)_This + 4);
 
-	internal static unsafe sbyte* emg(std.en* _This) => *(sbyte**)_This;
+	internal static unsafe sbyte* emg(std.CharVector* _This) => *(sbyte**)_This;
 
 	internal static unsafe std._Facet_base** emh(std._Facet_base** _Arg) => _Arg;
 
@@ -364,11 +364,11 @@ internal partial class Module1
 	/// <summary>
 	/// The base part is set up first, and then the stored value is taken from _This_arg.
 	/// </summary>
-	internal static unsafe std.od* emm(std.od* _This, std._Exact_args_t _Unused, std.eo* _This_arg)
+	internal static unsafe std.WideCharVectorRefTuple* emm(std.WideCharVectorRefTuple* _This, std._Exact_args_t _Unused, std.WideCharVector* _This_arg)
 	{
 		std._Exact_args_t _Tag = default;
-		InitExactPair((std.eb*)_This, _Tag);
-		ConstructEoTuple((std.ph*)_This, (std.eo*)dtx(_This_arg));
+		InitExactPair((std.EmptyTuple*)_This, _Tag);
+		ConstructEoTuple((std.WideCharVectorRefTupleValue*)_This, (std.WideCharVector*)dtx(_This_arg));
 		return _This;
 	}
 
@@ -376,11 +376,11 @@ internal partial class Module1
 
 	internal static unsafe std.hu** emp(std.hu** _Arg) => _Arg;
 
-	internal static unsafe std.of* emq(std.of* _This, std._Exact_args_t _Unused, std.en* _This_arg)
+	internal static unsafe std.CharVectorRefTuple* emq(std.CharVectorRefTuple* _This, std._Exact_args_t _Unused, std.CharVector* _This_arg)
 	{
 		std._Exact_args_t _Tag = default;
-		InitExactPair((std.eb*)_This, _Tag);
-		ConstructEnTuple((std.pi*)_This, (std.en*)duh(_This_arg));
+		InitExactPair((std.EmptyTuple*)_This, _Tag);
+		ConstructEnTuple((std.CharVectorRefTupleValue*)_This, (std.CharVector*)duh(_This_arg));
 		return _This;
 	}
 
@@ -394,7 +394,7 @@ internal partial class Module1
 	/// Copies one 2-byte char into uninitialized storage at _Ptr. The allocator argument is not
 	/// used.
 	/// </summary>
-	internal static unsafe void emv(std.ge* _Al, char* _Ptr, char* _Val)
+	internal static unsafe void emv(std.WideCharAllocator* _Al, char* _Ptr, char* _Val)
 	{
 		*(ushort*)PlacementNew(2u, VoidifyChar(_Ptr)) = *(ushort*)emu(_Val);
 	}
@@ -404,7 +404,7 @@ internal partial class Module1
 	/// <summary>
 	/// Copies one byte into the slot at _Ptr.
 	/// </summary>
-	internal static unsafe void emx(std.gh* _Al, sbyte* _Ptr, sbyte* _Val)
+	internal static unsafe void emx(std.CharAllocator* _Al, sbyte* _Ptr, sbyte* _Val)
 	{
 		*(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *emw(_Val);
 	}
@@ -442,83 +442,83 @@ internal partial class Module1
 	/// Builds a default BasicExcelCell in 56 bytes of existing storage. No memory is allocated
 	/// here.
 	/// </summary>
-	internal static unsafe void enc(std.ez* _Al, YExcel.BasicExcelCell* _Ptr)
+	internal static unsafe void enc(std.CellAllocator* _Al, YExcel.BasicExcelCell* _Ptr)
 	{
 		cbi((YExcel.BasicExcelCell*)PlacementNew(56u, VoidifyCell(_Ptr)));
 	}
 
-	internal static unsafe std.ey* end(std.ey* _Arg) => _Arg;
+	internal static unsafe std.CellVector* end(std.CellVector* _Arg) => _Arg;
 
-	internal static unsafe void ene(std.jt* _Al, std.ey* _Ptr, std.ey* _Val)
+	internal static unsafe void ene(std.CellVectorAllocator* _Al, std.CellVector* _Ptr, std.CellVector* _Val)
 	{
-		ccf((std.ey*)PlacementNew(12u, VoidifyEy(_Ptr)), end(_Val));
+		ccf((std.CellVector*)PlacementNew(12u, VoidifyEy(_Ptr)), end(_Val));
 	}
 
 	/// <summary>
 	/// Default-builds a Worksheet in place. eoh is the copying form.
 	/// </summary>
-	internal static unsafe void enf(std.iu* _Al, YExcel.Worksheet* _Ptr)
+	internal static unsafe void enf(std.WorksheetAllocator* _Al, YExcel.Worksheet* _Ptr)
 	{
 		bsx((YExcel.Worksheet*)PlacementNew(356u, duw(_Ptr)));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock* eng(YExcel.Worksheet.CellTable.RowBlock* _Arg) => _Arg;
 
-	internal static unsafe void enh(std.iw* _Al, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Val)
+	internal static unsafe void enh(std.RowBlockAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Val)
 	{
 		byk((YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80u, duz(_Ptr)), eng(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* enj(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg) => _Arg;
 
-	internal static unsafe void enk(std.iy* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
+	internal static unsafe void enk(std.RowAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
 		bxj((YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56u, dvb(_Ptr)), enj(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* enl(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr) => _Ptr;
 
-	internal static unsafe void enm(std.ke* _Al, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr)
+	internal static unsafe void enm(std.XfrkAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr)
 	{
 		bva((YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)PlacementNew(8u, VoidifyXfrk(_Ptr)));
 	}
 
 	internal static unsafe YExcel.Worksheet.ColInfo* enn(YExcel.Worksheet.ColInfo* _Arg) => _Arg;
 
-	internal static unsafe void eno(std.iz* _Al, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
+	internal static unsafe void eno(std.ColInfoAllocator* _Al, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
 	{
 		bts((YExcel.Worksheet.ColInfo*)PlacementNew(52u, dvd(_Ptr)), enn(_Val));
 	}
 
-	internal static unsafe void enp(std.ja* _Al, YExcel.Workbook.BoundSheet* _Ptr)
+	internal static unsafe void enp(std.BoundSheetAllocator* _Al, YExcel.Workbook.BoundSheet* _Ptr)
 	{
 		bsf((YExcel.Workbook.BoundSheet*)PlacementNew(60u, dvi(_Ptr)));
 	}
 
-	internal static unsafe void enq(std.jc* _Al, YExcel.Workbook.Style* _Ptr)
+	internal static unsafe void enq(std.StyleAllocator* _Al, YExcel.Workbook.Style* _Ptr)
 	{
 		brz((YExcel.Workbook.Style*)PlacementNew(76u, dvl(_Ptr)));
 	}
 
-	internal static unsafe void enr(std.jd* _Al, YExcel.Workbook.XF* _Ptr)
+	internal static unsafe void enr(std.XFAllocator* _Al, YExcel.Workbook.XF* _Ptr)
 	{
 		brv((YExcel.Workbook.XF*)PlacementNew(64u, dvn(_Ptr)));
 	}
 
-	internal static unsafe void ens(std.je* _Al, YExcel.Workbook.Font* _Ptr)
+	internal static unsafe void ens(std.FontAllocator* _Al, YExcel.Workbook.Font* _Ptr)
 	{
 		brj((YExcel.Workbook.Font*)PlacementNew(68u, dvp(_Ptr)));
 	}
 
-	internal static unsafe void enu(std.ok* _This, ushort* _Val)
+	internal static unsafe void enu(std.UInt16BackoutGuard* _This, ushort* _Val)
 	{
-		ConstructUShort((std.gb*)*(int*)((nint)_This + 8), ddd((ushort*)*(int*)((nint)_This + 4)), ForwardUShort(_Val));
+		ConstructUShort((std.UInt16Allocator*)*(int*)((nint)_This + 8), ddd((ushort*)*(int*)((nint)_This + 4)), ForwardUShort(_Val));
 		*(int*)((nint)_This + 4) += 2;
 	}
 
 	internal static unsafe YExcel.LargeString* env(YExcel.LargeString* _Arg) => _Arg;
 
-	internal static unsafe void enw(std.jf* _Al, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
+	internal static unsafe void enw(std.LargeStringAllocator* _Al, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
 	{
 		bqj((YExcel.LargeString*)PlacementNew(32u, dvu(_Ptr)), env(_Val));
 	}
@@ -527,14 +527,14 @@ internal partial class Module1
 	/// Default-builds a LargeString in the 32-byte slot. enw and eox copy from an existing value
 	/// instead.
 	/// </summary>
-	internal static unsafe void enx(std.jf* _Al, YExcel.LargeString* _Ptr)
+	internal static unsafe void enx(std.LargeStringAllocator* _Al, YExcel.LargeString* _Ptr)
 	{
 		bqj((YExcel.LargeString*)PlacementNew(32u, dvu(_Ptr)));
 	}
 
 	internal static unsafe char* enz(char* _Arg) => _Arg;
 
-	internal static unsafe void eoa(std.ge* _Al, char* _Ptr, char* _Val)
+	internal static unsafe void eoa(std.WideCharAllocator* _Al, char* _Ptr, char* _Val)
 	{
 		*(ushort*)PlacementNew(2u, VoidifyChar(_Ptr)) = *(ushort*)enz(_Val);
 	}
@@ -544,103 +544,103 @@ internal partial class Module1
 	/// <summary>
 	/// Stores the 32-bit value bit for bit in a 4-byte slot.
 	/// </summary>
-	internal static unsafe void eoc(std.gg* _Al, uint* _Ptr, uint* _Val)
+	internal static unsafe void eoc(std.UInt32Allocator* _Al, uint* _Ptr, uint* _Val)
 	{
 		*(int*)PlacementNew(4u, dwc(_Ptr)) = *(int*)eob(_Val);
 	}
 
-	internal static unsafe void eoe(std.oi* _This, uint* _Val)
+	internal static unsafe void eoe(std.UInt32BackoutGuard* _This, uint* _Val)
 	{
-		ConstructUInt((std.gg*)*(int*)((nint)_This + 8), deh((uint*)*(int*)((nint)_This + 4)), ForwardUInt(_Val));
+		ConstructUInt((std.UInt32Allocator*)*(int*)((nint)_This + 8), deh((uint*)*(int*)((nint)_This + 4)), ForwardUInt(_Val));
 		*(int*)((nint)_This + 4) += 4;
 	}
 
 	internal static unsafe YExcel.Worksheet* eog(YExcel.Worksheet* _Arg) => _Arg;
 
-	internal static unsafe void eoh(std.iu* _Al, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Val)
+	internal static unsafe void eoh(std.WorksheetAllocator* _Al, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Val)
 	{
 		bsx((YExcel.Worksheet*)PlacementNew(356u, duw(_Ptr)), eog(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* eoi(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg) => _Arg;
 
-	internal static unsafe void eoj(std.iy* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
+	internal static unsafe void eoj(std.RowAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
 		bxj((YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56u, dvb(_Ptr)), eoi(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.ColInfo* eok(YExcel.Worksheet.ColInfo* _Arg) => _Arg;
 
-	internal static unsafe void eol(std.iz* _Al, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
+	internal static unsafe void eol(std.ColInfoAllocator* _Al, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
 	{
 		bts((YExcel.Worksheet.ColInfo*)PlacementNew(52u, dvd(_Ptr)), eok(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.BoundSheet* eom(YExcel.Workbook.BoundSheet* _Arg) => _Arg;
 
-	internal static unsafe void eon(std.ja* _Al, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Val)
+	internal static unsafe void eon(std.BoundSheetAllocator* _Al, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Val)
 	{
 		bsf((YExcel.Workbook.BoundSheet*)PlacementNew(60u, dvi(_Ptr)), eom(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.Format* eoo(YExcel.Workbook.Format* _Arg) => _Arg;
 
-	internal static unsafe void eop(std.jb* _Al, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Val)
+	internal static unsafe void eop(std.FormatAllocator* _Al, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Val)
 	{
 		brp((YExcel.Workbook.Format*)PlacementNew(76u, dvj(_Ptr)), eoo(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.Style* eoq(YExcel.Workbook.Style* _Arg) => _Arg;
 
-	internal static unsafe void eor(std.jc* _Al, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Val)
+	internal static unsafe void eor(std.StyleAllocator* _Al, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Val)
 	{
 		brz((YExcel.Workbook.Style*)PlacementNew(76u, dvl(_Ptr)), eoq(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.XF* eos(YExcel.Workbook.XF* _Arg) => _Arg;
 
-	internal static unsafe void eot(std.jd* _Al, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Val)
+	internal static unsafe void eot(std.XFAllocator* _Al, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Val)
 	{
 		brv((YExcel.Workbook.XF*)PlacementNew(64u, dvn(_Ptr)), eos(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.Font* eou(YExcel.Workbook.Font* _Arg) => _Arg;
 
-	internal static unsafe void eov(std.je* _Al, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Val)
+	internal static unsafe void eov(std.FontAllocator* _Al, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Val)
 	{
 		brj((YExcel.Workbook.Font*)PlacementNew(68u, dvp(_Ptr)), eou(_Val));
 	}
 
 	internal static unsafe YExcel.LargeString* eow(YExcel.LargeString* _Arg) => _Arg;
 
-	internal static unsafe void eox(std.jf* _Al, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
+	internal static unsafe void eox(std.LargeStringAllocator* _Al, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
 	{
 		bqj((YExcel.LargeString*)PlacementNew(32u, dvu(_Ptr)), eow(_Val));
 	}
 
-	internal static unsafe void epa(std.oz* _This, sbyte* _Val)
+	internal static unsafe void epa(std.CharBackoutGuard* _This, sbyte* _Val)
 	{
-		dwl((std.gh*)*(int*)((nint)_This + 8), deq((sbyte*)*(int*)((nint)_This + 4)), emw(_Val));
+		dwl((std.CharAllocator*)*(int*)((nint)_This + 8), deq((sbyte*)*(int*)((nint)_This + 4)), emw(_Val));
 		*(int*)((nint)_This + 4) += 1;
 	}
 
-	internal static unsafe void epb(std.oy* _This, YExcel.BasicExcelCell* _Val)
+	internal static unsafe void epb(std.CellBackoutGuard* _This, YExcel.BasicExcelCell* _Val)
 	{
-		ConstructCell((std.ez*)*(int*)((nint)_This + 8), dxr((YExcel.BasicExcelCell*)*(int*)((nint)_This + 4)), ForwardCell(_Val));
+		ConstructCell((std.CellAllocator*)*(int*)((nint)_This + 8), dxr((YExcel.BasicExcelCell*)*(int*)((nint)_This + 4)), ForwardCell(_Val));
 		*(int*)((nint)_This + 4) += 56;
 	}
 
-	internal static unsafe std.ey* epc(std.ey* _Arg) => _Arg;
+	internal static unsafe std.CellVector* epc(std.CellVector* _Arg) => _Arg;
 
-	internal static unsafe void epd(std.ox* _This, std.ey* _Val)
+	internal static unsafe void epd(std.CellVectorBackoutGuard* _This, std.CellVector* _Val)
 	{
-		ConstructEy((std.jt*)*(int*)((nint)_This + 8), dxv((std.ey*)*(int*)((nint)_This + 4)), ForwardEy(_Val));
+		ConstructEy((std.CellVectorAllocator*)*(int*)((nint)_This + 8), dxv((std.CellVector*)*(int*)((nint)_This + 4)), ForwardEy(_Val));
 		*(int*)((nint)_This + 4) += 12;
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* epe(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Arg) => _Arg;
 
-	internal static unsafe void epf(std.ou* _This, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Val)
+	internal static unsafe void epf(std.XfrkBackoutGuard* _This, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Val)
 	{
 		eqs(*(int*)((nint)_This + 8), enl(*(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_This + 4)), ForwardXfrk(_Val));
 		*(int*)((nint)_This + 4) += 8;
@@ -648,9 +648,9 @@ internal partial class Module1
 
 	internal static unsafe char* epg(char* _Arg) => _Arg;
 
-	internal static unsafe void eph(std.pa* _This, char* _Val)
+	internal static unsafe void eph(std.WideCharBackoutGuard* _This, char* _Val)
 	{
-		ConstructChar((std.ge*)*(int*)((nint)_This + 8), ddt((char*)*(int*)((nint)_This + 4)), ForwardChar(_Val));
+		ConstructChar((std.WideCharAllocator*)*(int*)((nint)_This + 8), ddt((char*)*(int*)((nint)_This + 4)), ForwardChar(_Val));
 		*(int*)((nint)_This + 4) += 2;
 	}
 
@@ -661,7 +661,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe YExcel.Worksheet.CellTable* bsz(YExcel.Worksheet.CellTable* _This, YExcel.Worksheet.CellTable* _Right)
 	{
-		dls((std.ex*)_This, (std.ex*)_Right);
+		dls((std.RowBlockVector*)_This, (std.RowBlockVector*)_Right);
 		return _This;
 	}
 
@@ -671,14 +671,14 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe YExcel.Worksheet.MergedCells* bta(YExcel.Worksheet.MergedCells* _This, YExcel.Worksheet.MergedCells* _Right)
 	{
-		dlm((std.fq*)_This, (std.fq*)_Right);
+		dlm((std.MergedCellVector*)_This, (std.MergedCellVector*)_Right);
 		return _This;
 	}
 
 	/// <summary>
 	/// A zero handle means nothing is held, so the release call only runs when a handle is present.
 	/// </summary>
-	internal static unsafe void epi(std.pe* _This)
+	internal static unsafe void epi(std.ColInfoVectorTidyGuard* _This)
 	{
 		if (*(int*)_This != 0)
 		{
@@ -689,7 +689,7 @@ internal partial class Module1
 	/// <summary>
 	/// Releases only a non-zero handle.
 	/// </summary>
-	internal static unsafe void epj(std.pf* _This)
+	internal static unsafe void epj(std.RowBlockVectorTidyGuard* _This)
 	{
 		if (*(int*)_This != 0)
 		{
@@ -711,9 +711,9 @@ internal partial class Module1
 	/// <summary>
 	/// The allocator argument is ignored, and the object is returned unchanged.
 	/// </summary>
-	internal static unsafe std.ez* epl(std.ez* _This, std.ez* _Al)
+	internal static unsafe std.CellAllocator* epl(std.CellAllocator* _This, std.CellAllocator* _Al)
 	{
-		std.ez* result = _This;
+		std.CellAllocator* result = _This;
 		return result;
 	}
 
@@ -721,10 +721,10 @@ internal partial class Module1
 	/// Points first and last at the new block, so the list holds no elements afterwards. Any
 	/// existing elements are neither moved nor released here.
 	/// </summary>
-	internal static unsafe void epm(std.fq* _This, uint _Newcapacity)
+	internal static unsafe void epm(std.MergedCellVector* _This, uint _Newcapacity)
 	{
 		YExcel.Worksheet.MergedCells.MergedCell* _Ptr;
-		std.nh* _Vec = (std.nh*)_This;
+		std.MergedCellVectorData* _Vec = (std.MergedCellVectorData*)_This;
 		YExcel.Worksheet.MergedCells.MergedCell** _Memory;
 		YExcel.Worksheet.MergedCells.MergedCell** last;
 		YExcel.Worksheet.MergedCells.MergedCell** _First = (YExcel.Worksheet.MergedCells.MergedCell**)_Vec;
@@ -736,5 +736,5 @@ internal partial class Module1
 		*_Memory = (YExcel.Worksheet.MergedCells.MergedCell*)((nint)_Ptr + (int)_Newcapacity * 12);
 	}
 
-	internal static unsafe std.iv* epn(std.iv* _This, std.iv* _Al) => _This;
+	internal static unsafe std.MergedCellAllocator* epn(std.MergedCellAllocator* _This, std.MergedCellAllocator* _Al) => _This;
 }

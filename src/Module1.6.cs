@@ -6,11 +6,11 @@ internal partial class Module1
     /// Allocates fresh storage for _Newcapacity row blocks and points the vector at it. Nothing is
     /// copied or freed here, so the caller must move the old elements and release the old block.
     /// </summary>
-    internal static unsafe void BuyRowBlockStorage(std.ex* vector, uint _Newcapacity)
+    internal static unsafe void BuyRowBlockStorage(std.RowBlockVector* vector, uint _Newcapacity)
     {
         // The vector holds three 32-bit pointers: first at offset 0, last at 4, end of capacity at
         // 8.
-        std.ni* data = (std.ni*)vector;
+        std.RowBlockVectorData* data = (std.RowBlockVectorData*)vector;
         YExcel.Worksheet.CellTable.RowBlock** first = (YExcel.Worksheet.CellTable.RowBlock**)data;
         YExcel.Worksheet.CellTable.RowBlock** last = (YExcel.Worksheet.CellTable.RowBlock**)((byte*)data + 4);
         YExcel.Worksheet.CellTable.RowBlock** end = (YExcel.Worksheet.CellTable.RowBlock**)((byte*)data + 8);
@@ -23,12 +23,12 @@ internal partial class Module1
     /// <summary>
     /// The allocator holds no state, so copying leaves self unchanged.
     /// </summary>
-    internal static unsafe std.iw* CopyRowBlockAllocator(std.iw* self, std.iw* _Al)
+    internal static unsafe std.RowBlockAllocator* CopyRowBlockAllocator(std.RowBlockAllocator* self, std.RowBlockAllocator* _Al)
     {
         return self;
     }
 
-    internal static unsafe std.iz* CopyAllocator(std.iz* self, std.iz* _Al)
+    internal static unsafe std.ColInfoAllocator* CopyAllocator(std.ColInfoAllocator* self, std.ColInfoAllocator* _Al)
     {
         return self;
     }
@@ -48,31 +48,31 @@ internal partial class Module1
         return -128 <= *_Val && *_Val <= 127;
     }
 
-    internal static unsafe std.eb* InitExactPair(std.eb* self, std._Exact_args_t tag)
+    internal static unsafe std.EmptyTuple* InitExactPair(std.EmptyTuple* self, std._Exact_args_t tag)
     {
         return self;
     }
 
-    internal static unsafe std.ph* ConstructEoTuple(std.ph* self, std.eo* _Arg)
+    internal static unsafe std.WideCharVectorRefTupleValue* ConstructEoTuple(std.WideCharVectorRefTupleValue* self, std.WideCharVector* _Arg)
     {
         *(int*)self = dtx(_Arg);
         return self;
     }
 
-    internal static unsafe std.eo* GetEoTupleFirst(std.od* _Tuple)
+    internal static unsafe std.WideCharVector* GetEoTupleFirst(std.WideCharVectorRefTuple* _Tuple)
     {
-        return (std.eo*)(*(int*)_Tuple);
+        return (std.WideCharVector*)(*(int*)_Tuple);
     }
 
-    internal static unsafe std.pi* ConstructEnTuple(std.pi* self, std.en* _Arg)
+    internal static unsafe std.CharVectorRefTupleValue* ConstructEnTuple(std.CharVectorRefTupleValue* self, std.CharVector* _Arg)
     {
         *(int*)self = duh(_Arg);
         return self;
     }
 
-    internal static unsafe std.en* GetEnTupleFirst(std.of* _Tuple)
+    internal static unsafe std.CharVector* GetEnTupleFirst(std.CharVectorRefTuple* _Tuple)
     {
-        return (std.en*)(*(int*)_Tuple);
+        return (std.CharVector*)(*(int*)_Tuple);
     }
 
     internal static unsafe void* VoidifyChar(char* _It)
@@ -85,7 +85,7 @@ internal partial class Module1
         return (void*)_It;
     }
 
-    internal static unsafe void* VoidifyEy(std.ey* _It)
+    internal static unsafe void* VoidifyEy(std.CellVector* _It)
     {
         return (void*)_It;
     }
@@ -100,7 +100,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructUShort(std.gb* allocator, ushort* _Ptr, ushort* value)
+    internal static unsafe void ConstructUShort(std.UInt16Allocator* allocator, ushort* _Ptr, ushort* value)
     {
         *(ushort*)PlacementNew(2u, dvr(_Ptr)) = *ForwardUShort(value);
     }
@@ -110,7 +110,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructUInt(std.gg* allocator, uint* _Ptr, uint* value)
+    internal static unsafe void ConstructUInt(std.UInt32Allocator* allocator, uint* _Ptr, uint* value)
     {
         *(int*)PlacementNew(4u, dwc(_Ptr)) = *(int*)ForwardUInt(value);
     }
@@ -121,12 +121,12 @@ internal partial class Module1
         return (char*)(*(int*)_It);
     }
 
-    internal static unsafe std.dh* PassCharRange(std.dh* self, char** first, char** last, std.dg* predicate)
+    internal static unsafe std.dh* PassCharRange(std.dh* self, char** first, char** last, std.LessComparer* predicate)
     {
         return self;
     }
 
-    internal static unsafe std.dh* PassSByteRange(std.dh* self, sbyte** first, sbyte** last, std.dg* predicate)
+    internal static unsafe std.dh* PassSByteRange(std.dh* self, sbyte** first, sbyte** last, std.LessComparer* predicate)
     {
         return self;
     }
@@ -136,21 +136,21 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructCell(std.ez* allocator, YExcel.BasicExcelCell* _Ptr, YExcel.BasicExcelCell* value)
+    internal static unsafe void ConstructCell(std.CellAllocator* allocator, YExcel.BasicExcelCell* _Ptr, YExcel.BasicExcelCell* value)
     {
         // A cell takes 56 bytes.
         cbi((YExcel.BasicExcelCell*)PlacementNew(56u, VoidifyCell(_Ptr)), ForwardCell(value));
     }
 
-    internal static unsafe std.ey* ForwardEy(std.ey* _Arg)
+    internal static unsafe std.CellVector* ForwardEy(std.CellVector* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void ConstructEy(std.jt* allocator, std.ey* _Ptr, std.ey* value)
+    internal static unsafe void ConstructEy(std.CellVectorAllocator* allocator, std.CellVector* _Ptr, std.CellVector* value)
     {
-        // An ey element takes 12 bytes.
-        ccf((std.ey*)PlacementNew(12u, VoidifyEy(_Ptr)), ForwardEy(value));
+        // A CellVector element takes 12 bytes.
+        ccf((std.CellVector*)PlacementNew(12u, VoidifyEy(_Ptr)), ForwardEy(value));
     }
 
     internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* ForwardXfrk(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Arg)
@@ -163,7 +163,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructChar(std.ge* allocator, char* _Ptr, char* value)
+    internal static unsafe void ConstructChar(std.WideCharAllocator* allocator, char* _Ptr, char* value)
     {
         *(ushort*)PlacementNew(2u, VoidifyChar(_Ptr)) = *(ushort*)ForwardChar(value);
     }
@@ -171,43 +171,43 @@ internal partial class Module1
     /// <summary>
     /// Gives the vector null data pointers, so it starts with no storage.
     /// </summary>
-    internal static unsafe std.lf* InitEmptyCellVectorPair(std.lf* pair, std._One_then_variadic_args_t tag, std.ez* _Val1)
+    internal static unsafe std.CellVectorPair* InitEmptyCellVectorPair(std.CellVectorPair* pair, std._One_then_variadic_args_t tag, std.CellAllocator* _Val1)
     {
         ForwardCellAllocator(_Val1);
-        dke((std.nf*)pair);
+        dke((std.CellVectorData*)pair);
         return pair;
     }
 
-    internal static unsafe YExcel.BasicExcelCell* UninitializedCopyCells(std.ey* vector, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last, YExcel.BasicExcelCell* _Dest)
+    internal static unsafe YExcel.BasicExcelCell* UninitializedCopyCells(std.CellVector* vector, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last, YExcel.BasicExcelCell* _Dest)
     {
         return elt(_First, _Last, _Dest, css(vector));
     }
 
-    internal static unsafe std.jx* InitMergedCellVectorPair(std.jx* pair, std._One_then_variadic_args_t tag, std.iv* _Val1)
+    internal static unsafe std.MergedCellVectorPair* InitMergedCellVectorPair(std.MergedCellVectorPair* pair, std._One_then_variadic_args_t tag, std.MergedCellAllocator* _Val1)
     {
         ejg(_Val1);
-        dlj((std.nh*)pair);
+        dlj((std.MergedCellVectorData*)pair);
         return pair;
     }
 
-    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* UninitializedCopyMergedCells(std.fq* vector, YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest)
+    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* UninitializedCopyMergedCells(std.MergedCellVector* vector, YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest)
     {
         return erq(_First, _Last, _Dest, coe(vector));
     }
 
-    internal static unsafe std.jz* InitRowBlockVectorPair(std.jz* pair, std._One_then_variadic_args_t tag, std.iw* _Val1)
+    internal static unsafe std.RowBlockVectorPair* InitRowBlockVectorPair(std.RowBlockVectorPair* pair, std._One_then_variadic_args_t tag, std.RowBlockAllocator* _Val1)
     {
         ejl(_Val1);
-        dlo((std.ni*)pair);
+        dlo((std.RowBlockVectorData*)pair);
         return pair;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* UninitializedCopyRowBlocks(std.ex* vector, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* UninitializedCopyRowBlocks(std.RowBlockVector* vector, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest)
     {
         return dio(_First, _Last, _Dest, com(vector));
     }
 
-    internal static unsafe std.ix* ForwardFkAllocator(std.ix* _Arg)
+    internal static unsafe std.RefCountItemAllocator* ForwardFkAllocator(std.RefCountItemAllocator* _Arg)
     {
         return _Arg;
     }
@@ -216,9 +216,9 @@ internal partial class Module1
     /// Stores the new pointer and returns the one it replaced. Pointers are held as 32-bit ints, so
     /// this layout assumes a 32-bit process.
     /// </summary>
-    internal static unsafe RefCount.fk* ExchangeFkPointer(RefCount.fk** _Val, void** _New_val)
+    internal static unsafe RefCount.Item* ExchangeFkPointer(RefCount.Item** _Val, void** _New_val)
     {
-        RefCount.fk* old = (RefCount.fk*)(*(int*)_Val);
+        RefCount.Item* old = (RefCount.Item*)(*(int*)_Val);
         *(int*)_Val = *(int*)_New_val;
         return old;
     }
@@ -227,14 +227,14 @@ internal partial class Module1
     /// Copies the three given pointers into the vector without checking them. The caller must pass
     /// a consistent first, last and end.
     /// </summary>
-    internal static unsafe std.kb* InitFkVectorPair(std.kb* pair, std._One_then_variadic_args_t tag, std.ix* _Val1, RefCount.fk** first, RefCount.fk** last, RefCount.fk** end)
+    internal static unsafe std.RefCountItemVectorPair* InitFkVectorPair(std.RefCountItemVectorPair* pair, std._One_then_variadic_args_t tag, std.RefCountItemAllocator* _Val1, RefCount.Item** first, RefCount.Item** last, RefCount.Item** end)
     {
         ejo(_Val1);
-        SetFkVectorData((std.nj*)pair, (RefCount.fk*)(*(int*)ForwardFkPointer(first)), (RefCount.fk*)(*(int*)ForwardFkPointer(last)), (RefCount.fk*)(*(int*)ForwardFkPointer(end)));
+        SetFkVectorData((std.RefCountItemVectorData*)pair, (RefCount.Item*)(*(int*)ForwardFkPointer(first)), (RefCount.Item*)(*(int*)ForwardFkPointer(last)), (RefCount.Item*)(*(int*)ForwardFkPointer(end)));
         return pair;
     }
 
-    internal static unsafe std.iy* ForwardRowPointerAllocator(std.iy* _Arg)
+    internal static unsafe std.RowAllocator* ForwardRowPointerAllocator(std.RowAllocator* _Arg)
     {
         return _Arg;
     }
@@ -246,17 +246,17 @@ internal partial class Module1
         return old;
     }
 
-    internal static unsafe std.kd* InitRowPointerVectorPair(std.kd* pair, std._One_then_variadic_args_t tag, std.iy* _Val1, YExcel.Worksheet.CellTable.RowBlock.Row** first, YExcel.Worksheet.CellTable.RowBlock.Row** last, YExcel.Worksheet.CellTable.RowBlock.Row** end)
+    internal static unsafe std.RowVectorPair* InitRowPointerVectorPair(std.RowVectorPair* pair, std._One_then_variadic_args_t tag, std.RowAllocator* _Val1, YExcel.Worksheet.CellTable.RowBlock.Row** first, YExcel.Worksheet.CellTable.RowBlock.Row** last, YExcel.Worksheet.CellTable.RowBlock.Row** end)
     {
         ejr(_Val1);
-        SetRowPointerVectorData((std.nk*)pair, (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(first)), (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(last)), (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(end)));
+        SetRowPointerVectorData((std.RowVectorData*)pair, (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(first)), (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(last)), (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(end)));
         return pair;
     }
 
-    internal static unsafe std.kf* InitKfVectorPair(std.kf* pair, std._One_then_variadic_args_t tag, std.iz* _Val1)
+    internal static unsafe std.ColInfoVectorPair* InitKfVectorPair(std.ColInfoVectorPair* pair, std._One_then_variadic_args_t tag, std.ColInfoAllocator* _Val1)
     {
         ejv(_Val1);
-        dml((std.nm*)pair);
+        dml((std.ColInfoVectorData*)pair);
         return pair;
     }
 
@@ -267,10 +267,10 @@ internal partial class Module1
         return old;
     }
 
-    internal static unsafe std.kq* InitUShortVectorPair(std.kq* pair, std._One_then_variadic_args_t tag, std.gb* _Val1, ushort** first, ushort** last, ushort** end)
+    internal static unsafe std.UInt16VectorPair* InitUShortVectorPair(std.UInt16VectorPair* pair, std._One_then_variadic_args_t tag, std.UInt16Allocator* _Val1, ushort** first, ushort** last, ushort** end)
     {
         ekl(_Val1);
-        SetUShortVectorData((std.kr*)pair, (ushort*)(*(int*)ForwardUShortPointer(first)), (ushort*)(*(int*)ForwardUShortPointer(last)), (ushort*)(*(int*)ForwardUShortPointer(end)));
+        SetUShortVectorData((std.UInt16VectorData*)pair, (ushort*)(*(int*)ForwardUShortPointer(first)), (ushort*)(*(int*)ForwardUShortPointer(last)), (ushort*)(*(int*)ForwardUShortPointer(end)));
         return pair;
     }
 
@@ -278,7 +278,7 @@ internal partial class Module1
     /// Sets first, last and end at offsets 0, 4 and 8. Callers must keep first &lt;= last &lt;=
     /// end; last equal to first means the vector is empty.
     /// </summary>
-    internal static unsafe std.nj* SetFkVectorData(std.nj* data, RefCount.fk* _First, RefCount.fk* _Last, RefCount.fk* _End)
+    internal static unsafe std.RefCountItemVectorData* SetFkVectorData(std.RefCountItemVectorData* data, RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _End)
     {
         *(int*)data = (int)_First;
         *(int*)((byte*)data + 4) = (int)_Last;
@@ -286,7 +286,7 @@ internal partial class Module1
         return data;
     }
 
-    internal static unsafe std.nk* SetRowPointerVectorData(std.nk* data, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _End)
+    internal static unsafe std.RowVectorData* SetRowPointerVectorData(std.RowVectorData* data, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _End)
     {
         *(int*)data = (int)_First;
         *(int*)((byte*)data + 4) = (int)_Last;
@@ -294,7 +294,7 @@ internal partial class Module1
         return data;
     }
 
-    internal static unsafe std.kr* SetUShortVectorData(std.kr* data, ushort* _First, ushort* _Last, ushort* _End)
+    internal static unsafe std.UInt16VectorData* SetUShortVectorData(std.UInt16VectorData* data, ushort* _First, ushort* _Last, ushort* _End)
     {
         *(int*)data = (int)_First;
         *(int*)((byte*)data + 4) = (int)_Last;
@@ -302,27 +302,27 @@ internal partial class Module1
         return data;
     }
 
-    internal static unsafe std.od* ForwardOdTuple(std.od* _Arg)
+    internal static unsafe std.WideCharVectorRefTuple* ForwardOdTuple(std.WideCharVectorRefTuple* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.of* ForwardOfTuple(std.of* _Arg)
+    internal static unsafe std.CharVectorRefTuple* ForwardOfTuple(std.CharVectorRefTuple* _Arg)
     {
         return _Arg;
     }
 
-    internal static std.dg PassComparer(std.dg _Val)
+    internal static std.LessComparer PassComparer(std.LessComparer _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.ez* ForwardCellAllocator(std.ez* _Arg)
+    internal static unsafe std.CellAllocator* ForwardCellAllocator(std.CellAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe RefCount.fk** ForwardFkPointer(RefCount.fk** _Arg)
+    internal static unsafe RefCount.Item** ForwardFkPointer(RefCount.Item** _Arg)
     {
         return _Arg;
     }
@@ -337,7 +337,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ez* PassCellAllocator(std.ez* _Arg)
+    internal static unsafe std.CellAllocator* PassCellAllocator(std.CellAllocator* _Arg)
     {
         return _Arg;
     }
@@ -349,17 +349,17 @@ internal partial class Module1
         return old;
     }
 
-    internal static unsafe std.lf* InitCellVectorPair(std.lf* pair, std._One_then_variadic_args_t tag, std.ez* _Val1, YExcel.BasicExcelCell** first, YExcel.BasicExcelCell** last, YExcel.BasicExcelCell** end)
+    internal static unsafe std.CellVectorPair* InitCellVectorPair(std.CellVectorPair* pair, std._One_then_variadic_args_t tag, std.CellAllocator* _Val1, YExcel.BasicExcelCell** first, YExcel.BasicExcelCell** last, YExcel.BasicExcelCell** end)
     {
         ForwardCellAllocator(_Val1);
-        SetCellVectorData((std.nf*)pair, (YExcel.BasicExcelCell*)(*(int*)ForwardCellPointer(first)), (YExcel.BasicExcelCell*)(*(int*)ForwardCellPointer(last)), (YExcel.BasicExcelCell*)(*(int*)ForwardCellPointer(end)));
+        SetCellVectorData((std.CellVectorData*)pair, (YExcel.BasicExcelCell*)(*(int*)ForwardCellPointer(first)), (YExcel.BasicExcelCell*)(*(int*)ForwardCellPointer(last)), (YExcel.BasicExcelCell*)(*(int*)ForwardCellPointer(end)));
         return pair;
     }
 
     /// <summary>
     /// Same three-pointer layout as the other vector data setters.
     /// </summary>
-    internal static unsafe std.nf* SetCellVectorData(std.nf* data, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last, YExcel.BasicExcelCell* _End)
+    internal static unsafe std.CellVectorData* SetCellVectorData(std.CellVectorData* data, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last, YExcel.BasicExcelCell* _End)
     {
         *(int*)data = (int)_First;
         *(int*)((byte*)data + 4) = (int)_Last;
@@ -368,14 +368,14 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool LessChar(std.dg* comparer, char* _Left, char* _Right)
+    internal static unsafe bool LessChar(std.LessComparer* comparer, char* _Left, char* _Right)
     {
         // Orders characters by unsigned 16-bit code unit, not by culture.
         return *(ushort*)_Left < *(ushort*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool LessSByte(std.dg* comparer, sbyte* _Left, sbyte* _Right)
+    internal static unsafe bool LessSByte(std.LessComparer* comparer, sbyte* _Left, sbyte* _Right)
     {
         // Signed order, so -1 sorts before 0.
         return *_Left < *_Right;
@@ -386,9 +386,9 @@ internal partial class Module1
     /// and only then moves the end on by one 12-byte element. If construction fails, the end still
     /// covers only fully built cells.
     /// </summary>
-    internal static unsafe void AppendMergedCell(std.mm* backout, YExcel.Worksheet.MergedCells.MergedCell* cell)
+    internal static unsafe void AppendMergedCell(std.MergedCellBackoutGuard* backout, YExcel.Worksheet.MergedCells.MergedCell* cell)
     {
-        ConstructMergedCell((std.iv*)(*(int*)((byte*)backout + 8)), dag((YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((byte*)backout + 4)), ForwardMergedCell(cell));
+        ConstructMergedCell((std.MergedCellAllocator*)(*(int*)((byte*)backout + 8)), dag((YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((byte*)backout + 4)), ForwardMergedCell(cell));
         *(int*)((byte*)backout + 4) = *(int*)((byte*)backout + 4) + 12;
     }
 
@@ -402,7 +402,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructMergedCell(std.iv* allocator, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* value)
+    internal static unsafe void ConstructMergedCell(std.MergedCellAllocator* allocator, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* value)
     {
         // A merged cell takes 12 bytes, which matches the step used in AppendMergedCell.
         byx((YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12u, dux(_Ptr)), ForwardMergedCell(value));
@@ -487,14 +487,14 @@ internal partial class Module1
         *(ushort*)(record + 60) = *(ushort*)(source + 28);
     }
 
-    internal static unsafe void DestroyIntMap(std.tq* map)
+    internal static unsafe void DestroyIntMap(std.IntMap* map)
     {
-        TidyIntMap((std.ua*)map);
+        TidyIntMap((std.IntMapTree*)map);
     }
 
-    internal static unsafe void DestroyStringMap(std.tr* map)
+    internal static unsafe void DestroyStringMap(std.StringMap* map)
     {
-        TidyStringMap((std.ty*)map);
+        TidyStringMap((std.StringMapTree*)map);
     }
 
     /// <summary>
@@ -518,7 +518,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool XFIteratorsDiffer(std.ts* iterator, std.ts* _Right)
+    internal static unsafe bool XFIteratorsDiffer(std.XFConstIterator* iterator, std.XFConstIterator* _Right)
     {
         return !XFIteratorsEqual(iterator, _Right);
     }
@@ -527,30 +527,30 @@ internal partial class Module1
     /// XF records lie 64 bytes apart, so stepping moves the address by one record. There is no
     /// bounds check; compare against XFVectorEnd before calling CurrentXF.
     /// </summary>
-    internal static unsafe std.ts* NextXF(std.ts* iterator)
+    internal static unsafe std.XFConstIterator* NextXF(std.XFConstIterator* iterator)
     {
         *(int*)iterator = *(int*)iterator + 64;
         return iterator;
     }
 
-    internal static unsafe YExcel.Workbook.XF* CurrentXF(std.ts* iterator)
+    internal static unsafe YExcel.Workbook.XF* CurrentXF(std.XFConstIterator* iterator)
     {
         return (YExcel.Workbook.XF*)(*(int*)iterator);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool StringMapIteratorsDiffer(std.tt* iterator, std.tt* _Right)
+    internal static unsafe bool StringMapIteratorsDiffer(std.StringMapConstIterator* iterator, std.StringMapConstIterator* _Right)
     {
         return !StringMapIteratorsEqual(iterator, _Right);
     }
 
-    internal static unsafe std.tu* StringMapEntry(std.tt* iterator)
+    internal static unsafe std.StringMapValue* StringMapEntry(std.StringMapConstIterator* iterator)
     {
         return UnfancyStringMapEntry(GetStringMapNodeValue(iterator));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool FontIteratorsDiffer(std.tv* iterator, std.tv* _Right)
+    internal static unsafe bool FontIteratorsDiffer(std.FontConstIterator* iterator, std.FontConstIterator* _Right)
     {
         return !FontIteratorsEqual(iterator, _Right);
     }
@@ -558,88 +558,88 @@ internal partial class Module1
     /// <summary>
     /// Font records lie 68 bytes apart.
     /// </summary>
-    internal static unsafe std.tv* NextFont(std.tv* iterator)
+    internal static unsafe std.FontConstIterator* NextFont(std.FontConstIterator* iterator)
     {
         *(int*)iterator = *(int*)iterator + 68;
         return iterator;
     }
 
-    internal static unsafe YExcel.Workbook.Font* CurrentFont(std.tv* iterator)
+    internal static unsafe YExcel.Workbook.Font* CurrentFont(std.FontConstIterator* iterator)
     {
         return (YExcel.Workbook.Font*)(*(int*)iterator);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IntMapIteratorsDiffer(std.tw* iterator, std.tw* _Right)
+    internal static unsafe bool IntMapIteratorsDiffer(std.IntMapConstIterator* iterator, std.IntMapConstIterator* _Right)
     {
         return !IntMapIteratorsEqual(iterator, _Right);
     }
 
-    internal static unsafe std.tw* NextIntMapEntry(std.tw* iterator)
+    internal static unsafe std.IntMapConstIterator* NextIntMapEntry(std.IntMapConstIterator* iterator)
     {
-        euk((std.ul*)iterator);
+        euk((std.IntMapUncheckedIterator*)iterator);
         return iterator;
     }
 
-    internal static unsafe std.tx* IntMapEntry(std.tw* iterator)
+    internal static unsafe std.IntMapValue* IntMapEntry(std.IntMapConstIterator* iterator)
     {
         return UnfancyIntMapEntry(GetIntMapNodeValue(iterator));
     }
 
-    internal static unsafe std.tz* FindInStringMap(std.ty* map, std.tz* result, std.ek* _Keyval)
+    internal static unsafe std.StringMapIterator* FindInStringMap(std.StringMapTree* map, std.StringMapIterator* result, std.WideString* _Keyval)
     {
         ConstructStringMapIterator(result, evd(map, _Keyval), GetStringMapData(map));
         return result;
     }
 
-    internal static unsafe std.tz* StringMapBegin(std.ty* map, std.tz* result)
+    internal static unsafe std.StringMapIterator* StringMapBegin(std.StringMapTree* map, std.StringMapIterator* result)
     {
-        std.uf* data = GetStringMapData(map);
+        std.StringMapData* data = GetStringMapData(map);
         // The first word of the data is the head node (end); begin is the head's left link.
-        ConstructStringMapIterator(result, (std.ue*)(*(int*)(*(int*)data)), data);
+        ConstructStringMapIterator(result, (std.StringMapNode*)(*(int*)(*(int*)data)), data);
         return result;
     }
 
-    internal static unsafe void TidyStringMap(std.ty* map)
+    internal static unsafe void TidyStringMap(std.StringMapTree* map)
     {
-        std.uf* data = GetStringMapData(map);
+        std.StringMapData* data = GetStringMapData(map);
         eve(data, GetStringMapAllocator(map));
     }
 
-    internal static unsafe std.tw* FindInIntMap(std.ua* map, std.tw* result, int* _Keyval)
+    internal static unsafe std.IntMapConstIterator* FindInIntMap(std.IntMapTree* map, std.IntMapConstIterator* result, int* _Keyval)
     {
         ConstructIntMapConstIterator(result, evi(map, _Keyval), GetIntMapData(map));
         return result;
     }
 
-    internal static unsafe std.tw* IntMapBegin(std.ua* map, std.tw* result)
+    internal static unsafe std.IntMapConstIterator* IntMapBegin(std.IntMapTree* map, std.IntMapConstIterator* result)
     {
-        std.uh* data = GetIntMapData(map);
+        std.IntMapData* data = GetIntMapData(map);
         // Const overload. The mutable overload below builds the same position from the mutable
         // data.
-        ConstructIntMapConstIterator(result, (std.ug*)(*(int*)(*(int*)data)), data);
+        ConstructIntMapConstIterator(result, (std.IntMapNode*)(*(int*)(*(int*)data)), data);
         return result;
     }
 
-    internal static unsafe std.ub* IntMapBegin(std.ua* map, std.ub* result)
+    internal static unsafe std.IntMapIterator* IntMapBegin(std.IntMapTree* map, std.IntMapIterator* result)
     {
-        std.uh* data = GetIntMapDataMutable(map);
-        ConstructIntMapIterator(result, (std.ug*)(*(int*)(*(int*)data)), data);
+        std.IntMapData* data = GetIntMapDataMutable(map);
+        ConstructIntMapIterator(result, (std.IntMapNode*)(*(int*)(*(int*)data)), data);
         return result;
     }
 
-    internal static unsafe void TidyIntMap(std.ua* map)
+    internal static unsafe void TidyIntMap(std.IntMapTree* map)
     {
-        std.uh* data = GetIntMapDataMutable(map);
+        std.IntMapData* data = GetIntMapDataMutable(map);
         evj(data, GetIntMapAllocator(map));
     }
 
     /// <summary>
     /// The end iterator takes the last pointer at offset 4, one past the final used record.
     /// </summary>
-    internal static unsafe std.uc* XFVectorEnd(std.fy* vector, std.uc* result)
+    internal static unsafe std.XFIterator* XFVectorEnd(std.XFVector* vector, std.XFIterator* result)
     {
-        std.kn* data = (std.kn*)vector;
+        std.XFVectorData* data = (std.XFVectorData*)vector;
         ConstructXFIterator(result, (YExcel.Workbook.XF*)(*(int*)((byte*)data + 4)), (std._Container_base0*)PassXFVector(data));
         return result;
     }
@@ -648,9 +648,9 @@ internal partial class Module1
     /// The begin iterator takes the first pointer at offset 0. On an empty vector it equals the end
     /// iterator.
     /// </summary>
-    internal static unsafe std.uc* XFVectorBegin(std.fy* vector, std.uc* result)
+    internal static unsafe std.XFIterator* XFVectorBegin(std.XFVector* vector, std.XFIterator* result)
     {
-        std.kn* data = (std.kn*)vector;
+        std.XFVectorData* data = (std.XFVectorData*)vector;
         ConstructXFIterator(result, (YExcel.Workbook.XF*)(*(int*)data), (std._Container_base0*)PassXFVector(data));
         return result;
     }
@@ -658,62 +658,62 @@ internal partial class Module1
     /// <summary>
     /// Offset 4 holds one past the last used font.
     /// </summary>
-    internal static unsafe std.ud* FontVectorEnd(std.fz* vector, std.ud* result)
+    internal static unsafe std.FontIterator* FontVectorEnd(std.FontVector* vector, std.FontIterator* result)
     {
-        std.kp* data = (std.kp*)vector;
+        std.FontVectorData* data = (std.FontVectorData*)vector;
         ConstructFontIterator(result, (YExcel.Workbook.Font*)(*(int*)((byte*)data + 4)), (std._Container_base0*)PassFontVector(data));
         return result;
     }
 
-    internal static unsafe std.ud* FontVectorBegin(std.fz* vector, std.ud* result)
+    internal static unsafe std.FontIterator* FontVectorBegin(std.FontVector* vector, std.FontIterator* result)
     {
-        std.kp* data = (std.kp*)vector;
+        std.FontVectorData* data = (std.FontVectorData*)vector;
         ConstructFontIterator(result, (YExcel.Workbook.Font*)(*(int*)data), (std._Container_base0*)PassFontVector(data));
         return result;
     }
 
-    internal static unsafe std.tz* ConstructStringMapIterator(std.tz* iterator, std.ue* node, std.uf* list)
+    internal static unsafe std.StringMapIterator* ConstructStringMapIterator(std.StringMapIterator* iterator, std.StringMapNode* node, std.StringMapData* list)
     {
-        ConstructStringMapConstIterator((std.tt*)iterator, node, list);
+        ConstructStringMapConstIterator((std.StringMapConstIterator*)iterator, node, list);
         return iterator;
     }
 
-    internal static unsafe std.tw* ConstructIntMapConstIterator(std.tw* iterator, std.ug* node, std.uh* list)
+    internal static unsafe std.IntMapConstIterator* ConstructIntMapConstIterator(std.IntMapConstIterator* iterator, std.IntMapNode* node, std.IntMapData* list)
     {
-        InitIntMapIterator((std.ul*)iterator, node, list);
+        InitIntMapIterator((std.IntMapUncheckedIterator*)iterator, node, list);
         return iterator;
     }
 
-    internal static unsafe std.ub* ConstructIntMapIterator(std.ub* iterator, std.ug* node, std.uh* list)
+    internal static unsafe std.IntMapIterator* ConstructIntMapIterator(std.IntMapIterator* iterator, std.IntMapNode* node, std.IntMapData* list)
     {
-        ConstructIntMapConstIterator((std.tw*)iterator, node, list);
+        ConstructIntMapConstIterator((std.IntMapConstIterator*)iterator, node, list);
         return iterator;
     }
 
-    internal static unsafe std.uc* ConstructXFIterator(std.uc* iterator, YExcel.Workbook.XF* item, std._Container_base0* container)
+    internal static unsafe std.XFIterator* ConstructXFIterator(std.XFIterator* iterator, YExcel.Workbook.XF* item, std._Container_base0* container)
     {
-        InitXFIterator((std.ts*)iterator, item, container);
+        InitXFIterator((std.XFConstIterator*)iterator, item, container);
         return iterator;
     }
 
-    internal static unsafe std.ud* ConstructFontIterator(std.ud* iterator, YExcel.Workbook.Font* item, std._Container_base0* container)
+    internal static unsafe std.FontIterator* ConstructFontIterator(std.FontIterator* iterator, YExcel.Workbook.Font* item, std._Container_base0* container)
     {
-        InitFontIterator((std.tv*)iterator, item, container);
+        InitFontIterator((std.FontConstIterator*)iterator, item, container);
         return iterator;
     }
 
-    internal static unsafe std.tt* ConstructStringMapConstIterator(std.tt* iterator, std.ue* node, std.uf* list)
+    internal static unsafe std.StringMapConstIterator* ConstructStringMapConstIterator(std.StringMapConstIterator* iterator, std.StringMapNode* node, std.StringMapData* list)
     {
-        InitStringMapIterator((std.uk*)iterator, node, list);
+        InitStringMapIterator((std.StringMapUncheckedIterator*)iterator, node, list);
         return iterator;
     }
 
-    internal static unsafe std.tx* UnfancyIntMapEntry(std.tx* _Val)
+    internal static unsafe std.IntMapValue* UnfancyIntMapEntry(std.IntMapValue* _Val)
     {
         return PassIntMapEntry(_Val);
     }
 
-    internal static unsafe std.tu* UnfancyStringMapEntry(std.tu* _Val)
+    internal static unsafe std.StringMapValue* UnfancyStringMapEntry(std.StringMapValue* _Val)
     {
         return PassStringMapEntry(_Val);
     }
@@ -723,7 +723,7 @@ internal partial class Module1
     /// two different vectors are compared without complaint.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool XFIteratorsEqual(std.ts* iterator, std.ts* _Right)
+    internal static unsafe bool XFIteratorsEqual(std.XFConstIterator* iterator, std.XFConstIterator* _Right)
     {
         CheckXFIteratorsCompatible(iterator, _Right);
         return *(int*)iterator == *(int*)_Right;
@@ -732,7 +732,7 @@ internal partial class Module1
     /// <summary>
     /// Records the element address, then attaches the container through bne.
     /// </summary>
-    internal static unsafe std.ts* InitXFIterator(std.ts* iterator, YExcel.Workbook.XF* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.XFConstIterator* InitXFIterator(std.XFConstIterator* iterator, YExcel.Workbook.XF* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = (int)_Parg;
         bne((std._Iterator_base0*)iterator, (void*)_Pvector);
@@ -740,7 +740,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool StringMapIteratorsEqual(std.tt* iterator, std.tt* _Right)
+    internal static unsafe bool StringMapIteratorsEqual(std.StringMapConstIterator* iterator, std.StringMapConstIterator* _Right)
     {
         // No compatibility check is made here; only the node addresses are compared.
         return *(int*)iterator == *(int*)_Right;
@@ -750,12 +750,12 @@ internal partial class Module1
     /// The stored key and value pair starts 16 bytes into a list node, after the node's own link
     /// fields.
     /// </summary>
-    internal static unsafe std.tu* GetStringMapNodeValue(std.tt* iterator)
+    internal static unsafe std.StringMapValue* GetStringMapNodeValue(std.StringMapConstIterator* iterator)
     {
-        return (std.tu*)(*(int*)iterator + 16);
+        return (std.StringMapValue*)(*(int*)iterator + 16);
     }
 
-    internal static unsafe std.uk* InitStringMapIterator(std.uk* iterator, std.ue* _Pnode, std.uf* _Plist)
+    internal static unsafe std.StringMapUncheckedIterator* InitStringMapIterator(std.StringMapUncheckedIterator* iterator, std.StringMapNode* _Pnode, std.StringMapData* _Plist)
     {
         *(int*)iterator = (int)_Pnode;
         bne((std._Iterator_base0*)iterator, (void*)_Plist);
@@ -763,13 +763,13 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool FontIteratorsEqual(std.tv* iterator, std.tv* _Right)
+    internal static unsafe bool FontIteratorsEqual(std.FontConstIterator* iterator, std.FontConstIterator* _Right)
     {
         CheckFontIteratorsCompatible(iterator, _Right);
         return *(int*)iterator == *(int*)_Right;
     }
 
-    internal static unsafe std.tv* InitFontIterator(std.tv* iterator, YExcel.Workbook.Font* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.FontConstIterator* InitFontIterator(std.FontConstIterator* iterator, YExcel.Workbook.Font* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = (int)_Parg;
         bne((std._Iterator_base0*)iterator, (void*)_Pvector);
@@ -777,7 +777,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IntMapIteratorsEqual(std.tw* iterator, std.tw* _Right)
+    internal static unsafe bool IntMapIteratorsEqual(std.IntMapConstIterator* iterator, std.IntMapConstIterator* _Right)
     {
         return *(int*)iterator == *(int*)_Right;
     }
@@ -785,51 +785,51 @@ internal partial class Module1
     /// <summary>
     /// Same 16-byte header as in the string map nodes.
     /// </summary>
-    internal static unsafe std.tx* GetIntMapNodeValue(std.tw* iterator)
+    internal static unsafe std.IntMapValue* GetIntMapNodeValue(std.IntMapConstIterator* iterator)
     {
-        return (std.tx*)(*(int*)iterator + 16);
+        return (std.IntMapValue*)(*(int*)iterator + 16);
     }
 
-    internal static unsafe std.ul* InitIntMapIterator(std.ul* iterator, std.ug* _Pnode, std.uh* _Plist)
+    internal static unsafe std.IntMapUncheckedIterator* InitIntMapIterator(std.IntMapUncheckedIterator* iterator, std.IntMapNode* _Pnode, std.IntMapData* _Plist)
     {
         *(int*)iterator = (int)_Pnode;
         bne((std._Iterator_base0*)iterator, (void*)_Plist);
         return iterator;
     }
 
-    internal static unsafe std.uf* GetStringMapData(std.ty* map)
+    internal static unsafe std.StringMapData* GetStringMapData(std.StringMapTree* map)
     {
-        return PassStringMapData((std.uf*)map);
+        return PassStringMapData((std.StringMapData*)map);
     }
 
-    internal static unsafe std.um* GetStringMapAllocator(std.ty* map)
+    internal static unsafe std.StringMapNodeAllocator* GetStringMapAllocator(std.StringMapTree* map)
     {
-        return GetStringListAllocator((std.uq*)map);
+        return GetStringListAllocator((std.StringMapInnerPair*)map);
     }
 
-    internal static unsafe std.uh* GetIntMapData(std.ua* map)
+    internal static unsafe std.IntMapData* GetIntMapData(std.IntMapTree* map)
     {
-        return PassIntMapData((std.uh*)map);
+        return PassIntMapData((std.IntMapData*)map);
     }
 
-    internal static unsafe std.uh* GetIntMapDataMutable(std.ua* map)
+    internal static unsafe std.IntMapData* GetIntMapDataMutable(std.IntMapTree* map)
     {
-        return PassIntMapDataMutable((std.uh*)map);
+        return PassIntMapDataMutable((std.IntMapData*)map);
     }
 
-    internal static unsafe std.uo* GetIntMapAllocator(std.ua* map)
+    internal static unsafe std.IntMapNodeAllocator* GetIntMapAllocator(std.IntMapTree* map)
     {
-        return GetIntListAllocator((std.ur*)map);
+        return GetIntListAllocator((std.IntMapInnerPair*)map);
     }
 
     /// <summary>
     /// Used when the storage cannot be taken over. The characters are copied, and the length is
     /// read from offset 16 of the source string.
     /// </summary>
-    internal static unsafe void MoveAssignStringByCopy(std.ek* target, std.ek* _Right, std.cb tag)
+    internal static unsafe void MoveAssignStringByCopy(std.WideString* target, std.WideString* _Right, std.cb tag)
     {
         dgp(WideStringAllocator(target), WideStringAllocator(_Right));
-        crp(target, crv((std.ig*)_Right), (uint)(*(int*)((byte*)_Right + 16)));
+        crp(target, crv((std.WideStringData*)_Right), (uint)(*(int*)((byte*)_Right + 16)));
     }
 
     /// <summary>
@@ -837,33 +837,33 @@ internal partial class Module1
     /// is. The target is emptied first so its old buffer is not leaked when the contents are taken
     /// over.
     /// </summary>
-    internal static unsafe void MoveAssignStringByTakingContents(std.ek* target, std.ek* _Right, std._Equal_allocators tag)
+    internal static unsafe void MoveAssignStringByTakingContents(std.WideString* target, std.WideString* _Right, std._Equal_allocators tag)
     {
         crm(target);
         dgr(WideStringAllocator(target), WideStringAllocator(_Right));
         crt(target, _Right);
     }
 
-    internal static unsafe void CheckXFIteratorsCompatible(std.ts* iterator, std.ts* _Right)
+    internal static unsafe void CheckXFIteratorsCompatible(std.XFConstIterator* iterator, std.XFConstIterator* _Right)
     {
     }
 
-    internal static unsafe void CheckFontIteratorsCompatible(std.tv* iterator, std.tv* _Right)
+    internal static unsafe void CheckFontIteratorsCompatible(std.FontConstIterator* iterator, std.FontConstIterator* _Right)
     {
     }
 
-    internal static unsafe std.um* GetStringListAllocator(std.uq* pair)
+    internal static unsafe std.StringMapNodeAllocator* GetStringListAllocator(std.StringMapInnerPair* pair)
     {
-        return (std.um*)pair;
+        return (std.StringMapNodeAllocator*)pair;
     }
 
-    internal static unsafe std.uo* GetIntListAllocator(std.ur* pair)
+    internal static unsafe std.IntMapNodeAllocator* GetIntListAllocator(std.IntMapInnerPair* pair)
     {
-        return (std.uo*)pair;
+        return (std.IntMapNodeAllocator*)pair;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool StringsDiffer(std.ek* _Left, std.ek* _Right)
+    internal static unsafe bool StringsDiffer(std.WideString* _Left, std.WideString* _Right)
     {
         return !ewx(_Left, _Right);
     }
@@ -873,68 +873,68 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.kn* PassXFVector(std.kn* _Val)
+    internal static unsafe std.XFVectorData* PassXFVector(std.XFVectorData* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.kp* PassFontVector(std.kp* _Val)
+    internal static unsafe std.FontVectorData* PassFontVector(std.FontVectorData* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.ek* ForwardString(std.ek* _Val)
+    internal static unsafe std.WideString* ForwardString(std.WideString* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.ek* PassString(std.ek* _Val)
+    internal static unsafe std.WideString* PassString(std.WideString* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.tx* PassIntMapEntry(std.tx* _Val)
+    internal static unsafe std.IntMapValue* PassIntMapEntry(std.IntMapValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.tu* PassStringMapEntry(std.tu* _Val)
+    internal static unsafe std.StringMapValue* PassStringMapEntry(std.StringMapValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.uf* PassStringMapData(std.uf* _Val)
+    internal static unsafe std.StringMapData* PassStringMapData(std.StringMapData* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.uu* InitStringMapPair(std.uu* pair, std._One_then_variadic_args_t tag, std.un* _Val1, std._Zero_then_variadic_args_t* rest)
+    internal static unsafe std.StringMapPair* InitStringMapPair(std.StringMapPair* pair, std._One_then_variadic_args_t tag, std.WideStringLess* _Val1, std._Zero_then_variadic_args_t* rest)
     {
         ext(_Val1);
-        ewv((std.uq*)pair, *dwt(rest));
+        ewv((std.StringMapInnerPair*)pair, *dwt(rest));
         return pair;
     }
 
-    internal static unsafe std.uh* PassIntMapData(std.uh* _Val)
+    internal static unsafe std.IntMapData* PassIntMapData(std.IntMapData* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.uh* PassIntMapDataMutable(std.uh* _Val)
+    internal static unsafe std.IntMapData* PassIntMapDataMutable(std.IntMapData* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.uv* InitIntMapPair(std.uv* pair, std._One_then_variadic_args_t tag, std.up* _Val1, std._Zero_then_variadic_args_t* rest)
+    internal static unsafe std.IntMapPair* InitIntMapPair(std.IntMapPair* pair, std._One_then_variadic_args_t tag, std.IntLess* _Val1, std._Zero_then_variadic_args_t* rest)
     {
         exu(_Val1);
-        eww((std.ur*)pair, *dwt(rest));
+        eww((std.IntMapInnerPair*)pair, *dwt(rest));
         return pair;
     }
 
-    internal static unsafe std.uf* GetStringMapDataMutable(std.ty* map)
+    internal static unsafe std.StringMapData* GetStringMapDataMutable(std.StringMapTree* map)
     {
-        return PassStringMapData((std.uf*)map);
+        return PassStringMapData((std.StringMapData*)map);
     }
 
     /// <summary>
@@ -942,7 +942,7 @@ internal partial class Module1
     /// the value from ewn, and bon is called once the two are equal instead of letting the list
     /// grow.
     /// </summary>
-    internal static unsafe void CheckStringMapLength(std.ty* map)
+    internal static unsafe void CheckStringMapLength(std.StringMapTree* map)
     {
         if ((int)ewn(map) == *(int*)((byte*)GetStringMapData(map) + 4))
         {
@@ -954,12 +954,12 @@ internal partial class Module1
     /// The size per node is worked out by eyg, and the raw block comes from dhq. The node is not
     /// constructed here.
     /// </summary>
-    internal static unsafe std.ue* AllocateStringMapNodes(std.um* allocator, uint _Count)
+    internal static unsafe std.StringMapNode* AllocateStringMapNodes(std.StringMapNodeAllocator* allocator, uint _Count)
     {
-        return (std.ue*)dhq(eyg(_Count));
+        return (std.StringMapNode*)dhq(eyg(_Count));
     }
 
-    internal static unsafe void CheckIntMapLength(std.ua* map)
+    internal static unsafe void CheckIntMapLength(std.IntMapTree* map)
     {
         if ((int)ewq(map) == *(int*)((byte*)GetIntMapDataMutable(map) + 4))
         {
@@ -967,19 +967,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ug* AllocateIntMapNodes(std.uo* allocator, uint _Count)
+    internal static unsafe std.IntMapNode* AllocateIntMapNodes(std.IntMapNodeAllocator* allocator, uint _Count)
     {
-        return (std.ug*)dhq(eyg(_Count));
+        return (std.IntMapNode*)dhq(eyg(_Count));
     }
 
-    internal static unsafe void DisposeStringMapNodeGuard(std.va* guard)
+    internal static unsafe void DisposeStringMapNodeGuard(std.StringMapNodeGuard* guard)
     {
-        ReleaseStringMapNode((std.ux*)guard);
+        ReleaseStringMapNode((std.StringMapNodeGuardBase*)guard);
     }
 
-    internal static unsafe void DisposeIntMapNodeGuard(std.vb* guard)
+    internal static unsafe void DisposeIntMapNodeGuard(std.IntMapNodeGuard* guard)
     {
-        ReleaseIntMapNode((std.uz*)guard);
+        ReleaseIntMapNode((std.IntMapNodeGuardBase*)guard);
     }
 
     /// <summary>
@@ -987,7 +987,7 @@ internal partial class Module1
     /// ownership has already passed to the list, so nothing is freed. Otherwise exactly one node is
     /// returned.
     /// </summary>
-    internal static unsafe void ReleaseStringMapNode(std.ux* guard)
+    internal static unsafe void ReleaseStringMapNode(std.StringMapNodeGuardBase* guard)
     {
         if (*(int*)((byte*)guard + 4) != 0)
         {
@@ -998,7 +998,7 @@ internal partial class Module1
     /// <summary>
     /// Same layout and rule as the string map guard.
     /// </summary>
-    internal static unsafe void ReleaseIntMapNode(std.uz* guard)
+    internal static unsafe void ReleaseIntMapNode(std.IntMapNodeGuardBase* guard)
     {
         if (*(int*)((byte*)guard + 4) != 0)
         {
@@ -1006,12 +1006,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.um* GetStringMapAllocatorMutable(std.ty* map)
+    internal static unsafe std.StringMapNodeAllocator* GetStringMapAllocatorMutable(std.StringMapTree* map)
     {
-        return GetStringListAllocator((std.uq*)map);
+        return GetStringListAllocator((std.StringMapInnerPair*)map);
     }
 
-    internal static unsafe uint GetStringMapMaxSize(std.um* allocator)
+    internal static unsafe uint GetStringMapMaxSize(std.StringMapNodeAllocator* allocator)
     {
         return 97612893u;
     }

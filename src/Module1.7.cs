@@ -96,7 +96,7 @@ internal partial class Module1
         return _Dst;
     }
 
-    internal static unsafe void* dur(RefCount.fh* _Ptr) => (void*)_Ptr;
+    internal static unsafe void* dur(RefCount.Entry* _Ptr) => (void*)_Ptr;
 
     internal static unsafe void* duw(YExcel.Worksheet* _Ptr) => (void*)_Ptr;
 
@@ -104,7 +104,7 @@ internal partial class Module1
 
     internal static unsafe void* duz(YExcel.Worksheet.CellTable.RowBlock* _Ptr) => (void*)_Ptr;
 
-    internal static unsafe void* dva(RefCount.fk* _Ptr) => (void*)_Ptr;
+    internal static unsafe void* dva(RefCount.Item* _Ptr) => (void*)_Ptr;
 
     internal static unsafe void* dvb(YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr) => (void*)_Ptr;
 
@@ -132,63 +132,63 @@ internal partial class Module1
 
     internal static unsafe void* eis(std.hw** _Ptr) => (void*)_Ptr;
 
-    internal static unsafe int dtx(std.eo* _Arg) => (int)_Arg;
+    internal static unsafe int dtx(std.WideCharVector* _Arg) => (int)_Arg;
 
-    internal static unsafe int duh(std.en* _Arg) => (int)_Arg;
+    internal static unsafe int duh(std.CharVector* _Arg) => (int)_Arg;
 
-    internal static unsafe sbyte* dko(std.bv* _It) => (sbyte*)(*(int*)_It);
+    internal static unsafe sbyte* dko(std.NarrowStringIterator* _It) => (sbyte*)(*(int*)_It);
 
-    internal static unsafe std.un* ext(std.un* _Arg) => _Arg;
+    internal static unsafe std.WideStringLess* ext(std.WideStringLess* _Arg) => _Arg;
 
-    internal static unsafe std.up* exu(std.up* _Arg) => _Arg;
+    internal static unsafe std.IntLess* exu(std.IntLess* _Arg) => _Arg;
 
-    internal static unsafe std.gb* cjg(std.gb* self) => self;
+    internal static unsafe std.UInt16Allocator* cjg(std.UInt16Allocator* self) => self;
 
-    internal static unsafe std.gg* ckq(std.gg* self) => self;
+    internal static unsafe std.UInt32Allocator* ckq(std.UInt32Allocator* self) => self;
 
-    internal static unsafe std.ge* clq(std.ge* self) => self;
+    internal static unsafe std.WideCharAllocator* clq(std.WideCharAllocator* self) => self;
 
-    internal static unsafe std.gh* cmb(std.gh* self) => self;
+    internal static unsafe std.CharAllocator* cmb(std.CharAllocator* self) => self;
 
-    internal static unsafe std.jt* dks(std.jt* self) => self;
+    internal static unsafe std.CellVectorAllocator* dks(std.CellVectorAllocator* self) => self;
 
-    internal static unsafe std.it* dkx(std.it* self) => self;
+    internal static unsafe std.RefCountEntryAllocator* dkx(std.RefCountEntryAllocator* self) => self;
 
-    internal static unsafe std.iu* dli(std.iu* self) => self;
+    internal static unsafe std.WorksheetAllocator* dli(std.WorksheetAllocator* self) => self;
 
-    internal static unsafe std.iv* dln(std.iv* self) => self;
+    internal static unsafe std.MergedCellAllocator* dln(std.MergedCellAllocator* self) => self;
 
-    internal static unsafe std.iw* dlt(std.iw* self) => self;
+    internal static unsafe std.RowBlockAllocator* dlt(std.RowBlockAllocator* self) => self;
 
-    internal static unsafe std.ix* dlx(std.ix* self) => self;
+    internal static unsafe std.RefCountItemAllocator* dlx(std.RefCountItemAllocator* self) => self;
 
-    internal static unsafe std.iy* dmg(std.iy* self) => self;
+    internal static unsafe std.RowAllocator* dmg(std.RowAllocator* self) => self;
 
-    internal static unsafe std.ke* dmk(std.ke* self) => self;
+    internal static unsafe std.XfrkAllocator* dmk(std.XfrkAllocator* self) => self;
 
-    internal static unsafe std.iz* dmt(std.iz* self) => self;
+    internal static unsafe std.ColInfoAllocator* dmt(std.ColInfoAllocator* self) => self;
 
-    internal static unsafe std.ja* dne(std.ja* self) => self;
+    internal static unsafe std.BoundSheetAllocator* dne(std.BoundSheetAllocator* self) => self;
 
-    internal static unsafe std.jb* dnn(std.jb* self) => self;
+    internal static unsafe std.FormatAllocator* dnn(std.FormatAllocator* self) => self;
 
-    internal static unsafe std.jc* dnx(std.jc* self) => self;
+    internal static unsafe std.StyleAllocator* dnx(std.StyleAllocator* self) => self;
 
-    internal static unsafe std.jd* doh(std.jd* self) => self;
+    internal static unsafe std.XFAllocator* doh(std.XFAllocator* self) => self;
 
-    internal static unsafe std.je* dor(std.je* self) => self;
+    internal static unsafe std.FontAllocator* dor(std.FontAllocator* self) => self;
 
-    internal static unsafe std.jf* dpl(std.jf* self) => self;
+    internal static unsafe std.LargeStringAllocator* dpl(std.LargeStringAllocator* self) => self;
 
-    internal static unsafe std.ng* dkp(std.ng* self) => (std.ng*)dke((std.nf*)self);
+    internal static unsafe std.CellVectorVectorData* dkp(std.CellVectorVectorData* self) => (std.CellVectorVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.ln* dkt(std.ln* self) => (std.ln*)dke((std.nf*)self);
+    internal static unsafe std.RefCountEntryVectorData* dkt(std.RefCountEntryVectorData* self) => (std.RefCountEntryVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.lo* dky(std.lo* self) => (std.lo*)dke((std.nf*)self);
+    internal static unsafe std.WorksheetVectorData* dky(std.WorksheetVectorData* self) => (std.WorksheetVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.nh* dlj(std.nh* self) => (std.nh*)dke((std.nf*)self);
+    internal static unsafe std.MergedCellVectorData* dlj(std.MergedCellVectorData* self) => (std.MergedCellVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.nh* dlj(std.nh* self, int _First, int _Last, int _End)
+    internal static unsafe std.MergedCellVectorData* dlj(std.MergedCellVectorData* self, int _First, int _Last, int _End)
     {
         *(int*)self = _First;
         *(int*)((byte*)self + 4) = _Last;
@@ -196,9 +196,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ni* dlo(std.ni* self) => (std.ni*)dke((std.nf*)self);
+    internal static unsafe std.RowBlockVectorData* dlo(std.RowBlockVectorData* self) => (std.RowBlockVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.ni* dlo(std.ni* self, int _First, int _Last, int _End)
+    internal static unsafe std.RowBlockVectorData* dlo(std.RowBlockVectorData* self, int _First, int _Last, int _End)
     {
         *(int*)self = _First;
         *(int*)((byte*)self + 4) = _Last;
@@ -206,15 +206,15 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.nj* dlu(std.nj* self) => (std.nj*)dke((std.nf*)self);
+    internal static unsafe std.RefCountItemVectorData* dlu(std.RefCountItemVectorData* self) => (std.RefCountItemVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.nk* dly(std.nk* self) => (std.nk*)dke((std.nf*)self);
+    internal static unsafe std.RowVectorData* dly(std.RowVectorData* self) => (std.RowVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.nl* dmh(std.nl* self) => (std.nl*)dke((std.nf*)self);
+    internal static unsafe std.XfrkVectorData* dmh(std.XfrkVectorData* self) => (std.XfrkVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.nm* dml(std.nm* self) => (std.nm*)dke((std.nf*)self);
+    internal static unsafe std.ColInfoVectorData* dml(std.ColInfoVectorData* self) => (std.ColInfoVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.nm* dml(std.nm* self, int _First, int _Last, int _End)
+    internal static unsafe std.ColInfoVectorData* dml(std.ColInfoVectorData* self, int _First, int _Last, int _End)
     {
         *(int*)self = _First;
         *(int*)((byte*)self + 4) = _Last;
@@ -222,25 +222,25 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.kh* dmu(std.kh* self) => (std.kh*)dke((std.nf*)self);
+    internal static unsafe std.BoundSheetVectorData* dmu(std.BoundSheetVectorData* self) => (std.BoundSheetVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.kj* dnf(std.kj* self) => (std.kj*)dke((std.nf*)self);
+    internal static unsafe std.FormatVectorData* dnf(std.FormatVectorData* self) => (std.FormatVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.kl* dno(std.kl* self) => (std.kl*)dke((std.nf*)self);
+    internal static unsafe std.StyleVectorData* dno(std.StyleVectorData* self) => (std.StyleVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.kn* dny(std.kn* self) => (std.kn*)dke((std.nf*)self);
+    internal static unsafe std.XFVectorData* dny(std.XFVectorData* self) => (std.XFVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.kp* doi(std.kp* self) => (std.kp*)dke((std.nf*)self);
+    internal static unsafe std.FontVectorData* doi(std.FontVectorData* self) => (std.FontVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.kr* dos(std.kr* self) => (std.kr*)dke((std.nf*)self);
+    internal static unsafe std.UInt16VectorData* dos(std.UInt16VectorData* self) => (std.UInt16VectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.kt* dpc(std.kt* self) => (std.kt*)dke((std.nf*)self);
+    internal static unsafe std.LargeStringVectorData* dpc(std.LargeStringVectorData* self) => (std.LargeStringVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.kv* dpn(std.kv* self) => (std.kv*)dke((std.nf*)self);
+    internal static unsafe std.WideCharVectorData* dpn(std.WideCharVectorData* self) => (std.WideCharVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.kx* dpq(std.kx* self) => (std.kx*)dke((std.nf*)self);
+    internal static unsafe std.UInt32VectorData* dpq(std.UInt32VectorData* self) => (std.UInt32VectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.kx* dpq(std.kx* self, int _First, int _Last, int _End)
+    internal static unsafe std.UInt32VectorData* dpq(std.UInt32VectorData* self, int _First, int _Last, int _End)
     {
         *(int*)self = _First;
         *(int*)((byte*)self + 4) = _Last;
@@ -248,9 +248,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.kz* dqa(std.kz* self) => (std.kz*)dke((std.nf*)self);
+    internal static unsafe std.CharVectorData* dqa(std.CharVectorData* self) => (std.CharVectorData*)dke((std.CellVectorData*)self);
 
-    internal static unsafe std.ig* dqg(std.ig* self)
+    internal static unsafe std.WideStringData* dqg(std.WideStringData* self)
     {
         // Size at +16 and capacity at +20; the buffer is left as it is.
         *(int*)((byte*)self + 16) = 0;
@@ -258,7 +258,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ih* dqi(std.ih* self)
+    internal static unsafe std.NarrowStringData* dqi(std.NarrowStringData* self)
     {
         // Size at +16 and capacity at +20; the buffer is left as it is.
         *(int*)((byte*)self + 16) = 0;
@@ -289,7 +289,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.uq* ewv(std.uq* self, std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.StringMapInnerPair* ewv(std.StringMapInnerPair* self, std._Zero_then_variadic_args_t _Tag)
     {
         // Head node at +0, size at +4.
         *(int*)self = 0;
@@ -297,7 +297,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ur* eww(std.ur* self, std._Zero_then_variadic_args_t _Tag)
+    internal static unsafe std.IntMapInnerPair* eww(std.IntMapInnerPair* self, std._Zero_then_variadic_args_t _Tag)
     {
         // Head node at +0, size at +4.
         *(int*)self = 0;
@@ -305,57 +305,57 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void cob(std.fp* self, YExcel.Worksheet* _First, YExcel.Worksheet* _Last) { }
+    internal static unsafe void cob(std.WorksheetVector* self, YExcel.Worksheet* _First, YExcel.Worksheet* _Last) { }
 
-    internal static unsafe void con(std.ex* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last) { }
+    internal static unsafe void con(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last) { }
 
-    internal static unsafe void cpk(std.fv* self, YExcel.Workbook.BoundSheet* _First, YExcel.Workbook.BoundSheet* _Last) { }
+    internal static unsafe void cpk(std.BoundSheetVector* self, YExcel.Workbook.BoundSheet* _First, YExcel.Workbook.BoundSheet* _Last) { }
 
-    internal static unsafe void cps(std.fx* self, YExcel.Workbook.Style* _First, YExcel.Workbook.Style* _Last) { }
+    internal static unsafe void cps(std.StyleVector* self, YExcel.Workbook.Style* _First, YExcel.Workbook.Style* _Last) { }
 
-    internal static unsafe void cpw(std.fy* self, YExcel.Workbook.XF* _First, YExcel.Workbook.XF* _Last) { }
+    internal static unsafe void cpw(std.XFVector* self, YExcel.Workbook.XF* _First, YExcel.Workbook.XF* _Last) { }
 
-    internal static unsafe void cqa(std.fz* self, YExcel.Workbook.Font* _First, YExcel.Workbook.Font* _Last) { }
+    internal static unsafe void cqa(std.FontVector* self, YExcel.Workbook.Font* _First, YExcel.Workbook.Font* _Last) { }
 
-    internal static unsafe void cqe(std.ga* self, ushort* _First, ushort* _Last) { }
+    internal static unsafe void cqe(std.UInt16Vector* self, ushort* _First, ushort* _Last) { }
 
-    internal static unsafe void cqj(std.gc* self, YExcel.LargeString* _First, YExcel.LargeString* _Last) { }
+    internal static unsafe void cqj(std.LargeStringVector* self, YExcel.LargeString* _First, YExcel.LargeString* _Last) { }
 
-    internal static unsafe void cqq(std.eo* self, char* _First, char* _Last) { }
+    internal static unsafe void cqq(std.WideCharVector* self, char* _First, char* _Last) { }
 
-    internal static unsafe void cqx(std.gf* self, uint* _First, uint* _Last) { }
+    internal static unsafe void cqx(std.UInt32Vector* self, uint* _First, uint* _Last) { }
 
-    internal static unsafe void crd(std.en* self, sbyte* _First, sbyte* _Last) { }
+    internal static unsafe void crd(std.CharVector* self, sbyte* _First, sbyte* _Last) { }
 
-    internal static unsafe void dkq(std.fn* self, std.ey* _First, std.ey* _Last) { }
+    internal static unsafe void dkq(std.CellVectorVector* self, std.CellVector* _First, std.CellVector* _Last) { }
 
-    internal static unsafe void dmi(std.ft* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _First, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Last) { }
+    internal static unsafe void dmi(std.XfrkVector* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _First, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Last) { }
 
-    internal static unsafe std.it* cns(std.fo* self) => RefCountEntryAllocatorFromBase((std.ju*)self);
+    internal static unsafe std.RefCountEntryAllocator* cns(std.RefCountEntryVector* self) => RefCountEntryAllocatorFromBase((std.RefCountEntryVectorPair*)self);
 
-    internal static unsafe std.iv* coe(std.fq* self) => MergedCellAllocatorFromBase((std.jx*)self);
+    internal static unsafe std.MergedCellAllocator* coe(std.MergedCellVector* self) => MergedCellAllocatorFromBase((std.MergedCellVectorPair*)self);
 
-    internal static unsafe std.iw* com(std.ex* self) => RowBlockAllocatorFromBase((std.jz*)self);
+    internal static unsafe std.RowBlockAllocator* com(std.RowBlockVector* self) => RowBlockAllocatorFromBase((std.RowBlockVectorPair*)self);
 
-    internal static unsafe std.ix* cot(std.fr* self) => RefCountItemAllocatorFromBase((std.kb*)self);
+    internal static unsafe std.RefCountItemAllocator* cot(std.RefCountItemVector* self) => RefCountItemAllocatorFromBase((std.RefCountItemVectorPair*)self);
 
-    internal static unsafe std.iy* cpa(std.fs* self) => RowAllocatorFromBase((std.kd*)self);
+    internal static unsafe std.RowAllocator* cpa(std.RowVector* self) => RowAllocatorFromBase((std.RowVectorPair*)self);
 
-    internal static unsafe std.ja* cpj(std.fv* self) => BoundSheetAllocatorFromBase((std.kg*)self);
+    internal static unsafe std.BoundSheetAllocator* cpj(std.BoundSheetVector* self) => BoundSheetAllocatorFromBase((std.BoundSheetVectorPair*)self);
 
-    internal static unsafe std.jb* cpn(std.fw* self) => FormatAllocatorFromBase((std.ki*)self);
+    internal static unsafe std.FormatAllocator* cpn(std.FormatVector* self) => FormatAllocatorFromBase((std.FormatVectorPair*)self);
 
-    internal static unsafe std.jc* cpr(std.fx* self) => StyleAllocatorFromBase((std.kk*)self);
+    internal static unsafe std.StyleAllocator* cpr(std.StyleVector* self) => StyleAllocatorFromBase((std.StyleVectorPair*)self);
 
-    internal static unsafe std.jd* cpv(std.fy* self) => XfAllocatorFromBase((std.km*)self);
+    internal static unsafe std.XFAllocator* cpv(std.XFVector* self) => XfAllocatorFromBase((std.XFVectorPair*)self);
 
-    internal static unsafe std.je* cpz(std.fz* self) => FontAllocatorFromBase((std.ko*)self);
+    internal static unsafe std.FontAllocator* cpz(std.FontVector* self) => FontAllocatorFromBase((std.FontVectorPair*)self);
 
-    internal static unsafe std.gb* cqd(std.ga* self) => UInt16AllocatorFromBase((std.kq*)self);
+    internal static unsafe std.UInt16Allocator* cqd(std.UInt16Vector* self) => UInt16AllocatorFromBase((std.UInt16VectorPair*)self);
 
-    internal static unsafe std.ez* css(std.ey* self) => ListAllocatorFromBase((std.lf*)self);
+    internal static unsafe std.CellAllocator* css(std.CellVector* self) => ListAllocatorFromBase((std.CellVectorPair*)self);
 
-    internal static unsafe std.ge* gbg(std.eo* self) => WideCharAllocatorFromBase((std.ku*)self);
+    internal static unsafe std.WideCharAllocator* gbg(std.WideCharVector* self) => WideCharAllocatorFromBase((std.WideCharVectorPair*)self);
 
-    internal static unsafe std.gh* gbi(std.en* self) => CharAllocatorFromBase((std.ky*)self);
+    internal static unsafe std.CharAllocator* gbi(std.CharVector* self) => CharAllocatorFromBase((std.CharVectorPair*)self);
 }

@@ -177,25 +177,25 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void cce(std.ey* self)
+    internal static unsafe void cce(std.CellVector* self)
     {
         int first = *(int*)self;
         if (first != 0)
         {
             cst(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)*(int*)((byte*)self + 4));
             dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
-            dke((std.nf*)self);
+            dke((std.CellVectorData*)self);
         }
     }
 
-    internal static unsafe std.ey* ccf(std.ey* self, std.ey* source)
+    internal static unsafe std.CellVector* ccf(std.CellVector* self, std.CellVector* source)
     {
-        InitEmptyCellVectorPair((std.lf*)self, default, css(source));
+        InitEmptyCellVectorPair((std.CellVectorPair*)self, default, css(source));
         uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 56);
         if (count != 0)
         {
             YExcel.BasicExcelCell* storage = (YExcel.BasicExcelCell*)dhq(dzu(count));
-            SetCellVectorData((std.nf*)self, storage, storage, (YExcel.BasicExcelCell*)((byte*)storage + (int)count * 56));
+            SetCellVectorData((std.CellVectorData*)self, storage, storage, (YExcel.BasicExcelCell*)((byte*)storage + (int)count * 56));
             *(int*)((byte*)self + 4) = (int)UninitializedCopyCells(self, (YExcel.BasicExcelCell*)*(int*)source, (YExcel.BasicExcelCell*)*(int*)((byte*)source + 4), storage);
         }
         return self;
@@ -205,7 +205,7 @@ internal partial class Module1
     /// The handle points at a shared block whose first Int32 counts its holders; the last holder
     /// frees the block.
     /// </summary>
-    internal static unsafe void cdf(RefCount.fh* self)
+    internal static unsafe void cdf(RefCount.Entry* self)
     {
         int block = *(int*)self;
         if (block != 0 && --*(int*)block == 0)
@@ -214,7 +214,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe RefCount.fh* cdg(RefCount.fh* self, RefCount.fh* source)
+    internal static unsafe RefCount.Entry* cdg(RefCount.Entry* self, RefCount.Entry* source)
     {
         int block = *(int*)source;
         *(int*)self = block;
@@ -225,7 +225,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void cdj(RefCount.fk* self)
+    internal static unsafe void cdj(RefCount.Item* self)
     {
         int block = *(int*)self;
         if (block != 0 && --*(int*)block == 0)
@@ -234,7 +234,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe RefCount.fk* cdk(RefCount.fk* self, RefCount.fk* source)
+    internal static unsafe RefCount.Item* cdk(RefCount.Item* self, RefCount.Item* source)
     {
         int block = *(int*)source;
         *(int*)self = block;
@@ -245,19 +245,19 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void dbm(std.ja* _Al, YExcel.Workbook.BoundSheet* _Ptr) { }
+    internal static unsafe void dbm(std.BoundSheetAllocator* _Al, YExcel.Workbook.BoundSheet* _Ptr) { }
 
-    internal static unsafe void dya(std.iy* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr) { }
+    internal static unsafe void dya(std.RowAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr) { }
 
-    internal static unsafe void dyb(std.iz* _Al, YExcel.Worksheet.ColInfo* _Ptr) { }
+    internal static unsafe void dyb(std.ColInfoAllocator* _Al, YExcel.Worksheet.ColInfo* _Ptr) { }
 
-    internal static unsafe void dyc(std.jb* _Al, YExcel.Workbook.Format* _Ptr) { }
+    internal static unsafe void dyc(std.FormatAllocator* _Al, YExcel.Workbook.Format* _Ptr) { }
 
-    internal static unsafe void dyd(std.jc* _Al, YExcel.Workbook.Style* _Ptr) { }
+    internal static unsafe void dyd(std.StyleAllocator* _Al, YExcel.Workbook.Style* _Ptr) { }
 
-    internal static unsafe void dye(std.jd* _Al, YExcel.Workbook.XF* _Ptr) { }
+    internal static unsafe void dye(std.XFAllocator* _Al, YExcel.Workbook.XF* _Ptr) { }
 
-    internal static unsafe void dyf(std.je* _Al, YExcel.Workbook.Font* _Ptr) { }
+    internal static unsafe void dyf(std.FontAllocator* _Al, YExcel.Workbook.Font* _Ptr) { }
 
     internal static unsafe void ech(YExcel.BasicExcelCell* self) { }
 
@@ -291,7 +291,7 @@ internal partial class Module1
         *(long*)PlacementNew(8u, VoidifyXfrk(_Ptr)) = *(long*)ForwardXfrk(_Val);
     }
 
-    internal static unsafe std.fu* gae(std.fu* target, std.fu* source)
+    internal static unsafe std.ColInfoVector* gae(std.ColInfoVector* target, std.ColInfoVector* source)
     {
         if (target != source)
         {
@@ -300,7 +300,7 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe std.gf* gag(std.gf* target, std.gf* source)
+    internal static unsafe std.UInt32Vector* gag(std.UInt32Vector* target, std.UInt32Vector* source)
     {
         if (target != source)
         {
@@ -309,9 +309,9 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe std.fq* gdh(std.fq* self, std.fq* source)
+    internal static unsafe std.MergedCellVector* gdh(std.MergedCellVector* self, std.MergedCellVector* source)
     {
-        InitMergedCellVectorPair((std.jx*)self, default, coe(source));
+        InitMergedCellVectorPair((std.MergedCellVectorPair*)self, default, coe(source));
         // 12 bytes per MergedCell
         uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 12);
         if (count != 0)
@@ -322,9 +322,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ex* gdi(std.ex* self, std.ex* source)
+    internal static unsafe std.RowBlockVector* gdi(std.RowBlockVector* self, std.RowBlockVector* source)
     {
-        InitRowBlockVectorPair((std.jz*)self, default, com(source));
+        InitRowBlockVectorPair((std.RowBlockVectorPair*)self, default, com(source));
         // 80 bytes per RowBlock
         uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 80);
         if (count != 0)
@@ -339,7 +339,7 @@ internal partial class Module1
     /// Copy-assigns the merged cells: the old block is kept when it holds them all, else it is
     /// freed and a block of exactly the new count is bought.
     /// </summary>
-    internal static unsafe std.fq* dlm(std.fq* self, std.fq* _Right)
+    internal static unsafe std.MergedCellVector* dlm(std.MergedCellVector* self, std.MergedCellVector* _Right)
     {
         if (self == _Right)
         {
@@ -352,7 +352,7 @@ internal partial class Module1
             if (first != 0)
             {
                 dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
-                dke((std.nf*)self);
+                dke((std.CellVectorData*)self);
             }
             epm(self, count);
         }
@@ -363,7 +363,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-assigns the row blocks the same way as dlm, after destroying the old ones.
     /// </summary>
-    internal static unsafe std.ex* dls(std.ex* self, std.ex* _Right)
+    internal static unsafe std.RowBlockVector* dls(std.RowBlockVector* self, std.RowBlockVector* _Right)
     {
         if (self == _Right)
         {
@@ -377,7 +377,7 @@ internal partial class Module1
             if (first != 0)
             {
                 dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
-                dke((std.nf*)self);
+                dke((std.CellVectorData*)self);
             }
             BuyRowBlockStorage(self, count);
         }
@@ -393,12 +393,12 @@ internal partial class Module1
 
     internal static unsafe uint cio(int _Vector) => (uint)((*(int*)(_Vector + 4) - *(int*)_Vector) / 68);
 
-    internal static unsafe sbyte* cks(std.en* self, uint _Pos) => (sbyte*)(*(int*)self + (int)_Pos);
+    internal static unsafe sbyte* cks(std.CharVector* self, uint _Pos) => (sbyte*)(*(int*)self + (int)_Pos);
 
-    internal static unsafe void cod(std.fp* self, YExcel.Worksheet* _First, YExcel.Worksheet* _Last)
+    internal static unsafe void cod(std.WorksheetVector* self, YExcel.Worksheet* _First, YExcel.Worksheet* _Last)
     {
         // The vector's own address serves as its allocator.
-        dga(_First, _Last, (std.iu*)self);
+        dga(_First, _Last, (std.WorksheetAllocator*)self);
     }
 
     internal static unsafe void cph(int _Vector)
@@ -406,9 +406,9 @@ internal partial class Module1
         int first = *(int*)_Vector;
         if (first != 0)
         {
-            DestroyColInfos((std.fu*)_Vector, (YExcel.Worksheet.ColInfo*)first, (YExcel.Worksheet.ColInfo*)*(int*)(_Vector + 4));
-            DeallocateColInfos(ColInfoAllocatorFromVector((std.fu*)_Vector), (YExcel.Worksheet.ColInfo*)first, (uint)((*(int*)(_Vector + 8) - first) / 52));
-            dke((std.nf*)_Vector);
+            DestroyColInfos((std.ColInfoVector*)_Vector, (YExcel.Worksheet.ColInfo*)first, (YExcel.Worksheet.ColInfo*)*(int*)(_Vector + 4));
+            DeallocateColInfos(ColInfoAllocatorFromVector((std.ColInfoVector*)_Vector), (YExcel.Worksheet.ColInfo*)first, (uint)((*(int*)(_Vector + 8) - first) / 52));
+            dke((std.CellVectorData*)_Vector);
         }
     }
 
@@ -417,9 +417,9 @@ internal partial class Module1
         int first = *(int*)_Vector;
         if (first != 0)
         {
-            dht((YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)(_Vector + 4), com((std.ex*)_Vector));
+            dht((YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)(_Vector + 4), com((std.RowBlockVector*)_Vector));
             dhl((void*)first, (uint)(*(int*)(_Vector + 8) - first));
-            dke((std.nf*)_Vector);
+            dke((std.CellVectorData*)_Vector);
         }
     }
 
@@ -429,7 +429,7 @@ internal partial class Module1
         if (first != 0)
         {
             dhl((void*)first, (uint)(*(int*)(_Vector + 8) - first));
-            dke((std.nf*)_Vector);
+            dke((std.CellVectorData*)_Vector);
         }
     }
 
@@ -438,22 +438,22 @@ internal partial class Module1
         int first = *(int*)_Vector;
         if (first != 0)
         {
-            DeallocateUInt16s(cqd((std.ga*)_Vector), (ushort*)first, (uint)((*(int*)(_Vector + 8) - first) / 2));
-            dke((std.nf*)_Vector);
+            DeallocateUInt16s(cqd((std.UInt16Vector*)_Vector), (ushort*)first, (uint)((*(int*)(_Vector + 8) - first) / 2));
+            dke((std.CellVectorData*)_Vector);
         }
     }
 
-    internal static unsafe void cqg(std.ga* self, ushort* _First, ushort* _Last)
+    internal static unsafe void cqg(std.UInt16Vector* self, ushort* _First, ushort* _Last)
     {
         dgk(_First, _Last, cqd(self));
     }
 
-    internal static unsafe void cql(std.gc* self, YExcel.LargeString* _First, YExcel.LargeString* _Last)
+    internal static unsafe void cql(std.LargeStringVector* self, YExcel.LargeString* _First, YExcel.LargeString* _Last)
     {
-        dgm(_First, _Last, LargeStringAllocatorFromBase((std.ks*)self));
+        dgm(_First, _Last, LargeStringAllocatorFromBase((std.LargeStringVectorPair*)self));
     }
 
-    internal static unsafe void cqt(std.eo* self, char* _First, char* _Last)
+    internal static unsafe void cqt(std.WideCharVector* self, char* _First, char* _Last)
     {
         dgo(_First, _Last, gbg(self));
     }
@@ -463,32 +463,32 @@ internal partial class Module1
         int first = *(int*)_Vector;
         if (first != 0)
         {
-            DeallocateUInt32s(UInt32AllocatorFromVector((std.gf*)_Vector), (uint*)first, (uint)((*(int*)(_Vector + 8) - first) / 4));
-            dke((std.nf*)_Vector);
+            DeallocateUInt32s(UInt32AllocatorFromVector((std.UInt32Vector*)_Vector), (uint*)first, (uint)((*(int*)(_Vector + 8) - first) / 4));
+            dke((std.CellVectorData*)_Vector);
         }
     }
 
-    internal static unsafe void cqz(std.gf* self, uint* _First, uint* _Last)
+    internal static unsafe void cqz(std.UInt32Vector* self, uint* _First, uint* _Last)
     {
         dgs(_First, _Last, UInt32AllocatorFromVector(self));
     }
 
-    internal static unsafe void crg(std.en* self, sbyte* _First, sbyte* _Last)
+    internal static unsafe void crg(std.CharVector* self, sbyte* _First, sbyte* _Last)
     {
         dgx(_First, _Last, gbi(self));
     }
 
-    internal static unsafe void cst(std.ey* self, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last)
+    internal static unsafe void cst(std.CellVector* self, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last)
     {
         dhk(_First, _Last, css(self));
     }
 
-    internal static unsafe void ctg(std.fn* self, std.ey* _First, std.ey* _Last)
+    internal static unsafe void ctg(std.CellVectorVector* self, std.CellVector* _First, std.CellVector* _Last)
     {
-        dho(_First, _Last, MapAllocatorFromBase((std.lg*)self));
+        dho(_First, _Last, MapAllocatorFromBase((std.CellVectorVectorPair*)self));
     }
 
-    internal static unsafe void ctz(std.ex* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last)
+    internal static unsafe void ctz(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last)
     {
         dht(_First, _Last, com(self));
     }
@@ -503,33 +503,33 @@ internal partial class Module1
         if (first != 0)
         {
             dhl((void*)first, (uint)(*(int*)(_Vector + 8) - first));
-            dke((std.nf*)_Vector);
+            dke((std.CellVectorData*)_Vector);
         }
     }
 
-    internal static unsafe void ckd(std.eo* self)
+    internal static unsafe void ckd(std.WideCharVector* self)
     {
         int first = *(int*)self;
         if (first != 0)
         {
             cqt(self, (char*)first, (char*)*(int*)((byte*)self + 4));
             DeallocateWideChars(gbg(self), (char*)first, (uint)((*(int*)((byte*)self + 8) - first) / 2));
-            dke((std.nf*)self);
+            dke((std.CellVectorData*)self);
         }
     }
 
-    internal static unsafe void clc(std.en* self)
+    internal static unsafe void clc(std.CharVector* self)
     {
         int first = *(int*)self;
         if (first != 0)
         {
             crg(self, (sbyte*)first, (sbyte*)*(int*)((byte*)self + 4));
             DeallocateChars(gbi(self), (sbyte*)first, (uint)(*(int*)((byte*)self + 8) - first));
-            dke((std.nf*)self);
+            dke((std.CellVectorData*)self);
         }
     }
 
-    internal static unsafe void cpe(std.ft* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _First, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Last)
+    internal static unsafe void cpe(std.XfrkVector* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _First, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Last)
     {
         dgb(_First, _Last, XfrkAllocatorFromVector(self));
     }

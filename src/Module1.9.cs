@@ -7,7 +7,7 @@ internal partial class Module1
     /// slots are filled in the new block first, then the old elements are copied over and the old
     /// block is destroyed and freed.
     /// </summary>
-    internal static unsafe void dts(std.ey* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void dts(std.CellVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 76695844u)
         {
@@ -31,7 +31,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 56u);
     }
 
-    internal static unsafe void dun(std.fn* self, uint _Newsize, std.ey* _Val)
+    internal static unsafe void dun(std.CellVectorVector* self, uint _Newsize, std.CellVector* _Val)
     {
         if (_Newsize > 357913941u)
         {
@@ -42,17 +42,17 @@ internal partial class Module1
         int end = *(int*)((byte*)self + 8);
         uint oldSize = (uint)((last - first) / 12);
         uint newCapacity = GrowVectorCapacity((uint)((end - first) / 12), _Newsize, 357913941u);
-        std.ey* storage = (std.ey*)dhq(dhs(newCapacity));
+        std.CellVector* storage = (std.CellVector*)dhq(dhs(newCapacity));
         // Fill before the old block is touched: _Val may be one of its elements.
-        dkr(self, (std.ey*)((byte*)storage + oldSize * 12u), _Newsize - oldSize, _Val);
+        dkr(self, (std.CellVector*)((byte*)storage + oldSize * 12u), _Newsize - oldSize, _Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 12, dest += 12)
         {
-            ConstructEy(MapAllocatorFromBase((std.lg*)self), (std.ey*)dest, (std.ey*)src);
+            ConstructEy(MapAllocatorFromBase((std.CellVectorVectorPair*)self), (std.CellVector*)dest, (std.CellVector*)src);
         }
         if (first != 0)
         {
-            ctg(self, (std.ey*)first, (std.ey*)last);
+            ctg(self, (std.CellVector*)first, (std.CellVector*)last);
             dhl((void*)first, (uint)(end - first));
         }
         *(int*)self = (int)storage;
@@ -60,7 +60,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 12u);
     }
 
-    internal static unsafe void dus(std.fp* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void dus(std.WorksheetVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 12064514u)
         {
@@ -76,7 +76,7 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 356, dest += 356)
         {
-            eoh((std.iu*)self, (YExcel.Worksheet*)dest, (YExcel.Worksheet*)src);
+            eoh((std.WorksheetAllocator*)self, (YExcel.Worksheet*)dest, (YExcel.Worksheet*)src);
         }
         if (first != 0)
         {
@@ -88,7 +88,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 356u);
     }
 
-    internal static unsafe void duy(std.ex* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void duy(std.RowBlockVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 53687091u)
         {
@@ -112,7 +112,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 80u);
     }
 
-    internal static unsafe void dvc(std.ft* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void dvc(std.XfrkVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 536870911u)
         {
@@ -137,7 +137,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 8u);
     }
 
-    internal static unsafe void dve(std.fv* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void dve(std.BoundSheetVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 71582788u)
         {
@@ -165,7 +165,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 60u);
     }
 
-    internal static unsafe void dvk(std.fx* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void dvk(std.StyleVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 56512727u)
         {
@@ -193,7 +193,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 76u);
     }
 
-    internal static unsafe void dvm(std.fy* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void dvm(std.XFVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 67108863u)
         {
@@ -221,7 +221,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 64u);
     }
 
-    internal static unsafe void dvo(std.fz* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void dvo(std.FontVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 63161283u)
         {
@@ -249,7 +249,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 68u);
     }
 
-    internal static unsafe void dvq(std.ga* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void dvq(std.UInt16Vector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 2147483647u)
         {
@@ -273,7 +273,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void dvt(std.gc* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void dvt(std.LargeStringVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 134217727u)
         {
@@ -289,19 +289,19 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 32, dest += 32)
         {
-            enw(LargeStringAllocatorFromBase((std.ks*)self), (YExcel.LargeString*)dest, (YExcel.LargeString*)src);
+            enw(LargeStringAllocatorFromBase((std.LargeStringVectorPair*)self), (YExcel.LargeString*)dest, (YExcel.LargeString*)src);
         }
         if (first != 0)
         {
             cql(self, (YExcel.LargeString*)first, (YExcel.LargeString*)last);
-            DeallocateLargeStrings(LargeStringAllocatorFromBase((std.ks*)self), (YExcel.LargeString*)first, capacity);
+            DeallocateLargeStrings(LargeStringAllocatorFromBase((std.LargeStringVectorPair*)self), (YExcel.LargeString*)first, capacity);
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 32u);
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 32u);
     }
 
-    internal static unsafe void dvv(std.eo* self, uint _Newsize, char* _Val)
+    internal static unsafe void dvv(std.WideCharVector* self, uint _Newsize, char* _Val)
     {
         if (_Newsize > 2147483647u)
         {
@@ -326,7 +326,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void dvw(std.eo* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void dvw(std.WideCharVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 2147483647u)
         {
@@ -350,7 +350,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void dwb(std.gf* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void dwb(std.UInt32Vector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 1073741823u)
         {
@@ -374,7 +374,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void dwe(std.en* self, uint _Newsize, sbyte* _Val)
+    internal static unsafe void dwe(std.CharVector* self, uint _Newsize, sbyte* _Val)
     {
         if (_Newsize > 2147483647u)
         {
@@ -399,7 +399,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void dwf(std.en* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void dwf(std.CharVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 2147483647u)
         {
@@ -427,7 +427,7 @@ internal partial class Module1
     /// Releases the elements and storage, then allocates room for at least _Count ColInfos and
     /// leaves the vector empty on it (recipe C, shared by efm, efn and efs).
     /// </summary>
-    internal static unsafe void efh(std.fu* self, uint _Count)
+    internal static unsafe void efh(std.ColInfoVector* self, uint _Count)
     {
         if (_Count > 82595524u)
         {
@@ -440,7 +440,7 @@ internal partial class Module1
         {
             DestroyColInfos(self, (YExcel.Worksheet.ColInfo*)first, (YExcel.Worksheet.ColInfo*)*(int*)((byte*)self + 4));
             DeallocateColInfos(ColInfoAllocatorFromVector(self), (YExcel.Worksheet.ColInfo*)first, capacity);
-            dke((std.nf*)self);
+            dke((std.CellVectorData*)self);
         }
         YExcel.Worksheet.ColInfo* storage = (YExcel.Worksheet.ColInfo*)dhq(eac(newCapacity));
         *(int*)self = (int)storage;
@@ -448,7 +448,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 52u);
     }
 
-    internal static unsafe void efm(std.eo* self, uint _Count)
+    internal static unsafe void efm(std.WideCharVector* self, uint _Count)
     {
         if (_Count > 2147483647u)
         {
@@ -460,7 +460,7 @@ internal partial class Module1
         if (first != 0)
         {
             DeallocateWideChars(gbg(self), (char*)first, capacity);
-            dke((std.nf*)self);
+            dke((std.CellVectorData*)self);
         }
         char* storage = AllocateWideChars(gbg(self), newCapacity);
         *(int*)self = (int)storage;
@@ -468,7 +468,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void efn(std.gf* self, uint _Count)
+    internal static unsafe void efn(std.UInt32Vector* self, uint _Count)
     {
         if (_Count > 1073741823u)
         {
@@ -480,7 +480,7 @@ internal partial class Module1
         if (first != 0)
         {
             DeallocateUInt32s(UInt32AllocatorFromVector(self), (uint*)first, capacity);
-            dke((std.nf*)self);
+            dke((std.CellVectorData*)self);
         }
         uint* storage = (uint*)dhq(dhp(newCapacity));
         *(int*)self = (int)storage;
@@ -488,7 +488,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void efs(std.en* self, uint _Count)
+    internal static unsafe void efs(std.CharVector* self, uint _Count)
     {
         if (_Count > 2147483647u)
         {
@@ -500,7 +500,7 @@ internal partial class Module1
         if (first != 0)
         {
             DeallocateChars(gbi(self), (sbyte*)first, capacity);
-            dke((std.nf*)self);
+            dke((std.CellVectorData*)self);
         }
         sbyte* storage = AllocateChars(gbi(self), newCapacity);
         *(int*)self = (int)storage;
@@ -508,7 +508,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe YExcel.BasicExcelCell* dkh(std.ey* self, YExcel.BasicExcelCell* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.BasicExcelCell* dkh(std.CellVector* self, YExcel.BasicExcelCell* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 56)
@@ -521,27 +521,27 @@ internal partial class Module1
     /// <summary>
     /// Copies *_Val into each of the _Count slots; _Val itself is only read.
     /// </summary>
-    internal static unsafe std.ey* dkr(std.fn* self, std.ey* _Dest, uint _Count, std.ey* _Val)
+    internal static unsafe std.CellVector* dkr(std.CellVectorVector* self, std.CellVector* _Dest, uint _Count, std.CellVector* _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 12)
         {
-            ene(MapAllocatorFromBase((std.lg*)self), (std.ey*)slot, _Val);
+            ene(MapAllocatorFromBase((std.CellVectorVectorPair*)self), (std.CellVector*)slot, _Val);
         }
-        return (std.ey*)slot;
+        return (std.CellVector*)slot;
     }
 
-    internal static unsafe YExcel.Worksheet* dlf(std.fp* self, YExcel.Worksheet* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Worksheet* dlf(std.WorksheetVector* self, YExcel.Worksheet* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 356)
         {
-            enf((std.iu*)self, (YExcel.Worksheet*)slot);
+            enf((std.WorksheetAllocator*)self, (YExcel.Worksheet*)slot);
         }
         return (YExcel.Worksheet*)slot;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* dlr(std.ex* self, YExcel.Worksheet.CellTable.RowBlock* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* dlr(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 80)
@@ -551,7 +551,7 @@ internal partial class Module1
         return (YExcel.Worksheet.CellTable.RowBlock*)slot;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* dmj(std.ft* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* dmj(std.XfrkVector* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 8)
@@ -561,7 +561,7 @@ internal partial class Module1
         return (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)slot;
     }
 
-    internal static unsafe YExcel.Workbook.BoundSheet* dnb(std.fv* self, YExcel.Workbook.BoundSheet* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Workbook.BoundSheet* dnb(std.BoundSheetVector* self, YExcel.Workbook.BoundSheet* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 60)
@@ -571,7 +571,7 @@ internal partial class Module1
         return (YExcel.Workbook.BoundSheet*)slot;
     }
 
-    internal static unsafe YExcel.Workbook.Style* dnu(std.fx* self, YExcel.Workbook.Style* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Workbook.Style* dnu(std.StyleVector* self, YExcel.Workbook.Style* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 76)
@@ -581,7 +581,7 @@ internal partial class Module1
         return (YExcel.Workbook.Style*)slot;
     }
 
-    internal static unsafe YExcel.Workbook.XF* doe(std.fy* self, YExcel.Workbook.XF* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Workbook.XF* doe(std.XFVector* self, YExcel.Workbook.XF* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 64)
@@ -591,7 +591,7 @@ internal partial class Module1
         return (YExcel.Workbook.XF*)slot;
     }
 
-    internal static unsafe YExcel.Workbook.Font* doo(std.fz* self, YExcel.Workbook.Font* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Workbook.Font* doo(std.FontVector* self, YExcel.Workbook.Font* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 68)
@@ -601,43 +601,43 @@ internal partial class Module1
         return (YExcel.Workbook.Font*)slot;
     }
 
-    internal static unsafe ushort* doz(std.ga* self, ushort* _Dest, uint _Count, std._Value_init_tag _Val) => eax(_Dest, _Count, cqd(self));
+    internal static unsafe ushort* doz(std.UInt16Vector* self, ushort* _Dest, uint _Count, std._Value_init_tag _Val) => eax(_Dest, _Count, cqd(self));
 
-    internal static unsafe YExcel.LargeString* dpi(std.gc* self, YExcel.LargeString* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.LargeString* dpi(std.LargeStringVector* self, YExcel.LargeString* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 32)
         {
-            enx(LargeStringAllocatorFromBase((std.ks*)self), (YExcel.LargeString*)slot);
+            enx(LargeStringAllocatorFromBase((std.LargeStringVectorPair*)self), (YExcel.LargeString*)slot);
         }
         return (YExcel.LargeString*)slot;
     }
 
-    internal static unsafe char* dpp(std.eo* self, char* _Dest, uint _Count, char* _Val)
+    internal static unsafe char* dpp(std.WideCharVector* self, char* _Dest, uint _Count, char* _Val)
     {
         AssignWideChar(_Dest, _Count, *_Val);
         return _Dest + _Count;
     }
 
-    internal static unsafe char* dpp(std.eo* self, char* _Dest, uint _Count, std._Value_init_tag _Val) => ebd(_Dest, _Count, gbg(self));
+    internal static unsafe char* dpp(std.WideCharVector* self, char* _Dest, uint _Count, std._Value_init_tag _Val) => ebd(_Dest, _Count, gbg(self));
 
-    internal static unsafe uint* dpx(std.gf* self, uint* _Dest, uint _Count, std._Value_init_tag _Val) => ebh(_Dest, _Count, UInt32AllocatorFromVector(self));
+    internal static unsafe uint* dpx(std.UInt32Vector* self, uint* _Dest, uint _Count, std._Value_init_tag _Val) => ebh(_Dest, _Count, UInt32AllocatorFromVector(self));
 
-    internal static unsafe sbyte* dqe(std.en* self, sbyte* _Dest, uint _Count, sbyte* _Val) => ebn(_Dest, _Count, _Val, gbi(self));
+    internal static unsafe sbyte* dqe(std.CharVector* self, sbyte* _Dest, uint _Count, sbyte* _Val) => ebn(_Dest, _Count, _Val, gbi(self));
 
-    internal static unsafe sbyte* dqe(std.en* self, sbyte* _Dest, uint _Count, std._Value_init_tag _Val) => ebm(_Dest, _Count, gbi(self));
+    internal static unsafe sbyte* dqe(std.CharVector* self, sbyte* _Dest, uint _Count, std._Value_init_tag _Val) => ebm(_Dest, _Count, gbi(self));
 
-    internal static unsafe RefCount.fh* dik(RefCount.fh* _First, RefCount.fh* _Last, RefCount.fh* _Dest, std.it* _Al)
+    internal static unsafe RefCount.Entry* dik(RefCount.Entry* _First, RefCount.Entry* _Last, RefCount.Entry* _Dest, std.RefCountEntryAllocator* _Al)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 4, dest += 4)
         {
-            czr(_Al, (RefCount.fh*)dest, (RefCount.fh*)src);
+            czr(_Al, (RefCount.Entry*)dest, (RefCount.Entry*)src);
         }
-        return (RefCount.fh*)dest;
+        return (RefCount.Entry*)dest;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* dio(YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest, std.iw* _Al)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* dio(YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest, std.RowBlockAllocator* _Al)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 80, dest += 80)
@@ -647,17 +647,17 @@ internal partial class Module1
         return (YExcel.Worksheet.CellTable.RowBlock*)dest;
     }
 
-    internal static unsafe RefCount.fk* diq(RefCount.fk* _First, RefCount.fk* _Last, RefCount.fk* _Dest, std.ix* _Al)
+    internal static unsafe RefCount.Item* diq(RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _Dest, std.RefCountItemAllocator* _Al)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 4, dest += 4)
         {
-            dat(_Al, (RefCount.fk*)dest, (RefCount.fk*)src);
+            dat(_Al, (RefCount.Item*)dest, (RefCount.Item*)src);
         }
-        return (RefCount.fk*)dest;
+        return (RefCount.Item*)dest;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* ebr(YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _Dest, std.iy* _Al)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* ebr(YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _Dest, std.RowAllocator* _Al)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 56, dest += 56)
@@ -667,7 +667,7 @@ internal partial class Module1
         return (YExcel.Worksheet.CellTable.RowBlock.Row*)dest;
     }
 
-    internal static unsafe YExcel.BasicExcelCell* elt(YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last, YExcel.BasicExcelCell* _Dest, std.ez* _Al)
+    internal static unsafe YExcel.BasicExcelCell* elt(YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last, YExcel.BasicExcelCell* _Dest, std.CellAllocator* _Al)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 56, dest += 56)
@@ -677,7 +677,7 @@ internal partial class Module1
         return (YExcel.BasicExcelCell*)dest;
     }
 
-    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* erq(YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest, std.iv* _Al)
+    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* erq(YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest, std.MergedCellAllocator* _Al)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 12, dest += 12)
@@ -687,7 +687,7 @@ internal partial class Module1
         return (YExcel.Worksheet.MergedCells.MergedCell*)dest;
     }
 
-    internal static unsafe YExcel.Worksheet.ColInfo* eid(std.fu* self, YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last, YExcel.Worksheet.ColInfo* _Dest)
+    internal static unsafe YExcel.Worksheet.ColInfo* eid(std.ColInfoVector* self, YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last, YExcel.Worksheet.ColInfo* _Dest)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 52, dest += 52)
@@ -697,9 +697,9 @@ internal partial class Module1
         return (YExcel.Worksheet.ColInfo*)dest;
     }
 
-    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* ctv(std.iv* self, uint _Count) => (YExcel.Worksheet.MergedCells.MergedCell*)dhq(dhs(_Count));
+    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* ctv(std.MergedCellAllocator* self, uint _Count) => (YExcel.Worksheet.MergedCells.MergedCell*)dhq(dhs(_Count));
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* cuc(std.iw* self, uint _Count) => (YExcel.Worksheet.CellTable.RowBlock*)dhq(dhu(_Count));
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* cuc(std.RowBlockAllocator* self, uint _Count) => (YExcel.Worksheet.CellTable.RowBlock*)dhq(dhu(_Count));
 
     internal static unsafe int eia(YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last) => ((int)_Last - (int)_First) / 52;
 
@@ -734,13 +734,13 @@ internal partial class Module1
 
     internal static unsafe ushort* ekj(ushort* _First, ushort* _Last) => (ushort*)elc((sbyte*)_First, (sbyte*)_Last);
 
-    internal static unsafe ushort* ekm(ushort* _First, ushort* _Last, ushort* _Dest, std.gb* _Al) => (ushort*)egv((sbyte*)_First, (sbyte*)_Last, (sbyte*)_Dest);
+    internal static unsafe ushort* ekm(ushort* _First, ushort* _Last, ushort* _Dest, std.UInt16Allocator* _Al) => (ushort*)egv((sbyte*)_First, (sbyte*)_Last, (sbyte*)_Dest);
 
     internal static unsafe char* ekq(char* _First, char* _Last) => (char*)elc((sbyte*)_First, (sbyte*)_Last);
 
     internal static unsafe uint* ekx(uint* _First, uint* _Last) => (uint*)elc((sbyte*)_First, (sbyte*)_Last);
 
-    internal static unsafe uint* elb(uint* _First, uint* _Last, uint* _Dest, std.gg* _Al) => eii(_First, _Last, _Dest);
+    internal static unsafe uint* elb(uint* _First, uint* _Last, uint* _Dest, std.UInt32Allocator* _Al) => eii(_First, _Last, _Dest);
 
     internal static unsafe sbyte* elc(sbyte* _First, sbyte* _Last)
     {
@@ -748,9 +748,9 @@ internal partial class Module1
         return _Last;
     }
 
-    internal static unsafe char* dvy(char* _First, char* _Last, char* _Dest, std.ge* _Al) => eht(_First, _Last, _Dest);
+    internal static unsafe char* dvy(char* _First, char* _Last, char* _Dest, std.WideCharAllocator* _Al) => eht(_First, _Last, _Dest);
 
-    internal static unsafe sbyte* dwp(sbyte* _First, sbyte* _Last, sbyte* _Dest, std.gh* _Al) => egv(_First, _Last, _Dest);
+    internal static unsafe sbyte* dwp(sbyte* _First, sbyte* _Last, sbyte* _Dest, std.CharAllocator* _Al) => egv(_First, _Last, _Dest);
 
     /// <summary>
     /// The new capacity for at least newSize elements: half as much again as oldCapacity, or

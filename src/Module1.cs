@@ -11,68 +11,68 @@ partial class Module1
 	/// Release this block through DeallocateRefCountItems with the same count; that call frees 4
 	/// bytes per item.
 	/// </summary>
-	internal static unsafe RefCount.fk* AllocateRefCountItems(std.ix* self, uint _Count)
+	internal static unsafe RefCount.Item* AllocateRefCountItems(std.RefCountItemAllocator* self, uint _Count)
 	{
-		var result = (RefCount.fk*)dhq(dhp(_Count));
+		var result = (RefCount.Item*)dhq(dhp(_Count));
 		return result;
 	}
 
-	internal static unsafe void DeallocateRefCountItems(std.ix* self, RefCount.fk* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateRefCountItems(std.RefCountItemAllocator* self, RefCount.Item* _Ptr, uint _Count) {
 		// 4 bytes per item; _Count must be the count the block was allocated with.
 		dhl(_Ptr, (_Count * 4));
 	}
 
-	internal static unsafe std.iy* RowAllocatorFromBase(std.kd* self) {
+	internal static unsafe std.RowAllocator* RowAllocatorFromBase(std.RowVectorPair* self) {
 		// Reinterprets self's address as the allocator; no new object is built and nothing is
 		// copied.
-		var result = (std.iy*)(self);
+		var result = (std.RowAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void DestroyRows(std.fs* self, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last) {
+	internal static unsafe void DestroyRows(std.RowVector* self, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last) {
 		dhw(_First, _Last, cpa(self));
 	}
 
-	internal static unsafe void DeallocateRows(std.iy* self, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateRows(std.RowAllocator* self, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, uint _Count) {
 		// The multiplier is the element size in bytes and must match the allocation; 3 rows
 		// release 168 bytes.
 		dhl(_Ptr, (_Count * 56));
 	}
 
-	internal static unsafe std.ke* XfrkAllocatorFromVector(std.ft* self) {
-		var result = XfrkAllocatorFromBase((std.lh*)(self));
+	internal static unsafe std.XfrkAllocator* XfrkAllocatorFromVector(std.XfrkVector* self) {
+		var result = XfrkAllocatorFromBase((std.XfrkVectorPair*)(self));
 		return result;
 	}
 
-	internal static unsafe void DeallocateXfrks(std.ke* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateXfrks(std.XfrkAllocator* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr, uint _Count) {
 		dhl(_Ptr, (_Count * 8));
 	}
 
-	internal static unsafe std.iz* ColInfoAllocatorFromBase(std.kf* self) {
-		var result = (std.iz*)(self);
+	internal static unsafe std.ColInfoAllocator* ColInfoAllocatorFromBase(std.ColInfoVectorPair* self) {
+		var result = (std.ColInfoAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe std.iz* ColInfoAllocatorFromVector(std.fu* self) {
-		var result = ColInfoAllocatorOf((std.kf*)(self));
+	internal static unsafe std.ColInfoAllocator* ColInfoAllocatorFromVector(std.ColInfoVector* self) {
+		var result = ColInfoAllocatorOf((std.ColInfoVectorPair*)(self));
 		return result;
 	}
 
-	internal static unsafe void DestroyColInfos(std.fu* self, YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last) {
+	internal static unsafe void DestroyColInfos(std.ColInfoVector* self, YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last) {
 		dhx(_First, _Last, ColInfoAllocatorFromVector(self));
 	}
 
-	internal static unsafe void DeallocateColInfos(std.iz* self, YExcel.Worksheet.ColInfo* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateColInfos(std.ColInfoAllocator* self, YExcel.Worksheet.ColInfo* _Ptr, uint _Count) {
 		// 52 bytes per ColInfo; 10 entries release 520 bytes.
 		dhl(_Ptr, (_Count * 52));
 	}
 
-	internal static unsafe std.ja* BoundSheetAllocatorFromBase(std.kg* self) {
-		var result = (std.ja*)(self);
+	internal static unsafe std.BoundSheetAllocator* BoundSheetAllocatorFromBase(std.BoundSheetVectorPair* self) {
+		var result = (std.BoundSheetAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void MoveBoundSheetStorage(std.kh* self, std.kh* _Right) {
+	internal static unsafe void MoveBoundSheetStorage(std.BoundSheetVectorData* self, std.BoundSheetVectorData* _Right) {
 		// Hands the storage over. bnc runs on both container bases first, then the three Int32
 		// words at offsets 0, 4 and 8 are copied from _Right, and only after that are they zeroed
 		// in _Right. If _Right kept its words, both objects would later release the same block.
@@ -85,21 +85,21 @@ partial class Module1
 		*(Int32*)((Byte*)(_Right) + 8) = 0;
 	}
 
-	internal static unsafe void DestroyBoundSheets(std.fv* self, YExcel.Workbook.BoundSheet* _First, YExcel.Workbook.BoundSheet* _Last) {
+	internal static unsafe void DestroyBoundSheets(std.BoundSheetVector* self, YExcel.Workbook.BoundSheet* _First, YExcel.Workbook.BoundSheet* _Last) {
 		dhy(_First, _Last, cpj(self));
 	}
 
-	internal static unsafe void DeallocateBoundSheets(std.ja* self, YExcel.Workbook.BoundSheet* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateBoundSheets(std.BoundSheetAllocator* self, YExcel.Workbook.BoundSheet* _Ptr, uint _Count) {
 		// 60 bytes per BoundSheet; 10 sheets release 600 bytes.
 		dhl(_Ptr, (_Count * 60));
 	}
 
-	internal static unsafe std.jb* FormatAllocatorFromBase(std.ki* self) {
-		var result = (std.jb*)(self);
+	internal static unsafe std.FormatAllocator* FormatAllocatorFromBase(std.FormatVectorPair* self) {
+		var result = (std.FormatAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void MoveFormatStorage(std.kj* self, std.kj* _Right) {
+	internal static unsafe void MoveFormatStorage(std.FormatVectorData* self, std.FormatVectorData* _Right) {
 		// Same three-word handoff as MoveBoundSheetStorage; copy before clearing _Right.
 		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
@@ -110,22 +110,22 @@ partial class Module1
 		*(Int32*)((Byte*)(_Right) + 8) = 0;
 	}
 
-	internal static unsafe void DestroyFormats(std.fw* self, YExcel.Workbook.Format* _First, YExcel.Workbook.Format* _Last) {
+	internal static unsafe void DestroyFormats(std.FormatVector* self, YExcel.Workbook.Format* _First, YExcel.Workbook.Format* _Last) {
 		dhz(_First, _Last, cpn(self));
 	}
 
-	internal static unsafe void DeallocateFormats(std.jb* self, YExcel.Workbook.Format* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateFormats(std.FormatAllocator* self, YExcel.Workbook.Format* _Ptr, uint _Count) {
 		// 76 bytes per Format. _Count * 76 is unchecked uint math, so a count above 56,512,727
 		// wraps.
 		dhl(_Ptr, (_Count * 76));
 	}
 
-	internal static unsafe std.jc* StyleAllocatorFromBase(std.kk* self) {
-		var result = (std.jc*)(self);
+	internal static unsafe std.StyleAllocator* StyleAllocatorFromBase(std.StyleVectorPair* self) {
+		var result = (std.StyleAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void MoveStyleStorage(std.kl* self, std.kl* _Right) {
+	internal static unsafe void MoveStyleStorage(std.StyleVectorData* self, std.StyleVectorData* _Right) {
 		// Same handoff; _Right ends with all three words zero.
 		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
@@ -136,21 +136,21 @@ partial class Module1
 		*(Int32*)((Byte*)(_Right) + 8) = 0;
 	}
 
-	internal static unsafe void DestroyStyles(std.fx* self, YExcel.Workbook.Style* _First, YExcel.Workbook.Style* _Last) {
+	internal static unsafe void DestroyStyles(std.StyleVector* self, YExcel.Workbook.Style* _First, YExcel.Workbook.Style* _Last) {
 		dia(_First, _Last, cpr(self));
 	}
 
-	internal static unsafe void DeallocateStyles(std.jc* self, YExcel.Workbook.Style* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateStyles(std.StyleAllocator* self, YExcel.Workbook.Style* _Ptr, uint _Count) {
 		// 76 bytes per Style, the same size as Format.
 		dhl(_Ptr, (_Count * 76));
 	}
 
-	internal static unsafe std.jd* XfAllocatorFromBase(std.km* self) {
-		var result = (std.jd*)(self);
+	internal static unsafe std.XFAllocator* XfAllocatorFromBase(std.XFVectorPair* self) {
+		var result = (std.XFAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void MoveXfStorage(std.kn* self, std.kn* _Right) {
+	internal static unsafe void MoveXfStorage(std.XFVectorData* self, std.XFVectorData* _Right) {
 		// Same handoff; _Right ends with all three words zero.
 		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
@@ -161,21 +161,21 @@ partial class Module1
 		*(Int32*)((Byte*)(_Right) + 8) = 0;
 	}
 
-	internal static unsafe void DestroyXfs(std.fy* self, YExcel.Workbook.XF* _First, YExcel.Workbook.XF* _Last) {
+	internal static unsafe void DestroyXfs(std.XFVector* self, YExcel.Workbook.XF* _First, YExcel.Workbook.XF* _Last) {
 		dib(_First, _Last, cpv(self));
 	}
 
-	internal static unsafe void DeallocateXfs(std.jd* self, YExcel.Workbook.XF* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateXfs(std.XFAllocator* self, YExcel.Workbook.XF* _Ptr, uint _Count) {
 		// 64 bytes per XF.
 		dhl(_Ptr, (_Count * 64));
 	}
 
-	internal static unsafe std.je* FontAllocatorFromBase(std.ko* self) {
-		var result = (std.je*)(self);
+	internal static unsafe std.FontAllocator* FontAllocatorFromBase(std.FontVectorPair* self) {
+		var result = (std.FontAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void MoveFontStorage(std.kp* self, std.kp* _Right) {
+	internal static unsafe void MoveFontStorage(std.FontVectorData* self, std.FontVectorData* _Right) {
 		// Same handoff; _Right ends with all three words zero.
 		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
@@ -186,21 +186,21 @@ partial class Module1
 		*(Int32*)((Byte*)(_Right) + 8) = 0;
 	}
 
-	internal static unsafe void DestroyFonts(std.fz* self, YExcel.Workbook.Font* _First, YExcel.Workbook.Font* _Last) {
+	internal static unsafe void DestroyFonts(std.FontVector* self, YExcel.Workbook.Font* _First, YExcel.Workbook.Font* _Last) {
 		dic(_First, _Last, cpz(self));
 	}
 
-	internal static unsafe void DeallocateFonts(std.je* self, YExcel.Workbook.Font* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateFonts(std.FontAllocator* self, YExcel.Workbook.Font* _Ptr, uint _Count) {
 		// 68 bytes per Font.
 		dhl(_Ptr, (_Count * 68));
 	}
 
-	internal static unsafe std.gb* UInt16AllocatorFromBase(std.kq* self) {
-		var result = (std.gb*)(self);
+	internal static unsafe std.UInt16Allocator* UInt16AllocatorFromBase(std.UInt16VectorPair* self) {
+		var result = (std.UInt16Allocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void MoveUInt16Storage(std.kr* self, std.kr* _Right) {
+	internal static unsafe void MoveUInt16Storage(std.UInt16VectorData* self, std.UInt16VectorData* _Right) {
 		// Same handoff; _Right ends with all three words zero.
 		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
@@ -211,16 +211,16 @@ partial class Module1
 		*(Int32*)((Byte*)(_Right) + 8) = 0;
 	}
 
-	internal static unsafe void DeallocateUInt16s(std.gb* self, UInt16* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateUInt16s(std.UInt16Allocator* self, UInt16* _Ptr, uint _Count) {
 		dhl(_Ptr, (_Count * 2));
 	}
 
-	internal static unsafe std.jf* LargeStringAllocatorFromBase(std.ks* self) {
-		var result = (std.jf*)(self);
+	internal static unsafe std.LargeStringAllocator* LargeStringAllocatorFromBase(std.LargeStringVectorPair* self) {
+		var result = (std.LargeStringAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void MoveLargeStringStorage(std.kt* self, std.kt* _Right) {
+	internal static unsafe void MoveLargeStringStorage(std.LargeStringVectorData* self, std.LargeStringVectorData* _Right) {
 		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
@@ -230,33 +230,33 @@ partial class Module1
 		*(Int32*)((Byte*)(_Right) + 8) = 0;
 	}
 
-	internal static unsafe void DeallocateLargeStrings(std.jf* self, YExcel.LargeString* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateLargeStrings(std.LargeStringAllocator* self, YExcel.LargeString* _Ptr, uint _Count) {
 		// 32 bytes per LargeString.
 		dhl(_Ptr, (_Count * 32));
 	}
 
-	internal static unsafe void AssignIterator(std.bu* self, std.bu* _Right) { }
+	internal static unsafe void AssignIterator(std.CharIterator* self, std.CharIterator* _Right) { }
 
-	internal static unsafe std.bu* AdvanceIterator(std.bu* self, Int32 _Off) {
+	internal static unsafe std.CharIterator* AdvanceIterator(std.CharIterator* self, Int32 _Off) {
 		// CheckIteratorOffset is empty, so no range check happens; the caller must keep the moved
 		// position inside the buffer.
 		CheckIteratorOffset(self, _Off);
 		*(Int32*)(self) += _Off;
-		std.bu* result = (self);
+		std.CharIterator* result = (self);
 		return result;
 	}
 
-	internal static unsafe std.ge* WideCharAllocatorFromBase(std.ku* self) {
-		var result = (std.ge*)(self);
+	internal static unsafe std.WideCharAllocator* WideCharAllocatorFromBase(std.WideCharVectorPair* self) {
+		var result = (std.WideCharAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe std.ge* WideCharAllocatorOf(std.ku* self) {
-		var result = (std.ge*)(self);
+	internal static unsafe std.WideCharAllocator* WideCharAllocatorOf(std.WideCharVectorPair* self) {
+		var result = (std.WideCharAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void MoveWideCharStorage(std.kv* self, std.kv* _Right) {
+	internal static unsafe void MoveWideCharStorage(std.WideCharVectorData* self, std.WideCharVectorData* _Right) {
 		// Same handoff; _Right ends with all three words zero.
 		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
@@ -267,12 +267,12 @@ partial class Module1
 		*(Int32*)((Byte*)(_Right) + 8) = 0;
 	}
 
-	internal static unsafe std.gg* UInt32AllocatorFromBase(std.kw* self) {
-		var result = (std.gg*)(self);
+	internal static unsafe std.UInt32Allocator* UInt32AllocatorFromBase(std.UInt32VectorPair* self) {
+		var result = (std.UInt32Allocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void MoveUInt32Storage(std.kx* self, std.kx* _Right) {
+	internal static unsafe void MoveUInt32Storage(std.UInt32VectorData* self, std.UInt32VectorData* _Right) {
 		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
@@ -282,26 +282,26 @@ partial class Module1
 		*(Int32*)((Byte*)(_Right) + 8) = 0;
 	}
 
-	internal static unsafe std.gg* UInt32AllocatorFromVector(std.gf* self) {
-		var result = UInt32AllocatorOf((std.kw*)(self));
+	internal static unsafe std.UInt32Allocator* UInt32AllocatorFromVector(std.UInt32Vector* self) {
+		var result = UInt32AllocatorOf((std.UInt32VectorPair*)(self));
 		return result;
 	}
 
-	internal static unsafe void DeallocateUInt32s(std.gg* self, UInt32* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateUInt32s(std.UInt32Allocator* self, UInt32* _Ptr, uint _Count) {
 		dhl(_Ptr, (_Count * 4));
 	}
 
-	internal static unsafe std.gh* CharAllocatorFromBase(std.ky* self) {
-		var result = (std.gh*)(self);
+	internal static unsafe std.CharAllocator* CharAllocatorFromBase(std.CharVectorPair* self) {
+		var result = (std.CharAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe std.gh* CharAllocatorOf(std.ky* self) {
-		var result = (std.gh*)(self);
+	internal static unsafe std.CharAllocator* CharAllocatorOf(std.CharVectorPair* self) {
+		var result = (std.CharAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void MoveCharStorage(std.kz* self, std.kz* _Right) {
+	internal static unsafe void MoveCharStorage(std.CharVectorData* self, std.CharVectorData* _Right) {
 		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
@@ -311,30 +311,30 @@ partial class Module1
 		*(Int32*)((Byte*)(_Right) + 8) = 0;
 	}
 
-	internal static unsafe std.ge* WideCharAllocatorFromProxy(std.ia* self) {
-		var result = (std.ge*)(self);
+	internal static unsafe std.WideCharAllocator* WideCharAllocatorFromProxy(std.WideStringPair* self) {
+		var result = (std.WideCharAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe std.ge* WideStringAllocator(std.ek* self) {
-		var result = WideCharAllocatorOfProxy((std.ia*)(self));
+	internal static unsafe std.WideCharAllocator* WideStringAllocator(std.WideString* self) {
+		var result = WideCharAllocatorOfProxy((std.WideStringPair*)(self));
 		return result;
 	}
 
-	internal static unsafe void AdoptWideStringProxy(std.ek* self, std.ek* _Right) {
+	internal static unsafe void AdoptWideStringProxy(std.WideString* self, std.WideString* _Right) {
 		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 	}
 
-	internal static unsafe void CopyWideStringBuffer(std.ek* self, std.ek* _Right) {
-		var target = (Byte*)die((std.ig*)(self));
-		var source = (Byte*)dfi((std.ig*)(_Right));
+	internal static unsafe void CopyWideStringBuffer(std.WideString* self, std.WideString* _Right) {
+		var target = (Byte*)die((std.WideStringData*)(self));
+		var source = (Byte*)dfi((std.WideStringData*)(_Right));
 		// Copies the whole 24-byte block from _Right into self as raw bytes, with no per-field
 		// handling.
 		memcpy(target, source, 24);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool WideStringIsLarge(std.ig* self) {
+	internal static unsafe bool WideStringIsLarge(std.WideStringData* self) {
 		// Reads the Int32 at offset 20 as unsigned. 8 wide chars take 16 bytes, the same as the 16
 		// narrow chars tested in NarrowStringIsLarge, so both tests share one byte threshold.
 		var result = 8u <= (uint)(*(Int32*)((Byte*)(self) + 20));
@@ -344,38 +344,38 @@ partial class Module1
 	/// <summary>
 	/// Release through DeallocateWideChars with the same count, which frees _Count * 2 bytes.
 	/// </summary>
-	internal static unsafe char* AllocateWideChars(std.ge* self, uint _Count) {
+	internal static unsafe char* AllocateWideChars(std.WideCharAllocator* self, uint _Count) {
 		var result = (char*)dhq(dig(_Count));
 		return result;
 	}
 
-	internal static unsafe void DeallocateWideChars(std.ge* self, char* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateWideChars(std.WideCharAllocator* self, char* _Ptr, uint _Count) {
 		// Two bytes per wide char: 10 chars release 20 bytes.
 		dhl(_Ptr, (_Count * 2));
 	}
 
-	internal static unsafe std.gh* CharAllocatorFromProxy(std.ib* self) {
-		var result = (std.gh*)(self);
+	internal static unsafe std.CharAllocator* CharAllocatorFromProxy(std.NarrowStringPair* self) {
+		var result = (std.CharAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe std.gh* CharAllocatorOfProxy(std.ib* self) {
-		var result = (std.gh*)(self);
+	internal static unsafe std.CharAllocator* CharAllocatorOfProxy(std.NarrowStringPair* self) {
+		var result = (std.CharAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void AdoptNarrowStringProxy(std.ec* self, std.ec* _Right) {
+	internal static unsafe void AdoptNarrowStringProxy(std.NarrowString* self, std.NarrowString* _Right) {
 		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 	}
 
-	internal static unsafe void CopyNarrowStringBuffer(std.ec* self, std.ec* _Right) {
-		var target = (Byte*)dii((std.ih*)(self));
-		var source = (Byte*)dfn((std.ih*)(_Right));
+	internal static unsafe void CopyNarrowStringBuffer(std.NarrowString* self, std.NarrowString* _Right) {
+		var target = (Byte*)dii((std.NarrowStringData*)(self));
+		var source = (Byte*)dfn((std.NarrowStringData*)(_Right));
 		memcpy(target, source, 24);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NarrowStringIsLarge(std.ih* self) {
+	internal static unsafe bool NarrowStringIsLarge(std.NarrowStringData* self) {
 		var result = 16u <= (uint)(*(Int32*)((Byte*)(self) + 20));
 		return result;
 	}
@@ -383,12 +383,12 @@ partial class Module1
 	/// <summary>
 	/// Pair with DeallocateChars using the same count.
 	/// </summary>
-	internal static unsafe SByte* AllocateChars(std.gh* self, uint _Count) {
+	internal static unsafe SByte* AllocateChars(std.CharAllocator* self, uint _Count) {
 		var result = (SByte*)dhq(dij(_Count));
 		return result;
 	}
 
-	internal static unsafe void DeallocateChars(std.gh* self, SByte* _Ptr, uint _Count) {
+	internal static unsafe void DeallocateChars(std.CharAllocator* self, SByte* _Ptr, uint _Count) {
 		// One byte per char, so the count is already the byte size.
 		dhl(_Ptr, _Count);
 	}
@@ -431,8 +431,8 @@ partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.ez* ListAllocatorFromBase(std.lf* self) {
-		var result = (std.ez*)(self);
+	internal static unsafe std.CellAllocator* ListAllocatorFromBase(std.CellVectorPair* self) {
+		var result = (std.CellAllocator*)(self);
 		return result;
 	}
 
@@ -442,78 +442,78 @@ partial class Module1
 
 	internal static unsafe void CheckIteratorOffset(std.bx* self, Int32 _Off) { }
 
-	internal static unsafe std.jt* MapAllocatorFromBase(std.lg* self) {
-		var result = (std.jt*)(self);
+	internal static unsafe std.CellVectorAllocator* MapAllocatorFromBase(std.CellVectorVectorPair* self) {
+		var result = (std.CellVectorAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe std.it* RefCountEntryAllocatorFromBase(std.ju* self) {
-		var result = (std.it*)(self);
+	internal static unsafe std.RefCountEntryAllocator* RefCountEntryAllocatorFromBase(std.RefCountEntryVectorPair* self) {
+		var result = (std.RefCountEntryAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void UninitializedMoveRefCountEntries(std.fo* self, RefCount.fh* _First, RefCount.fh* _Last, RefCount.fh* _Dest, std.cb __unnamed003) {
+	internal static unsafe void UninitializedMoveRefCountEntries(std.RefCountEntryVector* self, RefCount.Entry* _First, RefCount.Entry* _Last, RefCount.Entry* _Dest, std.cb __unnamed003) {
 		// The trailing tag argument is not read; only the range, the destination and the allocator
 		// from cns reach dik.
 		dik(_First, _Last, _Dest, cns(self));
 	}
 
-	internal static unsafe std.iv* MergedCellAllocatorFromBase(std.jx* self) {
-		var result = (std.iv*)(self);
+	internal static unsafe std.MergedCellAllocator* MergedCellAllocatorFromBase(std.MergedCellVectorPair* self) {
+		var result = (std.MergedCellAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void UninitializedMoveMergedCells(std.fq* self, YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest, std.cu __unnamed003) {
+	internal static unsafe void UninitializedMoveMergedCells(std.MergedCellVector* self, YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest, std.cu __unnamed003) {
 		erq(_First, _Last, _Dest, coe(self));
 	}
 
-	internal static unsafe std.iw* RowBlockAllocatorFromBase(std.jz* self) {
-		var result = (std.iw*)(self);
+	internal static unsafe std.RowBlockAllocator* RowBlockAllocatorFromBase(std.RowBlockVectorPair* self) {
+		var result = (std.RowBlockAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void UninitializedMoveRowBlocks(std.ex* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest, std.cb __unnamed003) {
+	internal static unsafe void UninitializedMoveRowBlocks(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest, std.cb __unnamed003) {
 		dio(_First, _Last, _Dest, com(self));
 	}
 
-	internal static unsafe std.ix* RefCountItemAllocatorFromBase(std.kb* self) {
-		var result = (std.ix*)(self);
+	internal static unsafe std.RefCountItemAllocator* RefCountItemAllocatorFromBase(std.RefCountItemVectorPair* self) {
+		var result = (std.RefCountItemAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void UninitializedMoveRefCountItems(std.fr* self, RefCount.fk* _First, RefCount.fk* _Last, RefCount.fk* _Dest, std.cb __unnamed003) {
+	internal static unsafe void UninitializedMoveRefCountItems(std.RefCountItemVector* self, RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _Dest, std.cb __unnamed003) {
 		diq(_First, _Last, _Dest, cot(self));
 	}
 
-	internal static unsafe std.ke* XfrkAllocatorFromBase(std.lh* self) {
-		var result = (std.ke*)(self);
+	internal static unsafe std.XfrkAllocator* XfrkAllocatorFromBase(std.XfrkVectorPair* self) {
+		var result = (std.XfrkAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe std.iz* ColInfoAllocatorOf(std.kf* self) {
-		var result = (std.iz*)(self);
+	internal static unsafe std.ColInfoAllocator* ColInfoAllocatorOf(std.ColInfoVectorPair* self) {
+		var result = (std.ColInfoAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe void CheckIteratorOffset(std.bu* self, Int32 _Off) { }
+	internal static unsafe void CheckIteratorOffset(std.CharIterator* self, Int32 _Off) { }
 
-	internal static unsafe std.gg* UInt32AllocatorOf(std.kw* self) {
-		var result = (std.gg*)(self);
+	internal static unsafe std.UInt32Allocator* UInt32AllocatorOf(std.UInt32VectorPair* self) {
+		var result = (std.UInt32Allocator*)(self);
 		return result;
 	}
 
-	internal static unsafe std.ge* WideCharAllocatorOfProxy(std.ia* self) {
-		var result = (std.ge*)(self);
+	internal static unsafe std.WideCharAllocator* WideCharAllocatorOfProxy(std.WideStringPair* self) {
+		var result = (std.WideCharAllocator*)(self);
 		return result;
 	}
 
-	internal static unsafe uint CharMaxSize(std.gh* allocator) {
+	internal static unsafe uint CharMaxSize(std.CharAllocator* allocator) {
 		// One byte per char, so the whole uint range is allowed.
 		uint result = uint.MaxValue;
 		return result;
 	}
 
-	internal static unsafe uint WideCharMaxSize(std.ge* allocator) {
+	internal static unsafe uint WideCharMaxSize(std.WideCharAllocator* allocator) {
 		// At two bytes each, 2147483647 chars is 4294967294 bytes, which still fits in a uint.
 		uint result = 2147483647;
 		return result;
@@ -613,7 +613,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe SByte* UnwrapStringIterator(std.bv* _It) {
+	internal static unsafe SByte* UnwrapStringIterator(std.NarrowStringIterator* _It) {
 		var result = dko((_It));
 		return result;
 	}
@@ -643,7 +643,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void ReadUInt16(std.en* buffer, UInt16* retVal, uint pos, Int32 bytes) {
+	internal static unsafe void ReadUInt16(std.CharVector* buffer, UInt16* retVal, uint pos, Int32 bytes) {
 		(*(Int16*)(retVal)) = 0;
 		if ((bytes == 0))
 		{
@@ -657,7 +657,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void ReadUInt32(std.en* buffer, uint* retVal, uint pos, Int32 bytes) {
+	internal static unsafe void ReadUInt32(std.CharVector* buffer, uint* retVal, uint pos, Int32 bytes) {
 		(*(Int32*)(retVal)) = 0;
 		if ((bytes == 0))
 		{
@@ -671,7 +671,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void WriteUInt16(std.en* buffer, UInt16 val, uint pos, Int32 bytes) {
+	internal static unsafe void WriteUInt16(std.CharVector* buffer, UInt16 val, uint pos, Int32 bytes) {
 		if ((bytes == 0))
 		{
 			bytes = 2;
@@ -685,7 +685,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void WriteUInt32(std.en* buffer, uint val, uint pos, Int32 bytes) {
+	internal static unsafe void WriteUInt32(std.CharVector* buffer, uint val, uint pos, Int32 bytes) {
 		if ((bytes == 0))
 		{
 			bytes = 4;
@@ -762,7 +762,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void ReadByte(std.en* buffer, Byte* retVal, uint pos, Int32 bytes) {
+	internal static unsafe void ReadByte(std.CharVector* buffer, Byte* retVal, uint pos, Int32 bytes) {
 		(*(SByte*)(retVal)) = 0;
 		if ((bytes == 0))
 		{
@@ -776,7 +776,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void WriteByte(std.en* buffer, Byte val, uint pos, Int32 bytes) {
+	internal static unsafe void WriteByte(std.CharVector* buffer, Byte val, uint pos, Int32 bytes) {
 		if ((bytes == 0))
 		{
 			bytes = 1;
@@ -790,7 +790,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void ReadSByte(std.en* buffer, SByte* retVal, uint pos, Int32 bytes) {
+	internal static unsafe void ReadSByte(std.CharVector* buffer, SByte* retVal, uint pos, Int32 bytes) {
 		(*(retVal)) = 0;
 		if ((bytes == 0))
 		{
@@ -804,7 +804,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void ReadULong(std.en* buffer, uint* retVal, uint pos, Int32 bytes) {
+	internal static unsafe void ReadULong(std.CharVector* buffer, uint* retVal, uint pos, Int32 bytes) {
 		(*(Int32*)(retVal)) = 0;
 		if ((bytes == 0))
 		{
@@ -818,7 +818,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void WriteULong(std.en* buffer, uint val, uint pos, Int32 bytes) {
+	internal static unsafe void WriteULong(std.CharVector* buffer, uint val, uint pos, Int32 bytes) {
 		if ((bytes == 0))
 		{
 			bytes = 4;
@@ -862,7 +862,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void ReadInt64(std.en* buffer, Int64* retVal, uint pos, Int32 bytes) {
+	internal static unsafe void ReadInt64(std.CharVector* buffer, Int64* retVal, uint pos, Int32 bytes) {
 		(*(Int64*)(retVal)) = 0;
 		if ((bytes == 0))
 		{
@@ -878,7 +878,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void WriteInt64(std.en* buffer, Int64 val, uint pos, Int32 bytes) {
+	internal static unsafe void WriteInt64(std.CharVector* buffer, Int64 val, uint pos, Int32 bytes) {
 		if ((bytes == 0))
 		{
 			bytes = 8;
@@ -893,7 +893,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void ReadBytes(std.en* buffer, Byte* str, uint pos, Int32 bytes) {
+	internal static unsafe void ReadBytes(std.CharVector* buffer, Byte* str, uint pos, Int32 bytes) {
 		Int32 i = 0;
 		while ((i < bytes))
 		{
@@ -902,7 +902,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void ReadSBytes(std.en* buffer, SByte* str, uint pos, Int32 bytes) {
+	internal static unsafe void ReadSBytes(std.CharVector* buffer, SByte* str, uint pos, Int32 bytes) {
 		Int32 i = 0;
 		while ((i < bytes))
 		{
@@ -911,7 +911,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void WriteBytes(std.en* buffer, Byte* str, uint pos, Int32 bytes) {
+	internal static unsafe void WriteBytes(std.CharVector* buffer, Byte* str, uint pos, Int32 bytes) {
 		Int32 i = 0;
 		// One byte per call through WriteByte; a count of 0 writes nothing.
 		while ((i < bytes))
@@ -921,7 +921,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void WriteSBytes(std.en* buffer, SByte* str, uint pos, Int32 bytes) {
+	internal static unsafe void WriteSBytes(std.CharVector* buffer, SByte* str, uint pos, Int32 bytes) {
 		Int32 i = 0;
 		while ((i < bytes))
 		{
@@ -930,7 +930,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void ReadInt16(std.en* buffer, Int16* retVal, uint pos, Int32 bytes) {
+	internal static unsafe void ReadInt16(std.CharVector* buffer, Int16* retVal, uint pos, Int32 bytes) {
 		(*(Int16*)(retVal)) = 0;
 		if ((bytes == 0))
 		{
@@ -946,7 +946,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void WriteInt16(std.en* buffer, Int16 val, uint pos, Int32 bytes) {
+	internal static unsafe void WriteInt16(std.CharVector* buffer, Int16 val, uint pos, Int32 bytes) {
 		if ((bytes == 0))
 		{
 			bytes = 2;
@@ -960,7 +960,7 @@ partial class Module1
 		}
 	}
 
-	internal static unsafe void WriteSByte(std.en* buffer, SByte val, uint pos, Int32 bytes) {
+	internal static unsafe void WriteSByte(std.CharVector* buffer, SByte val, uint pos, Int32 bytes) {
 		if ((bytes == 0))
 		{
 			bytes = 1;

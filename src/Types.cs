@@ -13,185 +13,185 @@ namespace std
     internal struct _Unused_parameter { }
     internal struct _Value_init_tag { }
     internal struct _Zero_then_variadic_args_t { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bu { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bv { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CharIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct NarrowStringIterator { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bx { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bz { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ca { }
     internal struct cb { }
     internal struct cu { }
-    internal struct dg { }
+    internal struct LessComparer { }
     internal struct dh { }
-    internal struct eb { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ec { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ek { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct en { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct eo { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ex { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ey { }
-    internal struct ez { }
+    internal struct EmptyTuple { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct NarrowString { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct WideString { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CharVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct WideCharVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RowBlockVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CellVector { }
+    internal struct CellAllocator { }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct fa { }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct fd { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct fn { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct fo { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CellVectorVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RefCountEntryVector { }
     internal struct forward_iterator_tag { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct fp { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct fq { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct fr { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct fs { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ft { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct fu { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct fv { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct fw { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct fx { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct fy { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct fz { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ga { }
-    internal struct gb { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct gc { }
-    internal struct ge { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct gf { }
-    internal struct gg { }
-    internal struct gh { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct WorksheetVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct MergedCellVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RefCountItemVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RowVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct XfrkVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ColInfoVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct BoundSheetVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct FormatVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct StyleVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct XFVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct FontVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct UInt16Vector { }
+    internal struct UInt16Allocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct LargeStringVector { }
+    internal struct WideCharAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct UInt32Vector { }
+    internal struct UInt32Allocator { }
+    internal struct CharAllocator { }
     internal struct hu { }
     internal struct hv { }
     internal struct hw { }
     internal struct hx { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ia { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ib { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ig { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ih { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct WideStringPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct NarrowStringPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct WideStringData { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct NarrowStringData { }
     internal struct io { }
     internal struct ip { }
     internal struct iq { }
     internal struct ir { }
-    internal struct it { }
-    internal struct iu { }
-    internal struct iv { }
-    internal struct iw { }
-    internal struct ix { }
-    internal struct iy { }
-    internal struct iz { }
-    internal struct ja { }
-    internal struct jb { }
-    internal struct jc { }
-    internal struct jd { }
-    internal struct je { }
-    internal struct jf { }
+    internal struct RefCountEntryAllocator { }
+    internal struct WorksheetAllocator { }
+    internal struct MergedCellAllocator { }
+    internal struct RowBlockAllocator { }
+    internal struct RefCountItemAllocator { }
+    internal struct RowAllocator { }
+    internal struct ColInfoAllocator { }
+    internal struct BoundSheetAllocator { }
+    internal struct FormatAllocator { }
+    internal struct StyleAllocator { }
+    internal struct XFAllocator { }
+    internal struct FontAllocator { }
+    internal struct LargeStringAllocator { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct jr { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct js { }
-    internal struct jt { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ju { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct jw { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct jx { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct jz { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kb { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kd { }
-    internal struct ke { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kf { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kg { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kh { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ki { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kj { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kk { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kl { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct km { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kn { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ko { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kp { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kq { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kr { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ks { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kt { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ku { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kv { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kw { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kx { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ky { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct kz { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct lf { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct lg { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct lh { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ln { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct lo { }
+    internal struct CellVectorAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RefCountEntryVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct WorksheetVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct MergedCellVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RowBlockVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RefCountItemVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RowVectorPair { }
+    internal struct XfrkAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ColInfoVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct BoundSheetVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct BoundSheetVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct FormatVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct FormatVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct StyleVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct StyleVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct XFVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct XFVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct FontVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct FontVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct UInt16VectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct UInt16VectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct LargeStringVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct LargeStringVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct WideCharVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct WideCharVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct UInt32VectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct UInt32VectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CharVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CharVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CellVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CellVectorVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct XfrkVectorPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RefCountEntryVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct WorksheetVectorData { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct mf { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct mg { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct mk { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ml { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct mm { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct mn { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct mo { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct mq { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct mr { }
-    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct ms { }
-    [StructLayout(LayoutKind.Sequential, Size = 360)] internal struct mu { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct mw { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RefCountItemBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RowBlockBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct MergedCellBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RefCountEntryBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CharTemporary { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct UInt32VectorTidyGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct UInt16VectorTidyGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct BoundSheetTemporary { }
+    [StructLayout(LayoutKind.Sequential, Size = 360)] internal struct WorksheetTemporary { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct RefCountEntryTemporary { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct nc { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct nd { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct nf { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ng { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct nh { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ni { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct nj { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct nk { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct nl { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct nm { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CellVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CellVectorVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct MergedCellVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RowBlockVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RefCountItemVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RowVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct XfrkVectorData { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ColInfoVectorData { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct nr { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct od { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct of { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct oi { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct oj { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ok { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ol { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct om { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct oo { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct op { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct oq { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ot { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ou { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ov { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ow { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ox { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct oy { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct oz { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct pa { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct pe { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct pf { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct WideCharVectorRefTuple { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CharVectorRefTuple { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct UInt32BackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct LargeStringBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct UInt16BackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct FontBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct XFBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct StyleBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct FormatBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct BoundSheetBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ColInfoBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct XfrkBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RowBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct WorksheetBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CellVectorBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CellBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CharBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct WideCharBackoutGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ColInfoVectorTidyGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct RowBlockVectorTidyGuard { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct pg { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ph { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct pi { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct tq { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct tr { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ts { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct tt { }
-    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct tu { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct tv { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct tw { }
-    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct tx { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ty { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct tz { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ua { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ub { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct uc { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ud { }
-    [StructLayout(LayoutKind.Sequential, Size = 44)] internal struct ue { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct uf { }
-    [StructLayout(LayoutKind.Sequential, Size = 44)] internal struct ug { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct uh { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct uk { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ul { }
-    internal struct um { }
-    internal struct un { }
-    internal struct uo { }
-    internal struct up { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct uq { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ur { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct uu { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct uv { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ux { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct uz { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct va { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct vb { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct WideCharVectorRefTupleValue { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CharVectorRefTupleValue { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IntMap { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StringMap { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct XFConstIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct StringMapConstIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct StringMapValue { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct FontConstIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct IntMapConstIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct IntMapValue { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StringMapTree { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct StringMapIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IntMapTree { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct IntMapIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct XFIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct FontIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 44)] internal struct StringMapNode { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StringMapData { }
+    [StructLayout(LayoutKind.Sequential, Size = 44)] internal struct IntMapNode { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IntMapData { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct StringMapUncheckedIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct IntMapUncheckedIterator { }
+    internal struct StringMapNodeAllocator { }
+    internal struct WideStringLess { }
+    internal struct IntMapNodeAllocator { }
+    internal struct IntLess { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StringMapInnerPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IntMapInnerPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StringMapPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IntMapPair { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StringMapNodeGuardBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IntMapNodeGuardBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StringMapNodeGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IntMapNodeGuard { }
 }
 
 namespace YExcel
@@ -240,8 +240,8 @@ namespace YExcel
 
 namespace RefCount
 {
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct fh { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct fk { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct Entry { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct Item { }
 }
 
 namespace ExcelFormat

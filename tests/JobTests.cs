@@ -56,7 +56,7 @@ public unsafe class JobTests
 
         var workbook = Zero(132);
         std._Value_init_tag tag;
-        Module1.dcs((std.fz*)(workbook + 120), 6, &tag);
+        Module1.dcs((std.FontVector*)(workbook + 120), 6, &tag);
         var manager = Zero(4);
         *(int*)manager = (int)workbook;
         var font = Module1.GetFont((ExcelFormat.XLSFormatManager*)manager, (ExcelFormat.CellFormat*)format);
@@ -69,20 +69,20 @@ public unsafe class JobTests
         var xfs = Zero(12);
         var fonts = Zero(12);
         std._Value_init_tag tag;
-        Module1.dck((std.fy*)xfs, 3, &tag);
-        Module1.dcs((std.fz*)fonts, 3, &tag);
-        std.uc xf, xfEnd;
-        std.ud font, fontEnd;
-        Module1.XFVectorBegin((std.fy*)xfs, &xf);
-        Module1.XFVectorEnd((std.fy*)xfs, &xfEnd);
-        Module1.FontVectorBegin((std.fz*)fonts, &font);
-        Module1.FontVectorEnd((std.fz*)fonts, &fontEnd);
+        Module1.dck((std.XFVector*)xfs, 3, &tag);
+        Module1.dcs((std.FontVector*)fonts, 3, &tag);
+        std.XFIterator xf, xfEnd;
+        std.FontIterator font, fontEnd;
+        Module1.XFVectorBegin((std.XFVector*)xfs, &xf);
+        Module1.XFVectorEnd((std.XFVector*)xfs, &xfEnd);
+        Module1.FontVectorBegin((std.FontVector*)fonts, &font);
+        Module1.FontVectorEnd((std.FontVector*)fonts, &fontEnd);
         int n = 0;
-        for (; Module1.XFIteratorsDiffer((std.ts*)&xf, (std.ts*)&xfEnd); Module1.NextXF((std.ts*)&xf), n++)
-            Assert.Equal((int)At(xfs, n, 64), (int)Module1.CurrentXF((std.ts*)&xf));
+        for (; Module1.XFIteratorsDiffer((std.XFConstIterator*)&xf, (std.XFConstIterator*)&xfEnd); Module1.NextXF((std.XFConstIterator*)&xf), n++)
+            Assert.Equal((int)At(xfs, n, 64), (int)Module1.CurrentXF((std.XFConstIterator*)&xf));
         Assert.Equal(3, n);
-        for (n = 0; !Module1.FontIteratorsEqual((std.tv*)&font, (std.tv*)&fontEnd); Module1.NextFont((std.tv*)&font), n++)
-            Assert.Equal((int)At(fonts, n, 68), (int)Module1.CurrentFont((std.tv*)&font));
+        for (n = 0; !Module1.FontIteratorsEqual((std.FontConstIterator*)&font, (std.FontConstIterator*)&fontEnd); Module1.NextFont((std.FontConstIterator*)&font), n++)
+            Assert.Equal((int)At(fonts, n, 68), (int)Module1.CurrentFont((std.FontConstIterator*)&font));
         Assert.Equal(3, n);
     }
 
@@ -91,23 +91,23 @@ public unsafe class JobTests
     {
         var map = IntMap((14, "d/m/yy"), (164, "0.000"), (170, "#,##0.00_);(#,##0.00)"));
         int key = 164;
-        std.tw found, it, end;
-        Module1.FindInIntMap((std.ua*)map, &found, &key);
+        std.IntMapConstIterator found, it, end;
+        Module1.FindInIntMap((std.IntMapTree*)map, &found, &key);
         Assert.Equal(164, *(int*)Module1.IntMapEntry(&found));
         Assert.Equal("0.000", Text((byte*)Module1.IntMapEntry(&found) + 4));
         *(int*)&end = *(int*)map;
         var keys = "";
-        for (Module1.IntMapBegin((std.ua*)map, &it); Module1.IntMapIteratorsDiffer(&it, &end); Module1.NextIntMapEntry(&it))
+        for (Module1.IntMapBegin((std.IntMapTree*)map, &it); Module1.IntMapIteratorsDiffer(&it, &end); Module1.NextIntMapEntry(&it))
             keys += *(int*)Module1.IntMapEntry(&it) + " ";
         Assert.Equal("14 164 170 ", keys);
-        Module1.DestroyIntMap((std.tq*)map);
+        Module1.DestroyIntMap((std.IntMap*)map);
         Assert.Equal(0L, *(long*)map);
 
         var formats = StringMap(("0.00", 2), ("General", 0), ("mm:ss", 45));
-        std.tz hit;
-        Module1.FindInStringMap((std.ty*)formats, &hit, Wide("mm:ss"));
-        Assert.Equal(45, *(int*)((byte*)Module1.StringMapEntry((std.tt*)&hit) + 24));
-        Module1.DestroyStringMap((std.tr*)formats);
+        std.StringMapIterator hit;
+        Module1.FindInStringMap((std.StringMapTree*)formats, &hit, Wide("mm:ss"));
+        Assert.Equal(45, *(int*)((byte*)Module1.StringMapEntry((std.StringMapConstIterator*)&hit) + 24));
+        Module1.DestroyStringMap((std.StringMap*)formats);
         Assert.Equal(0L, *(long*)formats);
     }
 
@@ -118,7 +118,7 @@ public unsafe class JobTests
         var copy = Wide("x");
         Module1.MoveAssignStringByCopy(copy, source, default);
         Assert.Equal("Number formats", Text(copy));
-        Assert.True(Module1.WideStringIsLarge((std.ig*)copy));
+        Assert.True(Module1.WideStringIsLarge((std.WideStringData*)copy));
         Assert.NotEqual(*(int*)copy, *(int*)source);
         Assert.False(Module1.StringsDiffer(copy, source));
 
@@ -141,19 +141,19 @@ public unsafe class JobTests
     {
         var xfs = Zero(12);
         std._Value_init_tag tag;
-        Module1.dck((std.fy*)xfs, 2, &tag);
+        Module1.dck((std.XFVector*)xfs, 2, &tag);
         *At(xfs, 1, 64) = 7;
-        Module1.dck((std.fy*)xfs, 5, &tag);
+        Module1.dck((std.XFVector*)xfs, 5, &tag);
         Assert.Equal(5, Count(xfs, 64));
         Assert.Equal(7, *At(xfs, 1, 64));
-        Module1.dck((std.fy*)xfs, 1, &tag);
+        Module1.dck((std.XFVector*)xfs, 1, &tag);
         Assert.Equal(1, Count(xfs, 64));
 
         uint* values = stackalloc uint[] { 10, 20, 30 };
         var index = Zero(12);
-        Module1.dxh((std.gf*)index, values, values + 3, default);
+        Module1.dxh((std.UInt32Vector*)index, values, values + 3, default);
         var other = Zero(12);
-        Module1.MoveUInt32Storage((std.kx*)other, (std.kx*)index);
+        Module1.MoveUInt32Storage((std.UInt32VectorData*)other, (std.UInt32VectorData*)index);
         Assert.Equal(0, *(int*)index);
         Assert.Equal(3, Count(other, 4));
         Assert.Equal(30u, *(uint*)At(other, 2, 4));
@@ -167,9 +167,9 @@ public unsafe class JobTests
         var sheet = (byte*)Zero(356);
         Module1.enf(null, (YExcel.Worksheet*)sheet);
         std._Value_init_tag tag;
-        Module1.dee((std.gf*)(sheet + 112), 3, &tag);
+        Module1.dee((std.UInt32Vector*)(sheet + 112), 3, &tag);
         *(uint*)At(sheet + 112, 2, 4) = 99;
-        Module1.dak((std.ex*)(sheet + 232), 2, &tag);
+        Module1.dak((std.RowBlockVector*)(sheet + 232), 2, &tag);
         *(int*)(sheet + 176 + 40) = 12;
 
         var copy = (byte*)Zero(356);
@@ -191,16 +191,16 @@ public unsafe class JobTests
     {
         var block = (int*)Module1.dhq(4);
         *block = 1;
-        var owner = (RefCount.fk*)Zero(4);
+        var owner = (RefCount.Item*)Zero(4);
         *(int*)owner = (int)block;
         var items = Module1.AllocateRefCountItems(null, 2);
         var guard = Zero(12);
-        Module1.djd((std.mk*)guard, items, null);
-        Module1.ejn((std.mk*)guard, owner);
-        Module1.dyl((std.mk*)guard, owner);
+        Module1.djd((std.RefCountItemBackoutGuard*)guard, items, null);
+        Module1.ejn((std.RefCountItemBackoutGuard*)guard, owner);
+        Module1.dyl((std.RefCountItemBackoutGuard*)guard, owner);
         Assert.Equal(3, *block);
         Assert.Equal((int)block, *(int*)((byte*)items + 4));
-        Module1.djc((std.mk*)guard);
+        Module1.djc((std.RefCountItemBackoutGuard*)guard);
         Assert.Equal(1, *block);
         Module1.DeallocateRefCountItems(null, items, 2);
         Module1.ece(owner, 0);

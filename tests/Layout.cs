@@ -11,9 +11,9 @@ internal static unsafe class Layout
         return p;
     }
 
-    internal static std.en* ByteList(uint count)
+    internal static std.CharVector* ByteList(uint count)
     {
-        var list = (std.en*)Zero(12);
+        var list = (std.CharVector*)Zero(12);
         std._Value_init_tag tag;
         Module1.det(list, count, &tag);
         return list;
@@ -26,7 +26,7 @@ internal static unsafe class Layout
     internal static byte* At(void* vector, int index, int elementSize) => (byte*)*(int*)vector + index * elementSize;
 
     // A wstring: 8 units inline or a heap pointer at +0, size at +16, capacity at +20.
-    internal static std.ek* Wide(byte* s, string text)
+    internal static std.WideString* Wide(byte* s, string text)
     {
         char* p = (char*)s;
         *(int*)(s + 16) = text.Length;
@@ -39,19 +39,19 @@ internal static unsafe class Layout
         }
         for (int i = 0; i < text.Length; i++) p[i] = text[i];
         p[text.Length] = '\0';
-        return (std.ek*)s;
+        return (std.WideString*)s;
     }
 
-    internal static std.ek* Wide(string text) => Wide(Zero(24), text);
+    internal static std.WideString* Wide(string text) => Wide(Zero(24), text);
 
-    internal static string Text(void* s) => new string(Module1.crv((std.ig*)s), 0, *(int*)((byte*)s + 16));
+    internal static string Text(void* s) => new string(Module1.crv((std.WideStringData*)s), 0, *(int*)((byte*)s + 16));
 
     // The head node is end(): its parent is the root, left the smallest node, right the largest.
     internal static int Head(byte* map, bool intMap)
     {
         int head = intMap
-            ? (int)Module1.AllocateIntMapNodes(Module1.GetIntMapAllocator((std.ua*)map), 1)
-            : (int)Module1.AllocateStringMapNodes(Module1.GetStringMapAllocator((std.ty*)map), 1);
+            ? (int)Module1.AllocateIntMapNodes(Module1.GetIntMapAllocator((std.IntMapTree*)map), 1)
+            : (int)Module1.AllocateStringMapNodes(Module1.GetStringMapAllocator((std.StringMapTree*)map), 1);
         *(int*)head = *(int*)(head + 4) = *(int*)(head + 8) = head;
         *(byte*)(head + 12) = 1;
         *(byte*)(head + 13) = 1;
@@ -62,15 +62,15 @@ internal static unsafe class Layout
     internal static byte* IntMap(params (int key, string text)[] entries)
     {
         var map = Zero(8);
-        std.up less;
+        std.IntLess less;
         std._Zero_then_variadic_args_t zero;
-        Module1.InitIntMapPair((std.uv*)map, default, &less, &zero);
+        Module1.InitIntMapPair((std.IntMapPair*)map, default, &less, &zero);
         Head(map, true);
         var nodes = new int[entries.Length];
         for (int i = 0; i < entries.Length; i++)
         {
-            Module1.CheckIntMapLength((std.ua*)map);
-            nodes[i] = (int)Module1.AllocateIntMapNodes(Module1.GetIntMapAllocator((std.ua*)map), 1);
+            Module1.CheckIntMapLength((std.IntMapTree*)map);
+            nodes[i] = (int)Module1.AllocateIntMapNodes(Module1.GetIntMapAllocator((std.IntMapTree*)map), 1);
             *(int*)(nodes[i] + 16) = entries[i].key;
             Wide((byte*)nodes[i] + 20, entries[i].text);
         }
@@ -81,15 +81,15 @@ internal static unsafe class Layout
     internal static byte* StringMap(params (string key, int value)[] entries)
     {
         var map = Zero(8);
-        std.un less;
+        std.WideStringLess less;
         std._Zero_then_variadic_args_t zero;
-        Module1.InitStringMapPair((std.uu*)map, default, &less, &zero);
+        Module1.InitStringMapPair((std.StringMapPair*)map, default, &less, &zero);
         Head(map, false);
         var nodes = new int[entries.Length];
         for (int i = 0; i < entries.Length; i++)
         {
-            Module1.CheckStringMapLength((std.ty*)map);
-            nodes[i] = (int)Module1.AllocateStringMapNodes(Module1.GetStringMapAllocator((std.ty*)map), 1);
+            Module1.CheckStringMapLength((std.StringMapTree*)map);
+            nodes[i] = (int)Module1.AllocateStringMapNodes(Module1.GetStringMapAllocator((std.StringMapTree*)map), 1);
             Wide((byte*)nodes[i] + 16, entries[i].key);
             *(int*)(nodes[i] + 40) = entries[i].value;
         }

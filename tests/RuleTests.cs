@@ -102,7 +102,7 @@ public unsafe class RuleTests
     {
         var workbook = Zero(132);
         std._Value_init_tag tag;
-        Module1.dcs((std.fz*)(workbook + 120), 6, &tag);
+        Module1.dcs((std.FontVector*)(workbook + 120), 6, &tag);
         var manager = Zero(4);
         *(int*)manager = (int)workbook;
         var format = Zero(32);
@@ -118,14 +118,14 @@ public unsafe class RuleTests
     public void J3_AnEmptyListsBeginEqualsItsEnd()
     {
         var list = Zero(12);
-        std.uc xf, xfEnd;
-        std.ud font, fontEnd;
-        Module1.XFVectorBegin((std.fy*)list, &xf);
-        Module1.XFVectorEnd((std.fy*)list, &xfEnd);
-        Module1.FontVectorBegin((std.fz*)list, &font);
-        Module1.FontVectorEnd((std.fz*)list, &fontEnd);
-        Assert.True(Module1.XFIteratorsEqual((std.ts*)&xf, (std.ts*)&xfEnd));
-        Assert.False(Module1.FontIteratorsDiffer((std.tv*)&font, (std.tv*)&fontEnd));
+        std.XFIterator xf, xfEnd;
+        std.FontIterator font, fontEnd;
+        Module1.XFVectorBegin((std.XFVector*)list, &xf);
+        Module1.XFVectorEnd((std.XFVector*)list, &xfEnd);
+        Module1.FontVectorBegin((std.FontVector*)list, &font);
+        Module1.FontVectorEnd((std.FontVector*)list, &fontEnd);
+        Assert.True(Module1.XFIteratorsEqual((std.XFConstIterator*)&xf, (std.XFConstIterator*)&xfEnd));
+        Assert.False(Module1.FontIteratorsDiffer((std.FontConstIterator*)&font, (std.FontConstIterator*)&fontEnd));
     }
 
     [Fact]
@@ -135,22 +135,22 @@ public unsafe class RuleTests
         foreach (int key in new[] { 0, 4 })
         {
             int k = key;
-            std.tw found;
-            Module1.FindInIntMap((std.ua*)map, &found, &k);
+            std.IntMapConstIterator found;
+            Module1.FindInIntMap((std.IntMapTree*)map, &found, &k);
             Assert.Equal(*(int*)map, *(int*)&found);
         }
-        std.ub first;
-        Module1.IntMapBegin((std.ua*)map, &first);
+        std.IntMapIterator first;
+        Module1.IntMapBegin((std.IntMapTree*)map, &first);
         Assert.Equal(1, *(int*)(*(int*)&first + 16));
 
         var formats = StringMap(("0", 1), ("0.00", 2), ("General", 0));
-        std.tz miss, begin;
-        Module1.FindInStringMap((std.ty*)formats, &miss, Wide("0.0"));
+        std.StringMapIterator miss, begin;
+        Module1.FindInStringMap((std.StringMapTree*)formats, &miss, Wide("0.0"));
         Assert.Equal(*(int*)formats, *(int*)&miss);
-        Module1.FindInStringMap((std.ty*)formats, &miss, Wide("Generals"));
-        Assert.False(Module1.StringMapIteratorsDiffer((std.tt*)&miss, (std.tt*)formats));
-        Module1.StringMapBegin((std.ty*)formats, &begin);
-        Assert.Equal("0", Text(Module1.StringMapEntry((std.tt*)&begin)));
+        Module1.FindInStringMap((std.StringMapTree*)formats, &miss, Wide("Generals"));
+        Assert.False(Module1.StringMapIteratorsDiffer((std.StringMapConstIterator*)&miss, (std.StringMapConstIterator*)formats));
+        Module1.StringMapBegin((std.StringMapTree*)formats, &begin);
+        Assert.Equal("0", Text(Module1.StringMapEntry((std.StringMapConstIterator*)&begin)));
     }
 
     [Fact]
@@ -160,18 +160,18 @@ public unsafe class RuleTests
         var formats = StringMap(("a", 1), ("b", 2), ("c", 3));
         *(int*)(map + 4) = 97612892;
         *(int*)(formats + 4) = 97612892;
-        Module1.CheckIntMapLength((std.ua*)map);
-        Module1.CheckStringMapLength((std.ty*)formats);
+        Module1.CheckIntMapLength((std.IntMapTree*)map);
+        Module1.CheckStringMapLength((std.StringMapTree*)formats);
         *(int*)(map + 4) = 97612893;
         *(int*)(formats + 4) = 97612893;
-        Assert.ThrowsAny<Exception>(() => Module1.CheckIntMapLength((std.ua*)map));
-        Assert.ThrowsAny<Exception>(() => Module1.CheckStringMapLength((std.ty*)formats));
+        Assert.ThrowsAny<Exception>(() => Module1.CheckIntMapLength((std.IntMapTree*)map));
+        Assert.ThrowsAny<Exception>(() => Module1.CheckStringMapLength((std.StringMapTree*)formats));
 
         var empty = Zero(8);
-        std.up less;
+        std.IntLess less;
         std._Zero_then_variadic_args_t zero;
-        Module1.InitIntMapPair((std.uv*)empty, default, &less, &zero);
-        Module1.DestroyIntMap((std.tq*)empty);
+        Module1.InitIntMapPair((std.IntMapPair*)empty, default, &less, &zero);
+        Module1.DestroyIntMap((std.IntMap*)empty);
         Assert.Equal(0L, *(long*)empty);
     }
 
@@ -180,13 +180,13 @@ public unsafe class RuleTests
     {
         var s = Zero(24);
         *(int*)(s + 20) = 7;
-        Assert.False(Module1.WideStringIsLarge((std.ig*)s));
+        Assert.False(Module1.WideStringIsLarge((std.WideStringData*)s));
         *(int*)(s + 20) = 8;
-        Assert.True(Module1.WideStringIsLarge((std.ig*)s));
+        Assert.True(Module1.WideStringIsLarge((std.WideStringData*)s));
         *(int*)(s + 20) = 15;
-        Assert.False(Module1.NarrowStringIsLarge((std.ih*)s));
+        Assert.False(Module1.NarrowStringIsLarge((std.NarrowStringData*)s));
         *(int*)(s + 20) = 16;
-        Assert.True(Module1.NarrowStringIsLarge((std.ih*)s));
+        Assert.True(Module1.NarrowStringIsLarge((std.NarrowStringData*)s));
 
         var target = Wide("a long target string");
         int buffer = *(int*)target;
@@ -199,7 +199,7 @@ public unsafe class RuleTests
         var small = Wide("tiny");
         Module1.MoveAssignStringByCopy(small, Wide("12345678"), default);
         Assert.Equal("12345678", Text(small));
-        Assert.True(Module1.WideStringIsLarge((std.ig*)small));
+        Assert.True(Module1.WideStringIsLarge((std.WideStringData*)small));
     }
 
     [Fact]
@@ -219,17 +219,17 @@ public unsafe class RuleTests
 
         var shorter = Zero(12);
         var longer = Zero(12);
-        Module1.dxf((std.eo*)shorter, low, low + 1, default);
-        Module1.dxf((std.eo*)longer, low, low + 2, default);
-        Assert.True(Module1.elp((std.eo*)shorter, (std.eo*)longer));
-        Assert.False(Module1.elp((std.eo*)longer, (std.eo*)shorter));
-        Module1.dxf((std.eo*)shorter, high + 1, high + 2, default);
-        Assert.False(Module1.elp((std.eo*)shorter, (std.eo*)longer));
+        Module1.dxf((std.WideCharVector*)shorter, low, low + 1, default);
+        Module1.dxf((std.WideCharVector*)longer, low, low + 2, default);
+        Assert.True(Module1.elp((std.WideCharVector*)shorter, (std.WideCharVector*)longer));
+        Assert.False(Module1.elp((std.WideCharVector*)longer, (std.WideCharVector*)shorter));
+        Module1.dxf((std.WideCharVector*)shorter, high + 1, high + 2, default);
+        Assert.False(Module1.elp((std.WideCharVector*)shorter, (std.WideCharVector*)longer));
         var bytes = Zero(12);
         var more = Zero(12);
-        Module1.dxj((std.en*)bytes, minus, minus + 1, default);
-        Module1.dxj((std.en*)more, minus + 1, minus + 2, default);
-        Assert.True(Module1.elq((std.en*)bytes, (std.en*)more));
+        Module1.dxj((std.CharVector*)bytes, minus, minus + 1, default);
+        Module1.dxj((std.CharVector*)more, minus + 1, minus + 2, default);
+        Assert.True(Module1.elq((std.CharVector*)bytes, (std.CharVector*)more));
     }
 
     [Fact]
@@ -237,17 +237,17 @@ public unsafe class RuleTests
     {
         var sheets = Zero(12);
         std._Value_init_tag tag;
-        Module1.czy((std.fp*)sheets, 1, &tag);
-        Module1.dee((std.gf*)(At(sheets, 0, 356) + 112), 2, &tag);
+        Module1.czy((std.WorksheetVector*)sheets, 1, &tag);
+        Module1.dee((std.UInt32Vector*)(At(sheets, 0, 356) + 112), 2, &tag);
         *(uint*)At(At(sheets, 0, 356) + 112, 1, 4) = 42;
-        Module1.czy((std.fp*)sheets, 2, &tag);
+        Module1.czy((std.WorksheetVector*)sheets, 2, &tag);
         Assert.Equal(2, Count(sheets, 356));
         Assert.Equal(42u, *(uint*)At(At(sheets, 0, 356) + 112, 1, 4));
         Assert.Equal(0, *(int*)(At(sheets, 1, 356) + 112));
-        Module1.czy((std.fp*)sheets, 1, &tag);
+        Module1.czy((std.WorksheetVector*)sheets, 1, &tag);
         Assert.Equal(1, Count(sheets, 356));
         *(int*)(At(sheets, 1, 356) + 56) = -1;
-        Module1.czy((std.fp*)sheets, 2, &tag);
+        Module1.czy((std.WorksheetVector*)sheets, 2, &tag);
         Assert.Equal(2, Capacity(sheets, 356));
         Assert.Equal(0, *(int*)(At(sheets, 1, 356) + 56));
     }
@@ -257,14 +257,14 @@ public unsafe class RuleTests
     {
         var values = Zero(12);
         std._Value_init_tag tag;
-        Module1.dda((std.ga*)values, 3, &tag);
+        Module1.dda((std.UInt16Vector*)values, 3, &tag);
         *(ushort*)At(values, 0, 2) = 7;
         *(ushort*)At(values, 1, 2) = 8;
-        Module1.dda((std.ga*)values, 1, &tag);
+        Module1.dda((std.UInt16Vector*)values, 1, &tag);
         Assert.Equal(1, Count(values, 2));
-        Module1.dda((std.ga*)values, 2, &tag);
+        Module1.dda((std.UInt16Vector*)values, 2, &tag);
         Assert.Equal(0, *(ushort*)At(values, 1, 2));
-        Module1.dda((std.ga*)values, 4, &tag);
+        Module1.dda((std.UInt16Vector*)values, 4, &tag);
         Assert.Equal(4, Count(values, 2));
         Assert.Equal(4, Capacity(values, 2));
         Assert.Equal(7, *(ushort*)At(values, 0, 2));
@@ -275,12 +275,12 @@ public unsafe class RuleTests
     {
         var list = Zero(12);
         sbyte* text = stackalloc sbyte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-        Module1.dxj((std.en*)list, text, text + 3, default);
-        Module1.dxj((std.en*)list, text, text + 9, default);
+        Module1.dxj((std.CharVector*)list, text, text + 3, default);
+        Module1.dxj((std.CharVector*)list, text, text + 9, default);
         Assert.Equal(9, Count(list, 1));
         Assert.Equal(9, *(sbyte*)At(list, 8, 1));
         int block = *(int*)list;
-        Module1.dxj((std.en*)list, text + 5, text + 7, default);
+        Module1.dxj((std.CharVector*)list, text + 5, text + 7, default);
         Assert.Equal(2, Count(list, 1));
         Assert.Equal(block, *(int*)list);
         Assert.Equal(7, *(sbyte*)At(list, 1, 1));
@@ -288,9 +288,9 @@ public unsafe class RuleTests
         var infos = Zero(12);
         var source = Zero(3 * 52);
         source[2 * 52 + 40] = 5;
-        Module1.dww((std.fu*)infos, (YExcel.Worksheet.ColInfo*)source, (YExcel.Worksheet.ColInfo*)(source + 3 * 52), default);
+        Module1.dww((std.ColInfoVector*)infos, (YExcel.Worksheet.ColInfo*)source, (YExcel.Worksheet.ColInfo*)(source + 3 * 52), default);
         Assert.Equal(5, At(infos, 2, 52)[40]);
-        Module1.dww((std.fu*)infos, (YExcel.Worksheet.ColInfo*)(source + 52), (YExcel.Worksheet.ColInfo*)(source + 3 * 52), default);
+        Module1.dww((std.ColInfoVector*)infos, (YExcel.Worksheet.ColInfo*)(source + 52), (YExcel.Worksheet.ColInfo*)(source + 3 * 52), default);
         Assert.Equal(2, Count(infos, 52));
         Assert.Equal(5, At(infos, 1, 52)[40]);
     }
@@ -301,10 +301,10 @@ public unsafe class RuleTests
         var sheets = Zero(12);
         std._Value_init_tag value;
         var tag = &value;
-        Assert.Throws<OutOfMemoryException>(() => Module1.czy((std.fp*)sheets, 12064515, tag));
+        Assert.Throws<OutOfMemoryException>(() => Module1.czy((std.WorksheetVector*)sheets, 12064515, tag));
         Assert.Equal(0, *(int*)sheets);
         var values = Zero(12);
-        Assert.Throws<OutOfMemoryException>(() => Module1.dee((std.gf*)values, 0x40000000, tag));
+        Assert.Throws<OutOfMemoryException>(() => Module1.dee((std.UInt32Vector*)values, 0x40000000, tag));
         Assert.Throws<OutOfMemoryException>(() => Module1.dzu(76695845));
         Assert.Equal(76695844u * 56, Module1.dzu(76695844));
     }
@@ -328,20 +328,20 @@ public unsafe class RuleTests
         std._Value_init_tag tag;
         var sheet = Zero(356);
         Module1.enf(null, (YExcel.Worksheet*)sheet);
-        Module1.dee((std.gf*)(sheet + 112), 2, &tag);
+        Module1.dee((std.UInt32Vector*)(sheet + 112), 2, &tag);
         *(uint*)At(sheet + 112, 1, 4) = 5;
         var cell = Zero(12);
         var guard = Zero(12);
-        Module1.epm((std.fq*)(sheet + 304), 1);
+        Module1.epm((std.MergedCellVector*)(sheet + 304), 1);
         *(int*)guard = *(int*)(guard + 4) = *(int*)(sheet + 304);
         cell[8] = 3;
-        Module1.AppendMergedCell((std.mm*)guard, (YExcel.Worksheet.MergedCells.MergedCell*)cell);
+        Module1.AppendMergedCell((std.MergedCellBackoutGuard*)guard, (YExcel.Worksheet.MergedCells.MergedCell*)cell);
         *(int*)(sheet + 304 + 4) = *(int*)(guard + 4);
 
         var target = Zero(356);
         Module1.enf(null, (YExcel.Worksheet*)target);
-        Module1.dee((std.gf*)(target + 112), 9, &tag);
-        Module1.dak((std.ex*)(target + 232), 3, &tag);
+        Module1.dee((std.UInt32Vector*)(target + 112), 9, &tag);
+        Module1.dak((std.RowBlockVector*)(target + 232), 3, &tag);
         Module1.dit((YExcel.Worksheet*)target, (YExcel.Worksheet*)sheet);
         Assert.Equal(2, Count(target + 112, 4));
         Assert.Equal(5u, *(uint*)At(target + 112, 1, 4));
@@ -361,8 +361,8 @@ public unsafe class RuleTests
     {
         var block = (int*)Module1.dhq(4);
         *block = 1;
-        var first = (RefCount.fh*)Zero(4);
-        var second = (RefCount.fh*)Zero(4);
+        var first = (RefCount.Entry*)Zero(4);
+        var second = (RefCount.Entry*)Zero(4);
         *(int*)first = (int)block;
         Module1.czr(null, second, first);
         Assert.Equal((int)block, *(int*)second);
@@ -371,8 +371,8 @@ public unsafe class RuleTests
         Assert.Equal(1, *block);
         Module1.dis(first, 0);
 
-        var none = (RefCount.fk*)Zero(4);
-        var copy = (RefCount.fk*)Zero(4);
+        var none = (RefCount.Item*)Zero(4);
+        var copy = (RefCount.Item*)Zero(4);
         Module1.dat(null, copy, none);
         Assert.Equal(0, *(int*)copy);
         Module1.ece(copy, 0);
