@@ -411,17 +411,17 @@ internal unsafe partial class Module1 {
         return pair;
     }
 
-    internal static std.fd* dft(std.fd* value)
+    internal static std.CharVectorHolder* dft(std.CharVectorHolder* value)
     {
-        std.fd* result;
+        std.CharVectorHolder* result;
 
         result = value;
         return result;
     }
 
-    internal static std.fa* dfu(std.fa* value)
+    internal static std.WideCharVectorHolder* dfu(std.WideCharVectorHolder* value)
     {
-        std.fa* result;
+        std.WideCharVectorHolder* result;
 
         result = value;
         return result;
@@ -1237,7 +1237,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dkb(std.nc* guard)
+    internal static void dkb(std.UntypedVectorTidyGuard* guard)
     {
         if (*(int*)guard != 0) {
             cmw(*(int*)guard);
@@ -1247,10 +1247,10 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// The stored handle is released through the allocator only when it is non-zero.
     /// </summary>
-    internal static void dkd(std.nd* holder)
+    internal static void dkd(std.UniquePointer* holder)
     {
         if (*(int*)holder != 0) {
-            dqq(dqp((std.nr*)holder), *(int*)holder);
+            dqq(dqp((std.UniquePointerPair*)holder), *(int*)holder);
         }
     }
 

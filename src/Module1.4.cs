@@ -429,7 +429,7 @@ internal partial class Module1 {
    // do nothing
   }
 
-  internal static unsafe void dyn(std.iq* _0, std.fd* _Ptr) {
+  internal static unsafe void dyn(std.CharVectorHolderAllocator* _0, std.CharVectorHolder* _Ptr) {
    ecf(_Ptr, 0);
   }
 
@@ -448,7 +448,7 @@ internal partial class Module1 {
    // do nothing
   }
 
-  internal static unsafe void dyq(std.io* _0, std.fa* _Ptr) {
+  internal static unsafe void dyq(std.WideCharVectorHolderAllocator* _0, std.WideCharVectorHolder* _Ptr) {
    ecg(_Ptr, 0);
   }
 
@@ -937,7 +937,7 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe void* ecf(std.fd* _0, uint _1) {
+  internal static unsafe void* ecf(std.CharVectorHolder* _0, uint _1) {
    void* _Result;
 
    eci(_0);
@@ -948,7 +948,7 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe void* ecg(std.fa* _0, uint _1) {
+  internal static unsafe void* ecg(std.WideCharVectorHolder* _0, uint _1) {
    void* _Result;
 
    ecj(_0);
@@ -959,11 +959,11 @@ internal partial class Module1 {
    return (_Result);
   }
 
-  internal static unsafe void eci(std.fd* _This) {
+  internal static unsafe void eci(std.CharVectorHolder* _This) {
    clc((std.CharVector*)_This);
   }
 
-  internal static unsafe void ecj(std.fa* _This) {
+  internal static unsafe void ecj(std.WideCharVectorHolder* _This) {
    ckd((std.WideCharVector*)_This);
   }
 

@@ -372,7 +372,7 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe void* emn(std.fa* _It) => _It;
+	internal static unsafe void* emn(std.WideCharVectorHolder* _It) => _It;
 
 	internal static unsafe std.hu** emp(std.hu** _Arg) => _Arg;
 
@@ -384,7 +384,7 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe void* emr(std.fd* _It) => _It;
+	internal static unsafe void* emr(std.CharVectorHolder* _It) => _It;
 
 	internal static unsafe std.hw** emt(std.hw** _Arg) => _Arg;
 
@@ -700,7 +700,7 @@ internal partial class Module1
 	/// <summary>
 	/// Releases only a non-zero handle.
 	/// </summary>
-	internal static unsafe void epk(std.pg* _This)
+	internal static unsafe void epk(std.MergedCellVectorTidyGuard* _This)
 	{
 		if (*(int*)_This != 0)
 		{

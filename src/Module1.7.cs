@@ -266,9 +266,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.nr* dqp(std.nr* self) => self;
+    internal static unsafe std.UniquePointerPair* dqp(std.UniquePointerPair* self) => self;
 
-    internal static unsafe void dqq(std.nr* _Deleter, int _Ptr)
+    internal static unsafe void dqq(std.UniquePointerPair* _Deleter, int _Ptr)
     {
         delete((void*)_Ptr, 0);
     }

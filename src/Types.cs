@@ -30,8 +30,8 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RowBlockVector { }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CellVector { }
     internal struct CellAllocator { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct fa { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct fd { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct WideCharVectorHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct CharVectorHolder { }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CellVectorVector { }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RefCountEntryVector { }
     internal struct forward_iterator_tag { }
@@ -61,9 +61,9 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct NarrowStringPair { }
     [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct WideStringData { }
     [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct NarrowStringData { }
-    internal struct io { }
+    internal struct WideCharVectorHolderAllocator { }
     internal struct ip { }
-    internal struct iq { }
+    internal struct CharVectorHolderAllocator { }
     internal struct ir { }
     internal struct RefCountEntryAllocator { }
     internal struct WorksheetAllocator { }
@@ -126,8 +126,8 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct BoundSheetTemporary { }
     [StructLayout(LayoutKind.Sequential, Size = 360)] internal struct WorksheetTemporary { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct RefCountEntryTemporary { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct nc { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct nd { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct UntypedVectorTidyGuard { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct UniquePointer { }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CellVectorData { }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CellVectorVectorData { }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct MergedCellVectorData { }
@@ -136,7 +136,7 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct RowVectorData { }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct XfrkVectorData { }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ColInfoVectorData { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct nr { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct UniquePointerPair { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct WideCharVectorRefTuple { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CharVectorRefTuple { }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct UInt32BackoutGuard { }
@@ -157,7 +157,7 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct WideCharBackoutGuard { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ColInfoVectorTidyGuard { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct RowBlockVectorTidyGuard { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct pg { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct MergedCellVectorTidyGuard { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct WideCharVectorRefTupleValue { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CharVectorRefTupleValue { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IntMap { }
