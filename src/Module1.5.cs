@@ -368,7 +368,7 @@ internal partial class Module1
 	{
 		std._Exact_args_t _Tag = default;
 		InitExactPair((std.EmptyTuple*)_This, _Tag);
-		ConstructEoTuple((std.WideCharVectorRefTupleValue*)_This, (std.WideCharVector*)dtx(_This_arg));
+		ConstructWideCharVectorRefTuple((std.WideCharVectorRefTupleValue*)_This, (std.WideCharVector*)dtx(_This_arg));
 		return _This;
 	}
 
@@ -380,7 +380,7 @@ internal partial class Module1
 	{
 		std._Exact_args_t _Tag = default;
 		InitExactPair((std.EmptyTuple*)_This, _Tag);
-		ConstructEnTuple((std.CharVectorRefTupleValue*)_This, (std.CharVector*)duh(_This_arg));
+		ConstructCharVectorRefTuple((std.CharVectorRefTupleValue*)_This, (std.CharVector*)duh(_This_arg));
 		return _This;
 	}
 
@@ -451,7 +451,7 @@ internal partial class Module1
 
 	internal static unsafe void ene(std.CellVectorAllocator* _Al, std.CellVector* _Ptr, std.CellVector* _Val)
 	{
-		ccf((std.CellVector*)PlacementNew(12u, VoidifyEy(_Ptr)), end(_Val));
+		ccf((std.CellVector*)PlacementNew(12u, VoidifyCellVector(_Ptr)), end(_Val));
 	}
 
 	/// <summary>
@@ -634,7 +634,7 @@ internal partial class Module1
 
 	internal static unsafe void epd(std.CellVectorBackoutGuard* _This, std.CellVector* _Val)
 	{
-		ConstructEy((std.CellVectorAllocator*)*(int*)((nint)_This + 8), dxv((std.CellVector*)*(int*)((nint)_This + 4)), ForwardEy(_Val));
+		ConstructCellVector((std.CellVectorAllocator*)*(int*)((nint)_This + 8), dxv((std.CellVector*)*(int*)((nint)_This + 4)), ForwardCellVector(_Val));
 		*(int*)((nint)_This + 4) += 12;
 	}
 

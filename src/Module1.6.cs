@@ -53,24 +53,24 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.WideCharVectorRefTupleValue* ConstructEoTuple(std.WideCharVectorRefTupleValue* self, std.WideCharVector* _Arg)
+    internal static unsafe std.WideCharVectorRefTupleValue* ConstructWideCharVectorRefTuple(std.WideCharVectorRefTupleValue* self, std.WideCharVector* _Arg)
     {
         *(int*)self = dtx(_Arg);
         return self;
     }
 
-    internal static unsafe std.WideCharVector* GetEoTupleFirst(std.WideCharVectorRefTuple* _Tuple)
+    internal static unsafe std.WideCharVector* GetWideCharVectorRefTupleFirst(std.WideCharVectorRefTuple* _Tuple)
     {
         return (std.WideCharVector*)(*(int*)_Tuple);
     }
 
-    internal static unsafe std.CharVectorRefTupleValue* ConstructEnTuple(std.CharVectorRefTupleValue* self, std.CharVector* _Arg)
+    internal static unsafe std.CharVectorRefTupleValue* ConstructCharVectorRefTuple(std.CharVectorRefTupleValue* self, std.CharVector* _Arg)
     {
         *(int*)self = duh(_Arg);
         return self;
     }
 
-    internal static unsafe std.CharVector* GetEnTupleFirst(std.CharVectorRefTuple* _Tuple)
+    internal static unsafe std.CharVector* GetCharVectorRefTupleFirst(std.CharVectorRefTuple* _Tuple)
     {
         return (std.CharVector*)(*(int*)_Tuple);
     }
@@ -85,7 +85,7 @@ internal partial class Module1
         return (void*)_It;
     }
 
-    internal static unsafe void* VoidifyEy(std.CellVector* _It)
+    internal static unsafe void* VoidifyCellVector(std.CellVector* _It)
     {
         return (void*)_It;
     }
@@ -142,15 +142,15 @@ internal partial class Module1
         cbi((YExcel.BasicExcelCell*)PlacementNew(56u, VoidifyCell(_Ptr)), ForwardCell(value));
     }
 
-    internal static unsafe std.CellVector* ForwardEy(std.CellVector* _Arg)
+    internal static unsafe std.CellVector* ForwardCellVector(std.CellVector* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void ConstructEy(std.CellVectorAllocator* allocator, std.CellVector* _Ptr, std.CellVector* value)
+    internal static unsafe void ConstructCellVector(std.CellVectorAllocator* allocator, std.CellVector* _Ptr, std.CellVector* value)
     {
         // A CellVector element takes 12 bytes.
-        ccf((std.CellVector*)PlacementNew(12u, VoidifyEy(_Ptr)), ForwardEy(value));
+        ccf((std.CellVector*)PlacementNew(12u, VoidifyCellVector(_Ptr)), ForwardCellVector(value));
     }
 
     internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* ForwardXfrk(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Arg)
@@ -207,7 +207,7 @@ internal partial class Module1
         return dio(_First, _Last, _Dest, com(vector));
     }
 
-    internal static unsafe std.RefCountItemAllocator* ForwardFkAllocator(std.RefCountItemAllocator* _Arg)
+    internal static unsafe std.RefCountItemAllocator* ForwardRefCountItemAllocator(std.RefCountItemAllocator* _Arg)
     {
         return _Arg;
     }
@@ -216,7 +216,7 @@ internal partial class Module1
     /// Stores the new pointer and returns the one it replaced. Pointers are held as 32-bit ints, so
     /// this layout assumes a 32-bit process.
     /// </summary>
-    internal static unsafe RefCount.Item* ExchangeFkPointer(RefCount.Item** _Val, void** _New_val)
+    internal static unsafe RefCount.Item* ExchangeRefCountItemPointer(RefCount.Item** _Val, void** _New_val)
     {
         RefCount.Item* old = (RefCount.Item*)(*(int*)_Val);
         *(int*)_Val = *(int*)_New_val;
@@ -227,14 +227,14 @@ internal partial class Module1
     /// Copies the three given pointers into the vector without checking them. The caller must pass
     /// a consistent first, last and end.
     /// </summary>
-    internal static unsafe std.RefCountItemVectorPair* InitFkVectorPair(std.RefCountItemVectorPair* pair, std._One_then_variadic_args_t tag, std.RefCountItemAllocator* _Val1, RefCount.Item** first, RefCount.Item** last, RefCount.Item** end)
+    internal static unsafe std.RefCountItemVectorPair* InitRefCountItemVectorPair(std.RefCountItemVectorPair* pair, std._One_then_variadic_args_t tag, std.RefCountItemAllocator* _Val1, RefCount.Item** first, RefCount.Item** last, RefCount.Item** end)
     {
         ejo(_Val1);
-        SetFkVectorData((std.RefCountItemVectorData*)pair, (RefCount.Item*)(*(int*)ForwardFkPointer(first)), (RefCount.Item*)(*(int*)ForwardFkPointer(last)), (RefCount.Item*)(*(int*)ForwardFkPointer(end)));
+        SetRefCountItemVectorData((std.RefCountItemVectorData*)pair, (RefCount.Item*)(*(int*)ForwardRefCountItemPointer(first)), (RefCount.Item*)(*(int*)ForwardRefCountItemPointer(last)), (RefCount.Item*)(*(int*)ForwardRefCountItemPointer(end)));
         return pair;
     }
 
-    internal static unsafe std.RowAllocator* ForwardRowPointerAllocator(std.RowAllocator* _Arg)
+    internal static unsafe std.RowAllocator* ForwardRowAllocator(std.RowAllocator* _Arg)
     {
         return _Arg;
     }
@@ -246,14 +246,14 @@ internal partial class Module1
         return old;
     }
 
-    internal static unsafe std.RowVectorPair* InitRowPointerVectorPair(std.RowVectorPair* pair, std._One_then_variadic_args_t tag, std.RowAllocator* _Val1, YExcel.Worksheet.CellTable.RowBlock.Row** first, YExcel.Worksheet.CellTable.RowBlock.Row** last, YExcel.Worksheet.CellTable.RowBlock.Row** end)
+    internal static unsafe std.RowVectorPair* InitRowVectorPair(std.RowVectorPair* pair, std._One_then_variadic_args_t tag, std.RowAllocator* _Val1, YExcel.Worksheet.CellTable.RowBlock.Row** first, YExcel.Worksheet.CellTable.RowBlock.Row** last, YExcel.Worksheet.CellTable.RowBlock.Row** end)
     {
         ejr(_Val1);
-        SetRowPointerVectorData((std.RowVectorData*)pair, (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(first)), (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(last)), (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(end)));
+        SetRowVectorData((std.RowVectorData*)pair, (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(first)), (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(last)), (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(end)));
         return pair;
     }
 
-    internal static unsafe std.ColInfoVectorPair* InitKfVectorPair(std.ColInfoVectorPair* pair, std._One_then_variadic_args_t tag, std.ColInfoAllocator* _Val1)
+    internal static unsafe std.ColInfoVectorPair* InitColInfoVectorPair(std.ColInfoVectorPair* pair, std._One_then_variadic_args_t tag, std.ColInfoAllocator* _Val1)
     {
         ejv(_Val1);
         dml((std.ColInfoVectorData*)pair);
@@ -278,7 +278,7 @@ internal partial class Module1
     /// Sets first, last and end at offsets 0, 4 and 8. Callers must keep first &lt;= last &lt;=
     /// end; last equal to first means the vector is empty.
     /// </summary>
-    internal static unsafe std.RefCountItemVectorData* SetFkVectorData(std.RefCountItemVectorData* data, RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _End)
+    internal static unsafe std.RefCountItemVectorData* SetRefCountItemVectorData(std.RefCountItemVectorData* data, RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _End)
     {
         *(int*)data = (int)_First;
         *(int*)((byte*)data + 4) = (int)_Last;
@@ -286,7 +286,7 @@ internal partial class Module1
         return data;
     }
 
-    internal static unsafe std.RowVectorData* SetRowPointerVectorData(std.RowVectorData* data, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _End)
+    internal static unsafe std.RowVectorData* SetRowVectorData(std.RowVectorData* data, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _End)
     {
         *(int*)data = (int)_First;
         *(int*)((byte*)data + 4) = (int)_Last;
@@ -302,12 +302,12 @@ internal partial class Module1
         return data;
     }
 
-    internal static unsafe std.WideCharVectorRefTuple* ForwardOdTuple(std.WideCharVectorRefTuple* _Arg)
+    internal static unsafe std.WideCharVectorRefTuple* ForwardWideCharVectorRefTuple(std.WideCharVectorRefTuple* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.CharVectorRefTuple* ForwardOfTuple(std.CharVectorRefTuple* _Arg)
+    internal static unsafe std.CharVectorRefTuple* ForwardCharVectorRefTuple(std.CharVectorRefTuple* _Arg)
     {
         return _Arg;
     }
@@ -322,7 +322,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe RefCount.Item** ForwardFkPointer(RefCount.Item** _Arg)
+    internal static unsafe RefCount.Item** ForwardRefCountItemPointer(RefCount.Item** _Arg)
     {
         return _Arg;
     }

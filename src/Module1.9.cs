@@ -48,7 +48,7 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 12, dest += 12)
         {
-            ConstructEy(MapAllocatorFromBase((std.CellVectorVectorPair*)self), (std.CellVector*)dest, (std.CellVector*)src);
+            ConstructCellVector(MapAllocatorFromBase((std.CellVectorVectorPair*)self), (std.CellVector*)dest, (std.CellVector*)src);
         }
         if (first != 0)
         {
