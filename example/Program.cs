@@ -25,7 +25,7 @@ internal static unsafe class Program
         var xf = (YExcel.Workbook.XF*)Zero(64);
         Module1.CopyToXF((ExcelFormat.CellFormat*)format, xf);
         var workbook = Zero(132);
-        Module1.dcs((std.FontVector*)(workbook + 120), 6, &tag);
+        Module1.ResizeFontVector((std.FontVector*)(workbook + 120), 6, &tag);
         var manager = Zero(4);
         *(int*)manager = (int)workbook;
         var font = Module1.GetFont((ExcelFormat.XLSFormatManager*)manager, (ExcelFormat.CellFormat*)format);
@@ -33,7 +33,7 @@ internal static unsafe class Program
 
         // J3: a walk over three XF records.
         var xfs = Zero(12);
-        Module1.dck((std.XFVector*)xfs, 3, &tag);
+        Module1.ResizeXFVector((std.XFVector*)xfs, 3, &tag);
         std.XFIterator it, end;
         int walked = 0;
         for (Module1.XFVectorBegin((std.XFVector*)xfs, &it), Module1.XFVectorEnd((std.XFVector*)xfs, &end); Module1.XFIteratorsDiffer((std.XFConstIterator*)&it, (std.XFConstIterator*)&end); Module1.NextXF((std.XFConstIterator*)&it))
@@ -63,11 +63,11 @@ internal static unsafe class Program
 
         // J6: a list of ushort grown past its capacity, then shrunk.
         var values = Zero(12);
-        Module1.dda((std.UInt16Vector*)values, 2, &tag);
+        Module1.ResizeUInt16Vector((std.UInt16Vector*)values, 2, &tag);
         *(ushort*)At(values, 0, 2) = 7;
-        Module1.dda((std.UInt16Vector*)values, 5, &tag);
+        Module1.ResizeUInt16Vector((std.UInt16Vector*)values, 5, &tag);
         int grown = Count(values, 2);
-        Module1.dda((std.UInt16Vector*)values, 1, &tag);
+        Module1.ResizeUInt16Vector((std.UInt16Vector*)values, 1, &tag);
         Console.WriteLine($"J6 list: grown to {grown} (first {*(ushort*)At(values, 0, 2)}), shrunk to {Count(values, 2)}, capacity {Capacity(values, 2)}");
 
         // J7: a worksheet copied; the copy has its own index list.
@@ -88,7 +88,7 @@ internal static unsafe class Program
         var owner = (RefCount.Item*)Zero(4);
         var holder = (RefCount.Item*)Zero(4);
         *(int*)owner = (int)block;
-        Module1.dat(null, holder, owner);
+        Module1.ConstructRefCountItem(null, holder, owner);
         int shared = *block;
         Module1.ece(holder, 0);
         Console.WriteLine($"J8 handles: count {shared} while shared, {*block} after one destroy");

@@ -7,7 +7,7 @@ internal partial class Module1
     /// The result is cleared first because each byte is ORed in. Example: bytes 0x34 0x12 with
     /// bytes = 2 give 0x1234.
     /// </summary>
-    internal unsafe static void cyk(sbyte* buffer, uint* retVal, uint pos, int bytes)
+    internal unsafe static void ReadULong(sbyte* buffer, uint* retVal, uint pos, int bytes)
     {
         *(int*)retVal = 0;
         // A byte count of zero means a full 4-byte read, so callers can pass 0 for a 32-bit field.
@@ -30,7 +30,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static sbyte* cyw(std.NarrowStringIterator* __unnamed000)
+    internal unsafe static sbyte* UnwrapNarrowStringIterator(std.NarrowStringIterator* __unnamed000)
     {
         sbyte* result = dko(__unnamed000);
         return result;
@@ -41,7 +41,7 @@ internal partial class Module1
     /// grows within capacity, new slots are value-initialized in place. If it grows past capacity,
     /// the work goes to dts. An equal size changes nothing.
     /// </summary>
-    internal unsafe static void cyz(std.CellVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeCellVector(std.CellVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.BasicExcelCell** ptr = null;
         YExcel.BasicExcelCell* ptr2 = null;
@@ -103,7 +103,7 @@ internal partial class Module1
     /// The first argument goes to ForwardCellAllocator before the object itself is set up through dke. The object is
     /// returned.
     /// </summary>
-    internal unsafe static std.CellVectorPair* cza(std.CellVectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.CellAllocator* _Val1)
+    internal unsafe static std.CellVectorPair* InitCellVectorPairWithAllocator(std.CellVectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.CellAllocator* _Val1)
     {
         ForwardCellAllocator(_Val1);
         dke((std.CellVectorData*)__unnamed000);
@@ -112,10 +112,10 @@ internal partial class Module1
 
     /// <summary>
     /// Same resize scheme for a list of 12-byte std.CellVector elements, the three-pointer list type that
-    /// cyz resizes. This is a list of cell lists. New slots are filled from the list at _Val rather
+    /// ResizeCellVector resizes. This is a list of cell lists. New slots are filled from the list at _Val rather
     /// than value-initialized.
     /// </summary>
-    internal unsafe static void czi(std.CellVectorVector* __unnamed000, uint _Newsize, std.CellVector* _Val)
+    internal unsafe static void ResizeCellVectorVector(std.CellVectorVector* __unnamed000, uint _Newsize, std.CellVector* _Val)
     {
         std.CellVector** ptr = null;
         std.CellVector* ptr2 = null;
@@ -163,20 +163,20 @@ internal partial class Module1
     /// Runs dks and then dkp on the same object and returns it, so the call can be used as an
     /// initializer expression.
     /// </summary>
-    internal unsafe static std.CellVectorVectorPair* czj(std.CellVectorVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.CellVectorVectorPair* InitCellVectorVectorPair(std.CellVectorVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dks((std.CellVectorAllocator*)__unnamed000);
         dkp((std.CellVectorVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static std.RefCountEntryVectorData* czk(std.RefCountEntryVectorData* _Val)
+    internal unsafe static std.RefCountEntryVectorData* AddressOfRefCountEntryVectorData(std.RefCountEntryVectorData* _Val)
     {
         std.RefCountEntryVectorData* result = _Val;
         return result;
     }
 
-    internal unsafe static RefCount.Entry* czm(RefCount.Entry* _Ptr)
+    internal unsafe static RefCount.Entry* UnfancyRefCountEntry(RefCount.Entry* _Ptr)
     {
         RefCount.Entry* result = _Ptr;
         return result;
@@ -185,37 +185,37 @@ internal partial class Module1
     /// <summary>
     /// Passes zero as the second argument of dis for the element at _Ptr.
     /// </summary>
-    internal unsafe static void czn(std.RefCountEntryAllocator* __unnamed000, RefCount.Entry* _Ptr)
+    internal unsafe static void DestroyRefCountEntry(std.RefCountEntryAllocator* __unnamed000, RefCount.Entry* _Ptr)
     {
         dis(_Ptr, 0U);
     }
 
-    internal unsafe static RefCount.Entry* czo(RefCount.Entry* _Arg)
+    internal unsafe static RefCount.Entry* MoveRefCountEntry(RefCount.Entry* _Arg)
     {
         RefCount.Entry* result = _Arg;
         return result;
     }
 
-    internal unsafe static RefCount.Entry* czq(RefCount.Entry* _Arg)
+    internal unsafe static RefCount.Entry* ForwardRefCountEntry(RefCount.Entry* _Arg)
     {
         RefCount.Entry* result = _Arg;
         return result;
     }
 
-    internal unsafe static void czr(std.RefCountEntryAllocator* __unnamed000, RefCount.Entry* _Ptr, RefCount.Entry* _Arg)
+    internal unsafe static void ConstructRefCountEntry(std.RefCountEntryAllocator* __unnamed000, RefCount.Entry* _Ptr, RefCount.Entry* _Arg)
     {
         var _NewPtr = (RefCount.Entry*)PlacementNew(4U, dur(_Ptr));
-        cdg(_NewPtr, czq(_Arg));
+        cdg(_NewPtr, ForwardRefCountEntry(_Arg));
     }
 
-    internal unsafe static std.RefCountEntryVectorPair* czt(std.RefCountEntryVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.RefCountEntryVectorPair* InitRefCountEntryVectorPair(std.RefCountEntryVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dkx((std.RefCountEntryAllocator*)__unnamed000);
         dkt((std.RefCountEntryVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static std.WorksheetVectorData* czu(std.WorksheetVectorData* _Val)
+    internal unsafe static std.WorksheetVectorData* AddressOfWorksheetVectorData(std.WorksheetVectorData* _Val)
     {
         std.WorksheetVectorData* result = _Val;
         return result;
@@ -225,14 +225,14 @@ internal partial class Module1
     /// Copy-constructs each worksheet in [_First, _Last) into consecutive slots starting at _Dest.
     /// It returns the slot after the last one written. An empty range returns _Dest unchanged.
     /// </summary>
-    internal unsafe static YExcel.Worksheet* czv(YExcel.Worksheet* _First, YExcel.Worksheet* _Last, YExcel.Worksheet* _Dest)
+    internal unsafe static YExcel.Worksheet* MoveAssignWorksheets(YExcel.Worksheet* _First, YExcel.Worksheet* _Last, YExcel.Worksheet* _Dest)
     {
         bool flag = _First != _Last;
         while (flag)
         {
-            dit(_Dest, czz(_First));
+            dit(_Dest, MoveWorksheet(_First));
             // Both cursors step by the worksheet size of 356 bytes. This stride must match the one
-            // used by czy and dac.
+            // used by ResizeWorksheetVector and ConstructWorksheet.
             _Dest = (YExcel.Worksheet*)((nint)_Dest + 356);
             _First = (YExcel.Worksheet*)((nint)_First + 356);
             flag = _First != _Last;
@@ -241,7 +241,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static YExcel.Worksheet* czw(YExcel.Worksheet* _Ptr)
+    internal unsafe static YExcel.Worksheet* UnfancyWorksheet(YExcel.Worksheet* _Ptr)
     {
         YExcel.Worksheet* result = _Ptr;
         return result;
@@ -250,16 +250,16 @@ internal partial class Module1
     /// <summary>
     /// Passes zero as the second argument of diz for the worksheet at _Ptr.
     /// </summary>
-    internal unsafe static void czx(std.WorksheetAllocator* __unnamed000, YExcel.Worksheet* _Ptr)
+    internal unsafe static void DestroyWorksheet(std.WorksheetAllocator* __unnamed000, YExcel.Worksheet* _Ptr)
     {
         diz(_Ptr, 0U);
     }
 
     /// <summary>
-    /// Resizes the worksheet list using the same shrink, in-place grow and reallocate paths as cyz.
+    /// Resizes the worksheet list using the same shrink, in-place grow and reallocate paths as ResizeCellVector.
     /// The element stride is 356 bytes.
     /// </summary>
-    internal unsafe static void czy(std.WorksheetVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeWorksheetVector(std.WorksheetVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Worksheet** ptr = null;
         YExcel.Worksheet* ptr2 = null;
@@ -303,13 +303,13 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static YExcel.Worksheet* czz(YExcel.Worksheet* _Arg)
+    internal unsafe static YExcel.Worksheet* MoveWorksheet(YExcel.Worksheet* _Arg)
     {
         YExcel.Worksheet* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Worksheet* dab(YExcel.Worksheet* _Arg)
+    internal unsafe static YExcel.Worksheet* ForwardWorksheet(YExcel.Worksheet* _Arg)
     {
         YExcel.Worksheet* result = _Arg;
         return result;
@@ -317,30 +317,30 @@ internal partial class Module1
 
     /// <summary>
     /// Copy-constructs the worksheet _Arg into the slot at _Ptr. The 356 passed must equal the
-    /// stride in czv and czy.
+    /// stride in MoveAssignWorksheets and ResizeWorksheetVector.
     /// </summary>
-    internal unsafe static void dac(std.WorksheetAllocator* __unnamed000, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Arg)
+    internal unsafe static void ConstructWorksheet(std.WorksheetAllocator* __unnamed000, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Arg)
     {
         {
             var _NewPtr = (YExcel.Worksheet*)PlacementNew(356U, duw(_Ptr));
-            bsx(_NewPtr, dab(_Arg));
+            bsx(_NewPtr, ForwardWorksheet(_Arg));
         }
     }
 
-    internal unsafe static std.WorksheetVectorPair* dae(std.WorksheetVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.WorksheetVectorPair* InitWorksheetVectorPair(std.WorksheetVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dli((std.WorksheetAllocator*)__unnamed000);
         dky((std.WorksheetVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static YExcel.Worksheet.MergedCells.MergedCell* daf(YExcel.Worksheet.MergedCells.MergedCell* _Arg)
+    internal unsafe static YExcel.Worksheet.MergedCells.MergedCell* ForwardMergedCellCopy(YExcel.Worksheet.MergedCells.MergedCell* _Arg)
     {
         YExcel.Worksheet.MergedCells.MergedCell* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Worksheet.MergedCells.MergedCell* dag(YExcel.Worksheet.MergedCells.MergedCell* _Ptr)
+    internal unsafe static YExcel.Worksheet.MergedCells.MergedCell* UnfancyMergedCell(YExcel.Worksheet.MergedCells.MergedCell* _Ptr)
     {
         YExcel.Worksheet.MergedCells.MergedCell* result = _Ptr;
         return result;
@@ -349,15 +349,15 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a merged cell into a 12-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void dah(std.MergedCellAllocator* __unnamed000, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* _Arg)
+    internal unsafe static void ConstructMergedCellCopy(std.MergedCellAllocator* __unnamed000, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* _Arg)
     {
         
         var _NewPtr = (YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12U, dux(_Ptr));
-        byx(_NewPtr, daf(_Arg));
+        byx(_NewPtr, ForwardMergedCellCopy(_Arg));
        
     }
 
-    internal unsafe static std.MergedCellVectorPair* daj(std.MergedCellVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.MergedCellVectorPair* InitMergedCellVectorPair(std.MergedCellVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dln((std.MergedCellAllocator*)__unnamed000);
         dlj((std.MergedCellVectorData*)__unnamed000);
@@ -365,9 +365,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Resizes the row-block list at an 80-byte stride, following the same three paths as cyz.
+    /// Resizes the row-block list at an 80-byte stride, following the same three paths as ResizeCellVector.
     /// </summary>
-    internal unsafe static void dak(std.RowBlockVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeRowBlockVector(std.RowBlockVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Worksheet.CellTable.RowBlock** ptr = null;
         YExcel.Worksheet.CellTable.RowBlock* ptr2 = null;
@@ -412,49 +412,49 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static YExcel.Worksheet.CellTable.RowBlock* dal(YExcel.Worksheet.CellTable.RowBlock* _Arg)
+    internal unsafe static YExcel.Worksheet.CellTable.RowBlock* ForwardRowBlock(YExcel.Worksheet.CellTable.RowBlock* _Arg)
     {
         YExcel.Worksheet.CellTable.RowBlock* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Worksheet.CellTable.RowBlock* dam(YExcel.Worksheet.CellTable.RowBlock* _Ptr)
+    internal unsafe static YExcel.Worksheet.CellTable.RowBlock* UnfancyRowBlock(YExcel.Worksheet.CellTable.RowBlock* _Ptr)
     {
         YExcel.Worksheet.CellTable.RowBlock* result = _Ptr;
         return result;
     }
 
     /// <summary>
-    /// Copy-constructs a row block into its 80-byte slot. This matches the stride in dak.
+    /// Copy-constructs a row block into its 80-byte slot. This matches the stride in ResizeRowBlockVector.
     /// </summary>
-    internal unsafe static void dan(std.RowBlockAllocator* __unnamed000, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Arg)
+    internal unsafe static void ConstructRowBlock(std.RowBlockAllocator* __unnamed000, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Arg)
     {
         
         var _NewPtr = (YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80U, duz(_Ptr));
-        byk(_NewPtr, dal(_Arg));
+        byk(_NewPtr, ForwardRowBlock(_Arg));
 
     }
 
-    internal unsafe static std.RowBlockVectorPair* dap(std.RowBlockVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.RowBlockVectorPair* InitRowBlockVectorPair(std.RowBlockVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dlt((std.RowBlockAllocator*)__unnamed000);
         dlo((std.RowBlockVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static RefCount.Item* daq(RefCount.Item* _Arg)
+    internal unsafe static RefCount.Item* MoveRefCountItem(RefCount.Item* _Arg)
     {
         RefCount.Item* result = _Arg;
         return result;
     }
 
-    internal unsafe static RefCount.Item* dar(RefCount.Item* _Arg)
+    internal unsafe static RefCount.Item* ForwardRefCountItem(RefCount.Item* _Arg)
     {
         RefCount.Item* result = _Arg;
         return result;
     }
 
-    internal unsafe static RefCount.Item* das(RefCount.Item* _Ptr)
+    internal unsafe static RefCount.Item* UnfancyRefCountItem(RefCount.Item* _Ptr)
     {
         RefCount.Item* result = _Ptr;
         return result;
@@ -463,28 +463,28 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs the 4-byte element _Arg into the slot at _Ptr.
     /// </summary>
-    internal unsafe static void dat(std.RefCountItemAllocator* __unnamed000, RefCount.Item* _Ptr, RefCount.Item* _Arg)
+    internal unsafe static void ConstructRefCountItem(std.RefCountItemAllocator* __unnamed000, RefCount.Item* _Ptr, RefCount.Item* _Arg)
     {
         {
             var ptr = (RefCount.Item*)PlacementNew(4U, dva(_Ptr));
-            cdk(ptr, dar(_Arg));
+            cdk(ptr, ForwardRefCountItem(_Arg));
         }
     }
 
-    internal unsafe static std.RefCountItemVectorPair* dav(std.RefCountItemVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.RefCountItemVectorPair* InitRefCountItemVectorPair(std.RefCountItemVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dlx((std.RefCountItemAllocator*)__unnamed000);
         dlu((std.RefCountItemVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static YExcel.Worksheet.CellTable.RowBlock.Row* daw(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg)
+    internal unsafe static YExcel.Worksheet.CellTable.RowBlock.Row* ForwardRow(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg)
     {
         YExcel.Worksheet.CellTable.RowBlock.Row* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Worksheet.CellTable.RowBlock.Row* dax(YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr)
+    internal unsafe static YExcel.Worksheet.CellTable.RowBlock.Row* UnfancyRow(YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr)
     {
         YExcel.Worksheet.CellTable.RowBlock.Row* result = _Ptr;
         return result;
@@ -493,15 +493,15 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a row into a 56-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void day(std.RowAllocator* __unnamed000, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Arg)
+    internal unsafe static void ConstructRow(std.RowAllocator* __unnamed000, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Arg)
     {
         
         var ptr = (YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56U, dvb(_Ptr));
-        bxj(ptr, daw(_Arg));
+        bxj(ptr, ForwardRow(_Arg));
 
     }
 
-    internal unsafe static std.RowVectorPair* dba(std.RowVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.RowVectorPair* InitRowVectorPair(std.RowVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dmg((std.RowAllocator*)__unnamed000);
         dly((std.RowVectorData*)__unnamed000);
@@ -511,7 +511,7 @@ internal partial class Module1
     /// <summary>
     /// Resizes the XFRK list. Elements are 8 bytes, so the shift by 3 divides by 8.
     /// </summary>
-    internal unsafe static void dbb(std.XfrkVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeXfrkVector(std.XfrkVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK** ptr = null;
         YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* ptr2 = null;
@@ -556,26 +556,26 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.XfrkVectorPair* dbc(std.XfrkVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.XfrkVectorPair* InitXfrkVectorPair(std.XfrkVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dmk((std.XfrkAllocator*)__unnamed000);
         dmh((std.XfrkVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static std.ColInfoVector* dbd(std.ColInfoVector* _Val)
+    internal unsafe static std.ColInfoVector* AddressOfColInfoVector(std.ColInfoVector* _Val)
     {
         std.ColInfoVector* result = _Val;
         return result;
     }
 
-    internal unsafe static YExcel.Worksheet.ColInfo* dbe(YExcel.Worksheet.ColInfo* _Arg)
+    internal unsafe static YExcel.Worksheet.ColInfo* ForwardColInfo(YExcel.Worksheet.ColInfo* _Arg)
     {
         YExcel.Worksheet.ColInfo* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Worksheet.ColInfo* dbf(YExcel.Worksheet.ColInfo* _Ptr)
+    internal unsafe static YExcel.Worksheet.ColInfo* UnfancyColInfo(YExcel.Worksheet.ColInfo* _Ptr)
     {
         YExcel.Worksheet.ColInfo* result = _Ptr;
         return result;
@@ -584,22 +584,22 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs column info into a 52-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void dbg(std.ColInfoAllocator* __unnamed000, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Arg)
+    internal unsafe static void ConstructColInfo(std.ColInfoAllocator* __unnamed000, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Arg)
     {
         
         var _NewPtr = (YExcel.Worksheet.ColInfo*)PlacementNew(52U, dvd(_Ptr));
-        bts(_NewPtr, dbe(_Arg));
+        bts(_NewPtr, ForwardColInfo(_Arg));
       
     }
 
-    internal unsafe static std.ColInfoVectorPair* dbi(std.ColInfoVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.ColInfoVectorPair* InitColInfoVectorPair(std.ColInfoVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dmt((std.ColInfoAllocator*)__unnamed000);
         dml((std.ColInfoVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static std.BoundSheetVectorData* dbj(std.BoundSheetVectorData* _Val)
+    internal unsafe static std.BoundSheetVectorData* AddressOfBoundSheetVectorData(std.BoundSheetVectorData* _Val)
     {
         std.BoundSheetVectorData* result = _Val;
         return result;
@@ -609,12 +609,12 @@ internal partial class Module1
     /// Copy-constructs bound sheets from [_First, _Last) into _Dest at a 60-byte stride and returns
     /// the end of the written range. An empty input returns _Dest.
     /// </summary>
-    internal unsafe static YExcel.Workbook.BoundSheet* dbk(YExcel.Workbook.BoundSheet* _First, YExcel.Workbook.BoundSheet* _Last, YExcel.Workbook.BoundSheet* _Dest)
+    internal unsafe static YExcel.Workbook.BoundSheet* MoveAssignBoundSheets(YExcel.Workbook.BoundSheet* _First, YExcel.Workbook.BoundSheet* _Last, YExcel.Workbook.BoundSheet* _Dest)
     {
         bool flag = _First != _Last;
         while (flag)
         {
-            dja(_Dest, dbo(_First));
+            dja(_Dest, MoveBoundSheet(_First));
             _Dest = (YExcel.Workbook.BoundSheet*)((nint)_Dest + 60);
             _First = (YExcel.Workbook.BoundSheet*)((nint)_First + 60);
             flag = _First != _Last;
@@ -623,16 +623,16 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.BoundSheet* dbl(YExcel.Workbook.BoundSheet* _Ptr)
+    internal unsafe static YExcel.Workbook.BoundSheet* UnfancyBoundSheet(YExcel.Workbook.BoundSheet* _Ptr)
     {
         YExcel.Workbook.BoundSheet* result = _Ptr;
         return result;
     }
 
     /// <summary>
-    /// Resizes the bound-sheet list at a 60-byte stride, following the same three paths as cyz.
+    /// Resizes the bound-sheet list at a 60-byte stride, following the same three paths as ResizeCellVector.
     /// </summary>
-    internal unsafe static void dbn(std.BoundSheetVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeBoundSheetVector(std.BoundSheetVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Workbook.BoundSheet** ptr = null;
         YExcel.Workbook.BoundSheet* ptr2 = null;
@@ -675,55 +675,55 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static YExcel.Workbook.BoundSheet* dbo(YExcel.Workbook.BoundSheet* _Arg)
+    internal unsafe static YExcel.Workbook.BoundSheet* MoveBoundSheet(YExcel.Workbook.BoundSheet* _Arg)
     {
         YExcel.Workbook.BoundSheet* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.BoundSheet* dbq(YExcel.Workbook.BoundSheet* _Arg)
+    internal unsafe static YExcel.Workbook.BoundSheet* ForwardBoundSheet(YExcel.Workbook.BoundSheet* _Arg)
     {
         YExcel.Workbook.BoundSheet* result = _Arg;
         return result;
     }
 
     /// <summary>
-    /// Copy-constructs a bound sheet into its slot. The 60 bytes match the stride in dbk and dbn.
+    /// Copy-constructs a bound sheet into its slot. The 60 bytes match the stride in MoveAssignBoundSheets and ResizeBoundSheetVector.
     /// </summary>
-    internal unsafe static void dbr(std.BoundSheetAllocator* __unnamed000, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Arg)
+    internal unsafe static void ConstructBoundSheet(std.BoundSheetAllocator* __unnamed000, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.BoundSheet*)PlacementNew(60U, dvi(_Ptr));
-        bsf(_NewPtr, dbq(_Arg));
+        bsf(_NewPtr, ForwardBoundSheet(_Arg));
 
     }
 
-    internal unsafe static std.BoundSheetVector* dbt(std.BoundSheetVector* _Val)
+    internal unsafe static std.BoundSheetVector* AddressOfBoundSheetVector(std.BoundSheetVector* _Val)
     {
         std.BoundSheetVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.BoundSheetVectorPair* dbu(std.BoundSheetVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.BoundSheetVectorPair* InitBoundSheetVectorPair(std.BoundSheetVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dne((std.BoundSheetAllocator*)__unnamed000);
         dmu((std.BoundSheetVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static YExcel.Workbook.Format* dbv(YExcel.Workbook.Format* _Arg)
+    internal unsafe static YExcel.Workbook.Format* MoveFormat(YExcel.Workbook.Format* _Arg)
     {
         YExcel.Workbook.Format* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.Format* dbw(YExcel.Workbook.Format* _Arg)
+    internal unsafe static YExcel.Workbook.Format* ForwardFormat(YExcel.Workbook.Format* _Arg)
     {
         YExcel.Workbook.Format* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.Format* dbx(YExcel.Workbook.Format* _Ptr)
+    internal unsafe static YExcel.Workbook.Format* UnfancyFormat(YExcel.Workbook.Format* _Ptr)
     {
         YExcel.Workbook.Format* result = _Ptr;
         return result;
@@ -732,21 +732,21 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a format into a 76-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void dby(std.FormatAllocator* __unnamed000, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Arg)
+    internal unsafe static void ConstructFormat(std.FormatAllocator* __unnamed000, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.Format*)PlacementNew(76U, dvj(_Ptr));
-        brp(_NewPtr, dbw(_Arg));
+        brp(_NewPtr, ForwardFormat(_Arg));
      
     }
 
-    internal unsafe static std.FormatVector* dca(std.FormatVector* _Val)
+    internal unsafe static std.FormatVector* AddressOfFormatVector(std.FormatVector* _Val)
     {
         std.FormatVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.FormatVectorPair* dcb(std.FormatVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.FormatVectorPair* InitFormatVectorPair(std.FormatVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dnn((std.FormatAllocator*)__unnamed000);
         dnf((std.FormatVectorData*)__unnamed000);
@@ -754,9 +754,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Resizes the style list at a 76-byte stride, following the same three paths as cyz.
+    /// Resizes the style list at a 76-byte stride, following the same three paths as ResizeCellVector.
     /// </summary>
-    internal unsafe static void dcc(std.StyleVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeStyleVector(std.StyleVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Workbook.Style** ptr = null;
         YExcel.Workbook.Style* ptr2 = null;
@@ -799,41 +799,41 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static YExcel.Workbook.Style* dcd(YExcel.Workbook.Style* _Arg)
+    internal unsafe static YExcel.Workbook.Style* MoveStyle(YExcel.Workbook.Style* _Arg)
     {
         YExcel.Workbook.Style* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.Style* dce(YExcel.Workbook.Style* _Arg)
+    internal unsafe static YExcel.Workbook.Style* ForwardStyle(YExcel.Workbook.Style* _Arg)
     {
         YExcel.Workbook.Style* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.Style* dcf(YExcel.Workbook.Style* _Ptr)
+    internal unsafe static YExcel.Workbook.Style* UnfancyStyle(YExcel.Workbook.Style* _Ptr)
     {
         YExcel.Workbook.Style* result = _Ptr;
         return result;
     }
 
     /// <summary>
-    /// Copy-constructs a style into its slot. The 76 bytes match the stride in dcc.
+    /// Copy-constructs a style into its slot. The 76 bytes match the stride in ResizeStyleVector.
     /// </summary>
-    internal unsafe static void dcg(std.StyleAllocator* __unnamed000, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Arg)
+    internal unsafe static void ConstructStyle(std.StyleAllocator* __unnamed000, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.Style*)PlacementNew(76U, dvl(_Ptr));
-        brz(_NewPtr, dce(_Arg));
+        brz(_NewPtr, ForwardStyle(_Arg));
     }
 
-    internal unsafe static std.StyleVector* dci(std.StyleVector* _Val)
+    internal unsafe static std.StyleVector* AddressOfStyleVector(std.StyleVector* _Val)
     {
         std.StyleVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.StyleVectorPair* dcj(std.StyleVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.StyleVectorPair* InitStyleVectorPair(std.StyleVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dnx((std.StyleAllocator*)__unnamed000);
         dno((std.StyleVectorData*)__unnamed000);
@@ -843,7 +843,7 @@ internal partial class Module1
     /// <summary>
     /// Resizes the XF list. Elements are 64 bytes, so the shift by 6 divides by 64.
     /// </summary>
-    internal unsafe static void dck(std.XFVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeXFVector(std.XFVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Workbook.XF** ptr = null;
         YExcel.Workbook.XF* ptr2 = null;
@@ -888,42 +888,42 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static YExcel.Workbook.XF* dcl(YExcel.Workbook.XF* _Arg)
+    internal unsafe static YExcel.Workbook.XF* MoveXF(YExcel.Workbook.XF* _Arg)
     {
         YExcel.Workbook.XF* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.XF* dcm(YExcel.Workbook.XF* _Arg)
+    internal unsafe static YExcel.Workbook.XF* ForwardXF(YExcel.Workbook.XF* _Arg)
     {
         YExcel.Workbook.XF* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.XF* dcn(YExcel.Workbook.XF* _Ptr)
+    internal unsafe static YExcel.Workbook.XF* UnfancyXF(YExcel.Workbook.XF* _Ptr)
     {
         YExcel.Workbook.XF* result = _Ptr;
         return result;
     }
 
     /// <summary>
-    /// Copy-constructs an XF entry into its slot. The 64 bytes match the shift by 6 in dck.
+    /// Copy-constructs an XF entry into its slot. The 64 bytes match the shift by 6 in ResizeXFVector.
     /// </summary>
-    internal unsafe static void dco(std.XFAllocator* __unnamed000, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Arg)
+    internal unsafe static void ConstructXF(std.XFAllocator* __unnamed000, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.XF*)PlacementNew(64U, dvn(_Ptr));
-        brv(_NewPtr, dcm(_Arg));
+        brv(_NewPtr, ForwardXF(_Arg));
     
     }
 
-    internal unsafe static std.XFVector* dcq(std.XFVector* _Val)
+    internal unsafe static std.XFVector* AddressOfXFVector(std.XFVector* _Val)
     {
         std.XFVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.XFVectorPair* dcr(std.XFVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.XFVectorPair* InitXFVectorPair(std.XFVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         doh((std.XFAllocator*)__unnamed000);
         dny((std.XFVectorData*)__unnamed000);
@@ -931,9 +931,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Resizes the font list at a 68-byte stride, following the same three paths as cyz.
+    /// Resizes the font list at a 68-byte stride, following the same three paths as ResizeCellVector.
     /// </summary>
-    internal unsafe static void dcs(std.FontVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeFontVector(std.FontVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Workbook.Font** ptr = null;
         YExcel.Workbook.Font* ptr2 = null;
@@ -976,41 +976,41 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static YExcel.Workbook.Font* dct(YExcel.Workbook.Font* _Arg)
+    internal unsafe static YExcel.Workbook.Font* MoveFont(YExcel.Workbook.Font* _Arg)
     {
         YExcel.Workbook.Font* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.Font* dcu(YExcel.Workbook.Font* _Arg)
+    internal unsafe static YExcel.Workbook.Font* ForwardFont(YExcel.Workbook.Font* _Arg)
     {
         YExcel.Workbook.Font* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.Font* dcv(YExcel.Workbook.Font* _Ptr)
+    internal unsafe static YExcel.Workbook.Font* UnfancyFont(YExcel.Workbook.Font* _Ptr)
     {
         YExcel.Workbook.Font* result = _Ptr;
         return result;
     }
 
     /// <summary>
-    /// Copy-constructs a font into its slot. The 68 bytes match the stride in dcs.
+    /// Copy-constructs a font into its slot. The 68 bytes match the stride in ResizeFontVector.
     /// </summary>
-    internal unsafe static void dcw(std.FontAllocator* __unnamed000, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Arg)
+    internal unsafe static void ConstructFont(std.FontAllocator* __unnamed000, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.Font*)PlacementNew(68U, dvp(_Ptr));
-        brj(_NewPtr, dcu(_Arg));
+        brj(_NewPtr, ForwardFont(_Arg));
     }
 
-    internal unsafe static std.FontVector* dcy(std.FontVector* _Val)
+    internal unsafe static std.FontVector* AddressOfFontVector(std.FontVector* _Val)
     {
         std.FontVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.FontVectorPair* dcz(std.FontVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.FontVectorPair* InitFontVectorPair(std.FontVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dor((std.FontAllocator*)__unnamed000);
         doi((std.FontVectorData*)__unnamed000);
@@ -1020,7 +1020,7 @@ internal partial class Module1
     /// <summary>
     /// Resizes a list of 16-bit values. The shift by 1 turns a byte distance into an element count.
     /// </summary>
-    internal unsafe static void dda(std.UInt16Vector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeUInt16Vector(std.UInt16Vector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         ushort** ptr = null;
         ushort* ptr2 = null;
@@ -1064,19 +1064,19 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static ushort* ddb(ushort* _Arg)
+    internal unsafe static ushort* MoveUInt16(ushort* _Arg)
     {
         ushort* result = _Arg;
         return result;
     }
 
-    internal unsafe static ushort* ddc(ushort* _Arg)
+    internal unsafe static ushort* ForwardUInt16Copy(ushort* _Arg)
     {
         ushort* result = _Arg;
         return result;
     }
 
-    internal unsafe static ushort* ddd(ushort* _Ptr)
+    internal unsafe static ushort* UnfancyUInt16(ushort* _Ptr)
     {
         ushort* result = _Ptr;
         return result;
@@ -1086,26 +1086,26 @@ internal partial class Module1
     /// A 16-bit value is copied by plain assignment into the 2-byte slot at _Ptr. There is no copy
     /// routine as there is for the struct element types.
     /// </summary>
-    internal unsafe static void dde(std.UInt16Allocator* __unnamed000, ushort* _Ptr, ushort* _Arg)
+    internal unsafe static void ConstructUInt16Copy(std.UInt16Allocator* __unnamed000, ushort* _Ptr, ushort* _Arg)
     {
         
-        // The size requested matches the 2-byte stride that dda uses.
+        // The size requested matches the 2-byte stride that ResizeUInt16Vector uses.
         var ptr = (ushort*)PlacementNew(2U, dvr(_Ptr));
-        *ptr = *ddc(_Arg);
+        *ptr = *ForwardUInt16Copy(_Arg);
 
     }
 
-    internal unsafe static std.UInt16Vector* ddg(std.UInt16Vector* _Val)
+    internal unsafe static std.UInt16Vector* AddressOfUInt16Vector(std.UInt16Vector* _Val)
     {
         std.UInt16Vector* result = _Val;
         return result;
     }
 
     /// <summary>
-    /// Like ddj, except that the first step takes the supplied _Val1 instead of running on the
+    /// Like InitUInt16VectorPair, except that the first step takes the supplied _Val1 instead of running on the
     /// object itself.
     /// </summary>
-    internal unsafe static std.UInt16VectorPair* ddh(std.UInt16VectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.UInt16Allocator* _Val1)
+    internal unsafe static std.UInt16VectorPair* InitUInt16VectorPairWithAllocator(std.UInt16VectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.UInt16Allocator* _Val1)
     {
         ekl(_Val1);
         dos((std.UInt16VectorData*)__unnamed000);
@@ -1115,7 +1115,7 @@ internal partial class Module1
     /// <summary>
     /// Initializes through cjg, then dos, and returns the same object.
     /// </summary>
-    internal unsafe static std.UInt16VectorPair* ddj(std.UInt16VectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.UInt16VectorPair* InitUInt16VectorPair(std.UInt16VectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         cjg((std.UInt16Allocator*)__unnamed000);
         dos((std.UInt16VectorData*)__unnamed000);
@@ -1125,7 +1125,7 @@ internal partial class Module1
     /// <summary>
     /// Resizes the large-string list. Elements are 32 bytes, so the shift by 5 divides by 32.
     /// </summary>
-    internal unsafe static void ddk(std.LargeStringVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeLargeStringVector(std.LargeStringVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.LargeString** ptr = null;
         YExcel.LargeString* ptr2 = null;
@@ -1169,55 +1169,55 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static YExcel.LargeString* ddl(YExcel.LargeString* _Arg)
+    internal unsafe static YExcel.LargeString* ForwardLargeString(YExcel.LargeString* _Arg)
     {
         YExcel.LargeString* result = _Arg;
         return result;
     }
 
-    internal unsafe static YExcel.LargeString* ddm(YExcel.LargeString* _Ptr)
+    internal unsafe static YExcel.LargeString* UnfancyLargeString(YExcel.LargeString* _Ptr)
     {
         YExcel.LargeString* result = _Ptr;
         return result;
     }
 
     /// <summary>
-    /// Copy-constructs a large string into its slot. The 32 bytes match the shift by 5 in ddk.
+    /// Copy-constructs a large string into its slot. The 32 bytes match the shift by 5 in ResizeLargeStringVector.
     /// </summary>
-    internal unsafe static void ddn(std.LargeStringAllocator* __unnamed000, YExcel.LargeString* _Ptr, YExcel.LargeString* _Arg)
+    internal unsafe static void ConstructLargeString(std.LargeStringAllocator* __unnamed000, YExcel.LargeString* _Ptr, YExcel.LargeString* _Arg)
     {
         
         var _NewPtr = (YExcel.LargeString*)PlacementNew(32U, dvu(_Ptr));
-        bqj(_NewPtr, ddl(_Arg));
+        bqj(_NewPtr, ForwardLargeString(_Arg));
 
     }
 
-    internal unsafe static std.LargeStringVector* ddp(std.LargeStringVector* _Val)
+    internal unsafe static std.LargeStringVector* AddressOfLargeStringVector(std.LargeStringVector* _Val)
     {
         std.LargeStringVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.LargeStringVectorPair* ddq(std.LargeStringVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.LargeStringVectorPair* InitLargeStringVectorPair(std.LargeStringVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
         dpl((std.LargeStringAllocator*)__unnamed000);
         dpc((std.LargeStringVectorData*)__unnamed000);
         return __unnamed000;
     }
 
-    internal unsafe static std.WideCharVectorData* ddr(std.WideCharVectorData* _Val)
+    internal unsafe static std.WideCharVectorData* AddressOfWideCharVectorData(std.WideCharVectorData* _Val)
     {
         std.WideCharVectorData* result = _Val;
         return result;
     }
 
-    internal unsafe static std.WideCharVectorData* dds(std.WideCharVectorData* _Val)
+    internal unsafe static std.WideCharVectorData* AddressOfConstWideCharVectorData(std.WideCharVectorData* _Val)
     {
         std.WideCharVectorData* result = _Val;
         return result;
     }
 
-    internal unsafe static char* ddt(char* _Ptr)
+    internal unsafe static char* UnfancyWideChar(char* _Ptr)
     {
         char* result = _Ptr;
         return result;
@@ -1226,7 +1226,7 @@ internal partial class Module1
     /// <summary>
     /// A char needs no destruction, so releasing one slot does nothing.
     /// </summary>
-    internal unsafe static void ddu(std.WideCharAllocator* __unnamed000, char* _Ptr)
+    internal unsafe static void DestroyWideChar(std.WideCharAllocator* __unnamed000, char* _Ptr)
     {
     }
 
@@ -1234,7 +1234,7 @@ internal partial class Module1
     /// Resizes a char list. New slots are filled with the char at _Val, which is passed on as a
     /// pointer.
     /// </summary>
-    internal unsafe static void ddv(std.WideCharVector* __unnamed000, uint _Newsize, char* _Val)
+    internal unsafe static void ResizeWideCharVectorWithValue(std.WideCharVector* __unnamed000, uint _Newsize, char* _Val)
     {
         char** ptr = null;
         char* ptr2 = null;
@@ -1282,10 +1282,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Matches ddv, except that new chars are value-initialized through the tag instead of copied
+    /// Matches ResizeWideCharVectorWithValue, except that new chars are value-initialized through the tag instead of copied
     /// from a given char.
     /// </summary>
-    internal unsafe static void ddw(std.WideCharVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeWideCharVector(std.WideCharVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
         char** ptr = null;
         char* ptr2 = null;
@@ -1330,13 +1330,13 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.WideCharVector* ddx(std.WideCharVector* _Val)
+    internal unsafe static std.WideCharVector* AddressOfWideCharVector(std.WideCharVector* _Val)
     {
         std.WideCharVector* result = _Val;
         return result;
     }
 
-    internal unsafe static std.WideCharVector* ddy(std.WideCharVector* _Val)
+    internal unsafe static std.WideCharVector* AddressOfConstWideCharVector(std.WideCharVector* _Val)
     {
         std.WideCharVector* result = _Val;
         return result;
@@ -1345,7 +1345,7 @@ internal partial class Module1
     /// <summary>
     /// Hands _Val1 to dfj, then sets up the char list pointers through dpn.
     /// </summary>
-    internal unsafe static std.WideCharVectorPair* ddz(std.WideCharVectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.WideCharAllocator* _Val1)
+    internal unsafe static std.WideCharVectorPair* InitWideCharVectorPairWithAllocator(std.WideCharVectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.WideCharAllocator* _Val1)
     {
         dfj(_Val1);
         dpn((std.WideCharVectorData*)__unnamed000);

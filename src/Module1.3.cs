@@ -465,7 +465,7 @@ internal unsafe partial class Module1 {
     internal static void dfz(RefCount.Entry* first, RefCount.Entry* last, std.RefCountEntryAllocator* allocator)
     {
         while (first != last) {
-            czn(allocator, czm(first));
+            DestroyRefCountEntry(allocator, UnfancyRefCountEntry(first));
             first = (RefCount.Entry*)((int)first + 4);
         }
     }
@@ -473,7 +473,7 @@ internal unsafe partial class Module1 {
     internal static void dga(YExcel.Worksheet* first, YExcel.Worksheet* last, std.WorksheetAllocator* allocator)
     {
         while (first != last) {
-            czx(allocator, czw(first));
+            DestroyWorksheet(allocator, UnfancyWorksheet(first));
             first = (YExcel.Worksheet*)((int)first + 356);
         }
     }
@@ -534,7 +534,7 @@ internal unsafe partial class Module1 {
     internal static void dgm(YExcel.LargeString* first, YExcel.LargeString* last, std.LargeStringAllocator* allocator)
     {
         while (first != last) {
-            dxd(allocator, ddm(first));
+            dxd(allocator, UnfancyLargeString(first));
             first = (YExcel.LargeString*)((int)first + 32);
         }
     }
@@ -701,7 +701,7 @@ internal unsafe partial class Module1 {
     internal static void dht(YExcel.Worksheet.CellTable.RowBlock* first, YExcel.Worksheet.CellTable.RowBlock* last, std.RowBlockAllocator* allocator)
     {
         while (first != last) {
-            dxy(allocator, dam(first));
+            dxy(allocator, UnfancyRowBlock(first));
             first = (YExcel.Worksheet.CellTable.RowBlock*)((int)first + 80);
         }
     }
@@ -724,7 +724,7 @@ internal unsafe partial class Module1 {
     internal static void dhv(RefCount.Item* first, RefCount.Item* last, std.RefCountItemAllocator* allocator)
     {
         while (first != last) {
-            dxz(allocator, das(first));
+            dxz(allocator, UnfancyRefCountItem(first));
             first = (RefCount.Item*)((int)first + 4);
         }
     }
@@ -732,7 +732,7 @@ internal unsafe partial class Module1 {
     internal static void dhw(YExcel.Worksheet.CellTable.RowBlock.Row* first, YExcel.Worksheet.CellTable.RowBlock.Row* last, std.RowAllocator* allocator)
     {
         while (first != last) {
-            dya(allocator, dax(first));
+            dya(allocator, UnfancyRow(first));
             first = (YExcel.Worksheet.CellTable.RowBlock.Row*)((int)first + 56);
         }
     }
@@ -743,7 +743,7 @@ internal unsafe partial class Module1 {
     internal static void dhx(YExcel.Worksheet.ColInfo* first, YExcel.Worksheet.ColInfo* last, std.ColInfoAllocator* allocator)
     {
         while (first != last) {
-            dyb(allocator, dbf(first));
+            dyb(allocator, UnfancyColInfo(first));
             first = (YExcel.Worksheet.ColInfo*)((int)first + 52);
         }
     }
@@ -754,7 +754,7 @@ internal unsafe partial class Module1 {
     internal static void dhy(YExcel.Workbook.BoundSheet* first, YExcel.Workbook.BoundSheet* last, std.BoundSheetAllocator* allocator)
     {
         while (first != last) {
-            dbm(allocator, dbl(first));
+            dbm(allocator, UnfancyBoundSheet(first));
             first = (YExcel.Workbook.BoundSheet*)((int)first + 60);
         }
     }
@@ -765,7 +765,7 @@ internal unsafe partial class Module1 {
     internal static void dhz(YExcel.Workbook.Format* first, YExcel.Workbook.Format* last, std.FormatAllocator* allocator)
     {
         while (first != last) {
-            dyc(allocator, dbx(first));
+            dyc(allocator, UnfancyFormat(first));
             first = (YExcel.Workbook.Format*)((int)first + 76);
         }
     }
@@ -773,7 +773,7 @@ internal unsafe partial class Module1 {
     internal static void dia(YExcel.Workbook.Style* first, YExcel.Workbook.Style* last, std.StyleAllocator* allocator)
     {
         while (first != last) {
-            dyd(allocator, dcf(first));
+            dyd(allocator, UnfancyStyle(first));
             first = (YExcel.Workbook.Style*)((int)first + 76);
         }
     }
@@ -784,7 +784,7 @@ internal unsafe partial class Module1 {
     internal static void dib(YExcel.Workbook.XF* first, YExcel.Workbook.XF* last, std.XFAllocator* allocator)
     {
         while (first != last) {
-            dye(allocator, dcn(first));
+            dye(allocator, UnfancyXF(first));
             first = (YExcel.Workbook.XF*)((int)first + 64);
         }
     }
@@ -795,7 +795,7 @@ internal unsafe partial class Module1 {
     internal static void dic(YExcel.Workbook.Font* first, YExcel.Workbook.Font* last, std.FontAllocator* allocator)
     {
         while (first != last) {
-            dyf(allocator, dcv(first));
+            dyf(allocator, UnfancyFont(first));
             first = (YExcel.Workbook.Font*)((int)first + 68);
         }
     }
@@ -1200,7 +1200,7 @@ internal unsafe partial class Module1 {
 
     internal static void djr(std.BoundSheetTemporary* temporary)
     {
-        dbm(*(std.BoundSheetAllocator**)temporary, dbl(djs(temporary)));
+        dbm(*(std.BoundSheetAllocator**)temporary, UnfancyBoundSheet(djs(temporary)));
     }
 
     internal static YExcel.Workbook.BoundSheet* djs(std.BoundSheetTemporary* temporary)
@@ -1213,7 +1213,7 @@ internal unsafe partial class Module1 {
 
     internal static void djt(std.WorksheetTemporary* temporary)
     {
-        czx(*(std.WorksheetAllocator**)temporary, czw(dju(temporary)));
+        DestroyWorksheet(*(std.WorksheetAllocator**)temporary, UnfancyWorksheet(dju(temporary)));
     }
 
     internal static YExcel.Worksheet* dju(std.WorksheetTemporary* temporary)
@@ -1226,7 +1226,7 @@ internal unsafe partial class Module1 {
 
     internal static void djv(std.RefCountEntryTemporary* temporary)
     {
-        czn(*(std.RefCountEntryAllocator**)temporary, czm(djw(temporary)));
+        DestroyRefCountEntry(*(std.RefCountEntryAllocator**)temporary, UnfancyRefCountEntry(djw(temporary)));
     }
 
     internal static RefCount.Entry* djw(std.RefCountEntryTemporary* temporary)

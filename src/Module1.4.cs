@@ -205,7 +205,7 @@ internal partial class Module1 {
      efm(_This, _Count);
     }
    }
-   *(int*)_Mylast = (int)did(eht(_First, _Last, ddt(*_Myfirst)));
+   *(int*)_Mylast = (int)did(eht(_First, _Last, UnfancyWideChar(*_Myfirst)));
   }
 
   internal static unsafe void dxg(uint** _First, uint** _Last) {
@@ -390,7 +390,7 @@ internal partial class Module1 {
   /// spare room. The end moves only after the element is built.
   /// </summary>
   internal static unsafe void dyh(std.RefCountEntryBackoutGuard* _This, RefCount.Entry* _Val) {
-   czr((std.RefCountEntryAllocator*)*(int*)((nint)_This + 8), czm((RefCount.Entry*)*(int*)((nint)_This + 4)), czq(_Val));
+   ConstructRefCountEntry((std.RefCountEntryAllocator*)*(int*)((nint)_This + 8), UnfancyRefCountEntry((RefCount.Entry*)*(int*)((nint)_This + 4)), ForwardRefCountEntry(_Val));
    *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 4;
   }
 
@@ -404,7 +404,7 @@ internal partial class Module1 {
   /// The same append pattern for 12-byte MergedCell records.
   /// </summary>
   internal static unsafe void dyj(std.MergedCellBackoutGuard* _This, YExcel.Worksheet.MergedCells.MergedCell* _Val) {
-   ConstructMergedCell((std.MergedCellAllocator*)*(int*)((nint)_This + 8), dag((YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((nint)_This + 4)), ForwardMergedCell(_Val));
+   ConstructMergedCell((std.MergedCellAllocator*)*(int*)((nint)_This + 8), UnfancyMergedCell((YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((nint)_This + 4)), ForwardMergedCell(_Val));
    *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 12;
   }
 
@@ -413,7 +413,7 @@ internal partial class Module1 {
   /// RowBlock is released.
   /// </summary>
   internal static unsafe void dyk(std.RowBlockBackoutGuard* _This, YExcel.Worksheet.CellTable.RowBlock* _Val) {
-   dan((std.RowBlockAllocator*)*(int*)((nint)_This + 8), dam((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_This + 4)), dal(_Val));
+   ConstructRowBlock((std.RowBlockAllocator*)*(int*)((nint)_This + 8), UnfancyRowBlock((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_This + 4)), ForwardRowBlock(_Val));
    *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 80;
   }
 
@@ -421,7 +421,7 @@ internal partial class Module1 {
   /// The same append pattern for 4-byte entries.
   /// </summary>
   internal static unsafe void dyl(std.RefCountItemBackoutGuard* _This, RefCount.Item* _Val) {
-   dat((std.RefCountItemAllocator*)*(int*)((nint)_This + 8), das((RefCount.Item*)*(int*)((nint)_This + 4)), dar(_Val));
+   ConstructRefCountItem((std.RefCountItemAllocator*)*(int*)((nint)_This + 8), UnfancyRefCountItem((RefCount.Item*)*(int*)((nint)_This + 4)), ForwardRefCountItem(_Val));
    *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + 4;
   }
 
@@ -767,7 +767,7 @@ internal partial class Module1 {
    ushort* _Result;
    ushort* _Dest;
 
-   _Dest = ddd(_First);
+   _Dest = UnfancyUInt16(_First);
    ekj(_Dest, (ushort*)((nint)_Dest + (int)_Count * sizeof(ushort)));
    _Result = (ushort*)((nint)_First + (int)_Count * sizeof(ushort));
    return (_Result);
@@ -795,7 +795,7 @@ internal partial class Module1 {
    char* _Result;
    char* _Dest;
 
-   _Dest = ddt(_First);
+   _Dest = UnfancyWideChar(_First);
    ekq(_Dest, (char*)((nint)_Dest + (int)_Count * sizeof(char)));
    _Result = (char*)((nint)_First + (int)_Count * sizeof(char));
    return (_Result);

@@ -10,7 +10,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void eje(std.WorksheetBackoutGuard* _Args_0, YExcel.Worksheet* _Val)
 	{
-		dac((std.WorksheetAllocator*)*(int*)((nint)_Args_0 + 8), czw((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)), dab(_Val));
+		ConstructWorksheet((std.WorksheetAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyWorksheet((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)), ForwardWorksheet(_Val));
 		*(int*)((nint)_Args_0 + 4) += 356;
 	}
 
@@ -20,7 +20,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ejf(std.WorksheetBackoutGuard* _Args_0)
 	{
-		enf(*(std.WorksheetAllocator**)((nint)_Args_0 + 8), czw((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)));
+		enf(*(std.WorksheetAllocator**)((nint)_Args_0 + 8), UnfancyWorksheet((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 356;
 	}
 
@@ -35,13 +35,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ejj(std.RowBlockBackoutGuard* _Args_0, YExcel.Worksheet.CellTable.RowBlock* _Val)
 	{
-		enh(*(std.RowBlockAllocator**)((nint)_Args_0 + 8), dam((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_Args_0 + 4)), eng(_Val));
+		enh(*(std.RowBlockAllocator**)((nint)_Args_0 + 8), UnfancyRowBlock((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_Args_0 + 4)), eng(_Val));
 		*(int*)((nint)_Args_0 + 4) += 80;
 	}
 
 	internal static unsafe void ejk(std.RowBlockBackoutGuard* _Args_0)
 	{
-		eni(*(int*)((nint)_Args_0 + 8), dam((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_Args_0 + 4)));
+		eni(*(int*)((nint)_Args_0 + 8), UnfancyRowBlock((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 80;
 	}
 
@@ -51,7 +51,7 @@ internal partial class Module1
 
 	internal static unsafe void ejn(std.RefCountItemBackoutGuard* _Args_0, RefCount.Item* _Val)
 	{
-		dat((std.RefCountItemAllocator*)*(int*)((nint)_Args_0 + 8), das((RefCount.Item*)*(int*)((nint)_Args_0 + 4)), dar(_Val));
+		ConstructRefCountItem((std.RefCountItemAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyRefCountItem((RefCount.Item*)*(int*)((nint)_Args_0 + 4)), ForwardRefCountItem(_Val));
 		*(int*)((nint)_Args_0 + 4) += 4;
 	}
 
@@ -64,7 +64,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ejq(std.RowBackoutGuard* _Args_0, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
-		enk(*(std.RowAllocator**)((nint)_Args_0 + 8), dax((YExcel.Worksheet.CellTable.RowBlock.Row*)*(int*)((nint)_Args_0 + 4)), enj(_Val));
+		enk(*(std.RowAllocator**)((nint)_Args_0 + 8), UnfancyRow((YExcel.Worksheet.CellTable.RowBlock.Row*)*(int*)((nint)_Args_0 + 4)), enj(_Val));
 		*(int*)((nint)_Args_0 + 4) += 56;
 	}
 
@@ -86,7 +86,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void eju(std.ColInfoBackoutGuard* _Args_0, YExcel.Worksheet.ColInfo* _Val)
 	{
-		eno(*(std.ColInfoAllocator**)((nint)_Args_0 + 8), dbf((YExcel.Worksheet.ColInfo*)*(int*)((nint)_Args_0 + 4)), enn(_Val));
+		eno(*(std.ColInfoAllocator**)((nint)_Args_0 + 8), UnfancyColInfo((YExcel.Worksheet.ColInfo*)*(int*)((nint)_Args_0 + 4)), enn(_Val));
 		*(int*)((nint)_Args_0 + 4) += 52;
 	}
 
@@ -96,55 +96,55 @@ internal partial class Module1
 
 	internal static unsafe void ejx(std.BoundSheetBackoutGuard* _Args_0, YExcel.Workbook.BoundSheet* _Val)
 	{
-		dbr((std.BoundSheetAllocator*)*(int*)((nint)_Args_0 + 8), dbl((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)), dbq(_Val));
+		ConstructBoundSheet((std.BoundSheetAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyBoundSheet((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)), ForwardBoundSheet(_Val));
 		*(int*)((nint)_Args_0 + 4) += 60;
 	}
 
 	internal static unsafe void ejy(std.BoundSheetBackoutGuard* _Args_0)
 	{
-		enp(*(std.BoundSheetAllocator**)((nint)_Args_0 + 8), dbl((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)));
+		enp(*(std.BoundSheetAllocator**)((nint)_Args_0 + 8), UnfancyBoundSheet((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 60;
 	}
 
 	internal static unsafe void ejz(std.FormatBackoutGuard* _Args_0, YExcel.Workbook.Format* _Val)
 	{
-		dby((std.FormatAllocator*)*(int*)((nint)_Args_0 + 8), dbx((YExcel.Workbook.Format*)*(int*)((nint)_Args_0 + 4)), dbw(_Val));
+		ConstructFormat((std.FormatAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyFormat((YExcel.Workbook.Format*)*(int*)((nint)_Args_0 + 4)), ForwardFormat(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
 	internal static unsafe void eka(std.StyleBackoutGuard* _Args_0, YExcel.Workbook.Style* _Val)
 	{
-		dcg((std.StyleAllocator*)*(int*)((nint)_Args_0 + 8), dcf((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)), dce(_Val));
+		ConstructStyle((std.StyleAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyStyle((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)), ForwardStyle(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
 	internal static unsafe void ekb(std.StyleBackoutGuard* _Args_0)
 	{
-		enq(*(std.StyleAllocator**)((nint)_Args_0 + 8), dcf((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)));
+		enq(*(std.StyleAllocator**)((nint)_Args_0 + 8), UnfancyStyle((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
 	internal static unsafe void ekc(std.XFBackoutGuard* _Args_0, YExcel.Workbook.XF* _Val)
 	{
-		dco((std.XFAllocator*)*(int*)((nint)_Args_0 + 8), dcn((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)), dcm(_Val));
+		ConstructXF((std.XFAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyXF((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)), ForwardXF(_Val));
 		*(int*)((nint)_Args_0 + 4) += 64;
 	}
 
 	internal static unsafe void ekd(std.XFBackoutGuard* _Args_0)
 	{
-		enr(*(std.XFAllocator**)((nint)_Args_0 + 8), dcn((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)));
+		enr(*(std.XFAllocator**)((nint)_Args_0 + 8), UnfancyXF((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 64;
 	}
 
 	internal static unsafe void eke(std.FontBackoutGuard* _Args_0, YExcel.Workbook.Font* _Val)
 	{
-		dcw((std.FontAllocator*)*(int*)((nint)_Args_0 + 8), dcv((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)), dcu(_Val));
+		ConstructFont((std.FontAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyFont((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)), ForwardFont(_Val));
 		*(int*)((nint)_Args_0 + 4) += 68;
 	}
 
 	internal static unsafe void ekf(std.FontBackoutGuard* _Args_0)
 	{
-		ens(*(std.FontAllocator**)((nint)_Args_0 + 8), dcv((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)));
+		ens(*(std.FontAllocator**)((nint)_Args_0 + 8), UnfancyFont((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 68;
 	}
 
@@ -155,13 +155,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void eki(std.UInt16BackoutGuard* _Args_0, ushort* _Val)
 	{
-		dde((std.UInt16Allocator*)*(int*)((nint)_Args_0 + 8), ddd((ushort*)*(int*)((nint)_Args_0 + 4)), ddc(_Val));
+		ConstructUInt16Copy((std.UInt16Allocator*)*(int*)((nint)_Args_0 + 8), UnfancyUInt16((ushort*)*(int*)((nint)_Args_0 + 4)), ForwardUInt16Copy(_Val));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
 	internal static unsafe void ekk(std.UInt16BackoutGuard* _Args_0)
 	{
-		ent(*(int*)((nint)_Args_0 + 8), ddd((ushort*)*(int*)((nint)_Args_0 + 4)));
+		ent(*(int*)((nint)_Args_0 + 8), UnfancyUInt16((ushort*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
@@ -171,25 +171,25 @@ internal partial class Module1
 
 	internal static unsafe void eko(std.LargeStringBackoutGuard* _Args_0, YExcel.LargeString* _Val)
 	{
-		enw(*(std.LargeStringAllocator**)((nint)_Args_0 + 8), ddm((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)), env(_Val));
+		enw(*(std.LargeStringAllocator**)((nint)_Args_0 + 8), UnfancyLargeString((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)), env(_Val));
 		*(int*)((nint)_Args_0 + 4) += 32;
 	}
 
 	internal static unsafe void ekp(std.LargeStringBackoutGuard* _Args_0)
 	{
-		enx(*(std.LargeStringAllocator**)((nint)_Args_0 + 8), ddm((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)));
+		enx(*(std.LargeStringAllocator**)((nint)_Args_0 + 8), UnfancyLargeString((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 32;
 	}
 
 	internal static unsafe void ekr(std.WideCharBackoutGuard* _Args_0)
 	{
-		eny(*(int*)((nint)_Args_0 + 8), ddt((char*)*(int*)((nint)_Args_0 + 4)));
+		eny(*(int*)((nint)_Args_0 + 8), UnfancyWideChar((char*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
 	internal static unsafe void eku(std.WideCharBackoutGuard* _Args_0, char* _Val)
 	{
-		eoa(*(std.WideCharAllocator**)((nint)_Args_0 + 8), ddt((char*)*(int*)((nint)_Args_0 + 4)), enz(_Val));
+		eoa(*(std.WideCharAllocator**)((nint)_Args_0 + 8), UnfancyWideChar((char*)*(int*)((nint)_Args_0 + 4)), enz(_Val));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
@@ -228,55 +228,55 @@ internal partial class Module1
 
 	internal static unsafe void elg(std.WorksheetBackoutGuard* _Args_0, YExcel.Worksheet* _Val)
 	{
-		eoh(*(std.WorksheetAllocator**)((nint)_Args_0 + 8), czw((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)), eog(_Val));
+		eoh(*(std.WorksheetAllocator**)((nint)_Args_0 + 8), UnfancyWorksheet((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)), eog(_Val));
 		*(int*)((nint)_Args_0 + 4) += 356;
 	}
 
 	internal static unsafe void elh(std.RowBackoutGuard* _Args_0, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
-		eoj(*(std.RowAllocator**)((nint)_Args_0 + 8), dax((YExcel.Worksheet.CellTable.RowBlock.Row*)*(int*)((nint)_Args_0 + 4)), eoi(_Val));
+		eoj(*(std.RowAllocator**)((nint)_Args_0 + 8), UnfancyRow((YExcel.Worksheet.CellTable.RowBlock.Row*)*(int*)((nint)_Args_0 + 4)), eoi(_Val));
 		*(int*)((nint)_Args_0 + 4) += 56;
 	}
 
 	internal static unsafe void eli(std.ColInfoBackoutGuard* _Args_0, YExcel.Worksheet.ColInfo* _Val)
 	{
-		eol(*(std.ColInfoAllocator**)((nint)_Args_0 + 8), dbf((YExcel.Worksheet.ColInfo*)*(int*)((nint)_Args_0 + 4)), eok(_Val));
+		eol(*(std.ColInfoAllocator**)((nint)_Args_0 + 8), UnfancyColInfo((YExcel.Worksheet.ColInfo*)*(int*)((nint)_Args_0 + 4)), eok(_Val));
 		*(int*)((nint)_Args_0 + 4) += 52;
 	}
 
 	internal static unsafe void elj(std.BoundSheetBackoutGuard* _Args_0, YExcel.Workbook.BoundSheet* _Val)
 	{
-		eon(*(std.BoundSheetAllocator**)((nint)_Args_0 + 8), dbl((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)), eom(_Val));
+		eon(*(std.BoundSheetAllocator**)((nint)_Args_0 + 8), UnfancyBoundSheet((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)), eom(_Val));
 		*(int*)((nint)_Args_0 + 4) += 60;
 	}
 
 	internal static unsafe void elk(std.FormatBackoutGuard* _Args_0, YExcel.Workbook.Format* _Val)
 	{
-		eop(*(std.FormatAllocator**)((nint)_Args_0 + 8), dbx((YExcel.Workbook.Format*)*(int*)((nint)_Args_0 + 4)), eoo(_Val));
+		eop(*(std.FormatAllocator**)((nint)_Args_0 + 8), UnfancyFormat((YExcel.Workbook.Format*)*(int*)((nint)_Args_0 + 4)), eoo(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
 	internal static unsafe void ell(std.StyleBackoutGuard* _Args_0, YExcel.Workbook.Style* _Val)
 	{
-		eor(*(std.StyleAllocator**)((nint)_Args_0 + 8), dcf((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)), eoq(_Val));
+		eor(*(std.StyleAllocator**)((nint)_Args_0 + 8), UnfancyStyle((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)), eoq(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
 	internal static unsafe void elm(std.XFBackoutGuard* _Args_0, YExcel.Workbook.XF* _Val)
 	{
-		eot(*(std.XFAllocator**)((nint)_Args_0 + 8), dcn((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)), eos(_Val));
+		eot(*(std.XFAllocator**)((nint)_Args_0 + 8), UnfancyXF((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)), eos(_Val));
 		*(int*)((nint)_Args_0 + 4) += 64;
 	}
 
 	internal static unsafe void eln(std.FontBackoutGuard* _Args_0, YExcel.Workbook.Font* _Val)
 	{
-		eov(*(std.FontAllocator**)((nint)_Args_0 + 8), dcv((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)), eou(_Val));
+		eov(*(std.FontAllocator**)((nint)_Args_0 + 8), UnfancyFont((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)), eou(_Val));
 		*(int*)((nint)_Args_0 + 4) += 68;
 	}
 
 	internal static unsafe void elo(std.LargeStringBackoutGuard* _Args_0, YExcel.LargeString* _Val)
 	{
-		eox(*(std.LargeStringAllocator**)((nint)_Args_0 + 8), ddm((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)), eow(_Val));
+		eox(*(std.LargeStringAllocator**)((nint)_Args_0 + 8), UnfancyLargeString((YExcel.LargeString*)*(int*)((nint)_Args_0 + 4)), eow(_Val));
 		*(int*)((nint)_Args_0 + 4) += 32;
 	}
 
@@ -512,7 +512,7 @@ internal partial class Module1
 
 	internal static unsafe void enu(std.UInt16BackoutGuard* _This, ushort* _Val)
 	{
-		ConstructUShort((std.UInt16Allocator*)*(int*)((nint)_This + 8), ddd((ushort*)*(int*)((nint)_This + 4)), ForwardUShort(_Val));
+		ConstructUShort((std.UInt16Allocator*)*(int*)((nint)_This + 8), UnfancyUInt16((ushort*)*(int*)((nint)_This + 4)), ForwardUShort(_Val));
 		*(int*)((nint)_This + 4) += 2;
 	}
 
@@ -650,7 +650,7 @@ internal partial class Module1
 
 	internal static unsafe void eph(std.WideCharBackoutGuard* _This, char* _Val)
 	{
-		ConstructChar((std.WideCharAllocator*)*(int*)((nint)_This + 8), ddt((char*)*(int*)((nint)_This + 4)), ForwardChar(_Val));
+		ConstructChar((std.WideCharAllocator*)*(int*)((nint)_This + 8), UnfancyWideChar((char*)*(int*)((nint)_This + 4)), ForwardChar(_Val));
 		*(int*)((nint)_This + 4) += 2;
 	}
 

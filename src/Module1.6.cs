@@ -388,7 +388,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void AppendMergedCell(std.MergedCellBackoutGuard* backout, YExcel.Worksheet.MergedCells.MergedCell* cell)
     {
-        ConstructMergedCell((std.MergedCellAllocator*)(*(int*)((byte*)backout + 8)), dag((YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((byte*)backout + 4)), ForwardMergedCell(cell));
+        ConstructMergedCell((std.MergedCellAllocator*)(*(int*)((byte*)backout + 8)), UnfancyMergedCell((YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((byte*)backout + 4)), ForwardMergedCell(cell));
         *(int*)((byte*)backout + 4) = *(int*)((byte*)backout + 4) + 12;
     }
 

@@ -632,7 +632,7 @@ internal partial class Module1
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 4, dest += 4)
         {
-            czr(_Al, (RefCount.Entry*)dest, (RefCount.Entry*)src);
+            ConstructRefCountEntry(_Al, (RefCount.Entry*)dest, (RefCount.Entry*)src);
         }
         return (RefCount.Entry*)dest;
     }
@@ -642,7 +642,7 @@ internal partial class Module1
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 80, dest += 80)
         {
-            dan(_Al, (YExcel.Worksheet.CellTable.RowBlock*)dest, (YExcel.Worksheet.CellTable.RowBlock*)src);
+            ConstructRowBlock(_Al, (YExcel.Worksheet.CellTable.RowBlock*)dest, (YExcel.Worksheet.CellTable.RowBlock*)src);
         }
         return (YExcel.Worksheet.CellTable.RowBlock*)dest;
     }
@@ -652,7 +652,7 @@ internal partial class Module1
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 4, dest += 4)
         {
-            dat(_Al, (RefCount.Item*)dest, (RefCount.Item*)src);
+            ConstructRefCountItem(_Al, (RefCount.Item*)dest, (RefCount.Item*)src);
         }
         return (RefCount.Item*)dest;
     }

@@ -16,7 +16,7 @@ public unsafe class JobTests
         uint u32;
         Module1.ReadUInt16(buffer, &u16, 0, 0);
         Module1.ReadInt32(buffer, &i32, 2, 0);
-        Module1.cyk(buffer, &u32, 2, 0);
+        Module1.ReadULong(buffer, &u32, 2, 0);
         Assert.Equal(0x34, buffer[0]);
         Assert.Equal((ushort)0x1234, u16);
         Assert.Equal(-2, i32);
@@ -56,7 +56,7 @@ public unsafe class JobTests
 
         var workbook = Zero(132);
         std._Value_init_tag tag;
-        Module1.dcs((std.FontVector*)(workbook + 120), 6, &tag);
+        Module1.ResizeFontVector((std.FontVector*)(workbook + 120), 6, &tag);
         var manager = Zero(4);
         *(int*)manager = (int)workbook;
         var font = Module1.GetFont((ExcelFormat.XLSFormatManager*)manager, (ExcelFormat.CellFormat*)format);
@@ -69,8 +69,8 @@ public unsafe class JobTests
         var xfs = Zero(12);
         var fonts = Zero(12);
         std._Value_init_tag tag;
-        Module1.dck((std.XFVector*)xfs, 3, &tag);
-        Module1.dcs((std.FontVector*)fonts, 3, &tag);
+        Module1.ResizeXFVector((std.XFVector*)xfs, 3, &tag);
+        Module1.ResizeFontVector((std.FontVector*)fonts, 3, &tag);
         std.XFIterator xf, xfEnd;
         std.FontIterator font, fontEnd;
         Module1.XFVectorBegin((std.XFVector*)xfs, &xf);
@@ -141,12 +141,12 @@ public unsafe class JobTests
     {
         var xfs = Zero(12);
         std._Value_init_tag tag;
-        Module1.dck((std.XFVector*)xfs, 2, &tag);
+        Module1.ResizeXFVector((std.XFVector*)xfs, 2, &tag);
         *At(xfs, 1, 64) = 7;
-        Module1.dck((std.XFVector*)xfs, 5, &tag);
+        Module1.ResizeXFVector((std.XFVector*)xfs, 5, &tag);
         Assert.Equal(5, Count(xfs, 64));
         Assert.Equal(7, *At(xfs, 1, 64));
-        Module1.dck((std.XFVector*)xfs, 1, &tag);
+        Module1.ResizeXFVector((std.XFVector*)xfs, 1, &tag);
         Assert.Equal(1, Count(xfs, 64));
 
         uint* values = stackalloc uint[] { 10, 20, 30 };
@@ -169,7 +169,7 @@ public unsafe class JobTests
         std._Value_init_tag tag;
         Module1.dee((std.UInt32Vector*)(sheet + 112), 3, &tag);
         *(uint*)At(sheet + 112, 2, 4) = 99;
-        Module1.dak((std.RowBlockVector*)(sheet + 232), 2, &tag);
+        Module1.ResizeRowBlockVector((std.RowBlockVector*)(sheet + 232), 2, &tag);
         *(int*)(sheet + 176 + 40) = 12;
 
         var copy = (byte*)Zero(356);

@@ -102,7 +102,7 @@ public unsafe class RuleTests
     {
         var workbook = Zero(132);
         std._Value_init_tag tag;
-        Module1.dcs((std.FontVector*)(workbook + 120), 6, &tag);
+        Module1.ResizeFontVector((std.FontVector*)(workbook + 120), 6, &tag);
         var manager = Zero(4);
         *(int*)manager = (int)workbook;
         var format = Zero(32);
@@ -237,17 +237,17 @@ public unsafe class RuleTests
     {
         var sheets = Zero(12);
         std._Value_init_tag tag;
-        Module1.czy((std.WorksheetVector*)sheets, 1, &tag);
+        Module1.ResizeWorksheetVector((std.WorksheetVector*)sheets, 1, &tag);
         Module1.dee((std.UInt32Vector*)(At(sheets, 0, 356) + 112), 2, &tag);
         *(uint*)At(At(sheets, 0, 356) + 112, 1, 4) = 42;
-        Module1.czy((std.WorksheetVector*)sheets, 2, &tag);
+        Module1.ResizeWorksheetVector((std.WorksheetVector*)sheets, 2, &tag);
         Assert.Equal(2, Count(sheets, 356));
         Assert.Equal(42u, *(uint*)At(At(sheets, 0, 356) + 112, 1, 4));
         Assert.Equal(0, *(int*)(At(sheets, 1, 356) + 112));
-        Module1.czy((std.WorksheetVector*)sheets, 1, &tag);
+        Module1.ResizeWorksheetVector((std.WorksheetVector*)sheets, 1, &tag);
         Assert.Equal(1, Count(sheets, 356));
         *(int*)(At(sheets, 1, 356) + 56) = -1;
-        Module1.czy((std.WorksheetVector*)sheets, 2, &tag);
+        Module1.ResizeWorksheetVector((std.WorksheetVector*)sheets, 2, &tag);
         Assert.Equal(2, Capacity(sheets, 356));
         Assert.Equal(0, *(int*)(At(sheets, 1, 356) + 56));
     }
@@ -257,14 +257,14 @@ public unsafe class RuleTests
     {
         var values = Zero(12);
         std._Value_init_tag tag;
-        Module1.dda((std.UInt16Vector*)values, 3, &tag);
+        Module1.ResizeUInt16Vector((std.UInt16Vector*)values, 3, &tag);
         *(ushort*)At(values, 0, 2) = 7;
         *(ushort*)At(values, 1, 2) = 8;
-        Module1.dda((std.UInt16Vector*)values, 1, &tag);
+        Module1.ResizeUInt16Vector((std.UInt16Vector*)values, 1, &tag);
         Assert.Equal(1, Count(values, 2));
-        Module1.dda((std.UInt16Vector*)values, 2, &tag);
+        Module1.ResizeUInt16Vector((std.UInt16Vector*)values, 2, &tag);
         Assert.Equal(0, *(ushort*)At(values, 1, 2));
-        Module1.dda((std.UInt16Vector*)values, 4, &tag);
+        Module1.ResizeUInt16Vector((std.UInt16Vector*)values, 4, &tag);
         Assert.Equal(4, Count(values, 2));
         Assert.Equal(4, Capacity(values, 2));
         Assert.Equal(7, *(ushort*)At(values, 0, 2));
@@ -301,7 +301,7 @@ public unsafe class RuleTests
         var sheets = Zero(12);
         std._Value_init_tag value;
         var tag = &value;
-        Assert.Throws<OutOfMemoryException>(() => Module1.czy((std.WorksheetVector*)sheets, 12064515, tag));
+        Assert.Throws<OutOfMemoryException>(() => Module1.ResizeWorksheetVector((std.WorksheetVector*)sheets, 12064515, tag));
         Assert.Equal(0, *(int*)sheets);
         var values = Zero(12);
         Assert.Throws<OutOfMemoryException>(() => Module1.dee((std.UInt32Vector*)values, 0x40000000, tag));
@@ -341,7 +341,7 @@ public unsafe class RuleTests
         var target = Zero(356);
         Module1.enf(null, (YExcel.Worksheet*)target);
         Module1.dee((std.UInt32Vector*)(target + 112), 9, &tag);
-        Module1.dak((std.RowBlockVector*)(target + 232), 3, &tag);
+        Module1.ResizeRowBlockVector((std.RowBlockVector*)(target + 232), 3, &tag);
         Module1.dit((YExcel.Worksheet*)target, (YExcel.Worksheet*)sheet);
         Assert.Equal(2, Count(target + 112, 4));
         Assert.Equal(5u, *(uint*)At(target + 112, 1, 4));
@@ -364,7 +364,7 @@ public unsafe class RuleTests
         var first = (RefCount.Entry*)Zero(4);
         var second = (RefCount.Entry*)Zero(4);
         *(int*)first = (int)block;
-        Module1.czr(null, second, first);
+        Module1.ConstructRefCountEntry(null, second, first);
         Assert.Equal((int)block, *(int*)second);
         Assert.Equal(2, *block);
         Module1.dis(second, 0);
@@ -373,7 +373,7 @@ public unsafe class RuleTests
 
         var none = (RefCount.Item*)Zero(4);
         var copy = (RefCount.Item*)Zero(4);
-        Module1.dat(null, copy, none);
+        Module1.ConstructRefCountItem(null, copy, none);
         Assert.Equal(0, *(int*)copy);
         Module1.ece(copy, 0);
     }
