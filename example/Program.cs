@@ -73,17 +73,17 @@ internal static unsafe class Program
         // J7: a worksheet copied; the copy has its own index list.
         var sheet = Zero(356);
         Module1.enf(null, (YExcel.Worksheet*)sheet);
-        Module1.dee((std.UInt32Vector*)(sheet + 112), 3, &tag);
+        Module1.ResizeUInt32Vector((std.UInt32Vector*)(sheet + 112), 3, &tag);
         *(uint*)At(sheet + 112, 2, 4) = 99;
         var sheetCopy = Zero(356);
         Module1.eoh(null, (YExcel.Worksheet*)sheetCopy, (YExcel.Worksheet*)sheet);
         *(uint*)At(sheetCopy + 112, 2, 4) = 1;
         Console.WriteLine($"J7 worksheet: copy index [2] = {*(uint*)At(sheetCopy + 112, 2, 4)}, original still {*(uint*)At(sheet + 112, 2, 4)}");
-        Module1.diz((YExcel.Worksheet*)sheetCopy, 1);
-        Module1.diz((YExcel.Worksheet*)sheet, 1);
+        Module1.DeleteWorksheet((YExcel.Worksheet*)sheetCopy, 1);
+        Module1.DeleteWorksheet((YExcel.Worksheet*)sheet, 1);
 
         // J8: a RefCount handle copied and destroyed.
-        var block = (int*)Module1.dhq(4);
+        var block = (int*)Module1.AllocateBytes(4);
         *block = 1;
         var owner = (RefCount.Item*)Zero(4);
         var holder = (RefCount.Item*)Zero(4);

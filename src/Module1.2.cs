@@ -65,7 +65,7 @@ internal partial class Module1
             ptr2 = (YExcel.BasicExcelCell*)((nint)(*ptr3) + (int)(_Newsize * 56U));
             // Both calls run on the tail [new end, old last) before the last pointer is moved.
             // Once moved, that range is no longer reachable through the list.
-            dkf((std.CellVector*)__unnamed000, ptr2, *ptr);
+            OrphanCellRange((std.CellVector*)__unnamed000, ptr2, *ptr);
             cst((std.CellVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -93,20 +93,20 @@ internal partial class Module1
                     ptr2 = *ptr;
                     *ptr = dkh((std.CellVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     // Both ends are the old last here, so this call receives an empty range.
-                    dkf((std.CellVector*)__unnamed000, ptr2, ptr2);
+                    OrphanCellRange((std.CellVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
     }
 
     /// <summary>
-    /// The first argument goes to ForwardCellAllocator before the object itself is set up through dke. The object is
+    /// The first argument goes to ForwardCellAllocator before the object itself is set up through InitEmptyVectorData. The object is
     /// returned.
     /// </summary>
     internal unsafe static std.CellVectorPair* InitCellVectorPairWithAllocator(std.CellVectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.CellAllocator* _Val1)
     {
         ForwardCellAllocator(_Val1);
-        dke((std.CellVectorData*)__unnamed000);
+        InitEmptyVectorData((std.CellVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -183,11 +183,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Passes zero as the second argument of dis for the element at _Ptr.
+    /// Passes zero as the second argument of DeleteRefCountEntry for the element at _Ptr.
     /// </summary>
     internal unsafe static void DestroyRefCountEntry(std.RefCountEntryAllocator* __unnamed000, RefCount.Entry* _Ptr)
     {
-        dis(_Ptr, 0U);
+        DeleteRefCountEntry(_Ptr, 0U);
     }
 
     internal unsafe static RefCount.Entry* MoveRefCountEntry(RefCount.Entry* _Arg)
@@ -230,7 +230,7 @@ internal partial class Module1
         bool flag = _First != _Last;
         while (flag)
         {
-            dit(_Dest, MoveWorksheet(_First));
+            CopyWorksheet(_Dest, MoveWorksheet(_First));
             // Both cursors step by the worksheet size of 356 bytes. This stride must match the one
             // used by ResizeWorksheetVector and ConstructWorksheet.
             _Dest = (YExcel.Worksheet*)((nint)_Dest + 356);
@@ -248,11 +248,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Passes zero as the second argument of diz for the worksheet at _Ptr.
+    /// Passes zero as the second argument of DeleteWorksheet for the worksheet at _Ptr.
     /// </summary>
     internal unsafe static void DestroyWorksheet(std.WorksheetAllocator* __unnamed000, YExcel.Worksheet* _Ptr)
     {
-        diz(_Ptr, 0U);
+        DeleteWorksheet(_Ptr, 0U);
     }
 
     /// <summary>
@@ -614,7 +614,7 @@ internal partial class Module1
         bool flag = _First != _Last;
         while (flag)
         {
-            dja(_Dest, MoveBoundSheet(_First));
+            CopyBoundSheet(_Dest, MoveBoundSheet(_First));
             _Dest = (YExcel.Workbook.BoundSheet*)((nint)_Dest + 60);
             _First = (YExcel.Workbook.BoundSheet*)((nint)_First + 60);
             flag = _First != _Last;
@@ -1343,11 +1343,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Hands _Val1 to dfj, then sets up the char list pointers through dpn.
+    /// Hands _Val1 to MoveWideCharAllocator, then sets up the char list pointers through dpn.
     /// </summary>
     internal unsafe static std.WideCharVectorPair* InitWideCharVectorPairWithAllocator(std.WideCharVectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.WideCharAllocator* _Val1)
     {
-        dfj(_Val1);
+        MoveWideCharAllocator(_Val1);
         dpn((std.WideCharVectorData*)__unnamed000);
         return __unnamed000;
     }

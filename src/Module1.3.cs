@@ -5,7 +5,7 @@ internal unsafe partial class Module1 {
     /// Copies [first, last) into dest using the vector's allocator, and returns the pointer dvy
     /// gives back.
     /// </summary>
-    internal static char* dea(std.WideCharVector* vector, char* first, char* last, char* dest)
+    internal static char* UninitializedMoveWideChars(std.WideCharVector* vector, char* first, char* last, char* dest)
     {
         char* result;
 
@@ -14,18 +14,18 @@ internal unsafe partial class Module1 {
     }
 
     /// <summary>
-    /// With the one-then-variadic tag, the given allocator is used. With the zero tag (ded), the
+    /// With the one-then-variadic tag, the given allocator is used. With the zero tag (InitWideCharVectorPair), the
     /// allocator part is default-made at the very start of the pair. In both forms dpn then
     /// receives the pair.
     /// </summary>
-    internal static std.WideCharVectorPair* deb(std.WideCharVectorPair* pair, std._One_then_variadic_args_t tag, std.WideCharAllocator* allocator)
+    internal static std.WideCharVectorPair* InitWideCharVectorPairFromConstAllocator(std.WideCharVectorPair* pair, std._One_then_variadic_args_t tag, std.WideCharAllocator* allocator)
     {
-        dfj(allocator);
+        MoveWideCharAllocator(allocator);
         dpn((std.WideCharVectorData*)pair);
         return pair;
     }
 
-    internal static std.WideCharVectorPair* ded(std.WideCharVectorPair* pair, std._Zero_then_variadic_args_t tag)
+    internal static std.WideCharVectorPair* InitWideCharVectorPair(std.WideCharVectorPair* pair, std._Zero_then_variadic_args_t tag)
     {
         clq((std.WideCharAllocator*)pair);
         dpn((std.WideCharVectorData*)pair);
@@ -37,7 +37,7 @@ internal unsafe partial class Module1 {
     /// The vector is three pointers: begin at offset 0, end at 4 and capacity end at 8. These
     /// offsets depend on 32-bit pointers.
     /// </summary>
-    internal static void dee(std.UInt32Vector* vector, uint newSize, std._Value_init_tag* value)
+    internal static void ResizeUInt32Vector(std.UInt32Vector* vector, uint newSize, std._Value_init_tag* value)
     {
         uint** end;
         uint* newEnd;
@@ -74,7 +74,7 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static std.UInt32Vector* def(std.UInt32Vector* value)
+    internal static std.UInt32Vector* AddressOfUInt32Vector(std.UInt32Vector* value)
     {
         std.UInt32Vector* result;
 
@@ -82,7 +82,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static uint* deg(uint* value)
+    internal static uint* ForwardUInt32Copy(uint* value)
     {
         uint* result;
 
@@ -90,7 +90,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static uint* deh(uint* value)
+    internal static uint* UnfancyUInt32(uint* value)
     {
         uint* result;
 
@@ -102,12 +102,12 @@ internal unsafe partial class Module1 {
     /// Builds a 4-byte element in place at target by copying the 32-bit value from source. Nothing
     /// already at target is destroyed first.
     /// </summary>
-    internal static void dei(std.UInt32Allocator* allocator, uint* target, uint* source)
+    internal static void ConstructUInt32Copy(std.UInt32Allocator* allocator, uint* target, uint* source)
     {
-        *(int*)PlacementNew(4, dwc(target)) = *(int*)deg(source);
+        *(int*)PlacementNew(4, dwc(target)) = *(int*)ForwardUInt32Copy(source);
     }
 
-    internal static std.UInt32Vector* dek(std.UInt32Vector* value)
+    internal static std.UInt32Vector* AddressOfConstUInt32Vector(std.UInt32Vector* value)
     {
         std.UInt32Vector* result;
 
@@ -115,21 +115,21 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.UInt32VectorPair* del(std.UInt32VectorPair* pair, std._One_then_variadic_args_t tag, std.UInt32Allocator* allocator)
+    internal static std.UInt32VectorPair* InitUInt32VectorPairFromConstAllocator(std.UInt32VectorPair* pair, std._One_then_variadic_args_t tag, std.UInt32Allocator* allocator)
     {
         ekz(allocator);
         dpq((std.UInt32VectorData*)pair);
         return pair;
     }
 
-    internal static std.UInt32VectorPair* den(std.UInt32VectorPair* pair, std._Zero_then_variadic_args_t tag)
+    internal static std.UInt32VectorPair* InitUInt32VectorPair(std.UInt32VectorPair* pair, std._Zero_then_variadic_args_t tag)
     {
         ckq((std.UInt32Allocator*)pair);
         dpq((std.UInt32VectorData*)pair);
         return pair;
     }
 
-    internal static std.CharVectorData* deo(std.CharVectorData* value)
+    internal static std.CharVectorData* AddressOfCharVectorData(std.CharVectorData* value)
     {
         std.CharVectorData* result;
 
@@ -137,7 +137,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.CharVectorData* dep(std.CharVectorData* value)
+    internal static std.CharVectorData* AddressOfConstCharVectorData(std.CharVectorData* value)
     {
         std.CharVectorData* result;
 
@@ -145,7 +145,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static sbyte* deq(sbyte* value)
+    internal static sbyte* UnfancyChar(sbyte* value)
     {
         sbyte* result;
 
@@ -153,15 +153,15 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void der(std.CharAllocator* allocator, sbyte* target)
+    internal static void DestroyChar(std.CharAllocator* allocator, sbyte* target)
     {
     }
 
     /// <summary>
-    /// Works like dee for 1-byte elements, but each new slot is filled from the element that value
+    /// Works like ResizeUInt32Vector for 1-byte elements, but each new slot is filled from the element that value
     /// points to.
     /// </summary>
-    internal static void des(std.CharVector* vector, uint newSize, sbyte* value)
+    internal static void ResizeCharVectorWithValue(std.CharVector* vector, uint newSize, sbyte* value)
     {
         sbyte** end;
         sbyte* newEnd;
@@ -192,9 +192,9 @@ internal unsafe partial class Module1 {
     }
 
     /// <summary>
-    /// Works like des, but new slots are value-initialized from the tag instead of copied.
+    /// Works like ResizeCharVectorWithValue, but new slots are value-initialized from the tag instead of copied.
     /// </summary>
-    internal static void det(std.CharVector* vector, uint newSize, std._Value_init_tag* value)
+    internal static void ResizeCharVector(std.CharVector* vector, uint newSize, std._Value_init_tag* value)
     {
         sbyte** end;
         sbyte* newEnd;
@@ -224,7 +224,7 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static std.CharVector* deu(std.CharVector* value)
+    internal static std.CharVector* AddressOfCharVector(std.CharVector* value)
     {
         std.CharVector* result;
 
@@ -237,18 +237,18 @@ internal unsafe partial class Module1 {
     /// Capacity is not checked here, so the caller must ensure end is below the capacity pointer at
     /// offset 8.
     /// </summary>
-    internal static void dew(std.CharVector* vector, sbyte* value)
+    internal static void AppendCharWithinCapacity(std.CharVector* vector, sbyte* value)
     {
         sbyte** end;
         std.CharVectorData* storage;
         storage = (std.CharVectorData*)vector;
         end = (sbyte**)((int)storage + 4);
-        dwh(gbi(vector), deq(*end), emw(value));
+        dwh(gbi(vector), UnfancyChar(*end), emw(value));
         crd(vector, *end, *end);
         *end = *end + 1;
     }
 
-    internal static std.CharVector* dex(std.CharVector* value)
+    internal static std.CharVector* AddressOfConstCharVector(std.CharVector* value)
     {
         std.CharVector* result;
 
@@ -256,14 +256,14 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.CharVectorPair* dey(std.CharVectorPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
+    internal static std.CharVectorPair* InitCharVectorPairWithAllocator(std.CharVectorPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
     {
         dwo(allocator);
         dqa((std.CharVectorData*)pair);
         return pair;
     }
 
-    internal static sbyte* dez(std.CharVector* vector, sbyte* first, sbyte* last, sbyte* dest)
+    internal static sbyte* UninitializedMoveChars(std.CharVector* vector, sbyte* first, sbyte* last, sbyte* dest)
     {
         sbyte* result;
 
@@ -271,21 +271,21 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.CharVectorPair* dfa(std.CharVectorPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
+    internal static std.CharVectorPair* InitCharVectorPairFromConstAllocator(std.CharVectorPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
     {
         dwr(allocator);
         dqa((std.CharVectorData*)pair);
         return pair;
     }
 
-    internal static std.CharVectorPair* dfd(std.CharVectorPair* pair, std._Zero_then_variadic_args_t tag)
+    internal static std.CharVectorPair* InitCharVectorPair(std.CharVectorPair* pair, std._Zero_then_variadic_args_t tag)
     {
         cmb((std.CharAllocator*)pair);
         dqa((std.CharVectorData*)pair);
         return pair;
     }
 
-    internal static char* dfe(char** iterator)
+    internal static char* WideCharPointerFromIterator(char** iterator)
     {
         char* result;
 
@@ -293,7 +293,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static sbyte* dff(sbyte** iterator)
+    internal static sbyte* CharPointerFromIterator(sbyte** iterator)
     {
         sbyte* result;
 
@@ -305,7 +305,7 @@ internal unsafe partial class Module1 {
     /// Returns a pointer to the smaller of the two values. On a tie left is returned, because right
     /// is chosen only when it is strictly less: for 3 and 3 the result is left.
     /// </summary>
-    internal static uint* dfg(uint* left, uint* right)
+    internal static uint* MinUInt32(uint* left, uint* right)
     {
         uint* chosen;
         uint* result;
@@ -319,7 +319,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static char* dfh(char* value)
+    internal static char* PassWideCharPointer(char* value)
     {
         char* result;
 
@@ -327,7 +327,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.WideStringData* dfi(std.WideStringData* value)
+    internal static std.WideStringData* AddressOfConstWideStringData(std.WideStringData* value)
     {
         std.WideStringData* result;
 
@@ -335,7 +335,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.WideCharAllocator* dfj(std.WideCharAllocator* value)
+    internal static std.WideCharAllocator* MoveWideCharAllocator(std.WideCharAllocator* value)
     {
         std.WideCharAllocator* result;
 
@@ -343,21 +343,21 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.WideStringPair* dfk(std.WideStringPair* pair, std._One_then_variadic_args_t tag, std.WideCharAllocator* allocator)
+    internal static std.WideStringPair* InitWideStringPairWithAllocator(std.WideStringPair* pair, std._One_then_variadic_args_t tag, std.WideCharAllocator* allocator)
     {
-        dfj(allocator);
+        MoveWideCharAllocator(allocator);
         dqg((std.WideStringData*)pair);
         return pair;
     }
 
-    internal static std.WideStringPair* dfl(std.WideStringPair* pair, std._Zero_then_variadic_args_t tag)
+    internal static std.WideStringPair* InitWideStringPair(std.WideStringPair* pair, std._Zero_then_variadic_args_t tag)
     {
         clq((std.WideCharAllocator*)pair);
         dqg((std.WideStringData*)pair);
         return pair;
     }
 
-    internal static sbyte* dfm(sbyte* value)
+    internal static sbyte* PassCharPointer(sbyte* value)
     {
         sbyte* result;
 
@@ -365,7 +365,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.NarrowStringData* dfn(std.NarrowStringData* value)
+    internal static std.NarrowStringData* AddressOfConstNarrowStringData(std.NarrowStringData* value)
     {
         std.NarrowStringData* result;
 
@@ -373,7 +373,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static uint dfo(uint length)
+    internal static uint ConvertSize(uint length)
     {
         uint result;
 
@@ -381,7 +381,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.NarrowString* dfp(std.NarrowString* value)
+    internal static std.NarrowString* AddressOfNarrowString(std.NarrowString* value)
     {
         std.NarrowString* result;
 
@@ -389,7 +389,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.CharAllocator* dfq(std.CharAllocator* value)
+    internal static std.CharAllocator* MoveCharAllocator(std.CharAllocator* value)
     {
         std.CharAllocator* result;
 
@@ -397,21 +397,21 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.NarrowStringPair* dfr(std.NarrowStringPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
+    internal static std.NarrowStringPair* InitNarrowStringPairWithAllocator(std.NarrowStringPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
     {
         dwo(allocator);
         dqi((std.NarrowStringData*)pair);
         return pair;
     }
 
-    internal static std.NarrowStringPair* dfs(std.NarrowStringPair* pair, std._Zero_then_variadic_args_t tag)
+    internal static std.NarrowStringPair* InitNarrowStringPair(std.NarrowStringPair* pair, std._Zero_then_variadic_args_t tag)
     {
         cmb((std.CharAllocator*)pair);
         dqi((std.NarrowStringData*)pair);
         return pair;
     }
 
-    internal static std.CharVectorHolder* dft(std.CharVectorHolder* value)
+    internal static std.CharVectorHolder* PassCharVectorHolder(std.CharVectorHolder* value)
     {
         std.CharVectorHolder* result;
 
@@ -419,7 +419,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.WideCharVectorHolder* dfu(std.WideCharVectorHolder* value)
+    internal static std.WideCharVectorHolder* PassWideCharVectorHolder(std.WideCharVectorHolder* value)
     {
         std.WideCharVectorHolder* result;
 
@@ -427,7 +427,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.hv* dfv(std.hv* value)
+    internal static std.hv* PassOpaqueValue(std.hv* value)
     {
         std.hv* result;
 
@@ -435,14 +435,14 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.mf* dfw(std.mf* pair, std._One_then_variadic_args_t tag, std.ip* allocator, std._Zero_then_variadic_args_t* args)
+    internal static std.mf* InitTreePair(std.mf* pair, std._One_then_variadic_args_t tag, std.ip* allocator, std._Zero_then_variadic_args_t* args)
     {
         dws(allocator);
         dth((std.jr*)pair, *dwt(args));
         return pair;
     }
 
-    internal static std.hx* dfx(std.hx* value)
+    internal static std.hx* PassOpaqueValue(std.hx* value)
     {
         std.hx* result;
 
@@ -450,7 +450,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.mg* dfy(std.mg* pair, std._One_then_variadic_args_t tag, std.ir* allocator, std._Zero_then_variadic_args_t* args)
+    internal static std.mg* InitTreePair(std.mg* pair, std._One_then_variadic_args_t tag, std.ir* allocator, std._Zero_then_variadic_args_t* args)
     {
         dwu(allocator);
         dti((std.js*)pair, *dwt(args));
@@ -462,7 +462,7 @@ internal unsafe partial class Module1 {
     /// allocator. An empty range does nothing. The stride (4 here) must equal the element's real
     /// size, or every element after the first is read at the wrong address.
     /// </summary>
-    internal static void dfz(RefCount.Entry* first, RefCount.Entry* last, std.RefCountEntryAllocator* allocator)
+    internal static void DestroyRefCountEntryRange(RefCount.Entry* first, RefCount.Entry* last, std.RefCountEntryAllocator* allocator)
     {
         while (first != last) {
             DestroyRefCountEntry(allocator, UnfancyRefCountEntry(first));
@@ -470,7 +470,7 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static void dga(YExcel.Worksheet* first, YExcel.Worksheet* last, std.WorksheetAllocator* allocator)
+    internal static void DestroyWorksheetRange(YExcel.Worksheet* first, YExcel.Worksheet* last, std.WorksheetAllocator* allocator)
     {
         while (first != last) {
             DestroyWorksheet(allocator, UnfancyWorksheet(first));
@@ -478,15 +478,15 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static void dgb(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* first, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* last, std.XfrkAllocator* allocator)
+    internal static void DestroyXfrkRange(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* first, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* last, std.XfrkAllocator* allocator)
     {
     }
 
-    internal static void dgc(std.ColInfoAllocator* left, std.ColInfoAllocator* right)
+    internal static void KeepColInfoAllocator(std.ColInfoAllocator* left, std.ColInfoAllocator* right)
     {
     }
 
-    internal static YExcel.Worksheet.ColInfo* dge(YExcel.Worksheet.ColInfo** iterator)
+    internal static YExcel.Worksheet.ColInfo* ColInfoPointerFromIterator(YExcel.Worksheet.ColInfo** iterator)
     {
         YExcel.Worksheet.ColInfo* result;
 
@@ -494,36 +494,36 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dgf(std.BoundSheetAllocator* left, std.BoundSheetAllocator* right)
+    internal static void PropagateBoundSheetAllocatorOnMove(std.BoundSheetAllocator* left, std.BoundSheetAllocator* right)
     {
         dwx(right);
     }
 
-    internal static void dgg(std.FormatAllocator* left, std.FormatAllocator* right)
+    internal static void PropagateFormatAllocatorOnMove(std.FormatAllocator* left, std.FormatAllocator* right)
     {
         dwy(right);
     }
 
-    internal static void dgh(std.StyleAllocator* left, std.StyleAllocator* right)
+    internal static void PropagateStyleAllocatorOnMove(std.StyleAllocator* left, std.StyleAllocator* right)
     {
         dwz(right);
     }
 
-    internal static void dgi(std.XFAllocator* left, std.XFAllocator* right)
+    internal static void PropagateXFAllocatorOnMove(std.XFAllocator* left, std.XFAllocator* right)
     {
         dxa(right);
     }
 
-    internal static void dgj(std.FontAllocator* left, std.FontAllocator* right)
+    internal static void PropagateFontAllocatorOnMove(std.FontAllocator* left, std.FontAllocator* right)
     {
         dxb(right);
     }
 
-    internal static void dgk(ushort* first, ushort* last, std.UInt16Allocator* allocator)
+    internal static void DestroyUInt16Range(ushort* first, ushort* last, std.UInt16Allocator* allocator)
     {
     }
 
-    internal static void dgl(std.UInt16Allocator* left, std.UInt16Allocator* right)
+    internal static void PropagateUInt16AllocatorOnMove(std.UInt16Allocator* left, std.UInt16Allocator* right)
     {
         dxc(right);
     }
@@ -531,7 +531,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// LargeString elements are 32 bytes apart.
     /// </summary>
-    internal static void dgm(YExcel.LargeString* first, YExcel.LargeString* last, std.LargeStringAllocator* allocator)
+    internal static void DestroyLargeStringRange(YExcel.LargeString* first, YExcel.LargeString* last, std.LargeStringAllocator* allocator)
     {
         while (first != last) {
             dxd(allocator, UnfancyLargeString(first));
@@ -539,33 +539,33 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static void dgn(std.LargeStringAllocator* left, std.LargeStringAllocator* right)
+    internal static void PropagateLargeStringAllocatorOnMove(std.LargeStringAllocator* left, std.LargeStringAllocator* right)
     {
         dxe(right);
     }
 
-    internal static void dgo(char* first, char* last, std.WideCharAllocator* allocator)
+    internal static void DestroyWideCharRange(char* first, char* last, std.WideCharAllocator* allocator)
     {
     }
 
-    internal static void dgp(std.WideCharAllocator* left, std.WideCharAllocator* right)
+    internal static void KeepWideCharAllocator(std.WideCharAllocator* left, std.WideCharAllocator* right)
     {
     }
 
-    internal static void dgr(std.WideCharAllocator* left, std.WideCharAllocator* right)
+    internal static void PropagateWideCharAllocatorOnMove(std.WideCharAllocator* left, std.WideCharAllocator* right)
     {
-        dfj(right);
+        MoveWideCharAllocator(right);
     }
 
-    internal static void dgs(uint* first, uint* last, std.UInt32Allocator* allocator)
-    {
-    }
-
-    internal static void dgt(std.UInt32Allocator* left, std.UInt32Allocator* right)
+    internal static void DestroyUInt32Range(uint* first, uint* last, std.UInt32Allocator* allocator)
     {
     }
 
-    internal static uint* dgv(uint** iterator)
+    internal static void KeepUInt32Allocator(std.UInt32Allocator* left, std.UInt32Allocator* right)
+    {
+    }
+
+    internal static uint* UInt32PointerFromIterator(uint** iterator)
     {
         uint* result;
 
@@ -573,25 +573,25 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dgw(std.UInt32Allocator* left, std.UInt32Allocator* right)
+    internal static void PropagateUInt32AllocatorOnMove(std.UInt32Allocator* left, std.UInt32Allocator* right)
     {
         dxi(right);
     }
 
-    internal static void dgx(sbyte* first, sbyte* last, std.CharAllocator* allocator)
+    internal static void DestroyCharRange(sbyte* first, sbyte* last, std.CharAllocator* allocator)
     {
     }
 
-    internal static void dgy(std.CharAllocator* left, std.CharAllocator* right)
+    internal static void KeepCharAllocator(std.CharAllocator* left, std.CharAllocator* right)
     {
     }
 
-    internal static void dha(std.CharAllocator* left, std.CharAllocator* right)
+    internal static void PropagateCharAllocatorOnMove(std.CharAllocator* left, std.CharAllocator* right)
     {
-        dfq(right);
+        MoveCharAllocator(right);
     }
 
-    internal static void dhb(char** target)
+    internal static void DestroyWideCharPointer(char** target)
     {
     }
 
@@ -599,21 +599,21 @@ internal unsafe partial class Module1 {
     /// Builds a pointer slot in place at target. Only the 32-bit pointer value is copied, not the
     /// characters it points to.
     /// </summary>
-    internal static void dhe(char** target, char** source)
+    internal static void ConstructWideCharPointer(char** target, char** source)
     {
         *(int*)PlacementNew(4, dxl(dxk(target))) = *(int*)dxm(source);
     }
 
-    internal static void dhf(sbyte** target)
+    internal static void DestroyCharPointer(sbyte** target)
     {
     }
 
-    internal static void dhi(sbyte** target, sbyte** source)
+    internal static void ConstructCharPointer(sbyte** target, sbyte** source)
     {
         *(int*)PlacementNew(4, dxo(dxn(target))) = *(int*)dxp(source);
     }
 
-    internal static void dhj(sbyte** target, sbyte** source)
+    internal static void ConstructCharPointerFromConst(sbyte** target, sbyte** source)
     {
         *(int*)PlacementNew(4, dxo(dxn(target))) = *(int*)dxq(source);
     }
@@ -621,7 +621,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Cell elements are 56 bytes apart.
     /// </summary>
-    internal static void dhk(YExcel.BasicExcelCell* first, YExcel.BasicExcelCell* last, std.CellAllocator* allocator)
+    internal static void DestroyCellRange(YExcel.BasicExcelCell* first, YExcel.BasicExcelCell* last, std.CellAllocator* allocator)
     {
         while (first != last) {
             dxs(allocator, dxr(first));
@@ -630,9 +630,9 @@ internal unsafe partial class Module1 {
     }
 
     /// <summary>
-    /// These elements are 12 bytes apart, the size that dhs counts in.
+    /// These elements are 12 bytes apart, the size that Get12ByteBlockSize counts in.
     /// </summary>
-    internal static void dho(std.CellVector* first, std.CellVector* last, std.CellVectorAllocator* allocator)
+    internal static void DestroyCellVectorRange(std.CellVector* first, std.CellVector* last, std.CellVectorAllocator* allocator)
     {
         while (first != last) {
             dxw(allocator, dxv(first));
@@ -645,7 +645,7 @@ internal unsafe partial class Module1 {
     /// product still fits in a uint (1073741823 * 4 = 4294967292). Any larger count reaches bmy
     /// before the multiply.
     /// </summary>
-    internal static uint dhp(uint count)
+    internal static uint Get4ByteBlockSize(uint count)
     {
         uint result;
         if (count > 1073741823) {
@@ -661,7 +661,7 @@ internal unsafe partial class Module1 {
     /// 4095 bytes go through bmz. A request of zero bytes calls neither and returns null, so
     /// callers must accept a null block for an empty buffer.
     /// </summary>
-    internal static void* dhq(uint bytes)
+    internal static void* AllocateBytes(uint bytes)
     {
         void* result;
 
@@ -676,15 +676,15 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dhr(YExcel.Worksheet.MergedCells.MergedCell* first, YExcel.Worksheet.MergedCells.MergedCell* last, std.MergedCellAllocator* allocator)
+    internal static void DestroyMergedCellRange(YExcel.Worksheet.MergedCells.MergedCell* first, YExcel.Worksheet.MergedCells.MergedCell* last, std.MergedCellAllocator* allocator)
     {
     }
 
     /// <summary>
-    /// Returns the byte size of count 12-byte elements, the same size the dho loop steps by. The
+    /// Returns the byte size of count 12-byte elements, the same size the DestroyCellVectorRange loop steps by. The
     /// cap keeps the product in range: 357913941 * 12 = 4294967292.
     /// </summary>
-    internal static uint dhs(uint count)
+    internal static uint Get12ByteBlockSize(uint count)
     {
         uint result;
         if (count > 357913941) {
@@ -696,9 +696,9 @@ internal unsafe partial class Module1 {
     }
 
     /// <summary>
-    /// RowBlock elements are 80 bytes apart, the size that dhu counts in.
+    /// RowBlock elements are 80 bytes apart, the size that Get80ByteBlockSize counts in.
     /// </summary>
-    internal static void dht(YExcel.Worksheet.CellTable.RowBlock* first, YExcel.Worksheet.CellTable.RowBlock* last, std.RowBlockAllocator* allocator)
+    internal static void DestroyRowBlockRange(YExcel.Worksheet.CellTable.RowBlock* first, YExcel.Worksheet.CellTable.RowBlock* last, std.RowBlockAllocator* allocator)
     {
         while (first != last) {
             dxy(allocator, UnfancyRowBlock(first));
@@ -707,10 +707,10 @@ internal unsafe partial class Module1 {
     }
 
     /// <summary>
-    /// Returns the byte size of count 80-byte elements, matching the RowBlock stride in dht.
+    /// Returns the byte size of count 80-byte elements, matching the RowBlock stride in DestroyRowBlockRange.
     /// 53687091 * 80 = 4294967280, and one more element would pass 4294967295.
     /// </summary>
-    internal static uint dhu(uint count)
+    internal static uint Get80ByteBlockSize(uint count)
     {
         uint result;
         if (count > 53687091) {
@@ -721,7 +721,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dhv(RefCount.Item* first, RefCount.Item* last, std.RefCountItemAllocator* allocator)
+    internal static void DestroyRefCountItemRange(RefCount.Item* first, RefCount.Item* last, std.RefCountItemAllocator* allocator)
     {
         while (first != last) {
             dxz(allocator, UnfancyRefCountItem(first));
@@ -729,7 +729,7 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static void dhw(YExcel.Worksheet.CellTable.RowBlock.Row* first, YExcel.Worksheet.CellTable.RowBlock.Row* last, std.RowAllocator* allocator)
+    internal static void DestroyRowRange(YExcel.Worksheet.CellTable.RowBlock.Row* first, YExcel.Worksheet.CellTable.RowBlock.Row* last, std.RowAllocator* allocator)
     {
         while (first != last) {
             dya(allocator, UnfancyRow(first));
@@ -740,7 +740,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// ColInfo elements are 52 bytes apart.
     /// </summary>
-    internal static void dhx(YExcel.Worksheet.ColInfo* first, YExcel.Worksheet.ColInfo* last, std.ColInfoAllocator* allocator)
+    internal static void DestroyColInfoRange(YExcel.Worksheet.ColInfo* first, YExcel.Worksheet.ColInfo* last, std.ColInfoAllocator* allocator)
     {
         while (first != last) {
             dyb(allocator, UnfancyColInfo(first));
@@ -751,7 +751,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// BoundSheet elements are 60 bytes apart.
     /// </summary>
-    internal static void dhy(YExcel.Workbook.BoundSheet* first, YExcel.Workbook.BoundSheet* last, std.BoundSheetAllocator* allocator)
+    internal static void DestroyBoundSheetRange(YExcel.Workbook.BoundSheet* first, YExcel.Workbook.BoundSheet* last, std.BoundSheetAllocator* allocator)
     {
         while (first != last) {
             dbm(allocator, UnfancyBoundSheet(first));
@@ -762,7 +762,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Format and Style elements are both 76 bytes apart.
     /// </summary>
-    internal static void dhz(YExcel.Workbook.Format* first, YExcel.Workbook.Format* last, std.FormatAllocator* allocator)
+    internal static void DestroyFormatRange(YExcel.Workbook.Format* first, YExcel.Workbook.Format* last, std.FormatAllocator* allocator)
     {
         while (first != last) {
             dyc(allocator, UnfancyFormat(first));
@@ -770,7 +770,7 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static void dia(YExcel.Workbook.Style* first, YExcel.Workbook.Style* last, std.StyleAllocator* allocator)
+    internal static void DestroyStyleRange(YExcel.Workbook.Style* first, YExcel.Workbook.Style* last, std.StyleAllocator* allocator)
     {
         while (first != last) {
             dyd(allocator, UnfancyStyle(first));
@@ -781,7 +781,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// XF elements are 64 bytes apart.
     /// </summary>
-    internal static void dib(YExcel.Workbook.XF* first, YExcel.Workbook.XF* last, std.XFAllocator* allocator)
+    internal static void DestroyXFRange(YExcel.Workbook.XF* first, YExcel.Workbook.XF* last, std.XFAllocator* allocator)
     {
         while (first != last) {
             dye(allocator, UnfancyXF(first));
@@ -792,7 +792,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Font elements are 68 bytes apart.
     /// </summary>
-    internal static void dic(YExcel.Workbook.Font* first, YExcel.Workbook.Font* last, std.FontAllocator* allocator)
+    internal static void DestroyFontRange(YExcel.Workbook.Font* first, YExcel.Workbook.Font* last, std.FontAllocator* allocator)
     {
         while (first != last) {
             dyf(allocator, UnfancyFont(first));
@@ -800,7 +800,7 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal static char* did(char* value)
+    internal static char* RefancyWideChar(char* value)
     {
         char* result;
 
@@ -808,7 +808,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.WideStringData* die(std.WideStringData* value)
+    internal static std.WideStringData* AddressOfWideStringData(std.WideStringData* value)
     {
         std.WideStringData* result;
 
@@ -816,7 +816,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dif(char** target, char** source)
+    internal static void ConstructWideCharPointerFromConst(char** target, char** source)
     {
         *(int*)PlacementNew(4, dxl(dxk(target))) = *(int*)dyg(source);
     }
@@ -825,7 +825,7 @@ internal unsafe partial class Module1 {
     /// Returns the byte size of count 2-byte elements. 2147483647 * 2 = 4294967294 is the largest
     /// product that fits.
     /// </summary>
-    internal static uint dig(uint count)
+    internal static uint Get2ByteBlockSize(uint count)
     {
         uint result;
         if (count > 2147483647) {
@@ -836,7 +836,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static sbyte* dih(sbyte* value)
+    internal static sbyte* RefancyChar(sbyte* value)
     {
         sbyte* result;
 
@@ -844,7 +844,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static std.NarrowStringData* dii(std.NarrowStringData* value)
+    internal static std.NarrowStringData* AddressOfNarrowStringData(std.NarrowStringData* value)
     {
         std.NarrowStringData* result;
 
@@ -852,14 +852,14 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static uint dij(uint count)
+    internal static uint Get1ByteBlockSize(uint count)
     {
         uint result;
         result = count;
         return result;
     }
 
-    internal static RefCount.Entry* dil(RefCount.Entry** iterator)
+    internal static RefCount.Entry* RefCountEntryPointerFromIterator(RefCount.Entry** iterator)
     {
         RefCount.Entry* result;
 
@@ -867,7 +867,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static YExcel.Worksheet.MergedCells.MergedCell* din(YExcel.Worksheet.MergedCells.MergedCell** iterator)
+    internal static YExcel.Worksheet.MergedCells.MergedCell* MergedCellPointerFromIterator(YExcel.Worksheet.MergedCells.MergedCell** iterator)
     {
         YExcel.Worksheet.MergedCells.MergedCell* result;
 
@@ -875,7 +875,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static YExcel.Worksheet.CellTable.RowBlock* dip(YExcel.Worksheet.CellTable.RowBlock** iterator)
+    internal static YExcel.Worksheet.CellTable.RowBlock* RowBlockPointerFromIterator(YExcel.Worksheet.CellTable.RowBlock** iterator)
     {
         YExcel.Worksheet.CellTable.RowBlock* result;
 
@@ -883,7 +883,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static RefCount.Item* dir(RefCount.Item** iterator)
+    internal static RefCount.Item* RefCountItemPointerFromIterator(RefCount.Item** iterator)
     {
         RefCount.Item* result;
 
@@ -896,7 +896,7 @@ internal unsafe partial class Module1 {
     /// clear the storage stays with the caller. The pointer is returned in both cases and must not
     /// be dereferenced after a freeing call.
     /// </summary>
-    internal static void* dis(RefCount.Entry* instance, uint flags)
+    internal static void* DeleteRefCountEntry(RefCount.Entry* instance, uint flags)
     {
         void* result;
 
@@ -912,20 +912,20 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Copies a Worksheet part by part at fixed offsets: BOF at 0, Index at 56, ColInfos at 124,
     /// Dimensions at 176, CellTable at 232, Window2 at 244, MergedCells at 304 and YEOF at 316. If
-    /// the layout changes, these offsets, the 356-byte size in dga and diz, and the part-copy
+    /// the layout changes, these offsets, the 356-byte size in DestroyWorksheetRange and DeleteWorksheet, and the part-copy
     /// routines must all change together.
     /// </summary>
-    internal static YExcel.Worksheet* dit(YExcel.Worksheet* target, YExcel.Worksheet* source)
+    internal static YExcel.Worksheet* CopyWorksheet(YExcel.Worksheet* target, YExcel.Worksheet* source)
     {
         YExcel.Worksheet* result;
 
         bzl((YExcel.BOF*)target, (YExcel.BOF*)source);
-        diu((YExcel.Worksheet.Index*)((int)target + 56), (YExcel.Worksheet.Index*)((int)source + 56));
-        fzz((YExcel.Worksheet.ColInfos*)((int)target + 124), (YExcel.Worksheet.ColInfos*)((int)source + 124));
-        div((YExcel.Worksheet.Dimensions*)((int)target + 176), (YExcel.Worksheet.Dimensions*)((int)source + 176));
-        diw((YExcel.Worksheet.CellTable*)((int)target + 232), (YExcel.Worksheet.CellTable*)((int)source + 232));
-        dix((YExcel.Worksheet.Window2*)((int)target + 244), (YExcel.Worksheet.Window2*)((int)source + 244));
-        diy((YExcel.Worksheet.MergedCells*)((int)target + 304), (YExcel.Worksheet.MergedCells*)((int)source + 304));
+        CopyWorksheetIndex((YExcel.Worksheet.Index*)((int)target + 56), (YExcel.Worksheet.Index*)((int)source + 56));
+        CopyWorksheetColInfos((YExcel.Worksheet.ColInfos*)((int)target + 124), (YExcel.Worksheet.ColInfos*)((int)source + 124));
+        CopyWorksheetDimensions((YExcel.Worksheet.Dimensions*)((int)target + 176), (YExcel.Worksheet.Dimensions*)((int)source + 176));
+        CopyWorksheetCellTable((YExcel.Worksheet.CellTable*)((int)target + 232), (YExcel.Worksheet.CellTable*)((int)source + 232));
+        CopyWorksheetWindow2((YExcel.Worksheet.Window2*)((int)target + 244), (YExcel.Worksheet.Window2*)((int)source + 244));
+        CopyWorksheetMergedCells((YExcel.Worksheet.MergedCells*)((int)target + 304), (YExcel.Worksheet.MergedCells*)((int)source + 304));
         bzq((YExcel.YEOF*)((int)target + 316), (YExcel.YEOF*)((int)source + 316));
         result = target;
         return result;
@@ -935,7 +935,7 @@ internal unsafe partial class Module1 {
     /// The Record base is copied first by bzm. Then four 32-bit fields at offsets 40 to 52 are
     /// copied, and the vector at 56 is copied through gag.
     /// </summary>
-    internal static YExcel.Worksheet.Index* diu(YExcel.Worksheet.Index* target, YExcel.Worksheet.Index* source)
+    internal static YExcel.Worksheet.Index* CopyWorksheetIndex(YExcel.Worksheet.Index* target, YExcel.Worksheet.Index* source)
     {
         YExcel.Worksheet.Index* result;
 
@@ -949,7 +949,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static YExcel.Worksheet.ColInfos* fzz(YExcel.Worksheet.ColInfos* target, YExcel.Worksheet.ColInfos* source)
+    internal static YExcel.Worksheet.ColInfos* CopyWorksheetColInfos(YExcel.Worksheet.ColInfos* target, YExcel.Worksheet.ColInfos* source)
     {
         YExcel.Worksheet.ColInfos* result;
 
@@ -963,7 +963,7 @@ internal unsafe partial class Module1 {
     /// Copies the base record, then two 32-bit fields and three 16-bit fields that end at offset
     /// 54.
     /// </summary>
-    internal static YExcel.Worksheet.Dimensions* div(YExcel.Worksheet.Dimensions* target, YExcel.Worksheet.Dimensions* source)
+    internal static YExcel.Worksheet.Dimensions* CopyWorksheetDimensions(YExcel.Worksheet.Dimensions* target, YExcel.Worksheet.Dimensions* source)
     {
         YExcel.Worksheet.Dimensions* result;
 
@@ -977,7 +977,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static YExcel.Worksheet.CellTable* diw(YExcel.Worksheet.CellTable* target, YExcel.Worksheet.CellTable* source)
+    internal static YExcel.Worksheet.CellTable* CopyWorksheetCellTable(YExcel.Worksheet.CellTable* target, YExcel.Worksheet.CellTable* source)
     {
         YExcel.Worksheet.CellTable* result;
 
@@ -989,7 +989,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Copies the base record, seven 16-bit fields at offsets 40 to 52, and a 32-bit field at 56.
     /// </summary>
-    internal static YExcel.Worksheet.Window2* dix(YExcel.Worksheet.Window2* target, YExcel.Worksheet.Window2* source)
+    internal static YExcel.Worksheet.Window2* CopyWorksheetWindow2(YExcel.Worksheet.Window2* target, YExcel.Worksheet.Window2* source)
     {
         YExcel.Worksheet.Window2* result;
 
@@ -1006,7 +1006,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static YExcel.Worksheet.MergedCells* diy(YExcel.Worksheet.MergedCells* target, YExcel.Worksheet.MergedCells* source)
+    internal static YExcel.Worksheet.MergedCells* CopyWorksheetMergedCells(YExcel.Worksheet.MergedCells* target, YExcel.Worksheet.MergedCells* source)
     {
         YExcel.Worksheet.MergedCells* result;
 
@@ -1016,9 +1016,9 @@ internal unsafe partial class Module1 {
     }
 
     /// <summary>
-    /// Follows the same pattern for a Worksheet of 356 bytes, the size the dga loop also steps by.
+    /// Follows the same pattern for a Worksheet of 356 bytes, the size the DestroyWorksheetRange loop also steps by.
     /// </summary>
-    internal static void* diz(YExcel.Worksheet* instance, uint flags)
+    internal static void* DeleteWorksheet(YExcel.Worksheet* instance, uint flags)
     {
         void* result;
 
@@ -1031,13 +1031,13 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static YExcel.Worksheet.CellTable* gct(YExcel.Worksheet.CellTable* target, YExcel.Worksheet.CellTable* source)
+    internal static YExcel.Worksheet.CellTable* ConstructCellTableCopy(YExcel.Worksheet.CellTable* target, YExcel.Worksheet.CellTable* source)
     {
         gdi((std.RowBlockVector*)target, (std.RowBlockVector*)source);
         return target;
     }
 
-    internal static YExcel.Worksheet.MergedCells* gcv(YExcel.Worksheet.MergedCells* target, YExcel.Worksheet.MergedCells* source)
+    internal static YExcel.Worksheet.MergedCells* ConstructMergedCellsCopy(YExcel.Worksheet.MergedCells* target, YExcel.Worksheet.MergedCells* source)
     {
         gdh((std.MergedCellVector*)target, (std.MergedCellVector*)source);
         return target;
@@ -1047,7 +1047,7 @@ internal unsafe partial class Module1 {
     /// Copies the base record, a 32-bit field, single bytes at 44 and 45, and then the SmallString
     /// at 48.
     /// </summary>
-    internal static YExcel.Workbook.BoundSheet* dja(YExcel.Workbook.BoundSheet* target, YExcel.Workbook.BoundSheet* source)
+    internal static YExcel.Workbook.BoundSheet* CopyBoundSheet(YExcel.Workbook.BoundSheet* target, YExcel.Workbook.BoundSheet* source)
     {
         YExcel.Workbook.BoundSheet* result;
 
@@ -1061,10 +1061,10 @@ internal unsafe partial class Module1 {
     }
 
     /// <summary>
-    /// Release sets first equal to last, so a later djc sees an empty range and destroys nothing.
+    /// Release sets first equal to last, so a later RefCountItemBackoutGuardDispose sees an empty range and destroys nothing.
     /// The end of the range is returned.
     /// </summary>
-    internal static RefCount.Item* djb(std.RefCountItemBackoutGuard* guard)
+    internal static RefCount.Item* RefCountItemBackoutGuardRelease(std.RefCountItemBackoutGuard* guard)
     {
         *(int*)guard = *(int*)((int)guard + 4);
         RefCount.Item* last = *(RefCount.Item**)((int)guard + 4);
@@ -1075,16 +1075,16 @@ internal unsafe partial class Module1 {
     /// Destroys the guarded range from first (offset 0) to last (offset 4) using the allocator at
     /// offset 8.
     /// </summary>
-    internal static void djc(std.RefCountItemBackoutGuard* guard)
+    internal static void RefCountItemBackoutGuardDispose(std.RefCountItemBackoutGuard* guard)
     {
-        dhv(*(RefCount.Item**)guard, *(RefCount.Item**)((int)guard + 4), *(std.RefCountItemAllocator**)((int)guard + 8));
+        DestroyRefCountItemRange(*(RefCount.Item**)guard, *(RefCount.Item**)((int)guard + 4), *(std.RefCountItemAllocator**)((int)guard + 8));
     }
 
     /// <summary>
     /// Starts a guard over an empty range. first at 0 and last at 4 both equal dest, and the
     /// allocator is stored at 8.
     /// </summary>
-    internal static std.RefCountItemBackoutGuard* djd(std.RefCountItemBackoutGuard* guard, RefCount.Item* dest, std.RefCountItemAllocator* allocator)
+    internal static std.RefCountItemBackoutGuard* RefCountItemBackoutGuardInit(std.RefCountItemBackoutGuard* guard, RefCount.Item* dest, std.RefCountItemAllocator* allocator)
     {
         *(int*)guard = (int)dest;
         *(int*)((int)guard + 4) = (int)dest;
@@ -1092,22 +1092,22 @@ internal unsafe partial class Module1 {
         return guard;
     }
 
-    internal static YExcel.Worksheet.CellTable.RowBlock* dje(std.RowBlockBackoutGuard* guard)
+    internal static YExcel.Worksheet.CellTable.RowBlock* RowBlockBackoutGuardRelease(std.RowBlockBackoutGuard* guard)
     {
         *(int*)guard = *(int*)((int)guard + 4);
         YExcel.Worksheet.CellTable.RowBlock* last = *(YExcel.Worksheet.CellTable.RowBlock**)((int)guard + 4);
         return last;
     }
 
-    internal static void djf(std.RowBlockBackoutGuard* guard)
+    internal static void RowBlockBackoutGuardDispose(std.RowBlockBackoutGuard* guard)
     {
-        dht(*(YExcel.Worksheet.CellTable.RowBlock**)guard, *(YExcel.Worksheet.CellTable.RowBlock**)((int)guard + 4), *(std.RowBlockAllocator**)((int)guard + 8));
+        DestroyRowBlockRange(*(YExcel.Worksheet.CellTable.RowBlock**)guard, *(YExcel.Worksheet.CellTable.RowBlock**)((int)guard + 4), *(std.RowBlockAllocator**)((int)guard + 8));
     }
 
     /// <summary>
-    /// Uses the same guard layout as djd, for 80-byte RowBlock elements.
+    /// Uses the same guard layout as RefCountItemBackoutGuardInit, for 80-byte RowBlock elements.
     /// </summary>
-    internal static std.RowBlockBackoutGuard* djg(std.RowBlockBackoutGuard* guard, YExcel.Worksheet.CellTable.RowBlock* dest, std.RowBlockAllocator* allocator)
+    internal static std.RowBlockBackoutGuard* RowBlockBackoutGuardInit(std.RowBlockBackoutGuard* guard, YExcel.Worksheet.CellTable.RowBlock* dest, std.RowBlockAllocator* allocator)
     {
         *(int*)guard = (int)dest;
         *(int*)((int)guard + 4) = (int)dest;
@@ -1115,22 +1115,22 @@ internal unsafe partial class Module1 {
         return guard;
     }
 
-    internal static YExcel.Worksheet.MergedCells.MergedCell* djh(std.MergedCellBackoutGuard* guard)
+    internal static YExcel.Worksheet.MergedCells.MergedCell* MergedCellBackoutGuardRelease(std.MergedCellBackoutGuard* guard)
     {
         *(int*)guard = *(int*)((int)guard + 4);
         YExcel.Worksheet.MergedCells.MergedCell* last = *(YExcel.Worksheet.MergedCells.MergedCell**)((int)guard + 4);
         return last;
     }
 
-    internal static void dji(std.MergedCellBackoutGuard* guard)
+    internal static void MergedCellBackoutGuardDispose(std.MergedCellBackoutGuard* guard)
     {
-        dhr(*(YExcel.Worksheet.MergedCells.MergedCell**)guard, *(YExcel.Worksheet.MergedCells.MergedCell**)((int)guard + 4), *(std.MergedCellAllocator**)((int)guard + 8));
+        DestroyMergedCellRange(*(YExcel.Worksheet.MergedCells.MergedCell**)guard, *(YExcel.Worksheet.MergedCells.MergedCell**)((int)guard + 4), *(std.MergedCellAllocator**)((int)guard + 8));
     }
 
     /// <summary>
-    /// Uses the same guard layout as djd, for MergedCell elements.
+    /// Uses the same guard layout as RefCountItemBackoutGuardInit, for MergedCell elements.
     /// </summary>
-    internal static std.MergedCellBackoutGuard* djj(std.MergedCellBackoutGuard* guard, YExcel.Worksheet.MergedCells.MergedCell* dest, std.MergedCellAllocator* allocator)
+    internal static std.MergedCellBackoutGuard* MergedCellBackoutGuardInit(std.MergedCellBackoutGuard* guard, YExcel.Worksheet.MergedCells.MergedCell* dest, std.MergedCellAllocator* allocator)
     {
         *(int*)guard = (int)dest;
         *(int*)((int)guard + 4) = (int)dest;
@@ -1138,22 +1138,22 @@ internal unsafe partial class Module1 {
         return guard;
     }
 
-    internal static RefCount.Entry* djk(std.RefCountEntryBackoutGuard* guard)
+    internal static RefCount.Entry* RefCountEntryBackoutGuardRelease(std.RefCountEntryBackoutGuard* guard)
     {
         *(int*)guard = *(int*)((int)guard + 4);
         RefCount.Entry* last = *(RefCount.Entry**)((int)guard + 4);
         return last;
     }
 
-    internal static void djl(std.RefCountEntryBackoutGuard* guard)
+    internal static void RefCountEntryBackoutGuardDispose(std.RefCountEntryBackoutGuard* guard)
     {
-        dfz(*(RefCount.Entry**)guard, *(RefCount.Entry**)((int)guard + 4), *(std.RefCountEntryAllocator**)((int)guard + 8));
+        DestroyRefCountEntryRange(*(RefCount.Entry**)guard, *(RefCount.Entry**)((int)guard + 4), *(std.RefCountEntryAllocator**)((int)guard + 8));
     }
 
     /// <summary>
-    /// Uses the same guard layout as djd, for 4-byte RefCount.Entry elements.
+    /// Uses the same guard layout as RefCountItemBackoutGuardInit, for 4-byte RefCount.Entry elements.
     /// </summary>
-    internal static std.RefCountEntryBackoutGuard* djm(std.RefCountEntryBackoutGuard* guard, RefCount.Entry* dest, std.RefCountEntryAllocator* allocator)
+    internal static std.RefCountEntryBackoutGuard* RefCountEntryBackoutGuardInit(std.RefCountEntryBackoutGuard* guard, RefCount.Entry* dest, std.RefCountEntryAllocator* allocator)
     {
         *(int*)guard = (int)dest;
         *(int*)((int)guard + 4) = (int)dest;
@@ -1165,15 +1165,15 @@ internal unsafe partial class Module1 {
     /// The temporary holds the allocator pointer at offset 0 and the object itself from offset 4.
     /// This destroys that object through the allocator.
     /// </summary>
-    internal static void djn(std.CharTemporary* temporary)
+    internal static void CharTemporaryDispose(std.CharTemporary* temporary)
     {
-        der(*(std.CharAllocator**)temporary, dwj(djo(temporary)));
+        DestroyChar(*(std.CharAllocator**)temporary, dwj(GetCharTemporaryValue(temporary)));
     }
 
     /// <summary>
     /// The held object starts 4 bytes in, just after the allocator pointer.
     /// </summary>
-    internal static sbyte* djo(std.CharTemporary* temporary)
+    internal static sbyte* GetCharTemporaryValue(std.CharTemporary* temporary)
     {
         sbyte* result;
 
@@ -1184,26 +1184,26 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// A zero handle means nothing is owned, so the release call is skipped.
     /// </summary>
-    internal static void djp(std.UInt32VectorTidyGuard* guard)
+    internal static void UInt32VectorTidyGuardDispose(std.UInt32VectorTidyGuard* guard)
     {
         if (*(int*)guard != 0) {
             cqy(*(int*)guard);
         }
     }
 
-    internal static void djq(std.UInt16VectorTidyGuard* guard)
+    internal static void UInt16VectorTidyGuardDispose(std.UInt16VectorTidyGuard* guard)
     {
         if (*(int*)guard != 0) {
             cqf(*(int*)guard);
         }
     }
 
-    internal static void djr(std.BoundSheetTemporary* temporary)
+    internal static void BoundSheetTemporaryDispose(std.BoundSheetTemporary* temporary)
     {
-        dbm(*(std.BoundSheetAllocator**)temporary, UnfancyBoundSheet(djs(temporary)));
+        dbm(*(std.BoundSheetAllocator**)temporary, UnfancyBoundSheet(GetBoundSheetTemporaryValue(temporary)));
     }
 
-    internal static YExcel.Workbook.BoundSheet* djs(std.BoundSheetTemporary* temporary)
+    internal static YExcel.Workbook.BoundSheet* GetBoundSheetTemporaryValue(std.BoundSheetTemporary* temporary)
     {
         YExcel.Workbook.BoundSheet* result;
 
@@ -1211,12 +1211,12 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void djt(std.WorksheetTemporary* temporary)
+    internal static void WorksheetTemporaryDispose(std.WorksheetTemporary* temporary)
     {
-        DestroyWorksheet(*(std.WorksheetAllocator**)temporary, UnfancyWorksheet(dju(temporary)));
+        DestroyWorksheet(*(std.WorksheetAllocator**)temporary, UnfancyWorksheet(GetWorksheetTemporaryValue(temporary)));
     }
 
-    internal static YExcel.Worksheet* dju(std.WorksheetTemporary* temporary)
+    internal static YExcel.Worksheet* GetWorksheetTemporaryValue(std.WorksheetTemporary* temporary)
     {
         YExcel.Worksheet* result;
 
@@ -1224,12 +1224,12 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void djv(std.RefCountEntryTemporary* temporary)
+    internal static void RefCountEntryTemporaryDispose(std.RefCountEntryTemporary* temporary)
     {
-        DestroyRefCountEntry(*(std.RefCountEntryAllocator**)temporary, UnfancyRefCountEntry(djw(temporary)));
+        DestroyRefCountEntry(*(std.RefCountEntryAllocator**)temporary, UnfancyRefCountEntry(GetRefCountEntryTemporaryValue(temporary)));
     }
 
-    internal static RefCount.Entry* djw(std.RefCountEntryTemporary* temporary)
+    internal static RefCount.Entry* GetRefCountEntryTemporaryValue(std.RefCountEntryTemporary* temporary)
     {
         RefCount.Entry* result;
 
@@ -1237,7 +1237,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dkb(std.UntypedVectorTidyGuard* guard)
+    internal static void UntypedVectorTidyGuardDispose(std.UntypedVectorTidyGuard* guard)
     {
         if (*(int*)guard != 0) {
             cmw(*(int*)guard);
@@ -1247,7 +1247,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// The stored handle is released through the allocator only when it is non-zero.
     /// </summary>
-    internal static void dkd(std.UniquePointer* holder)
+    internal static void UniquePointerDispose(std.UniquePointer* holder)
     {
         if (*(int*)holder != 0) {
             dqq(dqp((std.UniquePointerPair*)holder), *(int*)holder);
@@ -1257,7 +1257,7 @@ internal unsafe partial class Module1 {
     /// <summary>
     /// Zeroes begin, end and capacity end, which leaves an empty vector that owns no storage.
     /// </summary>
-    internal static std.CellVectorData* dke(std.CellVectorData* value)
+    internal static std.CellVectorData* InitEmptyVectorData(std.CellVectorData* value)
     {
         std.CellVectorData* result;
 
@@ -1268,7 +1268,7 @@ internal unsafe partial class Module1 {
         return result;
     }
 
-    internal static void dkf(std.CellVector* vector, YExcel.BasicExcelCell* first, YExcel.BasicExcelCell* last)
+    internal static void OrphanCellRange(std.CellVector* vector, YExcel.BasicExcelCell* first, YExcel.BasicExcelCell* last)
     {
     }
 }

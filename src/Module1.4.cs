@@ -13,7 +13,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe std.CharTemporary* dwi(std.CharTemporary* _This, std.CharAllocator* _Al_, sbyte* _Alloc) {
    *(std.CharAllocator**)_This = _Al_;
-   dwh(*(std.CharAllocator**)_This, dwj(djo(_This)), emw(_Alloc));
+   dwh(*(std.CharAllocator**)_This, dwj(GetCharTemporaryValue(_This)), emw(_Alloc));
    return _This;
   }
 
@@ -89,7 +89,7 @@ internal partial class Module1 {
    std.ColInfoVectorData* _Vec;
    uint _Count;
 
-   _Count = (uint)dfo((uint)eia(_First, _Last));
+   _Count = (uint)ConvertSize((uint)eia(_First, _Last));
    _Vec = (std.ColInfoVectorData*)_This;
    _Myfirst = (YExcel.Worksheet.ColInfo**)_Vec;
    _Mylast = (YExcel.Worksheet.ColInfo**)((nint)_Vec + 4);
@@ -186,7 +186,7 @@ internal partial class Module1 {
    char** _Myfirst;
    uint _Count;
 
-   _Count = (uint)dfo((uint)eie(_First, _Last));
+   _Count = (uint)ConvertSize((uint)eie(_First, _Last));
    _Vec = (std.WideCharVectorData*)_This;
    _Myfirst = (char**)_Vec;
    char** _Mylast = (char**)((nint)_Vec + 4);
@@ -205,7 +205,7 @@ internal partial class Module1 {
      efm(_This, _Count);
     }
    }
-   *(int*)_Mylast = (int)did(eht(_First, _Last, UnfancyWideChar(*_Myfirst)));
+   *(int*)_Mylast = (int)RefancyWideChar(eht(_First, _Last, UnfancyWideChar(*_Myfirst)));
   }
 
   internal static unsafe void dxg(uint** _First, uint** _Last) {
@@ -216,7 +216,7 @@ internal partial class Module1 {
    uint** _Myfirst;
    uint _Count;
 
-   _Count = (uint)dfo((uint)eih(_First, _Last));
+   _Count = (uint)ConvertSize((uint)eih(_First, _Last));
    _Vec = (std.UInt32VectorData*)_This;
    _Myfirst = (uint**)_Vec;
    uint** _Mylast = (uint**)((nint)_Vec + 4);
@@ -231,7 +231,7 @@ internal partial class Module1 {
      efn(_This, _Count);
     }
    }
-   *(int*)_Mylast = (int)deh(eii(_First, _Last, deh(*_Myfirst)));
+   *(int*)_Mylast = (int)UnfancyUInt32(eii(_First, _Last, UnfancyUInt32(*_Myfirst)));
   }
 
   internal static unsafe std.UInt32Allocator* dxi(std.UInt32Allocator* _Arg) {
@@ -245,7 +245,7 @@ internal partial class Module1 {
    sbyte** _Myfirst;
    uint _Count;
 
-   _Count = (uint)dfo((uint)ein(_First, _Last));
+   _Count = (uint)ConvertSize((uint)ein(_First, _Last));
    _Vec = (std.CharVectorData*)_This;
    _Myfirst = (sbyte**)_Vec;
    sbyte** _Mylast = (sbyte**)((nint)_Vec + 4);
@@ -260,7 +260,7 @@ internal partial class Module1 {
      efs(_This, _Count);
     }
    }
-   *(int*)_Mylast = (int)dih(egv(_First, _Last, deq(*_Myfirst)));
+   *(int*)_Mylast = (int)RefancyChar(egv(_First, _Last, UnfancyChar(*_Myfirst)));
   }
 
   internal static unsafe char** dxk(char** _Val) {
@@ -811,7 +811,7 @@ internal partial class Module1 {
    uint* _Result;
    uint* _Dest;
 
-   _Dest = deh(_First);
+   _Dest = UnfancyUInt32(_First);
    ekx(_Dest, (uint*)((nint)_Dest + (int)_Count * sizeof(uint)));
    _Result = (uint*)((nint)_First + (int)_Count * sizeof(uint));
    return (_Result);
@@ -849,7 +849,7 @@ internal partial class Module1 {
    sbyte* _Result;
    sbyte* _Dest;
 
-   _Dest = deq(_First);
+   _Dest = UnfancyChar(_First);
    elc(_Dest, (sbyte*)((nint)_Dest + (int)_Count * sizeof(sbyte)));
    _Result = (sbyte*)((nint)_First + (int)_Count * sizeof(sbyte));
    return (_Result);
@@ -860,7 +860,7 @@ internal partial class Module1 {
   /// nothing and returns _First.
   /// </summary>
   internal static unsafe sbyte* ebn(sbyte* _First, uint _Count, sbyte* _Val, std.CharAllocator* _Al) {
-   AssignChar(deq(_First), _Count, *_Val);
+   AssignChar(UnfancyChar(_First), _Count, *_Val);
    sbyte* _Result = (sbyte*)((nint)_First + (int)_Count * sizeof(sbyte));
    return (_Result);
   }
@@ -978,11 +978,11 @@ internal partial class Module1 {
   }
 
   /// <summary>
-  /// Hands [begin, end) and the allocator to dgs. If eck was not called first, every element
+  /// Hands [begin, end) and the allocator to DestroyUInt32Range. If eck was not called first, every element
   /// between them is included.
   /// </summary>
   internal static unsafe void ecl(std.UInt32BackoutGuard* _This) {
-   dgs((uint*)*(int*)_This, (uint*)*(int*)((nint)_This + 4), (std.UInt32Allocator*)*(int*)((nint)_This + 8));
+   DestroyUInt32Range((uint*)*(int*)_This, (uint*)*(int*)((nint)_This + 4), (std.UInt32Allocator*)*(int*)((nint)_This + 8));
   }
 
   /// <summary>
@@ -1003,7 +1003,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void eco(std.LargeStringBackoutGuard* _This) {
-   dgm((YExcel.LargeString*)*(int*)_This, (YExcel.LargeString*)*(int*)((nint)_This + 4), (std.LargeStringAllocator*)*(int*)((nint)_This + 8));
+   DestroyLargeStringRange((YExcel.LargeString*)*(int*)_This, (YExcel.LargeString*)*(int*)((nint)_This + 4), (std.LargeStringAllocator*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.LargeStringBackoutGuard* ecp(std.LargeStringBackoutGuard* _This, YExcel.LargeString* _Dest, std.LargeStringAllocator* _Al_) {
@@ -1020,7 +1020,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void ecr(std.UInt16BackoutGuard* _This) {
-   dgk((ushort*)*(int*)_This, (ushort*)*(int*)((nint)_This + 4), (std.UInt16Allocator*)*(int*)((nint)_This + 8));
+   DestroyUInt16Range((ushort*)*(int*)_This, (ushort*)*(int*)((nint)_This + 4), (std.UInt16Allocator*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.UInt16BackoutGuard* ecs(std.UInt16BackoutGuard* _This, ushort* _Dest, std.UInt16Allocator* _Al_) {
@@ -1037,7 +1037,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void ecu(std.FontBackoutGuard* _This) {
-   dic((YExcel.Workbook.Font*)*(int*)_This, (YExcel.Workbook.Font*)*(int*)((nint)_This + 4), (std.FontAllocator*)*(int*)((nint)_This + 8));
+   DestroyFontRange((YExcel.Workbook.Font*)*(int*)_This, (YExcel.Workbook.Font*)*(int*)((nint)_This + 4), (std.FontAllocator*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.FontBackoutGuard* ecv(std.FontBackoutGuard* _This, YExcel.Workbook.Font* _Dest, std.FontAllocator* _Al_) {
@@ -1054,7 +1054,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void ecx(std.XFBackoutGuard* _This) {
-   dib((YExcel.Workbook.XF*)*(int*)_This, (YExcel.Workbook.XF*)*(int*)((nint)_This + 4), (std.XFAllocator*)*(int*)((nint)_This + 8));
+   DestroyXFRange((YExcel.Workbook.XF*)*(int*)_This, (YExcel.Workbook.XF*)*(int*)((nint)_This + 4), (std.XFAllocator*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.XFBackoutGuard* ecy(std.XFBackoutGuard* _This, YExcel.Workbook.XF* _Dest, std.XFAllocator* _Al_) {
@@ -1071,7 +1071,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void eda(std.StyleBackoutGuard* _This) {
-   dia((YExcel.Workbook.Style*)*(int*)_This, (YExcel.Workbook.Style*)*(int*)((nint)_This + 4), (std.StyleAllocator*)*(int*)((nint)_This + 8));
+   DestroyStyleRange((YExcel.Workbook.Style*)*(int*)_This, (YExcel.Workbook.Style*)*(int*)((nint)_This + 4), (std.StyleAllocator*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.StyleBackoutGuard* edb(std.StyleBackoutGuard* _This, YExcel.Workbook.Style* _Dest, std.StyleAllocator* _Al_) {
@@ -1088,7 +1088,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void edd(std.FormatBackoutGuard* _This) {
-   dhz((YExcel.Workbook.Format*)*(int*)_This, (YExcel.Workbook.Format*)*(int*)((nint)_This + 4), (std.FormatAllocator*)*(int*)((nint)_This + 8));
+   DestroyFormatRange((YExcel.Workbook.Format*)*(int*)_This, (YExcel.Workbook.Format*)*(int*)((nint)_This + 4), (std.FormatAllocator*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.FormatBackoutGuard* ede(std.FormatBackoutGuard* _This, YExcel.Workbook.Format* _Dest, std.FormatAllocator* _Al_) {
@@ -1105,7 +1105,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void edg(std.BoundSheetBackoutGuard* _This) {
-   dhy((YExcel.Workbook.BoundSheet*)*(int*)_This, (YExcel.Workbook.BoundSheet*)*(int*)((nint)_This + 4), (std.BoundSheetAllocator*)*(int*)((nint)_This + 8));
+   DestroyBoundSheetRange((YExcel.Workbook.BoundSheet*)*(int*)_This, (YExcel.Workbook.BoundSheet*)*(int*)((nint)_This + 4), (std.BoundSheetAllocator*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.BoundSheetBackoutGuard* edh(std.BoundSheetBackoutGuard* _This, YExcel.Workbook.BoundSheet* _Dest, std.BoundSheetAllocator* _Al_) {
@@ -1122,7 +1122,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void edj(std.ColInfoBackoutGuard* _This) {
-   dhx((YExcel.Worksheet.ColInfo*)*(int*)_This, (YExcel.Worksheet.ColInfo*)*(int*)((nint)_This + 4), (std.ColInfoAllocator*)*(int*)((nint)_This + 8));
+   DestroyColInfoRange((YExcel.Worksheet.ColInfo*)*(int*)_This, (YExcel.Worksheet.ColInfo*)*(int*)((nint)_This + 4), (std.ColInfoAllocator*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.ColInfoBackoutGuard* edk(std.ColInfoBackoutGuard* _This, YExcel.Worksheet.ColInfo* _Dest, std.ColInfoAllocator* _Al_) {
@@ -1139,7 +1139,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void edm(std.XfrkBackoutGuard* _This) {
-   dgb((YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)*(int*)_This, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)*(int*)((nint)_This + 4), (std.XfrkAllocator*)*(int*)((nint)_This + 8));
+   DestroyXfrkRange((YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)*(int*)_This, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)*(int*)((nint)_This + 4), (std.XfrkAllocator*)*(int*)((nint)_This + 8));
   }
 
   internal static unsafe std.XfrkBackoutGuard* edn(std.XfrkBackoutGuard* _This, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Dest, std.XfrkAllocator* _Al_) {

@@ -197,13 +197,13 @@ internal partial class Module1
 
 	internal static unsafe void ekw(std.UInt32BackoutGuard* _Args_0, uint* _Val)
 	{
-		eoc(*(std.UInt32Allocator**)((nint)_Args_0 + 8), deh((uint*)*(int*)((nint)_Args_0 + 4)), eob(_Val));
+		eoc(*(std.UInt32Allocator**)((nint)_Args_0 + 8), UnfancyUInt32((uint*)*(int*)((nint)_Args_0 + 4)), eob(_Val));
 		*(int*)((nint)_Args_0 + 4) += 4;
 	}
 
 	internal static unsafe void eky(std.UInt32BackoutGuard* _Args_0)
 	{
-		eod(*(int*)((nint)_Args_0 + 8), deh((uint*)*(int*)((nint)_Args_0 + 4)));
+		eod(*(int*)((nint)_Args_0 + 8), UnfancyUInt32((uint*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 4;
 	}
 
@@ -216,13 +216,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void eld(std.CharBackoutGuard* _Args_0)
 	{
-		eof(*(int*)((nint)_Args_0 + 8), deq((sbyte*)*(int*)((nint)_Args_0 + 4)));
+		eof(*(int*)((nint)_Args_0 + 8), UnfancyChar((sbyte*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 1;
 	}
 
 	internal static unsafe void elf(std.CharBackoutGuard* _Args_0, sbyte* _Val)
 	{
-		dwh((std.CharAllocator*)*(int*)((nint)_Args_0 + 8), deq((sbyte*)*(int*)((nint)_Args_0 + 4)), emw(_Val));
+		dwh((std.CharAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyChar((sbyte*)*(int*)((nint)_Args_0 + 4)), emw(_Val));
 		*(int*)((nint)_Args_0 + 4) += 1;
 	}
 
@@ -551,7 +551,7 @@ internal partial class Module1
 
 	internal static unsafe void eoe(std.UInt32BackoutGuard* _This, uint* _Val)
 	{
-		ConstructUInt((std.UInt32Allocator*)*(int*)((nint)_This + 8), deh((uint*)*(int*)((nint)_This + 4)), ForwardUInt(_Val));
+		ConstructUInt((std.UInt32Allocator*)*(int*)((nint)_This + 8), UnfancyUInt32((uint*)*(int*)((nint)_This + 4)), ForwardUInt(_Val));
 		*(int*)((nint)_This + 4) += 4;
 	}
 
@@ -620,7 +620,7 @@ internal partial class Module1
 
 	internal static unsafe void epa(std.CharBackoutGuard* _This, sbyte* _Val)
 	{
-		dwl((std.CharAllocator*)*(int*)((nint)_This + 8), deq((sbyte*)*(int*)((nint)_This + 4)), emw(_Val));
+		dwl((std.CharAllocator*)*(int*)((nint)_This + 8), UnfancyChar((sbyte*)*(int*)((nint)_This + 4)), emw(_Val));
 		*(int*)((nint)_This + 4) += 1;
 	}
 

@@ -174,7 +174,7 @@ internal partial class Module1
     internal static unsafe std.CellVectorPair* InitEmptyCellVectorPair(std.CellVectorPair* pair, std._One_then_variadic_args_t tag, std.CellAllocator* _Val1)
     {
         ForwardCellAllocator(_Val1);
-        dke((std.CellVectorData*)pair);
+        InitEmptyVectorData((std.CellVectorData*)pair);
         return pair;
     }
 
@@ -828,7 +828,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MoveAssignStringByCopy(std.WideString* target, std.WideString* _Right, std.cb tag)
     {
-        dgp(WideStringAllocator(target), WideStringAllocator(_Right));
+        KeepWideCharAllocator(WideStringAllocator(target), WideStringAllocator(_Right));
         crp(target, crv((std.WideStringData*)_Right), (uint)(*(int*)((byte*)_Right + 16)));
     }
 
@@ -840,7 +840,7 @@ internal partial class Module1
     internal static unsafe void MoveAssignStringByTakingContents(std.WideString* target, std.WideString* _Right, std._Equal_allocators tag)
     {
         crm(target);
-        dgr(WideStringAllocator(target), WideStringAllocator(_Right));
+        PropagateWideCharAllocatorOnMove(WideStringAllocator(target), WideStringAllocator(_Right));
         crt(target, _Right);
     }
 
@@ -951,12 +951,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The size per node is worked out by eyg, and the raw block comes from dhq. The node is not
+    /// The size per node is worked out by eyg, and the raw block comes from AllocateBytes. The node is not
     /// constructed here.
     /// </summary>
     internal static unsafe std.StringMapNode* AllocateStringMapNodes(std.StringMapNodeAllocator* allocator, uint _Count)
     {
-        return (std.StringMapNode*)dhq(eyg(_Count));
+        return (std.StringMapNode*)AllocateBytes(eyg(_Count));
     }
 
     internal static unsafe void CheckIntMapLength(std.IntMapTree* map)
@@ -969,7 +969,7 @@ internal partial class Module1
 
     internal static unsafe std.IntMapNode* AllocateIntMapNodes(std.IntMapNodeAllocator* allocator, uint _Count)
     {
-        return (std.IntMapNode*)dhq(eyg(_Count));
+        return (std.IntMapNode*)AllocateBytes(eyg(_Count));
     }
 
     internal static unsafe void DisposeStringMapNodeGuard(std.StringMapNodeGuard* guard)

@@ -180,13 +180,13 @@ internal partial class Module1
 
     internal static unsafe std.LargeStringAllocator* dpl(std.LargeStringAllocator* self) => self;
 
-    internal static unsafe std.CellVectorVectorData* dkp(std.CellVectorVectorData* self) => (std.CellVectorVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.CellVectorVectorData* dkp(std.CellVectorVectorData* self) => (std.CellVectorVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.RefCountEntryVectorData* dkt(std.RefCountEntryVectorData* self) => (std.RefCountEntryVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.RefCountEntryVectorData* dkt(std.RefCountEntryVectorData* self) => (std.RefCountEntryVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.WorksheetVectorData* dky(std.WorksheetVectorData* self) => (std.WorksheetVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.WorksheetVectorData* dky(std.WorksheetVectorData* self) => (std.WorksheetVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.MergedCellVectorData* dlj(std.MergedCellVectorData* self) => (std.MergedCellVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.MergedCellVectorData* dlj(std.MergedCellVectorData* self) => (std.MergedCellVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
     internal static unsafe std.MergedCellVectorData* dlj(std.MergedCellVectorData* self, int _First, int _Last, int _End)
     {
@@ -196,7 +196,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.RowBlockVectorData* dlo(std.RowBlockVectorData* self) => (std.RowBlockVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.RowBlockVectorData* dlo(std.RowBlockVectorData* self) => (std.RowBlockVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
     internal static unsafe std.RowBlockVectorData* dlo(std.RowBlockVectorData* self, int _First, int _Last, int _End)
     {
@@ -206,13 +206,13 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.RefCountItemVectorData* dlu(std.RefCountItemVectorData* self) => (std.RefCountItemVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.RefCountItemVectorData* dlu(std.RefCountItemVectorData* self) => (std.RefCountItemVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.RowVectorData* dly(std.RowVectorData* self) => (std.RowVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.RowVectorData* dly(std.RowVectorData* self) => (std.RowVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.XfrkVectorData* dmh(std.XfrkVectorData* self) => (std.XfrkVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.XfrkVectorData* dmh(std.XfrkVectorData* self) => (std.XfrkVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.ColInfoVectorData* dml(std.ColInfoVectorData* self) => (std.ColInfoVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.ColInfoVectorData* dml(std.ColInfoVectorData* self) => (std.ColInfoVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
     internal static unsafe std.ColInfoVectorData* dml(std.ColInfoVectorData* self, int _First, int _Last, int _End)
     {
@@ -222,23 +222,23 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.BoundSheetVectorData* dmu(std.BoundSheetVectorData* self) => (std.BoundSheetVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.BoundSheetVectorData* dmu(std.BoundSheetVectorData* self) => (std.BoundSheetVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.FormatVectorData* dnf(std.FormatVectorData* self) => (std.FormatVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.FormatVectorData* dnf(std.FormatVectorData* self) => (std.FormatVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.StyleVectorData* dno(std.StyleVectorData* self) => (std.StyleVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.StyleVectorData* dno(std.StyleVectorData* self) => (std.StyleVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.XFVectorData* dny(std.XFVectorData* self) => (std.XFVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.XFVectorData* dny(std.XFVectorData* self) => (std.XFVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.FontVectorData* doi(std.FontVectorData* self) => (std.FontVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.FontVectorData* doi(std.FontVectorData* self) => (std.FontVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.UInt16VectorData* dos(std.UInt16VectorData* self) => (std.UInt16VectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.UInt16VectorData* dos(std.UInt16VectorData* self) => (std.UInt16VectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.LargeStringVectorData* dpc(std.LargeStringVectorData* self) => (std.LargeStringVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.LargeStringVectorData* dpc(std.LargeStringVectorData* self) => (std.LargeStringVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.WideCharVectorData* dpn(std.WideCharVectorData* self) => (std.WideCharVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.WideCharVectorData* dpn(std.WideCharVectorData* self) => (std.WideCharVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
-    internal static unsafe std.UInt32VectorData* dpq(std.UInt32VectorData* self) => (std.UInt32VectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.UInt32VectorData* dpq(std.UInt32VectorData* self) => (std.UInt32VectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
     internal static unsafe std.UInt32VectorData* dpq(std.UInt32VectorData* self, int _First, int _Last, int _End)
     {
@@ -248,7 +248,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.CharVectorData* dqa(std.CharVectorData* self) => (std.CharVectorData*)dke((std.CellVectorData*)self);
+    internal static unsafe std.CharVectorData* dqa(std.CharVectorData* self) => (std.CharVectorData*)InitEmptyVectorData((std.CellVectorData*)self);
 
     internal static unsafe std.WideStringData* dqg(std.WideStringData* self)
     {

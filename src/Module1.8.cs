@@ -90,7 +90,7 @@ internal partial class Module1
     {
         // Assigning onto empty vectors gives the copy its own storage.
         memset(self, 0, 356);
-        dit(self, source);
+        CopyWorksheet(self, source);
         return self;
     }
 
@@ -184,7 +184,7 @@ internal partial class Module1
         {
             cst(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)*(int*)((byte*)self + 4));
             dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
-            dke((std.CellVectorData*)self);
+            InitEmptyVectorData((std.CellVectorData*)self);
         }
     }
 
@@ -194,7 +194,7 @@ internal partial class Module1
         uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 56);
         if (count != 0)
         {
-            YExcel.BasicExcelCell* storage = (YExcel.BasicExcelCell*)dhq(dzu(count));
+            YExcel.BasicExcelCell* storage = (YExcel.BasicExcelCell*)AllocateBytes(dzu(count));
             SetCellVectorData((std.CellVectorData*)self, storage, storage, (YExcel.BasicExcelCell*)((byte*)storage + (int)count * 56));
             *(int*)((byte*)self + 4) = (int)UninitializedCopyCells(self, (YExcel.BasicExcelCell*)*(int*)source, (YExcel.BasicExcelCell*)*(int*)((byte*)source + 4), storage);
         }
@@ -352,7 +352,7 @@ internal partial class Module1
             if (first != 0)
             {
                 dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
-                dke((std.CellVectorData*)self);
+                InitEmptyVectorData((std.CellVectorData*)self);
             }
             epm(self, count);
         }
@@ -371,13 +371,13 @@ internal partial class Module1
         }
         int first = *(int*)self;
         uint count = (uint)((*(int*)((byte*)_Right + 4) - *(int*)_Right) / 80);
-        dht((YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)((byte*)self + 4), com(self));
+        DestroyRowBlockRange((YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)((byte*)self + 4), com(self));
         if (count > (uint)((*(int*)((byte*)self + 8) - first) / 80))
         {
             if (first != 0)
             {
                 dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
-                dke((std.CellVectorData*)self);
+                InitEmptyVectorData((std.CellVectorData*)self);
             }
             BuyRowBlockStorage(self, count);
         }
@@ -398,7 +398,7 @@ internal partial class Module1
     internal static unsafe void cod(std.WorksheetVector* self, YExcel.Worksheet* _First, YExcel.Worksheet* _Last)
     {
         // The vector's own address serves as its allocator.
-        dga(_First, _Last, (std.WorksheetAllocator*)self);
+        DestroyWorksheetRange(_First, _Last, (std.WorksheetAllocator*)self);
     }
 
     internal static unsafe void cph(int _Vector)
@@ -408,7 +408,7 @@ internal partial class Module1
         {
             DestroyColInfos((std.ColInfoVector*)_Vector, (YExcel.Worksheet.ColInfo*)first, (YExcel.Worksheet.ColInfo*)*(int*)(_Vector + 4));
             DeallocateColInfos(ColInfoAllocatorFromVector((std.ColInfoVector*)_Vector), (YExcel.Worksheet.ColInfo*)first, (uint)((*(int*)(_Vector + 8) - first) / 52));
-            dke((std.CellVectorData*)_Vector);
+            InitEmptyVectorData((std.CellVectorData*)_Vector);
         }
     }
 
@@ -417,9 +417,9 @@ internal partial class Module1
         int first = *(int*)_Vector;
         if (first != 0)
         {
-            dht((YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)(_Vector + 4), com((std.RowBlockVector*)_Vector));
+            DestroyRowBlockRange((YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)(_Vector + 4), com((std.RowBlockVector*)_Vector));
             dhl((void*)first, (uint)(*(int*)(_Vector + 8) - first));
-            dke((std.CellVectorData*)_Vector);
+            InitEmptyVectorData((std.CellVectorData*)_Vector);
         }
     }
 
@@ -429,7 +429,7 @@ internal partial class Module1
         if (first != 0)
         {
             dhl((void*)first, (uint)(*(int*)(_Vector + 8) - first));
-            dke((std.CellVectorData*)_Vector);
+            InitEmptyVectorData((std.CellVectorData*)_Vector);
         }
     }
 
@@ -439,23 +439,23 @@ internal partial class Module1
         if (first != 0)
         {
             DeallocateUInt16s(cqd((std.UInt16Vector*)_Vector), (ushort*)first, (uint)((*(int*)(_Vector + 8) - first) / 2));
-            dke((std.CellVectorData*)_Vector);
+            InitEmptyVectorData((std.CellVectorData*)_Vector);
         }
     }
 
     internal static unsafe void cqg(std.UInt16Vector* self, ushort* _First, ushort* _Last)
     {
-        dgk(_First, _Last, cqd(self));
+        DestroyUInt16Range(_First, _Last, cqd(self));
     }
 
     internal static unsafe void cql(std.LargeStringVector* self, YExcel.LargeString* _First, YExcel.LargeString* _Last)
     {
-        dgm(_First, _Last, LargeStringAllocatorFromBase((std.LargeStringVectorPair*)self));
+        DestroyLargeStringRange(_First, _Last, LargeStringAllocatorFromBase((std.LargeStringVectorPair*)self));
     }
 
     internal static unsafe void cqt(std.WideCharVector* self, char* _First, char* _Last)
     {
-        dgo(_First, _Last, gbg(self));
+        DestroyWideCharRange(_First, _Last, gbg(self));
     }
 
     internal static unsafe void cqy(int _Vector)
@@ -464,33 +464,33 @@ internal partial class Module1
         if (first != 0)
         {
             DeallocateUInt32s(UInt32AllocatorFromVector((std.UInt32Vector*)_Vector), (uint*)first, (uint)((*(int*)(_Vector + 8) - first) / 4));
-            dke((std.CellVectorData*)_Vector);
+            InitEmptyVectorData((std.CellVectorData*)_Vector);
         }
     }
 
     internal static unsafe void cqz(std.UInt32Vector* self, uint* _First, uint* _Last)
     {
-        dgs(_First, _Last, UInt32AllocatorFromVector(self));
+        DestroyUInt32Range(_First, _Last, UInt32AllocatorFromVector(self));
     }
 
     internal static unsafe void crg(std.CharVector* self, sbyte* _First, sbyte* _Last)
     {
-        dgx(_First, _Last, gbi(self));
+        DestroyCharRange(_First, _Last, gbi(self));
     }
 
     internal static unsafe void cst(std.CellVector* self, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last)
     {
-        dhk(_First, _Last, css(self));
+        DestroyCellRange(_First, _Last, css(self));
     }
 
     internal static unsafe void ctg(std.CellVectorVector* self, std.CellVector* _First, std.CellVector* _Last)
     {
-        dho(_First, _Last, MapAllocatorFromBase((std.CellVectorVectorPair*)self));
+        DestroyCellVectorRange(_First, _Last, MapAllocatorFromBase((std.CellVectorVectorPair*)self));
     }
 
     internal static unsafe void ctz(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last)
     {
-        dht(_First, _Last, com(self));
+        DestroyRowBlockRange(_First, _Last, com(self));
     }
 
     /// <summary>
@@ -503,7 +503,7 @@ internal partial class Module1
         if (first != 0)
         {
             dhl((void*)first, (uint)(*(int*)(_Vector + 8) - first));
-            dke((std.CellVectorData*)_Vector);
+            InitEmptyVectorData((std.CellVectorData*)_Vector);
         }
     }
 
@@ -514,7 +514,7 @@ internal partial class Module1
         {
             cqt(self, (char*)first, (char*)*(int*)((byte*)self + 4));
             DeallocateWideChars(gbg(self), (char*)first, (uint)((*(int*)((byte*)self + 8) - first) / 2));
-            dke((std.CellVectorData*)self);
+            InitEmptyVectorData((std.CellVectorData*)self);
         }
     }
 
@@ -525,12 +525,12 @@ internal partial class Module1
         {
             crg(self, (sbyte*)first, (sbyte*)*(int*)((byte*)self + 4));
             DeallocateChars(gbi(self), (sbyte*)first, (uint)(*(int*)((byte*)self + 8) - first));
-            dke((std.CellVectorData*)self);
+            InitEmptyVectorData((std.CellVectorData*)self);
         }
     }
 
     internal static unsafe void cpe(std.XfrkVector* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _First, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Last)
     {
-        dgb(_First, _Last, XfrkAllocatorFromVector(self));
+        DestroyXfrkRange(_First, _Last, XfrkAllocatorFromVector(self));
     }
 }

@@ -18,7 +18,7 @@ internal partial class Module1
         int end = *(int*)((byte*)self + 8);
         uint oldSize = (uint)((last - first) / 56);
         uint newCapacity = GrowVectorCapacity((uint)((end - first) / 56), _Newsize, 76695844u);
-        YExcel.BasicExcelCell* storage = (YExcel.BasicExcelCell*)dhq(dzu(newCapacity));
+        YExcel.BasicExcelCell* storage = (YExcel.BasicExcelCell*)AllocateBytes(dzu(newCapacity));
         dkh(self, (YExcel.BasicExcelCell*)((byte*)storage + oldSize * 56u), _Newsize - oldSize, *_Val);
         UninitializedCopyCells(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)last, storage);
         if (first != 0)
@@ -42,7 +42,7 @@ internal partial class Module1
         int end = *(int*)((byte*)self + 8);
         uint oldSize = (uint)((last - first) / 12);
         uint newCapacity = GrowVectorCapacity((uint)((end - first) / 12), _Newsize, 357913941u);
-        std.CellVector* storage = (std.CellVector*)dhq(dhs(newCapacity));
+        std.CellVector* storage = (std.CellVector*)AllocateBytes(Get12ByteBlockSize(newCapacity));
         // Fill before the old block is touched: _Val may be one of its elements.
         dkr(self, (std.CellVector*)((byte*)storage + oldSize * 12u), _Newsize - oldSize, _Val);
         byte* dest = (byte*)storage;
@@ -71,7 +71,7 @@ internal partial class Module1
         int end = *(int*)((byte*)self + 8);
         uint oldSize = (uint)((last - first) / 356);
         uint newCapacity = GrowVectorCapacity((uint)((end - first) / 356), _Newsize, 12064514u);
-        YExcel.Worksheet* storage = (YExcel.Worksheet*)dhq(dzc(newCapacity));
+        YExcel.Worksheet* storage = (YExcel.Worksheet*)AllocateBytes(dzc(newCapacity));
         dlf(self, (YExcel.Worksheet*)((byte*)storage + oldSize * 356u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 356, dest += 356)
@@ -123,7 +123,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 8);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 8);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 536870911u);
-        YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* storage = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)dhq(elr(newCapacity));
+        YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* storage = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)AllocateBytes(elr(newCapacity));
         dmj(self, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)((byte*)storage + oldSize * 8u), _Newsize - oldSize, *_Val);
         // An XFRK is 8 plain bytes, so the old elements move as one block.
         memmove(storage, (void*)first, (uint)(last - first));
@@ -148,7 +148,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 60);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 60);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 71582788u);
-        YExcel.Workbook.BoundSheet* storage = (YExcel.Workbook.BoundSheet*)dhq(eag(newCapacity));
+        YExcel.Workbook.BoundSheet* storage = (YExcel.Workbook.BoundSheet*)AllocateBytes(eag(newCapacity));
         dnb(self, (YExcel.Workbook.BoundSheet*)((byte*)storage + oldSize * 60u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 60, dest += 60)
@@ -176,7 +176,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 76);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 76);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 56512727u);
-        YExcel.Workbook.Style* storage = (YExcel.Workbook.Style*)dhq(eaj(newCapacity));
+        YExcel.Workbook.Style* storage = (YExcel.Workbook.Style*)AllocateBytes(eaj(newCapacity));
         dnu(self, (YExcel.Workbook.Style*)((byte*)storage + oldSize * 76u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 76, dest += 76)
@@ -204,7 +204,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 64);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 64);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 67108863u);
-        YExcel.Workbook.XF* storage = (YExcel.Workbook.XF*)dhq(eaq(newCapacity));
+        YExcel.Workbook.XF* storage = (YExcel.Workbook.XF*)AllocateBytes(eaq(newCapacity));
         doe(self, (YExcel.Workbook.XF*)((byte*)storage + oldSize * 64u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 64, dest += 64)
@@ -232,7 +232,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 68);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 68);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 63161283u);
-        YExcel.Workbook.Font* storage = (YExcel.Workbook.Font*)dhq(eau(newCapacity));
+        YExcel.Workbook.Font* storage = (YExcel.Workbook.Font*)AllocateBytes(eau(newCapacity));
         doo(self, (YExcel.Workbook.Font*)((byte*)storage + oldSize * 68u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 68, dest += 68)
@@ -260,7 +260,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 2);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 2);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
-        ushort* storage = (ushort*)dhq(dig(newCapacity));
+        ushort* storage = (ushort*)AllocateBytes(Get2ByteBlockSize(newCapacity));
         doz(self, storage + oldSize, _Newsize - oldSize, *_Val);
         eaz(self, (ushort*)first, (ushort*)last, storage);
         if (first != 0)
@@ -284,7 +284,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 32);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 32);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 134217727u);
-        YExcel.LargeString* storage = (YExcel.LargeString*)dhq(dyv(newCapacity));
+        YExcel.LargeString* storage = (YExcel.LargeString*)AllocateBytes(dyv(newCapacity));
         dpi(self, (YExcel.LargeString*)((byte*)storage + oldSize * 32u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 32, dest += 32)
@@ -315,7 +315,7 @@ internal partial class Module1
         char* storage = AllocateWideChars(gbg(self), newCapacity);
         // Fill before the old block is touched: _Val may point into it.
         dpp(self, storage + oldSize, _Newsize - oldSize, _Val);
-        dea(self, (char*)first, (char*)last, storage);
+        UninitializedMoveWideChars(self, (char*)first, (char*)last, storage);
         if (first != 0)
         {
             cqt(self, (char*)first, (char*)last);
@@ -339,7 +339,7 @@ internal partial class Module1
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
         char* storage = AllocateWideChars(gbg(self), newCapacity);
         dpp(self, storage + oldSize, _Newsize - oldSize, *_Val);
-        dea(self, (char*)first, (char*)last, storage);
+        UninitializedMoveWideChars(self, (char*)first, (char*)last, storage);
         if (first != 0)
         {
             cqt(self, (char*)first, (char*)last);
@@ -361,7 +361,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 4);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 4);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 1073741823u);
-        uint* storage = (uint*)dhq(dhp(newCapacity));
+        uint* storage = (uint*)AllocateBytes(Get4ByteBlockSize(newCapacity));
         dpx(self, storage + oldSize, _Newsize - oldSize, *_Val);
         ebl(self, (uint*)first, (uint*)last, storage);
         if (first != 0)
@@ -388,7 +388,7 @@ internal partial class Module1
         sbyte* storage = AllocateChars(gbi(self), newCapacity);
         // Fill before the old block is touched: _Val may point into it.
         dqe(self, storage + oldSize, _Newsize - oldSize, _Val);
-        dez(self, (sbyte*)first, (sbyte*)last, storage);
+        UninitializedMoveChars(self, (sbyte*)first, (sbyte*)last, storage);
         if (first != 0)
         {
             crg(self, (sbyte*)first, (sbyte*)last);
@@ -412,7 +412,7 @@ internal partial class Module1
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
         sbyte* storage = AllocateChars(gbi(self), newCapacity);
         dqe(self, storage + oldSize, _Newsize - oldSize, *_Val);
-        dez(self, (sbyte*)first, (sbyte*)last, storage);
+        UninitializedMoveChars(self, (sbyte*)first, (sbyte*)last, storage);
         if (first != 0)
         {
             crg(self, (sbyte*)first, (sbyte*)last);
@@ -440,9 +440,9 @@ internal partial class Module1
         {
             DestroyColInfos(self, (YExcel.Worksheet.ColInfo*)first, (YExcel.Worksheet.ColInfo*)*(int*)((byte*)self + 4));
             DeallocateColInfos(ColInfoAllocatorFromVector(self), (YExcel.Worksheet.ColInfo*)first, capacity);
-            dke((std.CellVectorData*)self);
+            InitEmptyVectorData((std.CellVectorData*)self);
         }
-        YExcel.Worksheet.ColInfo* storage = (YExcel.Worksheet.ColInfo*)dhq(eac(newCapacity));
+        YExcel.Worksheet.ColInfo* storage = (YExcel.Worksheet.ColInfo*)AllocateBytes(eac(newCapacity));
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage;
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 52u);
@@ -460,7 +460,7 @@ internal partial class Module1
         if (first != 0)
         {
             DeallocateWideChars(gbg(self), (char*)first, capacity);
-            dke((std.CellVectorData*)self);
+            InitEmptyVectorData((std.CellVectorData*)self);
         }
         char* storage = AllocateWideChars(gbg(self), newCapacity);
         *(int*)self = (int)storage;
@@ -480,9 +480,9 @@ internal partial class Module1
         if (first != 0)
         {
             DeallocateUInt32s(UInt32AllocatorFromVector(self), (uint*)first, capacity);
-            dke((std.CellVectorData*)self);
+            InitEmptyVectorData((std.CellVectorData*)self);
         }
-        uint* storage = (uint*)dhq(dhp(newCapacity));
+        uint* storage = (uint*)AllocateBytes(Get4ByteBlockSize(newCapacity));
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage;
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
@@ -500,7 +500,7 @@ internal partial class Module1
         if (first != 0)
         {
             DeallocateChars(gbi(self), (sbyte*)first, capacity);
-            dke((std.CellVectorData*)self);
+            InitEmptyVectorData((std.CellVectorData*)self);
         }
         sbyte* storage = AllocateChars(gbi(self), newCapacity);
         *(int*)self = (int)storage;
@@ -697,9 +697,9 @@ internal partial class Module1
         return (YExcel.Worksheet.ColInfo*)dest;
     }
 
-    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* ctv(std.MergedCellAllocator* self, uint _Count) => (YExcel.Worksheet.MergedCells.MergedCell*)dhq(dhs(_Count));
+    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* ctv(std.MergedCellAllocator* self, uint _Count) => (YExcel.Worksheet.MergedCells.MergedCell*)AllocateBytes(Get12ByteBlockSize(_Count));
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* cuc(std.RowBlockAllocator* self, uint _Count) => (YExcel.Worksheet.CellTable.RowBlock*)dhq(dhu(_Count));
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* cuc(std.RowBlockAllocator* self, uint _Count) => (YExcel.Worksheet.CellTable.RowBlock*)AllocateBytes(Get80ByteBlockSize(_Count));
 
     internal static unsafe int eia(YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last) => ((int)_Last - (int)_First) / 52;
 

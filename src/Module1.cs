@@ -13,7 +13,7 @@ partial class Module1
 	/// </summary>
 	internal static unsafe RefCount.Item* AllocateRefCountItems(std.RefCountItemAllocator* self, uint _Count)
 	{
-		var result = (RefCount.Item*)dhq(dhp(_Count));
+		var result = (RefCount.Item*)AllocateBytes(Get4ByteBlockSize(_Count));
 		return result;
 	}
 
@@ -30,7 +30,7 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyRows(std.RowVector* self, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last) {
-		dhw(_First, _Last, cpa(self));
+		DestroyRowRange(_First, _Last, cpa(self));
 	}
 
 	internal static unsafe void DeallocateRows(std.RowAllocator* self, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, uint _Count) {
@@ -59,7 +59,7 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyColInfos(std.ColInfoVector* self, YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last) {
-		dhx(_First, _Last, ColInfoAllocatorFromVector(self));
+		DestroyColInfoRange(_First, _Last, ColInfoAllocatorFromVector(self));
 	}
 
 	internal static unsafe void DeallocateColInfos(std.ColInfoAllocator* self, YExcel.Worksheet.ColInfo* _Ptr, uint _Count) {
@@ -86,7 +86,7 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyBoundSheets(std.BoundSheetVector* self, YExcel.Workbook.BoundSheet* _First, YExcel.Workbook.BoundSheet* _Last) {
-		dhy(_First, _Last, cpj(self));
+		DestroyBoundSheetRange(_First, _Last, cpj(self));
 	}
 
 	internal static unsafe void DeallocateBoundSheets(std.BoundSheetAllocator* self, YExcel.Workbook.BoundSheet* _Ptr, uint _Count) {
@@ -111,7 +111,7 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyFormats(std.FormatVector* self, YExcel.Workbook.Format* _First, YExcel.Workbook.Format* _Last) {
-		dhz(_First, _Last, cpn(self));
+		DestroyFormatRange(_First, _Last, cpn(self));
 	}
 
 	internal static unsafe void DeallocateFormats(std.FormatAllocator* self, YExcel.Workbook.Format* _Ptr, uint _Count) {
@@ -137,7 +137,7 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyStyles(std.StyleVector* self, YExcel.Workbook.Style* _First, YExcel.Workbook.Style* _Last) {
-		dia(_First, _Last, cpr(self));
+		DestroyStyleRange(_First, _Last, cpr(self));
 	}
 
 	internal static unsafe void DeallocateStyles(std.StyleAllocator* self, YExcel.Workbook.Style* _Ptr, uint _Count) {
@@ -162,7 +162,7 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyXfs(std.XFVector* self, YExcel.Workbook.XF* _First, YExcel.Workbook.XF* _Last) {
-		dib(_First, _Last, cpv(self));
+		DestroyXFRange(_First, _Last, cpv(self));
 	}
 
 	internal static unsafe void DeallocateXfs(std.XFAllocator* self, YExcel.Workbook.XF* _Ptr, uint _Count) {
@@ -187,7 +187,7 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyFonts(std.FontVector* self, YExcel.Workbook.Font* _First, YExcel.Workbook.Font* _Last) {
-		dic(_First, _Last, cpz(self));
+		DestroyFontRange(_First, _Last, cpz(self));
 	}
 
 	internal static unsafe void DeallocateFonts(std.FontAllocator* self, YExcel.Workbook.Font* _Ptr, uint _Count) {
@@ -326,8 +326,8 @@ partial class Module1
 	}
 
 	internal static unsafe void CopyWideStringBuffer(std.WideString* self, std.WideString* _Right) {
-		var target = (Byte*)die((std.WideStringData*)(self));
-		var source = (Byte*)dfi((std.WideStringData*)(_Right));
+		var target = (Byte*)AddressOfWideStringData((std.WideStringData*)(self));
+		var source = (Byte*)AddressOfConstWideStringData((std.WideStringData*)(_Right));
 		// Copies the whole 24-byte block from _Right into self as raw bytes, with no per-field
 		// handling.
 		memcpy(target, source, 24);
@@ -345,7 +345,7 @@ partial class Module1
 	/// Release through DeallocateWideChars with the same count, which frees _Count * 2 bytes.
 	/// </summary>
 	internal static unsafe char* AllocateWideChars(std.WideCharAllocator* self, uint _Count) {
-		var result = (char*)dhq(dig(_Count));
+		var result = (char*)AllocateBytes(Get2ByteBlockSize(_Count));
 		return result;
 	}
 
@@ -369,8 +369,8 @@ partial class Module1
 	}
 
 	internal static unsafe void CopyNarrowStringBuffer(std.NarrowString* self, std.NarrowString* _Right) {
-		var target = (Byte*)dii((std.NarrowStringData*)(self));
-		var source = (Byte*)dfn((std.NarrowStringData*)(_Right));
+		var target = (Byte*)AddressOfNarrowStringData((std.NarrowStringData*)(self));
+		var source = (Byte*)AddressOfConstNarrowStringData((std.NarrowStringData*)(_Right));
 		memcpy(target, source, 24);
 	}
 
@@ -384,7 +384,7 @@ partial class Module1
 	/// Pair with DeallocateChars using the same count.
 	/// </summary>
 	internal static unsafe SByte* AllocateChars(std.CharAllocator* self, uint _Count) {
-		var result = (SByte*)dhq(dij(_Count));
+		var result = (SByte*)AllocateBytes(Get1ByteBlockSize(_Count));
 		return result;
 	}
 

@@ -167,7 +167,7 @@ public unsafe class JobTests
         var sheet = (byte*)Zero(356);
         Module1.enf(null, (YExcel.Worksheet*)sheet);
         std._Value_init_tag tag;
-        Module1.dee((std.UInt32Vector*)(sheet + 112), 3, &tag);
+        Module1.ResizeUInt32Vector((std.UInt32Vector*)(sheet + 112), 3, &tag);
         *(uint*)At(sheet + 112, 2, 4) = 99;
         Module1.ResizeRowBlockVector((std.RowBlockVector*)(sheet + 232), 2, &tag);
         *(int*)(sheet + 176 + 40) = 12;
@@ -181,26 +181,26 @@ public unsafe class JobTests
         Assert.NotEqual(*(int*)(sheet + 232), *(int*)(copy + 232));
         *(uint*)At(copy + 112, 2, 4) = 1;
         Assert.Equal(99u, *(uint*)At(sheet + 112, 2, 4));
-        Module1.diz((YExcel.Worksheet*)copy, 1);
-        Module1.diz((YExcel.Worksheet*)sheet, 0);
+        Module1.DeleteWorksheet((YExcel.Worksheet*)copy, 1);
+        Module1.DeleteWorksheet((YExcel.Worksheet*)sheet, 0);
         Assert.Equal(0, *(int*)(sheet + 112));
     }
 
     [Fact]
     public void J8_RefCountHandlesShareTheirBlock()
     {
-        var block = (int*)Module1.dhq(4);
+        var block = (int*)Module1.AllocateBytes(4);
         *block = 1;
         var owner = (RefCount.Item*)Zero(4);
         *(int*)owner = (int)block;
         var items = Module1.AllocateRefCountItems(null, 2);
         var guard = Zero(12);
-        Module1.djd((std.RefCountItemBackoutGuard*)guard, items, null);
+        Module1.RefCountItemBackoutGuardInit((std.RefCountItemBackoutGuard*)guard, items, null);
         Module1.ejn((std.RefCountItemBackoutGuard*)guard, owner);
         Module1.dyl((std.RefCountItemBackoutGuard*)guard, owner);
         Assert.Equal(3, *block);
         Assert.Equal((int)block, *(int*)((byte*)items + 4));
-        Module1.djc((std.RefCountItemBackoutGuard*)guard);
+        Module1.RefCountItemBackoutGuardDispose((std.RefCountItemBackoutGuard*)guard);
         Assert.Equal(1, *block);
         Module1.DeallocateRefCountItems(null, items, 2);
         Module1.ece(owner, 0);

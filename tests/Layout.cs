@@ -15,7 +15,7 @@ internal static unsafe class Layout
     {
         var list = (std.CharVector*)Zero(12);
         std._Value_init_tag tag;
-        Module1.det(list, count, &tag);
+        Module1.ResizeCharVector(list, count, &tag);
         return list;
     }
 

@@ -238,7 +238,7 @@ public unsafe class RuleTests
         var sheets = Zero(12);
         std._Value_init_tag tag;
         Module1.ResizeWorksheetVector((std.WorksheetVector*)sheets, 1, &tag);
-        Module1.dee((std.UInt32Vector*)(At(sheets, 0, 356) + 112), 2, &tag);
+        Module1.ResizeUInt32Vector((std.UInt32Vector*)(At(sheets, 0, 356) + 112), 2, &tag);
         *(uint*)At(At(sheets, 0, 356) + 112, 1, 4) = 42;
         Module1.ResizeWorksheetVector((std.WorksheetVector*)sheets, 2, &tag);
         Assert.Equal(2, Count(sheets, 356));
@@ -304,7 +304,7 @@ public unsafe class RuleTests
         Assert.Throws<OutOfMemoryException>(() => Module1.ResizeWorksheetVector((std.WorksheetVector*)sheets, 12064515, tag));
         Assert.Equal(0, *(int*)sheets);
         var values = Zero(12);
-        Assert.Throws<OutOfMemoryException>(() => Module1.dee((std.UInt32Vector*)values, 0x40000000, tag));
+        Assert.Throws<OutOfMemoryException>(() => Module1.ResizeUInt32Vector((std.UInt32Vector*)values, 0x40000000, tag));
         Assert.Throws<OutOfMemoryException>(() => Module1.dzu(76695845));
         Assert.Equal(76695844u * 56, Module1.dzu(76695844));
     }
@@ -312,14 +312,14 @@ public unsafe class RuleTests
     [Fact]
     public void J6_LargeBlocksAreAlignedAndFreedThroughDhl()
     {
-        var small = Module1.dhq(4095);
-        var large = Module1.dhq(4096);
+        var small = Module1.AllocateBytes(4095);
+        var large = Module1.AllocateBytes(4096);
         Assert.Equal(0, (int)large % 32);
         int raw = *(int*)((byte*)large - 4);
         Assert.InRange((int)large - raw, 4, 35);
         Module1.dhl(large, 4096);
         Module1.dhl(small, 4095);
-        Assert.True(Module1.dhq(0) == null);
+        Assert.True(Module1.AllocateBytes(0) == null);
     }
 
     [Fact]
@@ -328,7 +328,7 @@ public unsafe class RuleTests
         std._Value_init_tag tag;
         var sheet = Zero(356);
         Module1.enf(null, (YExcel.Worksheet*)sheet);
-        Module1.dee((std.UInt32Vector*)(sheet + 112), 2, &tag);
+        Module1.ResizeUInt32Vector((std.UInt32Vector*)(sheet + 112), 2, &tag);
         *(uint*)At(sheet + 112, 1, 4) = 5;
         var cell = Zero(12);
         var guard = Zero(12);
@@ -340,9 +340,9 @@ public unsafe class RuleTests
 
         var target = Zero(356);
         Module1.enf(null, (YExcel.Worksheet*)target);
-        Module1.dee((std.UInt32Vector*)(target + 112), 9, &tag);
+        Module1.ResizeUInt32Vector((std.UInt32Vector*)(target + 112), 9, &tag);
         Module1.ResizeRowBlockVector((std.RowBlockVector*)(target + 232), 3, &tag);
-        Module1.dit((YExcel.Worksheet*)target, (YExcel.Worksheet*)sheet);
+        Module1.CopyWorksheet((YExcel.Worksheet*)target, (YExcel.Worksheet*)sheet);
         Assert.Equal(2, Count(target + 112, 4));
         Assert.Equal(5u, *(uint*)At(target + 112, 1, 4));
         Assert.Equal(0, Count(target + 232, 80));
@@ -350,7 +350,7 @@ public unsafe class RuleTests
         Assert.Equal(3, At(target + 304, 0, 12)[8]);
         Assert.NotEqual(*(int*)(sheet + 304), *(int*)(target + 304));
 
-        Module1.diz((YExcel.Worksheet*)target, 0);
+        Module1.DeleteWorksheet((YExcel.Worksheet*)target, 0);
         Assert.Equal(0, *(int*)(target + 304));
         Assert.Equal(5u, *(uint*)At(sheet + 112, 1, 4));
         Assert.Equal(3, At(sheet + 304, 0, 12)[8]);
@@ -359,7 +359,7 @@ public unsafe class RuleTests
     [Fact]
     public void J8_CopiesShareTheBlockAndTheLastHolderFreesIt()
     {
-        var block = (int*)Module1.dhq(4);
+        var block = (int*)Module1.AllocateBytes(4);
         *block = 1;
         var first = (RefCount.Entry*)Zero(4);
         var second = (RefCount.Entry*)Zero(4);
@@ -367,9 +367,9 @@ public unsafe class RuleTests
         Module1.ConstructRefCountEntry(null, second, first);
         Assert.Equal((int)block, *(int*)second);
         Assert.Equal(2, *block);
-        Module1.dis(second, 0);
+        Module1.DeleteRefCountEntry(second, 0);
         Assert.Equal(1, *block);
-        Module1.dis(first, 0);
+        Module1.DeleteRefCountEntry(first, 0);
 
         var none = (RefCount.Item*)Zero(4);
         var copy = (RefCount.Item*)Zero(4);
