@@ -90,8 +90,8 @@ internal static unsafe class Program
         *(int*)owner = (int)block;
         Module1.ConstructRefCountItem(null, holder, owner);
         int shared = *block;
-        Module1.ece(holder, 0);
+        Module1.DeleteRefCountItem(holder, 0);
         Console.WriteLine($"J8 handles: count {shared} while shared, {*block} after one destroy");
-        Module1.ece(owner, 0);
+        Module1.DeleteRefCountItem(owner, 0);
     }
 }

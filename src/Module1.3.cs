@@ -243,7 +243,7 @@ internal unsafe partial class Module1 {
         std.CharVectorData* storage;
         storage = (std.CharVectorData*)vector;
         end = (sbyte**)((int)storage + 4);
-        dwh(gbi(vector), UnfancyChar(*end), emw(value));
+        ConstructCharCopy(gbi(vector), UnfancyChar(*end), emw(value));
         crd(vector, *end, *end);
         *end = *end + 1;
     }
@@ -258,7 +258,7 @@ internal unsafe partial class Module1 {
 
     internal static std.CharVectorPair* InitCharVectorPairWithAllocator(std.CharVectorPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
     {
-        dwo(allocator);
+        ForwardCharAllocator(allocator);
         dqa((std.CharVectorData*)pair);
         return pair;
     }
@@ -273,7 +273,7 @@ internal unsafe partial class Module1 {
 
     internal static std.CharVectorPair* InitCharVectorPairFromConstAllocator(std.CharVectorPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
     {
-        dwr(allocator);
+        PassCharAllocator(allocator);
         dqa((std.CharVectorData*)pair);
         return pair;
     }
@@ -399,7 +399,7 @@ internal unsafe partial class Module1 {
 
     internal static std.NarrowStringPair* InitNarrowStringPairWithAllocator(std.NarrowStringPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
     {
-        dwo(allocator);
+        ForwardCharAllocator(allocator);
         dqi((std.NarrowStringData*)pair);
         return pair;
     }
@@ -437,8 +437,8 @@ internal unsafe partial class Module1 {
 
     internal static std.mf* InitTreePair(std.mf* pair, std._One_then_variadic_args_t tag, std.ip* allocator, std._Zero_then_variadic_args_t* args)
     {
-        dws(allocator);
-        dth((std.jr*)pair, *dwt(args));
+        ForwardTreeComparator(allocator);
+        dth((std.jr*)pair, *ForwardZeroThenVariadicArgs(args));
         return pair;
     }
 
@@ -452,8 +452,8 @@ internal unsafe partial class Module1 {
 
     internal static std.mg* InitTreePair(std.mg* pair, std._One_then_variadic_args_t tag, std.ir* allocator, std._Zero_then_variadic_args_t* args)
     {
-        dwu(allocator);
-        dti((std.js*)pair, *dwt(args));
+        ForwardTreeComparator(allocator);
+        dti((std.js*)pair, *ForwardZeroThenVariadicArgs(args));
         return pair;
     }
 
@@ -496,27 +496,27 @@ internal unsafe partial class Module1 {
 
     internal static void PropagateBoundSheetAllocatorOnMove(std.BoundSheetAllocator* left, std.BoundSheetAllocator* right)
     {
-        dwx(right);
+        MoveBoundSheetAllocator(right);
     }
 
     internal static void PropagateFormatAllocatorOnMove(std.FormatAllocator* left, std.FormatAllocator* right)
     {
-        dwy(right);
+        MoveFormatAllocator(right);
     }
 
     internal static void PropagateStyleAllocatorOnMove(std.StyleAllocator* left, std.StyleAllocator* right)
     {
-        dwz(right);
+        MoveStyleAllocator(right);
     }
 
     internal static void PropagateXFAllocatorOnMove(std.XFAllocator* left, std.XFAllocator* right)
     {
-        dxa(right);
+        MoveXFAllocator(right);
     }
 
     internal static void PropagateFontAllocatorOnMove(std.FontAllocator* left, std.FontAllocator* right)
     {
-        dxb(right);
+        MoveFontAllocator(right);
     }
 
     internal static void DestroyUInt16Range(ushort* first, ushort* last, std.UInt16Allocator* allocator)
@@ -525,7 +525,7 @@ internal unsafe partial class Module1 {
 
     internal static void PropagateUInt16AllocatorOnMove(std.UInt16Allocator* left, std.UInt16Allocator* right)
     {
-        dxc(right);
+        MoveUInt16Allocator(right);
     }
 
     /// <summary>
@@ -534,14 +534,14 @@ internal unsafe partial class Module1 {
     internal static void DestroyLargeStringRange(YExcel.LargeString* first, YExcel.LargeString* last, std.LargeStringAllocator* allocator)
     {
         while (first != last) {
-            dxd(allocator, UnfancyLargeString(first));
+            DestroyLargeString(allocator, UnfancyLargeString(first));
             first = (YExcel.LargeString*)((int)first + 32);
         }
     }
 
     internal static void PropagateLargeStringAllocatorOnMove(std.LargeStringAllocator* left, std.LargeStringAllocator* right)
     {
-        dxe(right);
+        MoveLargeStringAllocator(right);
     }
 
     internal static void DestroyWideCharRange(char* first, char* last, std.WideCharAllocator* allocator)
@@ -575,7 +575,7 @@ internal unsafe partial class Module1 {
 
     internal static void PropagateUInt32AllocatorOnMove(std.UInt32Allocator* left, std.UInt32Allocator* right)
     {
-        dxi(right);
+        MoveUInt32Allocator(right);
     }
 
     internal static void DestroyCharRange(sbyte* first, sbyte* last, std.CharAllocator* allocator)
@@ -601,7 +601,7 @@ internal unsafe partial class Module1 {
     /// </summary>
     internal static void ConstructWideCharPointer(char** target, char** source)
     {
-        *(int*)PlacementNew(4, dxl(dxk(target))) = *(int*)dxm(source);
+        *(int*)PlacementNew(4, VoidifyWideCharPointer(AddressOfWideCharPointer(target))) = *(int*)ForwardWideCharPointer(source);
     }
 
     internal static void DestroyCharPointer(sbyte** target)
@@ -610,12 +610,12 @@ internal unsafe partial class Module1 {
 
     internal static void ConstructCharPointer(sbyte** target, sbyte** source)
     {
-        *(int*)PlacementNew(4, dxo(dxn(target))) = *(int*)dxp(source);
+        *(int*)PlacementNew(4, VoidifyCharPointer(AddressOfCharPointer(target))) = *(int*)ForwardCharPointer(source);
     }
 
     internal static void ConstructCharPointerFromConst(sbyte** target, sbyte** source)
     {
-        *(int*)PlacementNew(4, dxo(dxn(target))) = *(int*)dxq(source);
+        *(int*)PlacementNew(4, VoidifyCharPointer(AddressOfCharPointer(target))) = *(int*)ForwardCharPointerFromConst(source);
     }
 
     /// <summary>
@@ -624,7 +624,7 @@ internal unsafe partial class Module1 {
     internal static void DestroyCellRange(YExcel.BasicExcelCell* first, YExcel.BasicExcelCell* last, std.CellAllocator* allocator)
     {
         while (first != last) {
-            dxs(allocator, dxr(first));
+            DestroyCell(allocator, UnfancyCell(first));
             first = (YExcel.BasicExcelCell*)((int)first + 56);
         }
     }
@@ -635,7 +635,7 @@ internal unsafe partial class Module1 {
     internal static void DestroyCellVectorRange(std.CellVector* first, std.CellVector* last, std.CellVectorAllocator* allocator)
     {
         while (first != last) {
-            dxw(allocator, dxv(first));
+            DestroyCellVector(allocator, UnfancyCellVector(first));
             first = (std.CellVector*)((int)first + 12);
         }
     }
@@ -657,7 +657,7 @@ internal unsafe partial class Module1 {
     }
 
     /// <summary>
-    /// Chooses how to allocate by size. Requests of 4096 bytes or more go through dxx, and 1 to
+    /// Chooses how to allocate by size. Requests of 4096 bytes or more go through AllocateAlignedBigBlock, and 1 to
     /// 4095 bytes go through bmz. A request of zero bytes calls neither and returns null, so
     /// callers must accept a null block for an empty buffer.
     /// </summary>
@@ -666,7 +666,7 @@ internal unsafe partial class Module1 {
         void* result;
 
         if (bytes >= 4096) {
-            result = dxx(bytes);
+            result = AllocateAlignedBigBlock(bytes);
         } else if (bytes != 0) {
             result = (void*)bmz(bytes);
         } else {
@@ -701,7 +701,7 @@ internal unsafe partial class Module1 {
     internal static void DestroyRowBlockRange(YExcel.Worksheet.CellTable.RowBlock* first, YExcel.Worksheet.CellTable.RowBlock* last, std.RowBlockAllocator* allocator)
     {
         while (first != last) {
-            dxy(allocator, UnfancyRowBlock(first));
+            DestroyRowBlock(allocator, UnfancyRowBlock(first));
             first = (YExcel.Worksheet.CellTable.RowBlock*)((int)first + 80);
         }
     }
@@ -724,7 +724,7 @@ internal unsafe partial class Module1 {
     internal static void DestroyRefCountItemRange(RefCount.Item* first, RefCount.Item* last, std.RefCountItemAllocator* allocator)
     {
         while (first != last) {
-            dxz(allocator, UnfancyRefCountItem(first));
+            DestroyRefCountItem(allocator, UnfancyRefCountItem(first));
             first = (RefCount.Item*)((int)first + 4);
         }
     }
@@ -818,7 +818,7 @@ internal unsafe partial class Module1 {
 
     internal static void ConstructWideCharPointerFromConst(char** target, char** source)
     {
-        *(int*)PlacementNew(4, dxl(dxk(target))) = *(int*)dyg(source);
+        *(int*)PlacementNew(4, VoidifyWideCharPointer(AddressOfWideCharPointer(target))) = *(int*)ForwardWideCharPointerFromConst(source);
     }
 
     /// <summary>
@@ -1167,7 +1167,7 @@ internal unsafe partial class Module1 {
     /// </summary>
     internal static void CharTemporaryDispose(std.CharTemporary* temporary)
     {
-        DestroyChar(*(std.CharAllocator**)temporary, dwj(GetCharTemporaryValue(temporary)));
+        DestroyChar(*(std.CharAllocator**)temporary, AddressOfCharTemporaryValue(GetCharTemporaryValue(temporary)));
     }
 
     /// <summary>

@@ -222,7 +222,7 @@ internal partial class Module1
 
 	internal static unsafe void elf(std.CharBackoutGuard* _Args_0, sbyte* _Val)
 	{
-		dwh((std.CharAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyChar((sbyte*)*(int*)((nint)_Args_0 + 4)), emw(_Val));
+		ConstructCharCopy((std.CharAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyChar((sbyte*)*(int*)((nint)_Args_0 + 4)), emw(_Val));
 		*(int*)((nint)_Args_0 + 4) += 1;
 	}
 
@@ -620,13 +620,13 @@ internal partial class Module1
 
 	internal static unsafe void epa(std.CharBackoutGuard* _This, sbyte* _Val)
 	{
-		dwl((std.CharAllocator*)*(int*)((nint)_This + 8), UnfancyChar((sbyte*)*(int*)((nint)_This + 4)), emw(_Val));
+		ConstructCharForBackout((std.CharAllocator*)*(int*)((nint)_This + 8), UnfancyChar((sbyte*)*(int*)((nint)_This + 4)), emw(_Val));
 		*(int*)((nint)_This + 4) += 1;
 	}
 
 	internal static unsafe void epb(std.CellBackoutGuard* _This, YExcel.BasicExcelCell* _Val)
 	{
-		ConstructCell((std.CellAllocator*)*(int*)((nint)_This + 8), dxr((YExcel.BasicExcelCell*)*(int*)((nint)_This + 4)), ForwardCell(_Val));
+		ConstructCell((std.CellAllocator*)*(int*)((nint)_This + 8), UnfancyCell((YExcel.BasicExcelCell*)*(int*)((nint)_This + 4)), ForwardCell(_Val));
 		*(int*)((nint)_This + 4) += 56;
 	}
 
@@ -634,7 +634,7 @@ internal partial class Module1
 
 	internal static unsafe void epd(std.CellVectorBackoutGuard* _This, std.CellVector* _Val)
 	{
-		ConstructCellVector((std.CellVectorAllocator*)*(int*)((nint)_This + 8), dxv((std.CellVector*)*(int*)((nint)_This + 4)), ForwardCellVector(_Val));
+		ConstructCellVector((std.CellVectorAllocator*)*(int*)((nint)_This + 8), UnfancyCellVector((std.CellVector*)*(int*)((nint)_This + 4)), ForwardCellVector(_Val));
 		*(int*)((nint)_This + 4) += 12;
 	}
 

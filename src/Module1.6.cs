@@ -911,7 +911,7 @@ internal partial class Module1
     internal static unsafe std.StringMapPair* InitStringMapPair(std.StringMapPair* pair, std._One_then_variadic_args_t tag, std.WideStringLess* _Val1, std._Zero_then_variadic_args_t* rest)
     {
         ext(_Val1);
-        ewv((std.StringMapInnerPair*)pair, *dwt(rest));
+        ewv((std.StringMapInnerPair*)pair, *ForwardZeroThenVariadicArgs(rest));
         return pair;
     }
 
@@ -928,7 +928,7 @@ internal partial class Module1
     internal static unsafe std.IntMapPair* InitIntMapPair(std.IntMapPair* pair, std._One_then_variadic_args_t tag, std.IntLess* _Val1, std._Zero_then_variadic_args_t* rest)
     {
         exu(_Val1);
-        eww((std.IntMapInnerPair*)pair, *dwt(rest));
+        eww((std.IntMapInnerPair*)pair, *ForwardZeroThenVariadicArgs(rest));
         return pair;
     }
 

@@ -33,7 +33,7 @@ internal partial class Module1
 
     internal static unsafe void dhl(void* _Ptr, uint _Bytes)
     {
-        // Blocks of 4096 bytes and more came from dxx, which keeps bmz's address just before them.
+        // Blocks of 4096 bytes and more came from AllocateAlignedBigBlock, which keeps bmz's address just before them.
         if (_Bytes >= 4096)
         {
             _Ptr = (void*)*(int*)((byte*)_Ptr - 4);

@@ -194,7 +194,7 @@ internal partial class Module1
         uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 56);
         if (count != 0)
         {
-            YExcel.BasicExcelCell* storage = (YExcel.BasicExcelCell*)AllocateBytes(dzu(count));
+            YExcel.BasicExcelCell* storage = (YExcel.BasicExcelCell*)AllocateBytes(GetCellBlockSize(count));
             SetCellVectorData((std.CellVectorData*)self, storage, storage, (YExcel.BasicExcelCell*)((byte*)storage + (int)count * 56));
             *(int*)((byte*)self + 4) = (int)UninitializedCopyCells(self, (YExcel.BasicExcelCell*)*(int*)source, (YExcel.BasicExcelCell*)*(int*)((byte*)source + 4), storage);
         }
@@ -295,7 +295,7 @@ internal partial class Module1
     {
         if (target != source)
         {
-            dww(target, (YExcel.Worksheet.ColInfo*)*(int*)source, (YExcel.Worksheet.ColInfo*)*(int*)((byte*)source + 4), default);
+            AssignColInfoRange(target, (YExcel.Worksheet.ColInfo*)*(int*)source, (YExcel.Worksheet.ColInfo*)*(int*)((byte*)source + 4), default);
         }
         return target;
     }
@@ -304,7 +304,7 @@ internal partial class Module1
     {
         if (target != source)
         {
-            dxh(target, (uint*)*(int*)source, (uint*)*(int*)((byte*)source + 4), default);
+            AssignUInt32Range(target, (uint*)*(int*)source, (uint*)*(int*)((byte*)source + 4), default);
         }
         return target;
     }

@@ -18,7 +18,7 @@ internal partial class Module1
         int end = *(int*)((byte*)self + 8);
         uint oldSize = (uint)((last - first) / 56);
         uint newCapacity = GrowVectorCapacity((uint)((end - first) / 56), _Newsize, 76695844u);
-        YExcel.BasicExcelCell* storage = (YExcel.BasicExcelCell*)AllocateBytes(dzu(newCapacity));
+        YExcel.BasicExcelCell* storage = (YExcel.BasicExcelCell*)AllocateBytes(GetCellBlockSize(newCapacity));
         dkh(self, (YExcel.BasicExcelCell*)((byte*)storage + oldSize * 56u), _Newsize - oldSize, *_Val);
         UninitializedCopyCells(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)last, storage);
         if (first != 0)
@@ -71,7 +71,7 @@ internal partial class Module1
         int end = *(int*)((byte*)self + 8);
         uint oldSize = (uint)((last - first) / 356);
         uint newCapacity = GrowVectorCapacity((uint)((end - first) / 356), _Newsize, 12064514u);
-        YExcel.Worksheet* storage = (YExcel.Worksheet*)AllocateBytes(dzc(newCapacity));
+        YExcel.Worksheet* storage = (YExcel.Worksheet*)AllocateBytes(GetWorksheetBlockSize(newCapacity));
         dlf(self, (YExcel.Worksheet*)((byte*)storage + oldSize * 356u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 356, dest += 356)
@@ -148,7 +148,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 60);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 60);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 71582788u);
-        YExcel.Workbook.BoundSheet* storage = (YExcel.Workbook.BoundSheet*)AllocateBytes(eag(newCapacity));
+        YExcel.Workbook.BoundSheet* storage = (YExcel.Workbook.BoundSheet*)AllocateBytes(GetBoundSheetBlockSize(newCapacity));
         dnb(self, (YExcel.Workbook.BoundSheet*)((byte*)storage + oldSize * 60u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 60, dest += 60)
@@ -176,7 +176,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 76);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 76);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 56512727u);
-        YExcel.Workbook.Style* storage = (YExcel.Workbook.Style*)AllocateBytes(eaj(newCapacity));
+        YExcel.Workbook.Style* storage = (YExcel.Workbook.Style*)AllocateBytes(GetStyleBlockSize(newCapacity));
         dnu(self, (YExcel.Workbook.Style*)((byte*)storage + oldSize * 76u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 76, dest += 76)
@@ -204,7 +204,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 64);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 64);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 67108863u);
-        YExcel.Workbook.XF* storage = (YExcel.Workbook.XF*)AllocateBytes(eaq(newCapacity));
+        YExcel.Workbook.XF* storage = (YExcel.Workbook.XF*)AllocateBytes(GetXFBlockSize(newCapacity));
         doe(self, (YExcel.Workbook.XF*)((byte*)storage + oldSize * 64u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 64, dest += 64)
@@ -232,7 +232,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 68);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 68);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 63161283u);
-        YExcel.Workbook.Font* storage = (YExcel.Workbook.Font*)AllocateBytes(eau(newCapacity));
+        YExcel.Workbook.Font* storage = (YExcel.Workbook.Font*)AllocateBytes(GetFontBlockSize(newCapacity));
         doo(self, (YExcel.Workbook.Font*)((byte*)storage + oldSize * 68u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 68, dest += 68)
@@ -262,7 +262,7 @@ internal partial class Module1
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
         ushort* storage = (ushort*)AllocateBytes(Get2ByteBlockSize(newCapacity));
         doz(self, storage + oldSize, _Newsize - oldSize, *_Val);
-        eaz(self, (ushort*)first, (ushort*)last, storage);
+        UninitializedCopyUInt16s(self, (ushort*)first, (ushort*)last, storage);
         if (first != 0)
         {
             cqg(self, (ushort*)first, (ushort*)last);
@@ -284,7 +284,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 32);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 32);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 134217727u);
-        YExcel.LargeString* storage = (YExcel.LargeString*)AllocateBytes(dyv(newCapacity));
+        YExcel.LargeString* storage = (YExcel.LargeString*)AllocateBytes(GetLargeStringBlockSize(newCapacity));
         dpi(self, (YExcel.LargeString*)((byte*)storage + oldSize * 32u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 32, dest += 32)
@@ -363,7 +363,7 @@ internal partial class Module1
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 1073741823u);
         uint* storage = (uint*)AllocateBytes(Get4ByteBlockSize(newCapacity));
         dpx(self, storage + oldSize, _Newsize - oldSize, *_Val);
-        ebl(self, (uint*)first, (uint*)last, storage);
+        UninitializedCopyUInt32s(self, (uint*)first, (uint*)last, storage);
         if (first != 0)
         {
             cqz(self, (uint*)first, (uint*)last);
@@ -442,7 +442,7 @@ internal partial class Module1
             DeallocateColInfos(ColInfoAllocatorFromVector(self), (YExcel.Worksheet.ColInfo*)first, capacity);
             InitEmptyVectorData((std.CellVectorData*)self);
         }
-        YExcel.Worksheet.ColInfo* storage = (YExcel.Worksheet.ColInfo*)AllocateBytes(eac(newCapacity));
+        YExcel.Worksheet.ColInfo* storage = (YExcel.Worksheet.ColInfo*)AllocateBytes(GetColInfoBlockSize(newCapacity));
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage;
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 52u);
@@ -601,7 +601,7 @@ internal partial class Module1
         return (YExcel.Workbook.Font*)slot;
     }
 
-    internal static unsafe ushort* doz(std.UInt16Vector* self, ushort* _Dest, uint _Count, std._Value_init_tag _Val) => eax(_Dest, _Count, cqd(self));
+    internal static unsafe ushort* doz(std.UInt16Vector* self, ushort* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructUInt16s(_Dest, _Count, cqd(self));
 
     internal static unsafe YExcel.LargeString* dpi(std.LargeStringVector* self, YExcel.LargeString* _Dest, uint _Count, std._Value_init_tag _Val)
     {
@@ -619,13 +619,13 @@ internal partial class Module1
         return _Dest + _Count;
     }
 
-    internal static unsafe char* dpp(std.WideCharVector* self, char* _Dest, uint _Count, std._Value_init_tag _Val) => ebd(_Dest, _Count, gbg(self));
+    internal static unsafe char* dpp(std.WideCharVector* self, char* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructWideChars(_Dest, _Count, gbg(self));
 
-    internal static unsafe uint* dpx(std.UInt32Vector* self, uint* _Dest, uint _Count, std._Value_init_tag _Val) => ebh(_Dest, _Count, UInt32AllocatorFromVector(self));
+    internal static unsafe uint* dpx(std.UInt32Vector* self, uint* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructUInt32s(_Dest, _Count, UInt32AllocatorFromVector(self));
 
-    internal static unsafe sbyte* dqe(std.CharVector* self, sbyte* _Dest, uint _Count, sbyte* _Val) => ebn(_Dest, _Count, _Val, gbi(self));
+    internal static unsafe sbyte* dqe(std.CharVector* self, sbyte* _Dest, uint _Count, sbyte* _Val) => UninitializedFillChars(_Dest, _Count, _Val, gbi(self));
 
-    internal static unsafe sbyte* dqe(std.CharVector* self, sbyte* _Dest, uint _Count, std._Value_init_tag _Val) => ebm(_Dest, _Count, gbi(self));
+    internal static unsafe sbyte* dqe(std.CharVector* self, sbyte* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructChars(_Dest, _Count, gbi(self));
 
     internal static unsafe RefCount.Entry* dik(RefCount.Entry* _First, RefCount.Entry* _Last, RefCount.Entry* _Dest, std.RefCountEntryAllocator* _Al)
     {

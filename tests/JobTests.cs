@@ -151,7 +151,7 @@ public unsafe class JobTests
 
         uint* values = stackalloc uint[] { 10, 20, 30 };
         var index = Zero(12);
-        Module1.dxh((std.UInt32Vector*)index, values, values + 3, default);
+        Module1.AssignUInt32Range((std.UInt32Vector*)index, values, values + 3, default);
         var other = Zero(12);
         Module1.MoveUInt32Storage((std.UInt32VectorData*)other, (std.UInt32VectorData*)index);
         Assert.Equal(0, *(int*)index);
@@ -197,12 +197,12 @@ public unsafe class JobTests
         var guard = Zero(12);
         Module1.RefCountItemBackoutGuardInit((std.RefCountItemBackoutGuard*)guard, items, null);
         Module1.ejn((std.RefCountItemBackoutGuard*)guard, owner);
-        Module1.dyl((std.RefCountItemBackoutGuard*)guard, owner);
+        Module1.EmplaceBackRefCountItem((std.RefCountItemBackoutGuard*)guard, owner);
         Assert.Equal(3, *block);
         Assert.Equal((int)block, *(int*)((byte*)items + 4));
         Module1.RefCountItemBackoutGuardDispose((std.RefCountItemBackoutGuard*)guard);
         Assert.Equal(1, *block);
         Module1.DeallocateRefCountItems(null, items, 2);
-        Module1.ece(owner, 0);
+        Module1.DeleteRefCountItem(owner, 0);
     }
 }

@@ -219,16 +219,16 @@ public unsafe class RuleTests
 
         var shorter = Zero(12);
         var longer = Zero(12);
-        Module1.dxf((std.WideCharVector*)shorter, low, low + 1, default);
-        Module1.dxf((std.WideCharVector*)longer, low, low + 2, default);
+        Module1.AssignWideCharRange((std.WideCharVector*)shorter, low, low + 1, default);
+        Module1.AssignWideCharRange((std.WideCharVector*)longer, low, low + 2, default);
         Assert.True(Module1.elp((std.WideCharVector*)shorter, (std.WideCharVector*)longer));
         Assert.False(Module1.elp((std.WideCharVector*)longer, (std.WideCharVector*)shorter));
-        Module1.dxf((std.WideCharVector*)shorter, high + 1, high + 2, default);
+        Module1.AssignWideCharRange((std.WideCharVector*)shorter, high + 1, high + 2, default);
         Assert.False(Module1.elp((std.WideCharVector*)shorter, (std.WideCharVector*)longer));
         var bytes = Zero(12);
         var more = Zero(12);
-        Module1.dxj((std.CharVector*)bytes, minus, minus + 1, default);
-        Module1.dxj((std.CharVector*)more, minus + 1, minus + 2, default);
+        Module1.AssignCharRange((std.CharVector*)bytes, minus, minus + 1, default);
+        Module1.AssignCharRange((std.CharVector*)more, minus + 1, minus + 2, default);
         Assert.True(Module1.elq((std.CharVector*)bytes, (std.CharVector*)more));
     }
 
@@ -275,12 +275,12 @@ public unsafe class RuleTests
     {
         var list = Zero(12);
         sbyte* text = stackalloc sbyte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-        Module1.dxj((std.CharVector*)list, text, text + 3, default);
-        Module1.dxj((std.CharVector*)list, text, text + 9, default);
+        Module1.AssignCharRange((std.CharVector*)list, text, text + 3, default);
+        Module1.AssignCharRange((std.CharVector*)list, text, text + 9, default);
         Assert.Equal(9, Count(list, 1));
         Assert.Equal(9, *(sbyte*)At(list, 8, 1));
         int block = *(int*)list;
-        Module1.dxj((std.CharVector*)list, text + 5, text + 7, default);
+        Module1.AssignCharRange((std.CharVector*)list, text + 5, text + 7, default);
         Assert.Equal(2, Count(list, 1));
         Assert.Equal(block, *(int*)list);
         Assert.Equal(7, *(sbyte*)At(list, 1, 1));
@@ -288,9 +288,9 @@ public unsafe class RuleTests
         var infos = Zero(12);
         var source = Zero(3 * 52);
         source[2 * 52 + 40] = 5;
-        Module1.dww((std.ColInfoVector*)infos, (YExcel.Worksheet.ColInfo*)source, (YExcel.Worksheet.ColInfo*)(source + 3 * 52), default);
+        Module1.AssignColInfoRange((std.ColInfoVector*)infos, (YExcel.Worksheet.ColInfo*)source, (YExcel.Worksheet.ColInfo*)(source + 3 * 52), default);
         Assert.Equal(5, At(infos, 2, 52)[40]);
-        Module1.dww((std.ColInfoVector*)infos, (YExcel.Worksheet.ColInfo*)(source + 52), (YExcel.Worksheet.ColInfo*)(source + 3 * 52), default);
+        Module1.AssignColInfoRange((std.ColInfoVector*)infos, (YExcel.Worksheet.ColInfo*)(source + 52), (YExcel.Worksheet.ColInfo*)(source + 3 * 52), default);
         Assert.Equal(2, Count(infos, 52));
         Assert.Equal(5, At(infos, 1, 52)[40]);
     }
@@ -305,8 +305,8 @@ public unsafe class RuleTests
         Assert.Equal(0, *(int*)sheets);
         var values = Zero(12);
         Assert.Throws<OutOfMemoryException>(() => Module1.ResizeUInt32Vector((std.UInt32Vector*)values, 0x40000000, tag));
-        Assert.Throws<OutOfMemoryException>(() => Module1.dzu(76695845));
-        Assert.Equal(76695844u * 56, Module1.dzu(76695844));
+        Assert.Throws<OutOfMemoryException>(() => Module1.GetCellBlockSize(76695845));
+        Assert.Equal(76695844u * 56, Module1.GetCellBlockSize(76695844));
     }
 
     [Fact]
@@ -375,6 +375,6 @@ public unsafe class RuleTests
         var copy = (RefCount.Item*)Zero(4);
         Module1.ConstructRefCountItem(null, copy, none);
         Assert.Equal(0, *(int*)copy);
-        Module1.ece(copy, 0);
+        Module1.DeleteRefCountItem(copy, 0);
     }
 }
