@@ -72,11 +72,11 @@ internal static unsafe class Program
 
         // J7: a worksheet copied; the copy has its own index list.
         var sheet = Zero(356);
-        Module1.enf(null, (YExcel.Worksheet*)sheet);
+        Module1.ConstructDefaultWorksheet(null, (YExcel.Worksheet*)sheet);
         Module1.ResizeUInt32Vector((std.UInt32Vector*)(sheet + 112), 3, &tag);
         *(uint*)At(sheet + 112, 2, 4) = 99;
         var sheetCopy = Zero(356);
-        Module1.eoh(null, (YExcel.Worksheet*)sheetCopy, (YExcel.Worksheet*)sheet);
+        Module1.CopyConstructWorksheet(null, (YExcel.Worksheet*)sheetCopy, (YExcel.Worksheet*)sheet);
         *(uint*)At(sheetCopy + 112, 2, 4) = 1;
         Console.WriteLine($"J7 worksheet: copy index [2] = {*(uint*)At(sheetCopy + 112, 2, 4)}, original still {*(uint*)At(sheet + 112, 2, 4)}");
         Module1.DeleteWorksheet((YExcel.Worksheet*)sheetCopy, 1);

@@ -1107,7 +1107,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static std.UInt16VectorPair* InitUInt16VectorPairWithAllocator(std.UInt16VectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.UInt16Allocator* _Val1)
     {
-        ekl(_Val1);
+        ForwardUInt16Allocator(_Val1);
         dos((std.UInt16VectorData*)__unnamed000);
         return __unnamed000;
     }

@@ -117,7 +117,7 @@ internal unsafe partial class Module1 {
 
     internal static std.UInt32VectorPair* InitUInt32VectorPairFromConstAllocator(std.UInt32VectorPair* pair, std._One_then_variadic_args_t tag, std.UInt32Allocator* allocator)
     {
-        ekz(allocator);
+        ForwardUInt32Allocator(allocator);
         dpq((std.UInt32VectorData*)pair);
         return pair;
     }
@@ -243,7 +243,7 @@ internal unsafe partial class Module1 {
         std.CharVectorData* storage;
         storage = (std.CharVectorData*)vector;
         end = (sbyte**)((int)storage + 4);
-        ConstructCharCopy(gbi(vector), UnfancyChar(*end), emw(value));
+        ConstructCharCopy(gbi(vector), UnfancyChar(*end), ForwardNarrowChar(value));
         crd(vector, *end, *end);
         *end = *end + 1;
     }

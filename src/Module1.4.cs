@@ -5,7 +5,7 @@ internal partial class Module1 {
   /// Builds one byte at _Ptr with a 1-byte placement new. _0 is not read.
   /// </summary>
   internal static unsafe void ConstructCharCopy(std.CharAllocator* _0, sbyte* _Ptr, sbyte* _P0) {
-   *(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *emw(_P0);
+   *(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *ForwardNarrowChar(_P0);
   }
 
   /// <summary>
@@ -13,7 +13,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe std.CharTemporary* CharTemporaryInit(std.CharTemporary* _This, std.CharAllocator* _Al_, sbyte* _Alloc) {
    *(std.CharAllocator**)_This = _Al_;
-   ConstructCharCopy(*(std.CharAllocator**)_This, AddressOfCharTemporaryValue(GetCharTemporaryValue(_This)), emw(_Alloc));
+   ConstructCharCopy(*(std.CharAllocator**)_This, AddressOfCharTemporaryValue(GetCharTemporaryValue(_This)), ForwardNarrowChar(_Alloc));
    return _This;
   }
 
@@ -30,7 +30,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void ConstructCharForBackout(std.CharAllocator* _0, sbyte* _Ptr, sbyte* _P0) {
-   *(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *(sbyte*)emw(_P0);
+   *(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *(sbyte*)ForwardNarrowChar(_P0);
   }
 
   internal static unsafe sbyte* CopyCharsUnchecked(sbyte* _First, sbyte* _Last, sbyte* _Dest) {
@@ -319,11 +319,11 @@ internal partial class Module1 {
   /// Builds one 4-byte pointer slot at _Obj and copies the value read through _P0.
   /// </summary>
   internal static unsafe void ConstructOpaquePointer(std.hu** _Obj, std.hu** _P0) {
-   *(int*)PlacementNew(4u, eiq(emp(_Obj))) = *(int*)emp(_P0);
+   *(int*)PlacementNew(4u, eiq(ForwardOpaquePointer(_Obj))) = *(int*)ForwardOpaquePointer(_P0);
   }
 
   internal static unsafe void ConstructOpaquePointer(std.hw** _Obj, std.hw** _P0) {
-   *(int*)PlacementNew(4u, eis(emt(_Obj))) = *(int*)emt(_P0);
+   *(int*)PlacementNew(4u, eis(ForwardOpaquePointer(_Obj))) = *(int*)ForwardOpaquePointer(_P0);
   }
 
   internal static unsafe std.CellVector* UnfancyCellVector(std.CellVector* _Ptr) {
@@ -536,12 +536,12 @@ internal partial class Module1 {
   }
 
   /// <summary>
-  /// Builds the vector body from three pointers (first, last, end of capacity) read through ejh, in
+  /// Builds the vector body from three pointers (first, last, end of capacity) read through ForwardMergedCellPointer, in
   /// that order.
   /// </summary>
   internal static unsafe std.MergedCellVectorPair* InitMergedCellVectorPairFromPointers(std.MergedCellVectorPair* _This, std._One_then_variadic_args_t _0, std.MergedCellAllocator* __first_val1, YExcel.Worksheet.MergedCells.MergedCell** __first_val, YExcel.Worksheet.MergedCells.MergedCell** _0_0_, YExcel.Worksheet.MergedCells.MergedCell** _P0) {
-   ejg(__first_val1);
-   dlj((std.MergedCellVectorData*)_This, *(int*)ejh(__first_val), *(int*)ejh(_0_0_), *(int*)ejh(_P0));
+   ForwardMergedCellAllocator(__first_val1);
+   dlj((std.MergedCellVectorData*)_This, *(int*)ForwardMergedCellPointer(__first_val), *(int*)ForwardMergedCellPointer(_0_0_), *(int*)ForwardMergedCellPointer(_P0));
    return _This;
   }
 
@@ -565,13 +565,13 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.RowBlockVectorPair* InitRowBlockVectorPairFromPointers(std.RowBlockVectorPair* _This, std._One_then_variadic_args_t _0, std.RowBlockAllocator* __first_val1, YExcel.Worksheet.CellTable.RowBlock** __first_val, YExcel.Worksheet.CellTable.RowBlock** _0_0_, YExcel.Worksheet.CellTable.RowBlock** _P0) {
-   ejl(__first_val1);
-   dlo((std.RowBlockVectorData*)_This, *(int*)ejm(__first_val), *(int*)ejm(_0_0_), *(int*)ejm(_P0));
+   ForwardRowBlockAllocator(__first_val1);
+   dlo((std.RowBlockVectorData*)_This, *(int*)ForwardRowBlockPointer(__first_val), *(int*)ForwardRowBlockPointer(_0_0_), *(int*)ForwardRowBlockPointer(_P0));
    return _This;
   }
 
   internal static unsafe std.RefCountItemVectorPair* InitEmptyRefCountItemVectorPair(std.RefCountItemVectorPair* _This, std._One_then_variadic_args_t _0, std.RefCountItemAllocator* __first_val1) {
-   ejo(__first_val1);
+   PassRefCountItemAllocator(__first_val1);
    dlu((std.RefCountItemVectorData*)_This);
    return _This;
   }
@@ -589,7 +589,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.RowVectorPair* InitEmptyRowVectorPair(std.RowVectorPair* _This, std._One_then_variadic_args_t _0, std.RowAllocator* __first_val1) {
-   ejr(__first_val1);
+   PassRowAllocator(__first_val1);
    dly((std.RowVectorData*)_This);
    return _This;
   }
@@ -641,8 +641,8 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.ColInfoVectorPair* InitColInfoVectorPairFromPointers(std.ColInfoVectorPair* _This, std._One_then_variadic_args_t _0, std.ColInfoAllocator* __first_val1, YExcel.Worksheet.ColInfo** __first_val, YExcel.Worksheet.ColInfo** _0_0_, YExcel.Worksheet.ColInfo** _P0) {
-   ejv(__first_val1);
-   dml((std.ColInfoVectorData*)_This, *(int*)ejw(__first_val), *(int*)ejw(_0_0_), *(int*)ejw(_P0));
+   ForwardColInfoAllocator(__first_val1);
+   dml((std.ColInfoVectorData*)_This, *(int*)ForwardColInfoPointer(__first_val), *(int*)ForwardColInfoPointer(_0_0_), *(int*)ForwardColInfoPointer(_P0));
    return _This;
   }
 
@@ -774,7 +774,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.UInt16VectorPair* InitEmptyUInt16VectorPairWithAllocator(std.UInt16VectorPair* _This, std._One_then_variadic_args_t _0, std.UInt16Allocator* __first_val1) {
-   ekl(__first_val1);
+   ForwardUInt16Allocator(__first_val1);
    dos((std.UInt16VectorData*)_This);
    return _This;
   }
@@ -825,8 +825,8 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.UInt32VectorPair* InitUInt32VectorPairFromPointers(std.UInt32VectorPair* _This, std._One_then_variadic_args_t _0, std.UInt32Allocator* __first_val1, uint** __first_val, uint** _0_0_, uint** _P0) {
-   ekz(__first_val1);
-   dpq((std.UInt32VectorData*)_This, *(int*)ela(__first_val), *(int*)ela(_0_0_), *(int*)ela(_P0));
+   ForwardUInt32Allocator(__first_val1);
+   dpq((std.UInt32VectorData*)_This, *(int*)ForwardUInt32Pointer(__first_val), *(int*)ForwardUInt32Pointer(_0_0_), *(int*)ForwardUInt32Pointer(_P0));
    return _This;
   }
 
@@ -834,7 +834,7 @@ internal partial class Module1 {
   /// The same body built with no pointers passed to dpq.
   /// </summary>
   internal static unsafe std.UInt32VectorPair* InitEmptyUInt32VectorPairWithAllocator(std.UInt32VectorPair* _This, std._One_then_variadic_args_t _0, std.UInt32Allocator* __first_val1) {
-   ekz(__first_val1);
+   ForwardUInt32Allocator(__first_val1);
    dpq((std.UInt32VectorData*)_This);
    return _This;
   }

@@ -185,7 +185,7 @@ internal partial class Module1
 
     internal static unsafe std.MergedCellVectorPair* InitMergedCellVectorPair(std.MergedCellVectorPair* pair, std._One_then_variadic_args_t tag, std.MergedCellAllocator* _Val1)
     {
-        ejg(_Val1);
+        ForwardMergedCellAllocator(_Val1);
         dlj((std.MergedCellVectorData*)pair);
         return pair;
     }
@@ -197,7 +197,7 @@ internal partial class Module1
 
     internal static unsafe std.RowBlockVectorPair* InitRowBlockVectorPair(std.RowBlockVectorPair* pair, std._One_then_variadic_args_t tag, std.RowBlockAllocator* _Val1)
     {
-        ejl(_Val1);
+        ForwardRowBlockAllocator(_Val1);
         dlo((std.RowBlockVectorData*)pair);
         return pair;
     }
@@ -229,7 +229,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.RefCountItemVectorPair* InitRefCountItemVectorPair(std.RefCountItemVectorPair* pair, std._One_then_variadic_args_t tag, std.RefCountItemAllocator* _Val1, RefCount.Item** first, RefCount.Item** last, RefCount.Item** end)
     {
-        ejo(_Val1);
+        PassRefCountItemAllocator(_Val1);
         SetRefCountItemVectorData((std.RefCountItemVectorData*)pair, (RefCount.Item*)(*(int*)ForwardRefCountItemPointer(first)), (RefCount.Item*)(*(int*)ForwardRefCountItemPointer(last)), (RefCount.Item*)(*(int*)ForwardRefCountItemPointer(end)));
         return pair;
     }
@@ -248,14 +248,14 @@ internal partial class Module1
 
     internal static unsafe std.RowVectorPair* InitRowVectorPair(std.RowVectorPair* pair, std._One_then_variadic_args_t tag, std.RowAllocator* _Val1, YExcel.Worksheet.CellTable.RowBlock.Row** first, YExcel.Worksheet.CellTable.RowBlock.Row** last, YExcel.Worksheet.CellTable.RowBlock.Row** end)
     {
-        ejr(_Val1);
+        PassRowAllocator(_Val1);
         SetRowVectorData((std.RowVectorData*)pair, (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(first)), (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(last)), (YExcel.Worksheet.CellTable.RowBlock.Row*)(*(int*)ForwardRowPointer(end)));
         return pair;
     }
 
     internal static unsafe std.ColInfoVectorPair* InitColInfoVectorPair(std.ColInfoVectorPair* pair, std._One_then_variadic_args_t tag, std.ColInfoAllocator* _Val1)
     {
-        ejv(_Val1);
+        ForwardColInfoAllocator(_Val1);
         dml((std.ColInfoVectorData*)pair);
         return pair;
     }
@@ -269,7 +269,7 @@ internal partial class Module1
 
     internal static unsafe std.UInt16VectorPair* InitUShortVectorPair(std.UInt16VectorPair* pair, std._One_then_variadic_args_t tag, std.UInt16Allocator* _Val1, ushort** first, ushort** last, ushort** end)
     {
-        ekl(_Val1);
+        ForwardUInt16Allocator(_Val1);
         SetUShortVectorData((std.UInt16VectorData*)pair, (ushort*)(*(int*)ForwardUShortPointer(first)), (ushort*)(*(int*)ForwardUShortPointer(last)), (ushort*)(*(int*)ForwardUShortPointer(end)));
         return pair;
     }

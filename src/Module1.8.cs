@@ -316,7 +316,7 @@ internal partial class Module1
         uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 12);
         if (count != 0)
         {
-            epm(self, count);
+            BuyMergedCellStorage(self, count);
             *(int*)((byte*)self + 4) = (int)UninitializedCopyMergedCells(self, (YExcel.Worksheet.MergedCells.MergedCell*)*(int*)source, (YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((byte*)source + 4), (YExcel.Worksheet.MergedCells.MergedCell*)*(int*)self);
         }
         return self;
@@ -354,7 +354,7 @@ internal partial class Module1
                 dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
                 InitEmptyVectorData((std.CellVectorData*)self);
             }
-            epm(self, count);
+            BuyMergedCellStorage(self, count);
         }
         *(int*)((byte*)self + 4) = (int)UninitializedCopyMergedCells(self, (YExcel.Worksheet.MergedCells.MergedCell*)*(int*)_Right, (YExcel.Worksheet.MergedCells.MergedCell*)*(int*)((byte*)_Right + 4), (YExcel.Worksheet.MergedCells.MergedCell*)*(int*)self);
         return self;

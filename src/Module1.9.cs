@@ -76,7 +76,7 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 356, dest += 356)
         {
-            eoh((std.WorksheetAllocator*)self, (YExcel.Worksheet*)dest, (YExcel.Worksheet*)src);
+            CopyConstructWorksheet((std.WorksheetAllocator*)self, (YExcel.Worksheet*)dest, (YExcel.Worksheet*)src);
         }
         if (first != 0)
         {
@@ -123,7 +123,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 8);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 8);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 536870911u);
-        YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* storage = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)AllocateBytes(elr(newCapacity));
+        YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* storage = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)AllocateBytes(GetXfrkBlockSize(newCapacity));
         dmj(self, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)((byte*)storage + oldSize * 8u), _Newsize - oldSize, *_Val);
         // An XFRK is 8 plain bytes, so the old elements move as one block.
         memmove(storage, (void*)first, (uint)(last - first));
@@ -153,7 +153,7 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 60, dest += 60)
         {
-            eon(cpj(self), (YExcel.Workbook.BoundSheet*)dest, (YExcel.Workbook.BoundSheet*)src);
+            CopyConstructBoundSheet(cpj(self), (YExcel.Workbook.BoundSheet*)dest, (YExcel.Workbook.BoundSheet*)src);
         }
         if (first != 0)
         {
@@ -181,7 +181,7 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 76, dest += 76)
         {
-            eor(cpr(self), (YExcel.Workbook.Style*)dest, (YExcel.Workbook.Style*)src);
+            CopyConstructStyle(cpr(self), (YExcel.Workbook.Style*)dest, (YExcel.Workbook.Style*)src);
         }
         if (first != 0)
         {
@@ -209,7 +209,7 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 64, dest += 64)
         {
-            eot(cpv(self), (YExcel.Workbook.XF*)dest, (YExcel.Workbook.XF*)src);
+            CopyConstructXF(cpv(self), (YExcel.Workbook.XF*)dest, (YExcel.Workbook.XF*)src);
         }
         if (first != 0)
         {
@@ -237,7 +237,7 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 68, dest += 68)
         {
-            eov(cpz(self), (YExcel.Workbook.Font*)dest, (YExcel.Workbook.Font*)src);
+            CopyConstructFont(cpz(self), (YExcel.Workbook.Font*)dest, (YExcel.Workbook.Font*)src);
         }
         if (first != 0)
         {
@@ -289,7 +289,7 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 32, dest += 32)
         {
-            enw(LargeStringAllocatorFromBase((std.LargeStringVectorPair*)self), (YExcel.LargeString*)dest, (YExcel.LargeString*)src);
+            MoveConstructLargeString(LargeStringAllocatorFromBase((std.LargeStringVectorPair*)self), (YExcel.LargeString*)dest, (YExcel.LargeString*)src);
         }
         if (first != 0)
         {
@@ -513,7 +513,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 56)
         {
-            enc(css(self), (YExcel.BasicExcelCell*)slot);
+            ConstructDefaultCell(css(self), (YExcel.BasicExcelCell*)slot);
         }
         return (YExcel.BasicExcelCell*)slot;
     }
@@ -526,7 +526,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 12)
         {
-            ene(MapAllocatorFromBase((std.CellVectorVectorPair*)self), (std.CellVector*)slot, _Val);
+            CopyConstructCellVector(MapAllocatorFromBase((std.CellVectorVectorPair*)self), (std.CellVector*)slot, _Val);
         }
         return (std.CellVector*)slot;
     }
@@ -536,7 +536,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 356)
         {
-            enf((std.WorksheetAllocator*)self, (YExcel.Worksheet*)slot);
+            ConstructDefaultWorksheet((std.WorksheetAllocator*)self, (YExcel.Worksheet*)slot);
         }
         return (YExcel.Worksheet*)slot;
     }
@@ -556,7 +556,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 8)
         {
-            enm(XfrkAllocatorFromVector(self), (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)slot);
+            ConstructDefaultXfrk(XfrkAllocatorFromVector(self), (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)slot);
         }
         return (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)slot;
     }
@@ -566,7 +566,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 60)
         {
-            enp(cpj(self), (YExcel.Workbook.BoundSheet*)slot);
+            ConstructDefaultBoundSheet(cpj(self), (YExcel.Workbook.BoundSheet*)slot);
         }
         return (YExcel.Workbook.BoundSheet*)slot;
     }
@@ -576,7 +576,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 76)
         {
-            enq(cpr(self), (YExcel.Workbook.Style*)slot);
+            ConstructDefaultStyle(cpr(self), (YExcel.Workbook.Style*)slot);
         }
         return (YExcel.Workbook.Style*)slot;
     }
@@ -586,7 +586,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 64)
         {
-            enr(cpv(self), (YExcel.Workbook.XF*)slot);
+            ConstructDefaultXF(cpv(self), (YExcel.Workbook.XF*)slot);
         }
         return (YExcel.Workbook.XF*)slot;
     }
@@ -596,7 +596,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 68)
         {
-            ens(cpz(self), (YExcel.Workbook.Font*)slot);
+            ConstructDefaultFont(cpz(self), (YExcel.Workbook.Font*)slot);
         }
         return (YExcel.Workbook.Font*)slot;
     }
@@ -608,7 +608,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 32)
         {
-            enx(LargeStringAllocatorFromBase((std.LargeStringVectorPair*)self), (YExcel.LargeString*)slot);
+            ConstructDefaultLargeString(LargeStringAllocatorFromBase((std.LargeStringVectorPair*)self), (YExcel.LargeString*)slot);
         }
         return (YExcel.LargeString*)slot;
     }
@@ -662,7 +662,7 @@ internal partial class Module1
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 56, dest += 56)
         {
-            eoj(_Al, (YExcel.Worksheet.CellTable.RowBlock.Row*)dest, (YExcel.Worksheet.CellTable.RowBlock.Row*)src);
+            CopyConstructRow(_Al, (YExcel.Worksheet.CellTable.RowBlock.Row*)dest, (YExcel.Worksheet.CellTable.RowBlock.Row*)src);
         }
         return (YExcel.Worksheet.CellTable.RowBlock.Row*)dest;
     }
@@ -692,7 +692,7 @@ internal partial class Module1
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 52, dest += 52)
         {
-            eol(ColInfoAllocatorFromVector(self), (YExcel.Worksheet.ColInfo*)dest, (YExcel.Worksheet.ColInfo*)src);
+            CopyConstructColInfo(ColInfoAllocatorFromVector(self), (YExcel.Worksheet.ColInfo*)dest, (YExcel.Worksheet.ColInfo*)src);
         }
         return (YExcel.Worksheet.ColInfo*)dest;
     }
@@ -710,7 +710,7 @@ internal partial class Module1
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 52, dest += 52)
         {
-            emc((YExcel.Worksheet.ColInfo*)dest, (YExcel.Worksheet.ColInfo*)src);
+            CopyColInfo((YExcel.Worksheet.ColInfo*)dest, (YExcel.Worksheet.ColInfo*)src);
         }
         return (YExcel.Worksheet.ColInfo*)dest;
     }

@@ -165,7 +165,7 @@ public unsafe class JobTests
     public void J7_WorksheetCopyOwnsItsLists()
     {
         var sheet = (byte*)Zero(356);
-        Module1.enf(null, (YExcel.Worksheet*)sheet);
+        Module1.ConstructDefaultWorksheet(null, (YExcel.Worksheet*)sheet);
         std._Value_init_tag tag;
         Module1.ResizeUInt32Vector((std.UInt32Vector*)(sheet + 112), 3, &tag);
         *(uint*)At(sheet + 112, 2, 4) = 99;
@@ -173,7 +173,7 @@ public unsafe class JobTests
         *(int*)(sheet + 176 + 40) = 12;
 
         var copy = (byte*)Zero(356);
-        Module1.eoh(null, (YExcel.Worksheet*)copy, (YExcel.Worksheet*)sheet);
+        Module1.CopyConstructWorksheet(null, (YExcel.Worksheet*)copy, (YExcel.Worksheet*)sheet);
         Assert.Equal(12, *(int*)(copy + 176 + 40));
         Assert.Equal(99u, *(uint*)At(copy + 112, 2, 4));
         Assert.Equal(2, Count(copy + 232, 80));
@@ -196,7 +196,7 @@ public unsafe class JobTests
         var items = Module1.AllocateRefCountItems(null, 2);
         var guard = Zero(12);
         Module1.RefCountItemBackoutGuardInit((std.RefCountItemBackoutGuard*)guard, items, null);
-        Module1.ejn((std.RefCountItemBackoutGuard*)guard, owner);
+        Module1.AppendMovedRefCountItem((std.RefCountItemBackoutGuard*)guard, owner);
         Module1.EmplaceBackRefCountItem((std.RefCountItemBackoutGuard*)guard, owner);
         Assert.Equal(3, *block);
         Assert.Equal((int)block, *(int*)((byte*)items + 4));

@@ -221,15 +221,15 @@ public unsafe class RuleTests
         var longer = Zero(12);
         Module1.AssignWideCharRange((std.WideCharVector*)shorter, low, low + 1, default);
         Module1.AssignWideCharRange((std.WideCharVector*)longer, low, low + 2, default);
-        Assert.True(Module1.elp((std.WideCharVector*)shorter, (std.WideCharVector*)longer));
-        Assert.False(Module1.elp((std.WideCharVector*)longer, (std.WideCharVector*)shorter));
+        Assert.True(Module1.LessWideCharVector((std.WideCharVector*)shorter, (std.WideCharVector*)longer));
+        Assert.False(Module1.LessWideCharVector((std.WideCharVector*)longer, (std.WideCharVector*)shorter));
         Module1.AssignWideCharRange((std.WideCharVector*)shorter, high + 1, high + 2, default);
-        Assert.False(Module1.elp((std.WideCharVector*)shorter, (std.WideCharVector*)longer));
+        Assert.False(Module1.LessWideCharVector((std.WideCharVector*)shorter, (std.WideCharVector*)longer));
         var bytes = Zero(12);
         var more = Zero(12);
         Module1.AssignCharRange((std.CharVector*)bytes, minus, minus + 1, default);
         Module1.AssignCharRange((std.CharVector*)more, minus + 1, minus + 2, default);
-        Assert.True(Module1.elq((std.CharVector*)bytes, (std.CharVector*)more));
+        Assert.True(Module1.LessCharVector((std.CharVector*)bytes, (std.CharVector*)more));
     }
 
     [Fact]
@@ -327,19 +327,19 @@ public unsafe class RuleTests
     {
         std._Value_init_tag tag;
         var sheet = Zero(356);
-        Module1.enf(null, (YExcel.Worksheet*)sheet);
+        Module1.ConstructDefaultWorksheet(null, (YExcel.Worksheet*)sheet);
         Module1.ResizeUInt32Vector((std.UInt32Vector*)(sheet + 112), 2, &tag);
         *(uint*)At(sheet + 112, 1, 4) = 5;
         var cell = Zero(12);
         var guard = Zero(12);
-        Module1.epm((std.MergedCellVector*)(sheet + 304), 1);
+        Module1.BuyMergedCellStorage((std.MergedCellVector*)(sheet + 304), 1);
         *(int*)guard = *(int*)(guard + 4) = *(int*)(sheet + 304);
         cell[8] = 3;
         Module1.AppendMergedCell((std.MergedCellBackoutGuard*)guard, (YExcel.Worksheet.MergedCells.MergedCell*)cell);
         *(int*)(sheet + 304 + 4) = *(int*)(guard + 4);
 
         var target = Zero(356);
-        Module1.enf(null, (YExcel.Worksheet*)target);
+        Module1.ConstructDefaultWorksheet(null, (YExcel.Worksheet*)target);
         Module1.ResizeUInt32Vector((std.UInt32Vector*)(target + 112), 9, &tag);
         Module1.ResizeRowBlockVector((std.RowBlockVector*)(target + 232), 3, &tag);
         Module1.CopyWorksheet((YExcel.Worksheet*)target, (YExcel.Worksheet*)sheet);
