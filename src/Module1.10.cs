@@ -27,7 +27,7 @@ internal partial class Module1
         }
         if (_Count > 2147483646u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         uint newCap = GrowWideStringCapacity(_Count, cap);
         char* np = AllocateWideChars(WideStringAllocator(self), newCap + 1);
@@ -172,14 +172,14 @@ internal partial class Module1
 
     internal static unsafe void ewu(int _Al, int _Ptr, uint _Count)
     {
-        dhl((void*)_Ptr, _Count * 44);
+        DeallocateBytes((void*)_Ptr, _Count * 44);
     }
 
     internal static uint eyg(uint _Count)
     {
         if (_Count > 97612893u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         return _Count * 44u;
     }
@@ -248,7 +248,7 @@ internal partial class Module1
             FreeMapSubtree(*(int*)(node + 8), stringOffset);
             int next = *(int*)node;
             crm((std.WideString*)(node + stringOffset));
-            dhl((void*)node, 44);
+            DeallocateBytes((void*)node, 44);
             node = next;
         }
     }

@@ -32,7 +32,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* UnwrapNarrowStringIterator(std.NarrowStringIterator* __unnamed000)
     {
-        sbyte* result = dko(__unnamed000);
+        sbyte* result = GetNarrowStringIteratorPointer(__unnamed000);
         return result;
     }
 
@@ -132,7 +132,7 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (std.CellVector*)((nint)(*ptr3) + (int)(_Newsize * 12U));
-            dkq((std.CellVectorVector*)__unnamed000, ptr2, *ptr);
+            OrphanCellVectorRange((std.CellVectorVector*)__unnamed000, ptr2, *ptr);
             ctg((std.CellVectorVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -153,20 +153,20 @@ internal partial class Module1
                 {
                     ptr2 = *ptr;
                     *ptr = dkr((std.CellVectorVector*)__unnamed000, ptr2, _Newsize - num, _Val);
-                    dkq((std.CellVectorVector*)__unnamed000, ptr2, ptr2);
+                    OrphanCellVectorRange((std.CellVectorVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
     }
 
     /// <summary>
-    /// Runs dks and then dkp on the same object and returns it, so the call can be used as an
+    /// Runs InitCellVectorAllocator and then InitCellVectorVectorData on the same object and returns it, so the call can be used as an
     /// initializer expression.
     /// </summary>
     internal unsafe static std.CellVectorVectorPair* InitCellVectorVectorPair(std.CellVectorVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dks((std.CellVectorAllocator*)__unnamed000);
-        dkp((std.CellVectorVectorData*)__unnamed000);
+        InitCellVectorAllocator((std.CellVectorAllocator*)__unnamed000);
+        InitCellVectorVectorData((std.CellVectorVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -204,14 +204,14 @@ internal partial class Module1
 
     internal unsafe static void ConstructRefCountEntry(std.RefCountEntryAllocator* __unnamed000, RefCount.Entry* _Ptr, RefCount.Entry* _Arg)
     {
-        var _NewPtr = (RefCount.Entry*)PlacementNew(4U, dur(_Ptr));
+        var _NewPtr = (RefCount.Entry*)PlacementNew(4U, VoidifyRefCountEntry(_Ptr));
         cdg(_NewPtr, ForwardRefCountEntry(_Arg));
     }
 
     internal unsafe static std.RefCountEntryVectorPair* InitRefCountEntryVectorPair(std.RefCountEntryVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dkx((std.RefCountEntryAllocator*)__unnamed000);
-        dkt((std.RefCountEntryVectorData*)__unnamed000);
+        InitRefCountEntryAllocator((std.RefCountEntryAllocator*)__unnamed000);
+        InitRefCountEntryVectorData((std.RefCountEntryVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -276,7 +276,7 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Worksheet*)((nint)(*ptr3) + (int)(_Newsize * 356U));
-            cob((std.WorksheetVector*)__unnamed000, ptr2, *ptr);
+            OrphanWorksheetRange((std.WorksheetVector*)__unnamed000, ptr2, *ptr);
             cod((std.WorksheetVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -297,7 +297,7 @@ internal partial class Module1
                 {
                     ptr2 = *ptr;
                     *ptr = dlf((std.WorksheetVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cob((std.WorksheetVector*)__unnamed000, ptr2, ptr2);
+                    OrphanWorksheetRange((std.WorksheetVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -322,15 +322,15 @@ internal partial class Module1
     internal unsafe static void ConstructWorksheet(std.WorksheetAllocator* __unnamed000, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Arg)
     {
         {
-            var _NewPtr = (YExcel.Worksheet*)PlacementNew(356U, duw(_Ptr));
+            var _NewPtr = (YExcel.Worksheet*)PlacementNew(356U, VoidifyWorksheet(_Ptr));
             bsx(_NewPtr, ForwardWorksheet(_Arg));
         }
     }
 
     internal unsafe static std.WorksheetVectorPair* InitWorksheetVectorPair(std.WorksheetVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dli((std.WorksheetAllocator*)__unnamed000);
-        dky((std.WorksheetVectorData*)__unnamed000);
+        InitWorksheetAllocator((std.WorksheetAllocator*)__unnamed000);
+        InitWorksheetVectorData((std.WorksheetVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -352,15 +352,15 @@ internal partial class Module1
     internal unsafe static void ConstructMergedCellCopy(std.MergedCellAllocator* __unnamed000, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* _Arg)
     {
         
-        var _NewPtr = (YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12U, dux(_Ptr));
+        var _NewPtr = (YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12U, VoidifyMergedCell(_Ptr));
         byx(_NewPtr, ForwardMergedCellCopy(_Arg));
        
     }
 
     internal unsafe static std.MergedCellVectorPair* InitMergedCellVectorPair(std.MergedCellVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dln((std.MergedCellAllocator*)__unnamed000);
-        dlj((std.MergedCellVectorData*)__unnamed000);
+        InitMergedCellAllocator((std.MergedCellAllocator*)__unnamed000);
+        InitMergedCellVectorData((std.MergedCellVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -385,7 +385,7 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Worksheet.CellTable.RowBlock*)((nint)(*ptr3) + (int)(_Newsize * 80U));
-            con((std.RowBlockVector*)__unnamed000, ptr2, *ptr);
+            OrphanRowBlockRange((std.RowBlockVector*)__unnamed000, ptr2, *ptr);
             ctz((std.RowBlockVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -406,7 +406,7 @@ internal partial class Module1
                 {
                     ptr2 = *ptr;
                     *ptr = dlr((std.RowBlockVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    con((std.RowBlockVector*)__unnamed000, ptr2, ptr2);
+                    OrphanRowBlockRange((std.RowBlockVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -430,15 +430,15 @@ internal partial class Module1
     internal unsafe static void ConstructRowBlock(std.RowBlockAllocator* __unnamed000, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Arg)
     {
         
-        var _NewPtr = (YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80U, duz(_Ptr));
+        var _NewPtr = (YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80U, VoidifyRowBlock(_Ptr));
         byk(_NewPtr, ForwardRowBlock(_Arg));
 
     }
 
     internal unsafe static std.RowBlockVectorPair* InitRowBlockVectorPair(std.RowBlockVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dlt((std.RowBlockAllocator*)__unnamed000);
-        dlo((std.RowBlockVectorData*)__unnamed000);
+        InitRowBlockAllocator((std.RowBlockAllocator*)__unnamed000);
+        InitRowBlockVectorData((std.RowBlockVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -466,15 +466,15 @@ internal partial class Module1
     internal unsafe static void ConstructRefCountItem(std.RefCountItemAllocator* __unnamed000, RefCount.Item* _Ptr, RefCount.Item* _Arg)
     {
         {
-            var ptr = (RefCount.Item*)PlacementNew(4U, dva(_Ptr));
+            var ptr = (RefCount.Item*)PlacementNew(4U, VoidifyRefCountItem(_Ptr));
             cdk(ptr, ForwardRefCountItem(_Arg));
         }
     }
 
     internal unsafe static std.RefCountItemVectorPair* InitRefCountItemVectorPair(std.RefCountItemVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dlx((std.RefCountItemAllocator*)__unnamed000);
-        dlu((std.RefCountItemVectorData*)__unnamed000);
+        InitRefCountItemAllocator((std.RefCountItemAllocator*)__unnamed000);
+        InitRefCountItemVectorData((std.RefCountItemVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -496,15 +496,15 @@ internal partial class Module1
     internal unsafe static void ConstructRow(std.RowAllocator* __unnamed000, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Arg)
     {
         
-        var ptr = (YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56U, dvb(_Ptr));
+        var ptr = (YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56U, VoidifyRow(_Ptr));
         bxj(ptr, ForwardRow(_Arg));
 
     }
 
     internal unsafe static std.RowVectorPair* InitRowVectorPair(std.RowVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dmg((std.RowAllocator*)__unnamed000);
-        dly((std.RowVectorData*)__unnamed000);
+        InitRowAllocator((std.RowAllocator*)__unnamed000);
+        InitRowVectorData((std.RowVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -529,7 +529,7 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)((nint)(*ptr3) + (int)(_Newsize * 8U));
-            dmi((std.XfrkVector*)__unnamed000, ptr2, *ptr);
+            OrphanXfrkRange((std.XfrkVector*)__unnamed000, ptr2, *ptr);
             cpe((std.XfrkVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -550,7 +550,7 @@ internal partial class Module1
                 {
                     ptr2 = *ptr;
                     *ptr = dmj((std.XfrkVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    dmi((std.XfrkVector*)__unnamed000, ptr2, ptr2);
+                    OrphanXfrkRange((std.XfrkVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -558,8 +558,8 @@ internal partial class Module1
 
     internal unsafe static std.XfrkVectorPair* InitXfrkVectorPair(std.XfrkVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dmk((std.XfrkAllocator*)__unnamed000);
-        dmh((std.XfrkVectorData*)__unnamed000);
+        InitXfrkAllocator((std.XfrkAllocator*)__unnamed000);
+        InitXfrkVectorData((std.XfrkVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -587,15 +587,15 @@ internal partial class Module1
     internal unsafe static void ConstructColInfo(std.ColInfoAllocator* __unnamed000, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Arg)
     {
         
-        var _NewPtr = (YExcel.Worksheet.ColInfo*)PlacementNew(52U, dvd(_Ptr));
+        var _NewPtr = (YExcel.Worksheet.ColInfo*)PlacementNew(52U, VoidifyColInfo(_Ptr));
         bts(_NewPtr, ForwardColInfo(_Arg));
       
     }
 
     internal unsafe static std.ColInfoVectorPair* InitColInfoVectorPair(std.ColInfoVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dmt((std.ColInfoAllocator*)__unnamed000);
-        dml((std.ColInfoVectorData*)__unnamed000);
+        InitColInfoAllocator((std.ColInfoAllocator*)__unnamed000);
+        InitColInfoVectorData((std.ColInfoVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -648,7 +648,7 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Workbook.BoundSheet*)((nint)(*ptr3) + (int)(_Newsize * 60U));
-            cpk((std.BoundSheetVector*)__unnamed000, ptr2, *ptr);
+            OrphanBoundSheetRange((std.BoundSheetVector*)__unnamed000, ptr2, *ptr);
             DestroyBoundSheets((std.BoundSheetVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -669,7 +669,7 @@ internal partial class Module1
                 {
                     ptr2 = *ptr;
                     *ptr = dnb((std.BoundSheetVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cpk((std.BoundSheetVector*)__unnamed000, ptr2, ptr2);
+                    OrphanBoundSheetRange((std.BoundSheetVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -693,7 +693,7 @@ internal partial class Module1
     internal unsafe static void ConstructBoundSheet(std.BoundSheetAllocator* __unnamed000, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Arg)
     {
         
-        var _NewPtr = (YExcel.Workbook.BoundSheet*)PlacementNew(60U, dvi(_Ptr));
+        var _NewPtr = (YExcel.Workbook.BoundSheet*)PlacementNew(60U, VoidifyBoundSheet(_Ptr));
         bsf(_NewPtr, ForwardBoundSheet(_Arg));
 
     }
@@ -706,8 +706,8 @@ internal partial class Module1
 
     internal unsafe static std.BoundSheetVectorPair* InitBoundSheetVectorPair(std.BoundSheetVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dne((std.BoundSheetAllocator*)__unnamed000);
-        dmu((std.BoundSheetVectorData*)__unnamed000);
+        InitBoundSheetAllocator((std.BoundSheetAllocator*)__unnamed000);
+        InitBoundSheetVectorData((std.BoundSheetVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -735,7 +735,7 @@ internal partial class Module1
     internal unsafe static void ConstructFormat(std.FormatAllocator* __unnamed000, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Arg)
     {
         
-        var _NewPtr = (YExcel.Workbook.Format*)PlacementNew(76U, dvj(_Ptr));
+        var _NewPtr = (YExcel.Workbook.Format*)PlacementNew(76U, VoidifyFormat(_Ptr));
         brp(_NewPtr, ForwardFormat(_Arg));
      
     }
@@ -748,8 +748,8 @@ internal partial class Module1
 
     internal unsafe static std.FormatVectorPair* InitFormatVectorPair(std.FormatVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dnn((std.FormatAllocator*)__unnamed000);
-        dnf((std.FormatVectorData*)__unnamed000);
+        InitFormatAllocator((std.FormatAllocator*)__unnamed000);
+        InitFormatVectorData((std.FormatVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -772,7 +772,7 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Workbook.Style*)((nint)(*ptr3) + (int)(_Newsize * 76U));
-            cps((std.StyleVector*)__unnamed000, ptr2, *ptr);
+            OrphanStyleRange((std.StyleVector*)__unnamed000, ptr2, *ptr);
             DestroyStyles((std.StyleVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -793,7 +793,7 @@ internal partial class Module1
                 {
                     ptr2 = *ptr;
                     *ptr = dnu((std.StyleVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cps((std.StyleVector*)__unnamed000, ptr2, ptr2);
+                    OrphanStyleRange((std.StyleVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -823,7 +823,7 @@ internal partial class Module1
     internal unsafe static void ConstructStyle(std.StyleAllocator* __unnamed000, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Arg)
     {
         
-        var _NewPtr = (YExcel.Workbook.Style*)PlacementNew(76U, dvl(_Ptr));
+        var _NewPtr = (YExcel.Workbook.Style*)PlacementNew(76U, VoidifyStyle(_Ptr));
         brz(_NewPtr, ForwardStyle(_Arg));
     }
 
@@ -835,8 +835,8 @@ internal partial class Module1
 
     internal unsafe static std.StyleVectorPair* InitStyleVectorPair(std.StyleVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dnx((std.StyleAllocator*)__unnamed000);
-        dno((std.StyleVectorData*)__unnamed000);
+        InitStyleAllocator((std.StyleAllocator*)__unnamed000);
+        InitStyleVectorData((std.StyleVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -861,7 +861,7 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Workbook.XF*)((nint)(*ptr3) + (int)(_Newsize * 64U));
-            cpw((std.XFVector*)__unnamed000, ptr2, *ptr);
+            OrphanXFRange((std.XFVector*)__unnamed000, ptr2, *ptr);
             DestroyXfs((std.XFVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -882,7 +882,7 @@ internal partial class Module1
                 {
                     ptr2 = *ptr;
                     *ptr = doe((std.XFVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cpw((std.XFVector*)__unnamed000, ptr2, ptr2);
+                    OrphanXFRange((std.XFVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -912,7 +912,7 @@ internal partial class Module1
     internal unsafe static void ConstructXF(std.XFAllocator* __unnamed000, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Arg)
     {
         
-        var _NewPtr = (YExcel.Workbook.XF*)PlacementNew(64U, dvn(_Ptr));
+        var _NewPtr = (YExcel.Workbook.XF*)PlacementNew(64U, VoidifyXF(_Ptr));
         brv(_NewPtr, ForwardXF(_Arg));
     
     }
@@ -925,8 +925,8 @@ internal partial class Module1
 
     internal unsafe static std.XFVectorPair* InitXFVectorPair(std.XFVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        doh((std.XFAllocator*)__unnamed000);
-        dny((std.XFVectorData*)__unnamed000);
+        InitXFAllocator((std.XFAllocator*)__unnamed000);
+        InitXFVectorData((std.XFVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -949,7 +949,7 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Workbook.Font*)((nint)(*ptr3) + (int)(_Newsize * 68U));
-            cqa((std.FontVector*)__unnamed000, ptr2, *ptr);
+            OrphanFontRange((std.FontVector*)__unnamed000, ptr2, *ptr);
             DestroyFonts((std.FontVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -970,7 +970,7 @@ internal partial class Module1
                 {
                     ptr2 = *ptr;
                     *ptr = doo((std.FontVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cqa((std.FontVector*)__unnamed000, ptr2, ptr2);
+                    OrphanFontRange((std.FontVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -1000,7 +1000,7 @@ internal partial class Module1
     internal unsafe static void ConstructFont(std.FontAllocator* __unnamed000, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Arg)
     {
         
-        var _NewPtr = (YExcel.Workbook.Font*)PlacementNew(68U, dvp(_Ptr));
+        var _NewPtr = (YExcel.Workbook.Font*)PlacementNew(68U, VoidifyFont(_Ptr));
         brj(_NewPtr, ForwardFont(_Arg));
     }
 
@@ -1012,8 +1012,8 @@ internal partial class Module1
 
     internal unsafe static std.FontVectorPair* InitFontVectorPair(std.FontVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dor((std.FontAllocator*)__unnamed000);
-        doi((std.FontVectorData*)__unnamed000);
+        InitFontAllocator((std.FontAllocator*)__unnamed000);
+        InitFontVectorData((std.FontVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -1037,7 +1037,7 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (ushort*)((nint)(*ptr3) + (int)(_Newsize * 2U));
-            cqe((std.UInt16Vector*)__unnamed000, ptr2, *ptr);
+            OrphanUInt16Range((std.UInt16Vector*)__unnamed000, ptr2, *ptr);
             cqg((std.UInt16Vector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -1058,7 +1058,7 @@ internal partial class Module1
                 {
                     ptr2 = *ptr;
                     *ptr = doz((std.UInt16Vector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cqe((std.UInt16Vector*)__unnamed000, ptr2, ptr2);
+                    OrphanUInt16Range((std.UInt16Vector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -1090,7 +1090,7 @@ internal partial class Module1
     {
         
         // The size requested matches the 2-byte stride that ResizeUInt16Vector uses.
-        var ptr = (ushort*)PlacementNew(2U, dvr(_Ptr));
+        var ptr = (ushort*)PlacementNew(2U, VoidifyUInt16(_Ptr));
         *ptr = *ForwardUInt16Copy(_Arg);
 
     }
@@ -1108,17 +1108,17 @@ internal partial class Module1
     internal unsafe static std.UInt16VectorPair* InitUInt16VectorPairWithAllocator(std.UInt16VectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.UInt16Allocator* _Val1)
     {
         ForwardUInt16Allocator(_Val1);
-        dos((std.UInt16VectorData*)__unnamed000);
+        InitUInt16VectorData((std.UInt16VectorData*)__unnamed000);
         return __unnamed000;
     }
 
     /// <summary>
-    /// Initializes through cjg, then dos, and returns the same object.
+    /// Initializes through InitUInt16Allocator, then InitUInt16VectorData, and returns the same object.
     /// </summary>
     internal unsafe static std.UInt16VectorPair* InitUInt16VectorPair(std.UInt16VectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        cjg((std.UInt16Allocator*)__unnamed000);
-        dos((std.UInt16VectorData*)__unnamed000);
+        InitUInt16Allocator((std.UInt16Allocator*)__unnamed000);
+        InitUInt16VectorData((std.UInt16VectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -1142,7 +1142,7 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.LargeString*)((nint)(*ptr3) + (int)(_Newsize * 32U));
-            cqj((std.LargeStringVector*)__unnamed000, ptr2, *ptr);
+            OrphanLargeStringRange((std.LargeStringVector*)__unnamed000, ptr2, *ptr);
             cql((std.LargeStringVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -1163,7 +1163,7 @@ internal partial class Module1
                 {
                     ptr2 = *ptr;
                     *ptr = dpi((std.LargeStringVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cqj((std.LargeStringVector*)__unnamed000, ptr2, ptr2);
+                    OrphanLargeStringRange((std.LargeStringVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -1187,7 +1187,7 @@ internal partial class Module1
     internal unsafe static void ConstructLargeString(std.LargeStringAllocator* __unnamed000, YExcel.LargeString* _Ptr, YExcel.LargeString* _Arg)
     {
         
-        var _NewPtr = (YExcel.LargeString*)PlacementNew(32U, dvu(_Ptr));
+        var _NewPtr = (YExcel.LargeString*)PlacementNew(32U, VoidifyLargeString(_Ptr));
         bqj(_NewPtr, ForwardLargeString(_Arg));
 
     }
@@ -1200,8 +1200,8 @@ internal partial class Module1
 
     internal unsafe static std.LargeStringVectorPair* InitLargeStringVectorPair(std.LargeStringVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
     {
-        dpl((std.LargeStringAllocator*)__unnamed000);
-        dpc((std.LargeStringVectorData*)__unnamed000);
+        InitLargeStringAllocator((std.LargeStringAllocator*)__unnamed000);
+        InitLargeStringVectorData((std.LargeStringVectorData*)__unnamed000);
         return __unnamed000;
     }
 
@@ -1254,7 +1254,7 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (char*)((nint)(*ptr3) + (int)(_Newsize * 2U));
-            cqq((std.WideCharVector*)__unnamed000, ptr2, *ptr);
+            OrphanWideCharRange((std.WideCharVector*)__unnamed000, ptr2, *ptr);
             cqt((std.WideCharVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -1275,7 +1275,7 @@ internal partial class Module1
                 {
                     ptr2 = *ptr;
                     *ptr = dpp((std.WideCharVector*)__unnamed000, ptr2, _Newsize - num, _Val);
-                    cqq((std.WideCharVector*)__unnamed000, ptr2, ptr2);
+                    OrphanWideCharRange((std.WideCharVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -1303,7 +1303,7 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (char*)((nint)(*ptr3) + (int)(_Newsize * 2U));
-            cqq((std.WideCharVector*)__unnamed000, ptr2, *ptr);
+            OrphanWideCharRange((std.WideCharVector*)__unnamed000, ptr2, *ptr);
             cqt((std.WideCharVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
@@ -1324,7 +1324,7 @@ internal partial class Module1
                 {
                     ptr2 = *ptr;
                     *ptr = dpp((std.WideCharVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    cqq((std.WideCharVector*)__unnamed000, ptr2, ptr2);
+                    OrphanWideCharRange((std.WideCharVector*)__unnamed000, ptr2, ptr2);
                 }
             }
         }
@@ -1343,12 +1343,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Hands _Val1 to MoveWideCharAllocator, then sets up the char list pointers through dpn.
+    /// Hands _Val1 to MoveWideCharAllocator, then sets up the char list pointers through InitWideCharVectorData.
     /// </summary>
     internal unsafe static std.WideCharVectorPair* InitWideCharVectorPairWithAllocator(std.WideCharVectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.WideCharAllocator* _Val1)
     {
         MoveWideCharAllocator(_Val1);
-        dpn((std.WideCharVectorData*)__unnamed000);
+        InitWideCharVectorData((std.WideCharVectorData*)__unnamed000);
         return __unnamed000;
     }
 }

@@ -9,26 +9,26 @@ internal unsafe partial class Module1 {
     {
         char* result;
 
-        result = dvy(first, last, dest, gbg(vector));
+        result = dvy(first, last, dest, WideCharAllocatorFromVector(vector));
         return result;
     }
 
     /// <summary>
     /// With the one-then-variadic tag, the given allocator is used. With the zero tag (InitWideCharVectorPair), the
-    /// allocator part is default-made at the very start of the pair. In both forms dpn then
+    /// allocator part is default-made at the very start of the pair. In both forms InitWideCharVectorData then
     /// receives the pair.
     /// </summary>
     internal static std.WideCharVectorPair* InitWideCharVectorPairFromConstAllocator(std.WideCharVectorPair* pair, std._One_then_variadic_args_t tag, std.WideCharAllocator* allocator)
     {
         MoveWideCharAllocator(allocator);
-        dpn((std.WideCharVectorData*)pair);
+        InitWideCharVectorData((std.WideCharVectorData*)pair);
         return pair;
     }
 
     internal static std.WideCharVectorPair* InitWideCharVectorPair(std.WideCharVectorPair* pair, std._Zero_then_variadic_args_t tag)
     {
-        clq((std.WideCharAllocator*)pair);
-        dpn((std.WideCharVectorData*)pair);
+        InitWideCharAllocator((std.WideCharAllocator*)pair);
+        InitWideCharVectorData((std.WideCharVectorData*)pair);
         return pair;
     }
 
@@ -50,11 +50,11 @@ internal unsafe partial class Module1 {
         // Pointer difference counts elements, not bytes: begin and end 20 bytes apart give 5.
         oldSize = (uint)(*end - *begin);
         // Shrinking never reallocates. For old size 5 and new size 3, elements 3 and 4 are passed
-        // to cqx and cqz, and then end moves back to begin + 3. Equal sizes match neither branch
+        // to OrphanUInt32Range and cqz, and then end moves back to begin + 3. Equal sizes match neither branch
         // and change nothing.
         if (newSize < oldSize) {
             newEnd = *begin + newSize;
-            cqx(vector, newEnd, *end);
+            OrphanUInt32Range(vector, newEnd, *end);
             cqz(vector, newEnd, *end);
             *end = newEnd;
         } else if (newSize > oldSize) {
@@ -69,7 +69,7 @@ internal unsafe partial class Module1 {
             } else {
                 oldEnd = *end;
                 *end = dpx(vector, oldEnd, newSize - oldSize, *value);
-                cqx(vector, oldEnd, oldEnd);
+                OrphanUInt32Range(vector, oldEnd, oldEnd);
             }
         }
     }
@@ -104,7 +104,7 @@ internal unsafe partial class Module1 {
     /// </summary>
     internal static void ConstructUInt32Copy(std.UInt32Allocator* allocator, uint* target, uint* source)
     {
-        *(int*)PlacementNew(4, dwc(target)) = *(int*)ForwardUInt32Copy(source);
+        *(int*)PlacementNew(4, VoidifyUInt32(target)) = *(int*)ForwardUInt32Copy(source);
     }
 
     internal static std.UInt32Vector* AddressOfConstUInt32Vector(std.UInt32Vector* value)
@@ -118,14 +118,14 @@ internal unsafe partial class Module1 {
     internal static std.UInt32VectorPair* InitUInt32VectorPairFromConstAllocator(std.UInt32VectorPair* pair, std._One_then_variadic_args_t tag, std.UInt32Allocator* allocator)
     {
         ForwardUInt32Allocator(allocator);
-        dpq((std.UInt32VectorData*)pair);
+        InitUInt32VectorData((std.UInt32VectorData*)pair);
         return pair;
     }
 
     internal static std.UInt32VectorPair* InitUInt32VectorPair(std.UInt32VectorPair* pair, std._Zero_then_variadic_args_t tag)
     {
-        ckq((std.UInt32Allocator*)pair);
-        dpq((std.UInt32VectorData*)pair);
+        InitUInt32Allocator((std.UInt32Allocator*)pair);
+        InitUInt32VectorData((std.UInt32VectorData*)pair);
         return pair;
     }
 
@@ -174,7 +174,7 @@ internal unsafe partial class Module1 {
         oldSize = (uint)(*end - *begin);
         if (newSize < oldSize) {
             newEnd = *begin + newSize;
-            crd(vector, newEnd, *end);
+            OrphanCharRange(vector, newEnd, *end);
             crg(vector, newEnd, *end);
             *end = newEnd;
         } else if (newSize > oldSize) {
@@ -186,7 +186,7 @@ internal unsafe partial class Module1 {
             } else {
                 oldEnd = *end;
                 *end = dqe(vector, oldEnd, newSize - oldSize, value);
-                crd(vector, oldEnd, oldEnd);
+                OrphanCharRange(vector, oldEnd, oldEnd);
             }
         }
     }
@@ -207,7 +207,7 @@ internal unsafe partial class Module1 {
         oldSize = (uint)(*end - *begin);
         if (newSize < oldSize) {
             newEnd = *begin + newSize;
-            crd(vector, newEnd, *end);
+            OrphanCharRange(vector, newEnd, *end);
             crg(vector, newEnd, *end);
             *end = newEnd;
         } else if (newSize > oldSize) {
@@ -219,7 +219,7 @@ internal unsafe partial class Module1 {
             } else {
                 oldEnd = *end;
                 *end = dqe(vector, oldEnd, newSize - oldSize, *value);
-                crd(vector, oldEnd, oldEnd);
+                OrphanCharRange(vector, oldEnd, oldEnd);
             }
         }
     }
@@ -243,8 +243,8 @@ internal unsafe partial class Module1 {
         std.CharVectorData* storage;
         storage = (std.CharVectorData*)vector;
         end = (sbyte**)((int)storage + 4);
-        ConstructCharCopy(gbi(vector), UnfancyChar(*end), ForwardNarrowChar(value));
-        crd(vector, *end, *end);
+        ConstructCharCopy(CharAllocatorFromVector(vector), UnfancyChar(*end), ForwardNarrowChar(value));
+        OrphanCharRange(vector, *end, *end);
         *end = *end + 1;
     }
 
@@ -259,7 +259,7 @@ internal unsafe partial class Module1 {
     internal static std.CharVectorPair* InitCharVectorPairWithAllocator(std.CharVectorPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
     {
         ForwardCharAllocator(allocator);
-        dqa((std.CharVectorData*)pair);
+        InitCharVectorData((std.CharVectorData*)pair);
         return pair;
     }
 
@@ -267,21 +267,21 @@ internal unsafe partial class Module1 {
     {
         sbyte* result;
 
-        result = dwp(first, last, dest, gbi(vector));
+        result = dwp(first, last, dest, CharAllocatorFromVector(vector));
         return result;
     }
 
     internal static std.CharVectorPair* InitCharVectorPairFromConstAllocator(std.CharVectorPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
     {
         PassCharAllocator(allocator);
-        dqa((std.CharVectorData*)pair);
+        InitCharVectorData((std.CharVectorData*)pair);
         return pair;
     }
 
     internal static std.CharVectorPair* InitCharVectorPair(std.CharVectorPair* pair, std._Zero_then_variadic_args_t tag)
     {
-        cmb((std.CharAllocator*)pair);
-        dqa((std.CharVectorData*)pair);
+        InitCharAllocator((std.CharAllocator*)pair);
+        InitCharVectorData((std.CharVectorData*)pair);
         return pair;
     }
 
@@ -346,14 +346,14 @@ internal unsafe partial class Module1 {
     internal static std.WideStringPair* InitWideStringPairWithAllocator(std.WideStringPair* pair, std._One_then_variadic_args_t tag, std.WideCharAllocator* allocator)
     {
         MoveWideCharAllocator(allocator);
-        dqg((std.WideStringData*)pair);
+        InitWideStringData((std.WideStringData*)pair);
         return pair;
     }
 
     internal static std.WideStringPair* InitWideStringPair(std.WideStringPair* pair, std._Zero_then_variadic_args_t tag)
     {
-        clq((std.WideCharAllocator*)pair);
-        dqg((std.WideStringData*)pair);
+        InitWideCharAllocator((std.WideCharAllocator*)pair);
+        InitWideStringData((std.WideStringData*)pair);
         return pair;
     }
 
@@ -400,14 +400,14 @@ internal unsafe partial class Module1 {
     internal static std.NarrowStringPair* InitNarrowStringPairWithAllocator(std.NarrowStringPair* pair, std._One_then_variadic_args_t tag, std.CharAllocator* allocator)
     {
         ForwardCharAllocator(allocator);
-        dqi((std.NarrowStringData*)pair);
+        InitNarrowStringData((std.NarrowStringData*)pair);
         return pair;
     }
 
     internal static std.NarrowStringPair* InitNarrowStringPair(std.NarrowStringPair* pair, std._Zero_then_variadic_args_t tag)
     {
-        cmb((std.CharAllocator*)pair);
-        dqi((std.NarrowStringData*)pair);
+        InitCharAllocator((std.CharAllocator*)pair);
+        InitNarrowStringData((std.NarrowStringData*)pair);
         return pair;
     }
 
@@ -438,7 +438,7 @@ internal unsafe partial class Module1 {
     internal static std.mf* InitTreePair(std.mf* pair, std._One_then_variadic_args_t tag, std.ip* allocator, std._Zero_then_variadic_args_t* args)
     {
         ForwardTreeComparator(allocator);
-        dth((std.jr*)pair, *ForwardZeroThenVariadicArgs(args));
+        InitEmptyTreeValue((std.jr*)pair, *ForwardZeroThenVariadicArgs(args));
         return pair;
     }
 
@@ -453,7 +453,7 @@ internal unsafe partial class Module1 {
     internal static std.mg* InitTreePair(std.mg* pair, std._One_then_variadic_args_t tag, std.ir* allocator, std._Zero_then_variadic_args_t* args)
     {
         ForwardTreeComparator(allocator);
-        dti((std.js*)pair, *ForwardZeroThenVariadicArgs(args));
+        InitEmptyTreeValue((std.js*)pair, *ForwardZeroThenVariadicArgs(args));
         return pair;
     }
 
@@ -642,14 +642,14 @@ internal unsafe partial class Module1 {
 
     /// <summary>
     /// Returns the byte size of count 4-byte elements. 1073741823 is the largest count whose
-    /// product still fits in a uint (1073741823 * 4 = 4294967292). Any larger count reaches bmy
+    /// product still fits in a uint (1073741823 * 4 = 4294967292). Any larger count reaches ThrowAllocationTooLarge
     /// before the multiply.
     /// </summary>
     internal static uint Get4ByteBlockSize(uint count)
     {
         uint result;
         if (count > 1073741823) {
-            bmy();
+            ThrowAllocationTooLarge();
         }
 
         result = count * 4;
@@ -658,7 +658,7 @@ internal unsafe partial class Module1 {
 
     /// <summary>
     /// Chooses how to allocate by size. Requests of 4096 bytes or more go through AllocateAlignedBigBlock, and 1 to
-    /// 4095 bytes go through bmz. A request of zero bytes calls neither and returns null, so
+    /// 4095 bytes go through AllocateHeapBlock. A request of zero bytes calls neither and returns null, so
     /// callers must accept a null block for an empty buffer.
     /// </summary>
     internal static void* AllocateBytes(uint bytes)
@@ -668,7 +668,7 @@ internal unsafe partial class Module1 {
         if (bytes >= 4096) {
             result = AllocateAlignedBigBlock(bytes);
         } else if (bytes != 0) {
-            result = (void*)bmz(bytes);
+            result = (void*)AllocateHeapBlock(bytes);
         } else {
             result = null;
         }
@@ -688,7 +688,7 @@ internal unsafe partial class Module1 {
     {
         uint result;
         if (count > 357913941) {
-            bmy();
+            ThrowAllocationTooLarge();
         }
 
         result = count * 12;
@@ -714,7 +714,7 @@ internal unsafe partial class Module1 {
     {
         uint result;
         if (count > 53687091) {
-            bmy();
+            ThrowAllocationTooLarge();
         }
 
         result = count * 80;
@@ -829,7 +829,7 @@ internal unsafe partial class Module1 {
     {
         uint result;
         if (count > 2147483647) {
-            bmy();
+            ThrowAllocationTooLarge();
         }
 
         result = count * 2;
@@ -1250,7 +1250,7 @@ internal unsafe partial class Module1 {
     internal static void UniquePointerDispose(std.UniquePointer* holder)
     {
         if (*(int*)holder != 0) {
-            dqq(dqp((std.UniquePointerPair*)holder), *(int*)holder);
+            RunDefaultDeleter(GetUniquePointerDeleter((std.UniquePointerPair*)holder), *(int*)holder);
         }
     }
 

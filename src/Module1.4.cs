@@ -5,7 +5,7 @@ internal partial class Module1 {
   /// Builds one byte at _Ptr with a 1-byte placement new. _0 is not read.
   /// </summary>
   internal static unsafe void ConstructCharCopy(std.CharAllocator* _0, sbyte* _Ptr, sbyte* _P0) {
-   *(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *ForwardNarrowChar(_P0);
+   *(sbyte*)PlacementNew(1u, VoidifySByte(_Ptr)) = *ForwardNarrowChar(_P0);
   }
 
   /// <summary>
@@ -30,7 +30,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void ConstructCharForBackout(std.CharAllocator* _0, sbyte* _Ptr, sbyte* _P0) {
-   *(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *(sbyte*)ForwardNarrowChar(_P0);
+   *(sbyte*)PlacementNew(1u, VoidifySByte(_Ptr)) = *(sbyte*)ForwardNarrowChar(_P0);
   }
 
   internal static unsafe sbyte* CopyCharsUnchecked(sbyte* _First, sbyte* _Last, sbyte* _Dest) {
@@ -95,7 +95,7 @@ internal partial class Module1 {
    _Mylast = (YExcel.Worksheet.ColInfo**)((nint)_Vec + 4);
    YExcel.Worksheet.ColInfo** _Mypair = (YExcel.Worksheet.ColInfo**)((nint)_Vec + 8);
 
-   bnb((std._Container_base0*)_Vec);
+   OrphanAllIterators((std._Container_base0*)_Vec);
 
    // Size and capacity are byte distances divided by the 52-byte ColInfo size. For example, a
    // 156-byte gap means 3 elements.
@@ -192,7 +192,7 @@ internal partial class Module1 {
    char** _Mylast = (char**)((nint)_Vec + 4);
    char** _Mypair = (char**)((nint)_Vec + 8);
 
-   bnb((std._Container_base0*)_Vec);
+   OrphanAllIterators((std._Container_base0*)_Vec);
 
    uint _Oldsize = (uint)((*(int*)_Mylast - *(int*)_Myfirst) / sizeof(char));
    // Growth happens only when the count exceeds capacity. After that, the whole source range is
@@ -222,7 +222,7 @@ internal partial class Module1 {
    uint** _Mylast = (uint**)((nint)_Vec + 4);
    uint** _Mypair = (uint**)((nint)_Vec + 8);
 
-   bnb((std._Container_base0*)_Vec);
+   OrphanAllIterators((std._Container_base0*)_Vec);
 
    uint _Oldsize = (uint)((*(int*)_Mylast - *(int*)_Myfirst) / sizeof(uint));
    if (_Count > _Oldsize) {
@@ -251,7 +251,7 @@ internal partial class Module1 {
    sbyte** _Mylast = (sbyte**)((nint)_Vec + 4);
    sbyte** _Mypair = (sbyte**)((nint)_Vec + 8);
 
-   bnb((std._Container_base0*)_Vec);
+   OrphanAllIterators((std._Container_base0*)_Vec);
 
    uint _Oldsize = (uint)((*(int*)_Mylast - *(int*)_Myfirst) / sizeof(sbyte));
    if (_Count > _Oldsize) {
@@ -319,11 +319,11 @@ internal partial class Module1 {
   /// Builds one 4-byte pointer slot at _Obj and copies the value read through _P0.
   /// </summary>
   internal static unsafe void ConstructOpaquePointer(std.hu** _Obj, std.hu** _P0) {
-   *(int*)PlacementNew(4u, eiq(ForwardOpaquePointer(_Obj))) = *(int*)ForwardOpaquePointer(_P0);
+   *(int*)PlacementNew(4u, VoidifyOpaquePointer(ForwardOpaquePointer(_Obj))) = *(int*)ForwardOpaquePointer(_P0);
   }
 
   internal static unsafe void ConstructOpaquePointer(std.hw** _Obj, std.hw** _P0) {
-   *(int*)PlacementNew(4u, eis(ForwardOpaquePointer(_Obj))) = *(int*)ForwardOpaquePointer(_P0);
+   *(int*)PlacementNew(4u, VoidifyOpaquePointer(ForwardOpaquePointer(_Obj))) = *(int*)ForwardOpaquePointer(_P0);
   }
 
   internal static unsafe std.CellVector* UnfancyCellVector(std.CellVector* _Ptr) {
@@ -337,7 +337,7 @@ internal partial class Module1 {
   }
 
   /// <summary>
-  /// Returns a block aligned to 32 bytes. The address that bmz gave back is stored in the 4 bytes
+  /// Returns a block aligned to 32 bytes. The address that AllocateHeapBlock gave back is stored in the 4 bytes
   /// just before the returned pointer, so whatever frees this block must read it from there rather
   /// than pass the aligned pointer on.
   /// </summary>
@@ -347,14 +347,14 @@ internal partial class Module1 {
    void* _Result;
 
    // When _Bytes is within 35 of the uint maximum, the addition wraps and the sum is no larger
-   // than _Bytes. For example, 0xFFFFFFF0 + 35 wraps to 0x13. bmy is reached before any allocation
+   // than _Bytes. For example, 0xFFFFFFF0 + 35 wraps to 0x13. ThrowAllocationTooLarge is reached before any allocation
    // is tried.
    if (_Bytes+35 <= _Bytes) {
-    bmy();
+    ThrowAllocationTooLarge();
    }
    // The 35 extra bytes are 31 bytes of slack for rounding up to a 32-byte boundary plus 4 bytes
    // for the stored block address.
-   _Block = bmz(_Bytes + 35);
+   _Block = AllocateHeapBlock(_Bytes + 35);
    // A zero block is never aligned or written through; it goes to
    // _invalid_parameter_noinfo_noreturn instead.
    if (_Block != 0) {
@@ -474,7 +474,7 @@ internal partial class Module1 {
 
   /// <summary>
   /// 134217727 is the largest count whose size in 32-byte units fits in a uint: 134217727 * 32 =
-  /// 4294967264. Larger counts reach bmy.
+  /// 4294967264. Larger counts reach ThrowAllocationTooLarge.
   /// </summary>
   internal static uint GetLargeStringBlockSize(uint _Count) {
    uint _Sx;
@@ -482,7 +482,7 @@ internal partial class Module1 {
    bool _1 = true;
    _Ix = 134217727;
    if (_Count > 134217727) {
-    bmy();
+    ThrowAllocationTooLarge();
    }
    _Sx = _Count * 32;
    return (_Sx);
@@ -510,7 +510,7 @@ internal partial class Module1 {
    bool _1 = true;
    _Ix = 12064514;
    if (_Count > 12064514) {
-    bmy();
+    ThrowAllocationTooLarge();
    }
    _Sx = _Count * 356;
    return (_Sx);
@@ -541,7 +541,7 @@ internal partial class Module1 {
   /// </summary>
   internal static unsafe std.MergedCellVectorPair* InitMergedCellVectorPairFromPointers(std.MergedCellVectorPair* _This, std._One_then_variadic_args_t _0, std.MergedCellAllocator* __first_val1, YExcel.Worksheet.MergedCells.MergedCell** __first_val, YExcel.Worksheet.MergedCells.MergedCell** _0_0_, YExcel.Worksheet.MergedCells.MergedCell** _P0) {
    ForwardMergedCellAllocator(__first_val1);
-   dlj((std.MergedCellVectorData*)_This, *(int*)ForwardMergedCellPointer(__first_val), *(int*)ForwardMergedCellPointer(_0_0_), *(int*)ForwardMergedCellPointer(_P0));
+   InitMergedCellVectorData((std.MergedCellVectorData*)_This, *(int*)ForwardMergedCellPointer(__first_val), *(int*)ForwardMergedCellPointer(_0_0_), *(int*)ForwardMergedCellPointer(_P0));
    return _This;
   }
 
@@ -566,19 +566,19 @@ internal partial class Module1 {
 
   internal static unsafe std.RowBlockVectorPair* InitRowBlockVectorPairFromPointers(std.RowBlockVectorPair* _This, std._One_then_variadic_args_t _0, std.RowBlockAllocator* __first_val1, YExcel.Worksheet.CellTable.RowBlock** __first_val, YExcel.Worksheet.CellTable.RowBlock** _0_0_, YExcel.Worksheet.CellTable.RowBlock** _P0) {
    ForwardRowBlockAllocator(__first_val1);
-   dlo((std.RowBlockVectorData*)_This, *(int*)ForwardRowBlockPointer(__first_val), *(int*)ForwardRowBlockPointer(_0_0_), *(int*)ForwardRowBlockPointer(_P0));
+   InitRowBlockVectorData((std.RowBlockVectorData*)_This, *(int*)ForwardRowBlockPointer(__first_val), *(int*)ForwardRowBlockPointer(_0_0_), *(int*)ForwardRowBlockPointer(_P0));
    return _This;
   }
 
   internal static unsafe std.RefCountItemVectorPair* InitEmptyRefCountItemVectorPair(std.RefCountItemVectorPair* _This, std._One_then_variadic_args_t _0, std.RefCountItemAllocator* __first_val1) {
    PassRefCountItemAllocator(__first_val1);
-   dlu((std.RefCountItemVectorData*)_This);
+   InitRefCountItemVectorData((std.RefCountItemVectorData*)_This);
    return _This;
   }
 
   internal static unsafe RefCount.Item* UninitializedCopyRefCountItems(std.RefCountItemVector* _This, RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _Dest) {
    RefCount.Item* _Result;
-   _Result = diq(_First, _Last, _Dest, cot(_This));
+   _Result = diq(_First, _Last, _Dest, RefCountItemAllocatorFromVector(_This));
    return (_Result);
   }
 
@@ -590,13 +590,13 @@ internal partial class Module1 {
 
   internal static unsafe std.RowVectorPair* InitEmptyRowVectorPair(std.RowVectorPair* _This, std._One_then_variadic_args_t _0, std.RowAllocator* __first_val1) {
    PassRowAllocator(__first_val1);
-   dly((std.RowVectorData*)_This);
+   InitRowVectorData((std.RowVectorData*)_This);
    return _This;
   }
 
   internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* UninitializedCopyRows(std.RowVector* _This, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _Dest) {
    YExcel.Worksheet.CellTable.RowBlock.Row* _Result;
-   _Result = ebr(_First, _Last, _Dest, cpa(_This));
+   _Result = ebr(_First, _Last, _Dest, RowAllocatorFromVector(_This));
    return (_Result);
   }
 
@@ -609,7 +609,7 @@ internal partial class Module1 {
    bool _1 = true;
    _Ix = 76695844;
    if (_Count > 76695844) {
-    bmy();
+    ThrowAllocationTooLarge();
    }
    _Sx = _Count * 56;
    return (_Sx);
@@ -642,7 +642,7 @@ internal partial class Module1 {
 
   internal static unsafe std.ColInfoVectorPair* InitColInfoVectorPairFromPointers(std.ColInfoVectorPair* _This, std._One_then_variadic_args_t _0, std.ColInfoAllocator* __first_val1, YExcel.Worksheet.ColInfo** __first_val, YExcel.Worksheet.ColInfo** _0_0_, YExcel.Worksheet.ColInfo** _P0) {
    ForwardColInfoAllocator(__first_val1);
-   dml((std.ColInfoVectorData*)_This, *(int*)ForwardColInfoPointer(__first_val), *(int*)ForwardColInfoPointer(_0_0_), *(int*)ForwardColInfoPointer(_P0));
+   InitColInfoVectorData((std.ColInfoVectorData*)_This, *(int*)ForwardColInfoPointer(__first_val), *(int*)ForwardColInfoPointer(_0_0_), *(int*)ForwardColInfoPointer(_P0));
    return _This;
   }
 
@@ -656,7 +656,7 @@ internal partial class Module1 {
    bool _1 = true;
    _Ix = 82595524;
    if (_Count > 82595524) {
-    bmy();
+    ThrowAllocationTooLarge();
    }
    _Sx = _Count * 52;
    return (_Sx);
@@ -677,7 +677,7 @@ internal partial class Module1 {
    bool _1 = true;
    _Ix = 71582788;
    if (_Count > 71582788) {
-    bmy();
+    ThrowAllocationTooLarge();
    }
    _Sx = _Count * 60;
    return (_Sx);
@@ -698,7 +698,7 @@ internal partial class Module1 {
    bool _1 = true;
    _Ix = 56512727;
    if (_Count > 56512727) {
-    bmy();
+    ThrowAllocationTooLarge();
    }
    _Sx = _Count * 76;
    return (_Sx);
@@ -725,7 +725,7 @@ internal partial class Module1 {
    bool _1 = true;
    _Ix = 67108863;
    if (_Count > 67108863) {
-    bmy();
+    ThrowAllocationTooLarge();
    }
    _Sx = _Count * 64;
    return (_Sx);
@@ -746,7 +746,7 @@ internal partial class Module1 {
    bool _1 = true;
    _Ix = 63161283;
    if (_Count > 63161283) {
-    bmy();
+    ThrowAllocationTooLarge();
    }
    _Sx = _Count * 68;
    return (_Sx);
@@ -775,13 +775,13 @@ internal partial class Module1 {
 
   internal static unsafe std.UInt16VectorPair* InitEmptyUInt16VectorPairWithAllocator(std.UInt16VectorPair* _This, std._One_then_variadic_args_t _0, std.UInt16Allocator* __first_val1) {
    ForwardUInt16Allocator(__first_val1);
-   dos((std.UInt16VectorData*)_This);
+   InitUInt16VectorData((std.UInt16VectorData*)_This);
    return _This;
   }
 
   internal static unsafe ushort* UninitializedCopyUInt16s(std.UInt16Vector* _This, ushort* _First, ushort* _Last, ushort* _Dest) {
    ushort* _Result;
-   _Result = ekm(_First, _Last, _Dest, cqd(_This));
+   _Result = ekm(_First, _Last, _Dest, UInt16AllocatorFromVector(_This));
    return (_Result);
   }
 
@@ -826,16 +826,16 @@ internal partial class Module1 {
 
   internal static unsafe std.UInt32VectorPair* InitUInt32VectorPairFromPointers(std.UInt32VectorPair* _This, std._One_then_variadic_args_t _0, std.UInt32Allocator* __first_val1, uint** __first_val, uint** _0_0_, uint** _P0) {
    ForwardUInt32Allocator(__first_val1);
-   dpq((std.UInt32VectorData*)_This, *(int*)ForwardUInt32Pointer(__first_val), *(int*)ForwardUInt32Pointer(_0_0_), *(int*)ForwardUInt32Pointer(_P0));
+   InitUInt32VectorData((std.UInt32VectorData*)_This, *(int*)ForwardUInt32Pointer(__first_val), *(int*)ForwardUInt32Pointer(_0_0_), *(int*)ForwardUInt32Pointer(_P0));
    return _This;
   }
 
   /// <summary>
-  /// The same body built with no pointers passed to dpq.
+  /// The same body built with no pointers passed to InitUInt32VectorData.
   /// </summary>
   internal static unsafe std.UInt32VectorPair* InitEmptyUInt32VectorPairWithAllocator(std.UInt32VectorPair* _This, std._One_then_variadic_args_t _0, std.UInt32Allocator* __first_val1) {
    ForwardUInt32Allocator(__first_val1);
-   dpq((std.UInt32VectorData*)_This);
+   InitUInt32VectorData((std.UInt32VectorData*)_This);
    return _This;
   }
 

@@ -311,7 +311,7 @@ internal partial class Module1
 		uint result;
 		if (_Count > 536870911u)
 		{
-			bmy();
+			ThrowAllocationTooLarge();
 		}
 		// Byte size for _Count 8-byte elements, for example 100 elements give 800 bytes.
 		result = _Count * 8u;
@@ -368,7 +368,7 @@ internal partial class Module1
 	{
 		std._Exact_args_t _Tag = default;
 		InitExactPair((std.EmptyTuple*)_This, _Tag);
-		ConstructWideCharVectorRefTuple((std.WideCharVectorRefTupleValue*)_This, (std.WideCharVector*)dtx(_This_arg));
+		ConstructWideCharVectorRefTuple((std.WideCharVectorRefTupleValue*)_This, (std.WideCharVector*)ForwardWideCharVector(_This_arg));
 		return _This;
 	}
 
@@ -380,7 +380,7 @@ internal partial class Module1
 	{
 		std._Exact_args_t _Tag = default;
 		InitExactPair((std.EmptyTuple*)_This, _Tag);
-		ConstructCharVectorRefTuple((std.CharVectorRefTupleValue*)_This, (std.CharVector*)duh(_This_arg));
+		ConstructCharVectorRefTuple((std.CharVectorRefTupleValue*)_This, (std.CharVector*)ForwardCharVector(_This_arg));
 		return _This;
 	}
 
@@ -406,7 +406,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void CopyConstructChar(std.CharAllocator* _Al, sbyte* _Ptr, sbyte* _Val)
 	{
-		*(sbyte*)PlacementNew(1u, ehw(_Ptr)) = *ForwardNarrowChar(_Val);
+		*(sbyte*)PlacementNew(1u, VoidifySByte(_Ptr)) = *ForwardNarrowChar(_Val);
 	}
 
 	/// <summary>
@@ -459,21 +459,21 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ConstructDefaultWorksheet(std.WorksheetAllocator* _Al, YExcel.Worksheet* _Ptr)
 	{
-		bsx((YExcel.Worksheet*)PlacementNew(356u, duw(_Ptr)));
+		bsx((YExcel.Worksheet*)PlacementNew(356u, VoidifyWorksheet(_Ptr)));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock* ForwardRowBlockForMove(YExcel.Worksheet.CellTable.RowBlock* _Arg) => _Arg;
 
 	internal static unsafe void MoveConstructRowBlock(std.RowBlockAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Val)
 	{
-		byk((YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80u, duz(_Ptr)), ForwardRowBlockForMove(_Val));
+		byk((YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80u, VoidifyRowBlock(_Ptr)), ForwardRowBlockForMove(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* ForwardRowForMove(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg) => _Arg;
 
 	internal static unsafe void MoveConstructRow(std.RowAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
-		bxj((YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56u, dvb(_Ptr)), ForwardRowForMove(_Val));
+		bxj((YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56u, VoidifyRow(_Ptr)), ForwardRowForMove(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* UnfancyXfrk(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr) => _Ptr;
@@ -487,27 +487,27 @@ internal partial class Module1
 
 	internal static unsafe void MoveConstructColInfo(std.ColInfoAllocator* _Al, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
 	{
-		bts((YExcel.Worksheet.ColInfo*)PlacementNew(52u, dvd(_Ptr)), ForwardColInfoForMove(_Val));
+		bts((YExcel.Worksheet.ColInfo*)PlacementNew(52u, VoidifyColInfo(_Ptr)), ForwardColInfoForMove(_Val));
 	}
 
 	internal static unsafe void ConstructDefaultBoundSheet(std.BoundSheetAllocator* _Al, YExcel.Workbook.BoundSheet* _Ptr)
 	{
-		bsf((YExcel.Workbook.BoundSheet*)PlacementNew(60u, dvi(_Ptr)));
+		bsf((YExcel.Workbook.BoundSheet*)PlacementNew(60u, VoidifyBoundSheet(_Ptr)));
 	}
 
 	internal static unsafe void ConstructDefaultStyle(std.StyleAllocator* _Al, YExcel.Workbook.Style* _Ptr)
 	{
-		brz((YExcel.Workbook.Style*)PlacementNew(76u, dvl(_Ptr)));
+		brz((YExcel.Workbook.Style*)PlacementNew(76u, VoidifyStyle(_Ptr)));
 	}
 
 	internal static unsafe void ConstructDefaultXF(std.XFAllocator* _Al, YExcel.Workbook.XF* _Ptr)
 	{
-		brv((YExcel.Workbook.XF*)PlacementNew(64u, dvn(_Ptr)));
+		brv((YExcel.Workbook.XF*)PlacementNew(64u, VoidifyXF(_Ptr)));
 	}
 
 	internal static unsafe void ConstructDefaultFont(std.FontAllocator* _Al, YExcel.Workbook.Font* _Ptr)
 	{
-		brj((YExcel.Workbook.Font*)PlacementNew(68u, dvp(_Ptr)));
+		brj((YExcel.Workbook.Font*)PlacementNew(68u, VoidifyFont(_Ptr)));
 	}
 
 	internal static unsafe void AppendUInt16(std.UInt16BackoutGuard* _This, ushort* _Val)
@@ -520,7 +520,7 @@ internal partial class Module1
 
 	internal static unsafe void MoveConstructLargeString(std.LargeStringAllocator* _Al, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
 	{
-		bqj((YExcel.LargeString*)PlacementNew(32u, dvu(_Ptr)), ForwardLargeStringForMove(_Val));
+		bqj((YExcel.LargeString*)PlacementNew(32u, VoidifyLargeString(_Ptr)), ForwardLargeStringForMove(_Val));
 	}
 
 	/// <summary>
@@ -529,7 +529,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ConstructDefaultLargeString(std.LargeStringAllocator* _Al, YExcel.LargeString* _Ptr)
 	{
-		bqj((YExcel.LargeString*)PlacementNew(32u, dvu(_Ptr)));
+		bqj((YExcel.LargeString*)PlacementNew(32u, VoidifyLargeString(_Ptr)));
 	}
 
 	internal static unsafe char* ForwardWideCharForMove(char* _Arg) => _Arg;
@@ -546,7 +546,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void MoveConstructUInt32(std.UInt32Allocator* _Al, uint* _Ptr, uint* _Val)
 	{
-		*(int*)PlacementNew(4u, dwc(_Ptr)) = *(int*)ForwardUInt32ForMove(_Val);
+		*(int*)PlacementNew(4u, VoidifyUInt32(_Ptr)) = *(int*)ForwardUInt32ForMove(_Val);
 	}
 
 	internal static unsafe void AppendUInt32(std.UInt32BackoutGuard* _This, uint* _Val)
@@ -559,63 +559,63 @@ internal partial class Module1
 
 	internal static unsafe void CopyConstructWorksheet(std.WorksheetAllocator* _Al, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Val)
 	{
-		bsx((YExcel.Worksheet*)PlacementNew(356u, duw(_Ptr)), ForwardWorksheetForCopy(_Val));
+		bsx((YExcel.Worksheet*)PlacementNew(356u, VoidifyWorksheet(_Ptr)), ForwardWorksheetForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* ForwardRowForCopy(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructRow(std.RowAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
-		bxj((YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56u, dvb(_Ptr)), ForwardRowForCopy(_Val));
+		bxj((YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56u, VoidifyRow(_Ptr)), ForwardRowForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.ColInfo* ForwardColInfoForCopy(YExcel.Worksheet.ColInfo* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructColInfo(std.ColInfoAllocator* _Al, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
 	{
-		bts((YExcel.Worksheet.ColInfo*)PlacementNew(52u, dvd(_Ptr)), ForwardColInfoForCopy(_Val));
+		bts((YExcel.Worksheet.ColInfo*)PlacementNew(52u, VoidifyColInfo(_Ptr)), ForwardColInfoForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.BoundSheet* ForwardBoundSheetForCopy(YExcel.Workbook.BoundSheet* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructBoundSheet(std.BoundSheetAllocator* _Al, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Val)
 	{
-		bsf((YExcel.Workbook.BoundSheet*)PlacementNew(60u, dvi(_Ptr)), ForwardBoundSheetForCopy(_Val));
+		bsf((YExcel.Workbook.BoundSheet*)PlacementNew(60u, VoidifyBoundSheet(_Ptr)), ForwardBoundSheetForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.Format* ForwardFormatForCopy(YExcel.Workbook.Format* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructFormat(std.FormatAllocator* _Al, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Val)
 	{
-		brp((YExcel.Workbook.Format*)PlacementNew(76u, dvj(_Ptr)), ForwardFormatForCopy(_Val));
+		brp((YExcel.Workbook.Format*)PlacementNew(76u, VoidifyFormat(_Ptr)), ForwardFormatForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.Style* ForwardStyleForCopy(YExcel.Workbook.Style* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructStyle(std.StyleAllocator* _Al, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Val)
 	{
-		brz((YExcel.Workbook.Style*)PlacementNew(76u, dvl(_Ptr)), ForwardStyleForCopy(_Val));
+		brz((YExcel.Workbook.Style*)PlacementNew(76u, VoidifyStyle(_Ptr)), ForwardStyleForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.XF* ForwardXFForCopy(YExcel.Workbook.XF* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructXF(std.XFAllocator* _Al, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Val)
 	{
-		brv((YExcel.Workbook.XF*)PlacementNew(64u, dvn(_Ptr)), ForwardXFForCopy(_Val));
+		brv((YExcel.Workbook.XF*)PlacementNew(64u, VoidifyXF(_Ptr)), ForwardXFForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.Font* ForwardFontForCopy(YExcel.Workbook.Font* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructFont(std.FontAllocator* _Al, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Val)
 	{
-		brj((YExcel.Workbook.Font*)PlacementNew(68u, dvp(_Ptr)), ForwardFontForCopy(_Val));
+		brj((YExcel.Workbook.Font*)PlacementNew(68u, VoidifyFont(_Ptr)), ForwardFontForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.LargeString* ForwardLargeStringForCopy(YExcel.LargeString* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructLargeString(std.LargeStringAllocator* _Al, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
 	{
-		bqj((YExcel.LargeString*)PlacementNew(32u, dvu(_Ptr)), ForwardLargeStringForCopy(_Val));
+		bqj((YExcel.LargeString*)PlacementNew(32u, VoidifyLargeString(_Ptr)), ForwardLargeStringForCopy(_Val));
 	}
 
 	internal static unsafe void AppendChar(std.CharBackoutGuard* _This, sbyte* _Val)
@@ -730,7 +730,7 @@ internal partial class Module1
 		YExcel.Worksheet.MergedCells.MergedCell** _First = (YExcel.Worksheet.MergedCells.MergedCell**)_Vec;
 		last = (YExcel.Worksheet.MergedCells.MergedCell**)((nint)_Vec + 4);
 		_Memory = (YExcel.Worksheet.MergedCells.MergedCell**)((nint)_Vec + 8);
-		_Ptr = ctv(coe(_This), _Newcapacity);
+		_Ptr = ctv(MergedCellAllocatorFromVector(_This), _Newcapacity);
 		*_First = _Ptr;
 		*last = _Ptr;
 		*_Memory = (YExcel.Worksheet.MergedCells.MergedCell*)((nint)_Ptr + (int)_Newcapacity * 12);

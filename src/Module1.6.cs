@@ -14,7 +14,7 @@ internal partial class Module1
         YExcel.Worksheet.CellTable.RowBlock** first = (YExcel.Worksheet.CellTable.RowBlock**)data;
         YExcel.Worksheet.CellTable.RowBlock** last = (YExcel.Worksheet.CellTable.RowBlock**)((byte*)data + 4);
         YExcel.Worksheet.CellTable.RowBlock** end = (YExcel.Worksheet.CellTable.RowBlock**)((byte*)data + 8);
-        YExcel.Worksheet.CellTable.RowBlock* storage = cuc(com(vector), _Newcapacity);
+        YExcel.Worksheet.CellTable.RowBlock* storage = cuc(RowBlockAllocatorFromVector(vector), _Newcapacity);
         *(int*)first = (int)storage;
         *(int*)last = (int)storage;
         *(int*)end = (int)((byte*)storage + (int)_Newcapacity * 80);
@@ -55,7 +55,7 @@ internal partial class Module1
 
     internal static unsafe std.WideCharVectorRefTupleValue* ConstructWideCharVectorRefTuple(std.WideCharVectorRefTupleValue* self, std.WideCharVector* _Arg)
     {
-        *(int*)self = dtx(_Arg);
+        *(int*)self = ForwardWideCharVector(_Arg);
         return self;
     }
 
@@ -66,7 +66,7 @@ internal partial class Module1
 
     internal static unsafe std.CharVectorRefTupleValue* ConstructCharVectorRefTuple(std.CharVectorRefTupleValue* self, std.CharVector* _Arg)
     {
-        *(int*)self = duh(_Arg);
+        *(int*)self = ForwardCharVector(_Arg);
         return self;
     }
 
@@ -102,7 +102,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructUShort(std.UInt16Allocator* allocator, ushort* _Ptr, ushort* value)
     {
-        *(ushort*)PlacementNew(2u, dvr(_Ptr)) = *ForwardUShort(value);
+        *(ushort*)PlacementNew(2u, VoidifyUInt16(_Ptr)) = *ForwardUShort(value);
     }
 
     internal static unsafe uint* ForwardUInt(uint* _Arg)
@@ -112,7 +112,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructUInt(std.UInt32Allocator* allocator, uint* _Ptr, uint* value)
     {
-        *(int*)PlacementNew(4u, dwc(_Ptr)) = *(int*)ForwardUInt(value);
+        *(int*)PlacementNew(4u, VoidifyUInt32(_Ptr)) = *(int*)ForwardUInt(value);
     }
 
     internal static unsafe char* UnwrapCharIterator(char** _It)
@@ -180,31 +180,31 @@ internal partial class Module1
 
     internal static unsafe YExcel.BasicExcelCell* UninitializedCopyCells(std.CellVector* vector, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last, YExcel.BasicExcelCell* _Dest)
     {
-        return elt(_First, _Last, _Dest, css(vector));
+        return elt(_First, _Last, _Dest, CellAllocatorFromVector(vector));
     }
 
     internal static unsafe std.MergedCellVectorPair* InitMergedCellVectorPair(std.MergedCellVectorPair* pair, std._One_then_variadic_args_t tag, std.MergedCellAllocator* _Val1)
     {
         ForwardMergedCellAllocator(_Val1);
-        dlj((std.MergedCellVectorData*)pair);
+        InitMergedCellVectorData((std.MergedCellVectorData*)pair);
         return pair;
     }
 
     internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* UninitializedCopyMergedCells(std.MergedCellVector* vector, YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest)
     {
-        return erq(_First, _Last, _Dest, coe(vector));
+        return erq(_First, _Last, _Dest, MergedCellAllocatorFromVector(vector));
     }
 
     internal static unsafe std.RowBlockVectorPair* InitRowBlockVectorPair(std.RowBlockVectorPair* pair, std._One_then_variadic_args_t tag, std.RowBlockAllocator* _Val1)
     {
         ForwardRowBlockAllocator(_Val1);
-        dlo((std.RowBlockVectorData*)pair);
+        InitRowBlockVectorData((std.RowBlockVectorData*)pair);
         return pair;
     }
 
     internal static unsafe YExcel.Worksheet.CellTable.RowBlock* UninitializedCopyRowBlocks(std.RowBlockVector* vector, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest)
     {
-        return dio(_First, _Last, _Dest, com(vector));
+        return dio(_First, _Last, _Dest, RowBlockAllocatorFromVector(vector));
     }
 
     internal static unsafe std.RefCountItemAllocator* ForwardRefCountItemAllocator(std.RefCountItemAllocator* _Arg)
@@ -256,7 +256,7 @@ internal partial class Module1
     internal static unsafe std.ColInfoVectorPair* InitColInfoVectorPair(std.ColInfoVectorPair* pair, std._One_then_variadic_args_t tag, std.ColInfoAllocator* _Val1)
     {
         ForwardColInfoAllocator(_Val1);
-        dml((std.ColInfoVectorData*)pair);
+        InitColInfoVectorData((std.ColInfoVectorData*)pair);
         return pair;
     }
 
@@ -405,7 +405,7 @@ internal partial class Module1
     internal static unsafe void ConstructMergedCell(std.MergedCellAllocator* allocator, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* value)
     {
         // A merged cell takes 12 bytes, which matches the step used in AppendMergedCell.
-        byx((YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12u, dux(_Ptr)), ForwardMergedCell(value));
+        byx((YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12u, VoidifyMergedCell(_Ptr)), ForwardMergedCell(value));
     }
 
     /// <summary>
@@ -730,12 +730,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Records the element address, then attaches the container through bne.
+    /// Records the element address, then attaches the container through AdoptIteratorParent.
     /// </summary>
     internal static unsafe std.XFConstIterator* InitXFIterator(std.XFConstIterator* iterator, YExcel.Workbook.XF* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = (int)_Parg;
-        bne((std._Iterator_base0*)iterator, (void*)_Pvector);
+        AdoptIteratorParent((std._Iterator_base0*)iterator, (void*)_Pvector);
         return iterator;
     }
 
@@ -758,7 +758,7 @@ internal partial class Module1
     internal static unsafe std.StringMapUncheckedIterator* InitStringMapIterator(std.StringMapUncheckedIterator* iterator, std.StringMapNode* _Pnode, std.StringMapData* _Plist)
     {
         *(int*)iterator = (int)_Pnode;
-        bne((std._Iterator_base0*)iterator, (void*)_Plist);
+        AdoptIteratorParent((std._Iterator_base0*)iterator, (void*)_Plist);
         return iterator;
     }
 
@@ -772,7 +772,7 @@ internal partial class Module1
     internal static unsafe std.FontConstIterator* InitFontIterator(std.FontConstIterator* iterator, YExcel.Workbook.Font* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = (int)_Parg;
-        bne((std._Iterator_base0*)iterator, (void*)_Pvector);
+        AdoptIteratorParent((std._Iterator_base0*)iterator, (void*)_Pvector);
         return iterator;
     }
 
@@ -793,7 +793,7 @@ internal partial class Module1
     internal static unsafe std.IntMapUncheckedIterator* InitIntMapIterator(std.IntMapUncheckedIterator* iterator, std.IntMapNode* _Pnode, std.IntMapData* _Plist)
     {
         *(int*)iterator = (int)_Pnode;
-        bne((std._Iterator_base0*)iterator, (void*)_Plist);
+        AdoptIteratorParent((std._Iterator_base0*)iterator, (void*)_Plist);
         return iterator;
     }
 
@@ -910,8 +910,8 @@ internal partial class Module1
 
     internal static unsafe std.StringMapPair* InitStringMapPair(std.StringMapPair* pair, std._One_then_variadic_args_t tag, std.WideStringLess* _Val1, std._Zero_then_variadic_args_t* rest)
     {
-        ext(_Val1);
-        ewv((std.StringMapInnerPair*)pair, *ForwardZeroThenVariadicArgs(rest));
+        ForwardWideStringLess(_Val1);
+        InitStringMapInnerPair((std.StringMapInnerPair*)pair, *ForwardZeroThenVariadicArgs(rest));
         return pair;
     }
 
@@ -927,8 +927,8 @@ internal partial class Module1
 
     internal static unsafe std.IntMapPair* InitIntMapPair(std.IntMapPair* pair, std._One_then_variadic_args_t tag, std.IntLess* _Val1, std._Zero_then_variadic_args_t* rest)
     {
-        exu(_Val1);
-        eww((std.IntMapInnerPair*)pair, *ForwardZeroThenVariadicArgs(rest));
+        ForwardIntLess(_Val1);
+        InitIntMapInnerPair((std.IntMapInnerPair*)pair, *ForwardZeroThenVariadicArgs(rest));
         return pair;
     }
 
@@ -939,14 +939,14 @@ internal partial class Module1
 
     /// <summary>
     /// Must run before an insert. The element count at offset 4 of the list data is compared with
-    /// the value from ewn, and bon is called once the two are equal instead of letting the list
+    /// the value from ewn, and ThrowMapTooLong is called once the two are equal instead of letting the list
     /// grow.
     /// </summary>
     internal static unsafe void CheckStringMapLength(std.StringMapTree* map)
     {
         if ((int)ewn(map) == *(int*)((byte*)GetStringMapData(map) + 4))
         {
-            bon();
+            ThrowMapTooLong();
         }
     }
 
@@ -963,7 +963,7 @@ internal partial class Module1
     {
         if ((int)ewq(map) == *(int*)((byte*)GetIntMapDataMutable(map) + 4))
         {
-            bon();
+            ThrowMapTooLong();
         }
     }
 

@@ -183,14 +183,14 @@ internal partial class Module1
         if (first != 0)
         {
             cst(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)*(int*)((byte*)self + 4));
-            dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
+            DeallocateBytes((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
             InitEmptyVectorData((std.CellVectorData*)self);
         }
     }
 
     internal static unsafe std.CellVector* ccf(std.CellVector* self, std.CellVector* source)
     {
-        InitEmptyCellVectorPair((std.CellVectorPair*)self, default, css(source));
+        InitEmptyCellVectorPair((std.CellVectorPair*)self, default, CellAllocatorFromVector(source));
         uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 56);
         if (count != 0)
         {
@@ -263,7 +263,7 @@ internal partial class Module1
 
     internal static unsafe void eni(int _Al, YExcel.Worksheet.CellTable.RowBlock* _Ptr)
     {
-        memset(PlacementNew(80u, duz(_Ptr)), 0, 80);
+        memset(PlacementNew(80u, VoidifyRowBlock(_Ptr)), 0, 80);
     }
 
     internal static unsafe void ent(int _Al, ushort* _Ptr)
@@ -311,7 +311,7 @@ internal partial class Module1
 
     internal static unsafe std.MergedCellVector* gdh(std.MergedCellVector* self, std.MergedCellVector* source)
     {
-        InitMergedCellVectorPair((std.MergedCellVectorPair*)self, default, coe(source));
+        InitMergedCellVectorPair((std.MergedCellVectorPair*)self, default, MergedCellAllocatorFromVector(source));
         // 12 bytes per MergedCell
         uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 12);
         if (count != 0)
@@ -324,7 +324,7 @@ internal partial class Module1
 
     internal static unsafe std.RowBlockVector* gdi(std.RowBlockVector* self, std.RowBlockVector* source)
     {
-        InitRowBlockVectorPair((std.RowBlockVectorPair*)self, default, com(source));
+        InitRowBlockVectorPair((std.RowBlockVectorPair*)self, default, RowBlockAllocatorFromVector(source));
         // 80 bytes per RowBlock
         uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 80);
         if (count != 0)
@@ -351,7 +351,7 @@ internal partial class Module1
         {
             if (first != 0)
             {
-                dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
+                DeallocateBytes((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
                 InitEmptyVectorData((std.CellVectorData*)self);
             }
             BuyMergedCellStorage(self, count);
@@ -371,12 +371,12 @@ internal partial class Module1
         }
         int first = *(int*)self;
         uint count = (uint)((*(int*)((byte*)_Right + 4) - *(int*)_Right) / 80);
-        DestroyRowBlockRange((YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)((byte*)self + 4), com(self));
+        DestroyRowBlockRange((YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)((byte*)self + 4), RowBlockAllocatorFromVector(self));
         if (count > (uint)((*(int*)((byte*)self + 8) - first) / 80))
         {
             if (first != 0)
             {
-                dhl((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
+                DeallocateBytes((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
                 InitEmptyVectorData((std.CellVectorData*)self);
             }
             BuyRowBlockStorage(self, count);
@@ -417,8 +417,8 @@ internal partial class Module1
         int first = *(int*)_Vector;
         if (first != 0)
         {
-            DestroyRowBlockRange((YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)(_Vector + 4), com((std.RowBlockVector*)_Vector));
-            dhl((void*)first, (uint)(*(int*)(_Vector + 8) - first));
+            DestroyRowBlockRange((YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)*(int*)(_Vector + 4), RowBlockAllocatorFromVector((std.RowBlockVector*)_Vector));
+            DeallocateBytes((void*)first, (uint)(*(int*)(_Vector + 8) - first));
             InitEmptyVectorData((std.CellVectorData*)_Vector);
         }
     }
@@ -428,7 +428,7 @@ internal partial class Module1
         int first = *(int*)_Vector;
         if (first != 0)
         {
-            dhl((void*)first, (uint)(*(int*)(_Vector + 8) - first));
+            DeallocateBytes((void*)first, (uint)(*(int*)(_Vector + 8) - first));
             InitEmptyVectorData((std.CellVectorData*)_Vector);
         }
     }
@@ -438,14 +438,14 @@ internal partial class Module1
         int first = *(int*)_Vector;
         if (first != 0)
         {
-            DeallocateUInt16s(cqd((std.UInt16Vector*)_Vector), (ushort*)first, (uint)((*(int*)(_Vector + 8) - first) / 2));
+            DeallocateUInt16s(UInt16AllocatorFromVector((std.UInt16Vector*)_Vector), (ushort*)first, (uint)((*(int*)(_Vector + 8) - first) / 2));
             InitEmptyVectorData((std.CellVectorData*)_Vector);
         }
     }
 
     internal static unsafe void cqg(std.UInt16Vector* self, ushort* _First, ushort* _Last)
     {
-        DestroyUInt16Range(_First, _Last, cqd(self));
+        DestroyUInt16Range(_First, _Last, UInt16AllocatorFromVector(self));
     }
 
     internal static unsafe void cql(std.LargeStringVector* self, YExcel.LargeString* _First, YExcel.LargeString* _Last)
@@ -455,7 +455,7 @@ internal partial class Module1
 
     internal static unsafe void cqt(std.WideCharVector* self, char* _First, char* _Last)
     {
-        DestroyWideCharRange(_First, _Last, gbg(self));
+        DestroyWideCharRange(_First, _Last, WideCharAllocatorFromVector(self));
     }
 
     internal static unsafe void cqy(int _Vector)
@@ -475,12 +475,12 @@ internal partial class Module1
 
     internal static unsafe void crg(std.CharVector* self, sbyte* _First, sbyte* _Last)
     {
-        DestroyCharRange(_First, _Last, gbi(self));
+        DestroyCharRange(_First, _Last, CharAllocatorFromVector(self));
     }
 
     internal static unsafe void cst(std.CellVector* self, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last)
     {
-        DestroyCellRange(_First, _Last, css(self));
+        DestroyCellRange(_First, _Last, CellAllocatorFromVector(self));
     }
 
     internal static unsafe void ctg(std.CellVectorVector* self, std.CellVector* _First, std.CellVector* _Last)
@@ -490,7 +490,7 @@ internal partial class Module1
 
     internal static unsafe void ctz(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last)
     {
-        DestroyRowBlockRange(_First, _Last, com(self));
+        DestroyRowBlockRange(_First, _Last, RowBlockAllocatorFromVector(self));
     }
 
     /// <summary>
@@ -502,7 +502,7 @@ internal partial class Module1
         int first = *(int*)_Vector;
         if (first != 0)
         {
-            dhl((void*)first, (uint)(*(int*)(_Vector + 8) - first));
+            DeallocateBytes((void*)first, (uint)(*(int*)(_Vector + 8) - first));
             InitEmptyVectorData((std.CellVectorData*)_Vector);
         }
     }
@@ -513,7 +513,7 @@ internal partial class Module1
         if (first != 0)
         {
             cqt(self, (char*)first, (char*)*(int*)((byte*)self + 4));
-            DeallocateWideChars(gbg(self), (char*)first, (uint)((*(int*)((byte*)self + 8) - first) / 2));
+            DeallocateWideChars(WideCharAllocatorFromVector(self), (char*)first, (uint)((*(int*)((byte*)self + 8) - first) / 2));
             InitEmptyVectorData((std.CellVectorData*)self);
         }
     }
@@ -524,7 +524,7 @@ internal partial class Module1
         if (first != 0)
         {
             crg(self, (sbyte*)first, (sbyte*)*(int*)((byte*)self + 4));
-            DeallocateChars(gbi(self), (sbyte*)first, (uint)(*(int*)((byte*)self + 8) - first));
+            DeallocateChars(CharAllocatorFromVector(self), (sbyte*)first, (uint)(*(int*)((byte*)self + 8) - first));
             InitEmptyVectorData((std.CellVectorData*)self);
         }
     }

@@ -11,7 +11,7 @@ internal partial class Module1
     {
         if (_Newsize > 76695844u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
@@ -24,7 +24,7 @@ internal partial class Module1
         if (first != 0)
         {
             cst(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)last);
-            dhl((void*)first, (uint)(end - first));
+            DeallocateBytes((void*)first, (uint)(end - first));
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 56u);
@@ -35,7 +35,7 @@ internal partial class Module1
     {
         if (_Newsize > 357913941u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
@@ -53,7 +53,7 @@ internal partial class Module1
         if (first != 0)
         {
             ctg(self, (std.CellVector*)first, (std.CellVector*)last);
-            dhl((void*)first, (uint)(end - first));
+            DeallocateBytes((void*)first, (uint)(end - first));
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 12u);
@@ -64,7 +64,7 @@ internal partial class Module1
     {
         if (_Newsize > 12064514u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
@@ -81,7 +81,7 @@ internal partial class Module1
         if (first != 0)
         {
             cod(self, (YExcel.Worksheet*)first, (YExcel.Worksheet*)last);
-            dhl((void*)first, (uint)(end - first));
+            DeallocateBytes((void*)first, (uint)(end - first));
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 356u);
@@ -92,20 +92,20 @@ internal partial class Module1
     {
         if (_Newsize > 53687091u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
         int end = *(int*)((byte*)self + 8);
         uint oldSize = (uint)((last - first) / 80);
         uint newCapacity = GrowVectorCapacity((uint)((end - first) / 80), _Newsize, 53687091u);
-        YExcel.Worksheet.CellTable.RowBlock* storage = cuc(com(self), newCapacity);
+        YExcel.Worksheet.CellTable.RowBlock* storage = cuc(RowBlockAllocatorFromVector(self), newCapacity);
         dlr(self, (YExcel.Worksheet.CellTable.RowBlock*)((byte*)storage + oldSize * 80u), _Newsize - oldSize, *_Val);
         UninitializedCopyRowBlocks(self, (YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)last, storage);
         if (first != 0)
         {
             ctz(self, (YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)last);
-            dhl((void*)first, (uint)(end - first));
+            DeallocateBytes((void*)first, (uint)(end - first));
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 80u);
@@ -116,7 +116,7 @@ internal partial class Module1
     {
         if (_Newsize > 536870911u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
@@ -141,7 +141,7 @@ internal partial class Module1
     {
         if (_Newsize > 71582788u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
@@ -153,12 +153,12 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 60, dest += 60)
         {
-            CopyConstructBoundSheet(cpj(self), (YExcel.Workbook.BoundSheet*)dest, (YExcel.Workbook.BoundSheet*)src);
+            CopyConstructBoundSheet(BoundSheetAllocatorFromVector(self), (YExcel.Workbook.BoundSheet*)dest, (YExcel.Workbook.BoundSheet*)src);
         }
         if (first != 0)
         {
             DestroyBoundSheets(self, (YExcel.Workbook.BoundSheet*)first, (YExcel.Workbook.BoundSheet*)last);
-            DeallocateBoundSheets(cpj(self), (YExcel.Workbook.BoundSheet*)first, capacity);
+            DeallocateBoundSheets(BoundSheetAllocatorFromVector(self), (YExcel.Workbook.BoundSheet*)first, capacity);
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 60u);
@@ -169,7 +169,7 @@ internal partial class Module1
     {
         if (_Newsize > 56512727u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
@@ -181,12 +181,12 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 76, dest += 76)
         {
-            CopyConstructStyle(cpr(self), (YExcel.Workbook.Style*)dest, (YExcel.Workbook.Style*)src);
+            CopyConstructStyle(StyleAllocatorFromVector(self), (YExcel.Workbook.Style*)dest, (YExcel.Workbook.Style*)src);
         }
         if (first != 0)
         {
             DestroyStyles(self, (YExcel.Workbook.Style*)first, (YExcel.Workbook.Style*)last);
-            DeallocateStyles(cpr(self), (YExcel.Workbook.Style*)first, capacity);
+            DeallocateStyles(StyleAllocatorFromVector(self), (YExcel.Workbook.Style*)first, capacity);
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 76u);
@@ -197,7 +197,7 @@ internal partial class Module1
     {
         if (_Newsize > 67108863u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
@@ -209,12 +209,12 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 64, dest += 64)
         {
-            CopyConstructXF(cpv(self), (YExcel.Workbook.XF*)dest, (YExcel.Workbook.XF*)src);
+            CopyConstructXF(XFAllocatorFromVector(self), (YExcel.Workbook.XF*)dest, (YExcel.Workbook.XF*)src);
         }
         if (first != 0)
         {
             DestroyXfs(self, (YExcel.Workbook.XF*)first, (YExcel.Workbook.XF*)last);
-            DeallocateXfs(cpv(self), (YExcel.Workbook.XF*)first, capacity);
+            DeallocateXfs(XFAllocatorFromVector(self), (YExcel.Workbook.XF*)first, capacity);
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 64u);
@@ -225,7 +225,7 @@ internal partial class Module1
     {
         if (_Newsize > 63161283u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
@@ -237,12 +237,12 @@ internal partial class Module1
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 68, dest += 68)
         {
-            CopyConstructFont(cpz(self), (YExcel.Workbook.Font*)dest, (YExcel.Workbook.Font*)src);
+            CopyConstructFont(FontAllocatorFromVector(self), (YExcel.Workbook.Font*)dest, (YExcel.Workbook.Font*)src);
         }
         if (first != 0)
         {
             DestroyFonts(self, (YExcel.Workbook.Font*)first, (YExcel.Workbook.Font*)last);
-            DeallocateFonts(cpz(self), (YExcel.Workbook.Font*)first, capacity);
+            DeallocateFonts(FontAllocatorFromVector(self), (YExcel.Workbook.Font*)first, capacity);
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage + (int)(_Newsize * 68u);
@@ -253,7 +253,7 @@ internal partial class Module1
     {
         if (_Newsize > 2147483647u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
@@ -266,7 +266,7 @@ internal partial class Module1
         if (first != 0)
         {
             cqg(self, (ushort*)first, (ushort*)last);
-            DeallocateUInt16s(cqd(self), (ushort*)first, capacity);
+            DeallocateUInt16s(UInt16AllocatorFromVector(self), (ushort*)first, capacity);
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)(storage + _Newsize);
@@ -277,7 +277,7 @@ internal partial class Module1
     {
         if (_Newsize > 134217727u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
@@ -305,21 +305,21 @@ internal partial class Module1
     {
         if (_Newsize > 2147483647u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
         uint oldSize = (uint)((last - first) / 2);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 2);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
-        char* storage = AllocateWideChars(gbg(self), newCapacity);
+        char* storage = AllocateWideChars(WideCharAllocatorFromVector(self), newCapacity);
         // Fill before the old block is touched: _Val may point into it.
         dpp(self, storage + oldSize, _Newsize - oldSize, _Val);
         UninitializedMoveWideChars(self, (char*)first, (char*)last, storage);
         if (first != 0)
         {
             cqt(self, (char*)first, (char*)last);
-            DeallocateWideChars(gbg(self), (char*)first, capacity);
+            DeallocateWideChars(WideCharAllocatorFromVector(self), (char*)first, capacity);
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)(storage + _Newsize);
@@ -330,20 +330,20 @@ internal partial class Module1
     {
         if (_Newsize > 2147483647u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
         uint oldSize = (uint)((last - first) / 2);
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 2);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
-        char* storage = AllocateWideChars(gbg(self), newCapacity);
+        char* storage = AllocateWideChars(WideCharAllocatorFromVector(self), newCapacity);
         dpp(self, storage + oldSize, _Newsize - oldSize, *_Val);
         UninitializedMoveWideChars(self, (char*)first, (char*)last, storage);
         if (first != 0)
         {
             cqt(self, (char*)first, (char*)last);
-            DeallocateWideChars(gbg(self), (char*)first, capacity);
+            DeallocateWideChars(WideCharAllocatorFromVector(self), (char*)first, capacity);
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)(storage + _Newsize);
@@ -354,7 +354,7 @@ internal partial class Module1
     {
         if (_Newsize > 1073741823u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
@@ -378,21 +378,21 @@ internal partial class Module1
     {
         if (_Newsize > 2147483647u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
         uint oldSize = (uint)(last - first);
         uint capacity = (uint)(*(int*)((byte*)self + 8) - first);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
-        sbyte* storage = AllocateChars(gbi(self), newCapacity);
+        sbyte* storage = AllocateChars(CharAllocatorFromVector(self), newCapacity);
         // Fill before the old block is touched: _Val may point into it.
         dqe(self, storage + oldSize, _Newsize - oldSize, _Val);
         UninitializedMoveChars(self, (sbyte*)first, (sbyte*)last, storage);
         if (first != 0)
         {
             crg(self, (sbyte*)first, (sbyte*)last);
-            DeallocateChars(gbi(self), (sbyte*)first, capacity);
+            DeallocateChars(CharAllocatorFromVector(self), (sbyte*)first, capacity);
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)(storage + _Newsize);
@@ -403,20 +403,20 @@ internal partial class Module1
     {
         if (_Newsize > 2147483647u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         int last = *(int*)((byte*)self + 4);
         uint oldSize = (uint)(last - first);
         uint capacity = (uint)(*(int*)((byte*)self + 8) - first);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
-        sbyte* storage = AllocateChars(gbi(self), newCapacity);
+        sbyte* storage = AllocateChars(CharAllocatorFromVector(self), newCapacity);
         dqe(self, storage + oldSize, _Newsize - oldSize, *_Val);
         UninitializedMoveChars(self, (sbyte*)first, (sbyte*)last, storage);
         if (first != 0)
         {
             crg(self, (sbyte*)first, (sbyte*)last);
-            DeallocateChars(gbi(self), (sbyte*)first, capacity);
+            DeallocateChars(CharAllocatorFromVector(self), (sbyte*)first, capacity);
         }
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)(storage + _Newsize);
@@ -431,7 +431,7 @@ internal partial class Module1
     {
         if (_Count > 82595524u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 52);
@@ -452,17 +452,17 @@ internal partial class Module1
     {
         if (_Count > 2147483647u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 2);
         uint newCapacity = GrowVectorCapacity(capacity, _Count, 2147483647u);
         if (first != 0)
         {
-            DeallocateWideChars(gbg(self), (char*)first, capacity);
+            DeallocateWideChars(WideCharAllocatorFromVector(self), (char*)first, capacity);
             InitEmptyVectorData((std.CellVectorData*)self);
         }
-        char* storage = AllocateWideChars(gbg(self), newCapacity);
+        char* storage = AllocateWideChars(WideCharAllocatorFromVector(self), newCapacity);
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage;
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
@@ -472,7 +472,7 @@ internal partial class Module1
     {
         if (_Count > 1073741823u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 4);
@@ -492,17 +492,17 @@ internal partial class Module1
     {
         if (_Count > 2147483647u)
         {
-            bmy();
+            ThrowAllocationTooLarge();
         }
         int first = *(int*)self;
         uint capacity = (uint)(*(int*)((byte*)self + 8) - first);
         uint newCapacity = GrowVectorCapacity(capacity, _Count, 2147483647u);
         if (first != 0)
         {
-            DeallocateChars(gbi(self), (sbyte*)first, capacity);
+            DeallocateChars(CharAllocatorFromVector(self), (sbyte*)first, capacity);
             InitEmptyVectorData((std.CellVectorData*)self);
         }
-        sbyte* storage = AllocateChars(gbi(self), newCapacity);
+        sbyte* storage = AllocateChars(CharAllocatorFromVector(self), newCapacity);
         *(int*)self = (int)storage;
         *(int*)((byte*)self + 4) = (int)storage;
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
@@ -513,7 +513,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 56)
         {
-            ConstructDefaultCell(css(self), (YExcel.BasicExcelCell*)slot);
+            ConstructDefaultCell(CellAllocatorFromVector(self), (YExcel.BasicExcelCell*)slot);
         }
         return (YExcel.BasicExcelCell*)slot;
     }
@@ -546,7 +546,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 80)
         {
-            eni((int)com(self), (YExcel.Worksheet.CellTable.RowBlock*)slot);
+            eni((int)RowBlockAllocatorFromVector(self), (YExcel.Worksheet.CellTable.RowBlock*)slot);
         }
         return (YExcel.Worksheet.CellTable.RowBlock*)slot;
     }
@@ -566,7 +566,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 60)
         {
-            ConstructDefaultBoundSheet(cpj(self), (YExcel.Workbook.BoundSheet*)slot);
+            ConstructDefaultBoundSheet(BoundSheetAllocatorFromVector(self), (YExcel.Workbook.BoundSheet*)slot);
         }
         return (YExcel.Workbook.BoundSheet*)slot;
     }
@@ -576,7 +576,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 76)
         {
-            ConstructDefaultStyle(cpr(self), (YExcel.Workbook.Style*)slot);
+            ConstructDefaultStyle(StyleAllocatorFromVector(self), (YExcel.Workbook.Style*)slot);
         }
         return (YExcel.Workbook.Style*)slot;
     }
@@ -586,7 +586,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 64)
         {
-            ConstructDefaultXF(cpv(self), (YExcel.Workbook.XF*)slot);
+            ConstructDefaultXF(XFAllocatorFromVector(self), (YExcel.Workbook.XF*)slot);
         }
         return (YExcel.Workbook.XF*)slot;
     }
@@ -596,12 +596,12 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 68)
         {
-            ConstructDefaultFont(cpz(self), (YExcel.Workbook.Font*)slot);
+            ConstructDefaultFont(FontAllocatorFromVector(self), (YExcel.Workbook.Font*)slot);
         }
         return (YExcel.Workbook.Font*)slot;
     }
 
-    internal static unsafe ushort* doz(std.UInt16Vector* self, ushort* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructUInt16s(_Dest, _Count, cqd(self));
+    internal static unsafe ushort* doz(std.UInt16Vector* self, ushort* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructUInt16s(_Dest, _Count, UInt16AllocatorFromVector(self));
 
     internal static unsafe YExcel.LargeString* dpi(std.LargeStringVector* self, YExcel.LargeString* _Dest, uint _Count, std._Value_init_tag _Val)
     {
@@ -619,13 +619,13 @@ internal partial class Module1
         return _Dest + _Count;
     }
 
-    internal static unsafe char* dpp(std.WideCharVector* self, char* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructWideChars(_Dest, _Count, gbg(self));
+    internal static unsafe char* dpp(std.WideCharVector* self, char* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructWideChars(_Dest, _Count, WideCharAllocatorFromVector(self));
 
     internal static unsafe uint* dpx(std.UInt32Vector* self, uint* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructUInt32s(_Dest, _Count, UInt32AllocatorFromVector(self));
 
-    internal static unsafe sbyte* dqe(std.CharVector* self, sbyte* _Dest, uint _Count, sbyte* _Val) => UninitializedFillChars(_Dest, _Count, _Val, gbi(self));
+    internal static unsafe sbyte* dqe(std.CharVector* self, sbyte* _Dest, uint _Count, sbyte* _Val) => UninitializedFillChars(_Dest, _Count, _Val, CharAllocatorFromVector(self));
 
-    internal static unsafe sbyte* dqe(std.CharVector* self, sbyte* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructChars(_Dest, _Count, gbi(self));
+    internal static unsafe sbyte* dqe(std.CharVector* self, sbyte* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructChars(_Dest, _Count, CharAllocatorFromVector(self));
 
     internal static unsafe RefCount.Entry* dik(RefCount.Entry* _First, RefCount.Entry* _Last, RefCount.Entry* _Dest, std.RefCountEntryAllocator* _Al)
     {

@@ -19,7 +19,7 @@ partial class Module1
 
 	internal static unsafe void DeallocateRefCountItems(std.RefCountItemAllocator* self, RefCount.Item* _Ptr, uint _Count) {
 		// 4 bytes per item; _Count must be the count the block was allocated with.
-		dhl(_Ptr, (_Count * 4));
+		DeallocateBytes(_Ptr, (_Count * 4));
 	}
 
 	internal static unsafe std.RowAllocator* RowAllocatorFromBase(std.RowVectorPair* self) {
@@ -30,13 +30,13 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyRows(std.RowVector* self, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last) {
-		DestroyRowRange(_First, _Last, cpa(self));
+		DestroyRowRange(_First, _Last, RowAllocatorFromVector(self));
 	}
 
 	internal static unsafe void DeallocateRows(std.RowAllocator* self, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, uint _Count) {
 		// The multiplier is the element size in bytes and must match the allocation; 3 rows
 		// release 168 bytes.
-		dhl(_Ptr, (_Count * 56));
+		DeallocateBytes(_Ptr, (_Count * 56));
 	}
 
 	internal static unsafe std.XfrkAllocator* XfrkAllocatorFromVector(std.XfrkVector* self) {
@@ -45,7 +45,7 @@ partial class Module1
 	}
 
 	internal static unsafe void DeallocateXfrks(std.XfrkAllocator* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr, uint _Count) {
-		dhl(_Ptr, (_Count * 8));
+		DeallocateBytes(_Ptr, (_Count * 8));
 	}
 
 	internal static unsafe std.ColInfoAllocator* ColInfoAllocatorFromBase(std.ColInfoVectorPair* self) {
@@ -64,7 +64,7 @@ partial class Module1
 
 	internal static unsafe void DeallocateColInfos(std.ColInfoAllocator* self, YExcel.Worksheet.ColInfo* _Ptr, uint _Count) {
 		// 52 bytes per ColInfo; 10 entries release 520 bytes.
-		dhl(_Ptr, (_Count * 52));
+		DeallocateBytes(_Ptr, (_Count * 52));
 	}
 
 	internal static unsafe std.BoundSheetAllocator* BoundSheetAllocatorFromBase(std.BoundSheetVectorPair* self) {
@@ -73,10 +73,10 @@ partial class Module1
 	}
 
 	internal static unsafe void MoveBoundSheetStorage(std.BoundSheetVectorData* self, std.BoundSheetVectorData* _Right) {
-		// Hands the storage over. bnc runs on both container bases first, then the three Int32
+		// Hands the storage over. SwapProxyAndIterators runs on both container bases first, then the three Int32
 		// words at offsets 0, 4 and 8 are copied from _Right, and only after that are they zeroed
 		// in _Right. If _Right kept its words, both objects would later release the same block.
-		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
+		SwapProxyAndIterators((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
 		*(Int32*)((Byte*)(self) + 8) = *(Int32*)((Byte*)(_Right) + 8);
@@ -86,12 +86,12 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyBoundSheets(std.BoundSheetVector* self, YExcel.Workbook.BoundSheet* _First, YExcel.Workbook.BoundSheet* _Last) {
-		DestroyBoundSheetRange(_First, _Last, cpj(self));
+		DestroyBoundSheetRange(_First, _Last, BoundSheetAllocatorFromVector(self));
 	}
 
 	internal static unsafe void DeallocateBoundSheets(std.BoundSheetAllocator* self, YExcel.Workbook.BoundSheet* _Ptr, uint _Count) {
 		// 60 bytes per BoundSheet; 10 sheets release 600 bytes.
-		dhl(_Ptr, (_Count * 60));
+		DeallocateBytes(_Ptr, (_Count * 60));
 	}
 
 	internal static unsafe std.FormatAllocator* FormatAllocatorFromBase(std.FormatVectorPair* self) {
@@ -101,7 +101,7 @@ partial class Module1
 
 	internal static unsafe void MoveFormatStorage(std.FormatVectorData* self, std.FormatVectorData* _Right) {
 		// Same three-word handoff as MoveBoundSheetStorage; copy before clearing _Right.
-		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
+		SwapProxyAndIterators((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
 		*(Int32*)((Byte*)(self) + 8) = *(Int32*)((Byte*)(_Right) + 8);
@@ -111,13 +111,13 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyFormats(std.FormatVector* self, YExcel.Workbook.Format* _First, YExcel.Workbook.Format* _Last) {
-		DestroyFormatRange(_First, _Last, cpn(self));
+		DestroyFormatRange(_First, _Last, FormatAllocatorFromVector(self));
 	}
 
 	internal static unsafe void DeallocateFormats(std.FormatAllocator* self, YExcel.Workbook.Format* _Ptr, uint _Count) {
 		// 76 bytes per Format. _Count * 76 is unchecked uint math, so a count above 56,512,727
 		// wraps.
-		dhl(_Ptr, (_Count * 76));
+		DeallocateBytes(_Ptr, (_Count * 76));
 	}
 
 	internal static unsafe std.StyleAllocator* StyleAllocatorFromBase(std.StyleVectorPair* self) {
@@ -127,7 +127,7 @@ partial class Module1
 
 	internal static unsafe void MoveStyleStorage(std.StyleVectorData* self, std.StyleVectorData* _Right) {
 		// Same handoff; _Right ends with all three words zero.
-		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
+		SwapProxyAndIterators((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
 		*(Int32*)((Byte*)(self) + 8) = *(Int32*)((Byte*)(_Right) + 8);
@@ -137,12 +137,12 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyStyles(std.StyleVector* self, YExcel.Workbook.Style* _First, YExcel.Workbook.Style* _Last) {
-		DestroyStyleRange(_First, _Last, cpr(self));
+		DestroyStyleRange(_First, _Last, StyleAllocatorFromVector(self));
 	}
 
 	internal static unsafe void DeallocateStyles(std.StyleAllocator* self, YExcel.Workbook.Style* _Ptr, uint _Count) {
 		// 76 bytes per Style, the same size as Format.
-		dhl(_Ptr, (_Count * 76));
+		DeallocateBytes(_Ptr, (_Count * 76));
 	}
 
 	internal static unsafe std.XFAllocator* XfAllocatorFromBase(std.XFVectorPair* self) {
@@ -152,7 +152,7 @@ partial class Module1
 
 	internal static unsafe void MoveXfStorage(std.XFVectorData* self, std.XFVectorData* _Right) {
 		// Same handoff; _Right ends with all three words zero.
-		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
+		SwapProxyAndIterators((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
 		*(Int32*)((Byte*)(self) + 8) = *(Int32*)((Byte*)(_Right) + 8);
@@ -162,12 +162,12 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyXfs(std.XFVector* self, YExcel.Workbook.XF* _First, YExcel.Workbook.XF* _Last) {
-		DestroyXFRange(_First, _Last, cpv(self));
+		DestroyXFRange(_First, _Last, XFAllocatorFromVector(self));
 	}
 
 	internal static unsafe void DeallocateXfs(std.XFAllocator* self, YExcel.Workbook.XF* _Ptr, uint _Count) {
 		// 64 bytes per XF.
-		dhl(_Ptr, (_Count * 64));
+		DeallocateBytes(_Ptr, (_Count * 64));
 	}
 
 	internal static unsafe std.FontAllocator* FontAllocatorFromBase(std.FontVectorPair* self) {
@@ -177,7 +177,7 @@ partial class Module1
 
 	internal static unsafe void MoveFontStorage(std.FontVectorData* self, std.FontVectorData* _Right) {
 		// Same handoff; _Right ends with all three words zero.
-		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
+		SwapProxyAndIterators((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
 		*(Int32*)((Byte*)(self) + 8) = *(Int32*)((Byte*)(_Right) + 8);
@@ -187,12 +187,12 @@ partial class Module1
 	}
 
 	internal static unsafe void DestroyFonts(std.FontVector* self, YExcel.Workbook.Font* _First, YExcel.Workbook.Font* _Last) {
-		DestroyFontRange(_First, _Last, cpz(self));
+		DestroyFontRange(_First, _Last, FontAllocatorFromVector(self));
 	}
 
 	internal static unsafe void DeallocateFonts(std.FontAllocator* self, YExcel.Workbook.Font* _Ptr, uint _Count) {
 		// 68 bytes per Font.
-		dhl(_Ptr, (_Count * 68));
+		DeallocateBytes(_Ptr, (_Count * 68));
 	}
 
 	internal static unsafe std.UInt16Allocator* UInt16AllocatorFromBase(std.UInt16VectorPair* self) {
@@ -202,7 +202,7 @@ partial class Module1
 
 	internal static unsafe void MoveUInt16Storage(std.UInt16VectorData* self, std.UInt16VectorData* _Right) {
 		// Same handoff; _Right ends with all three words zero.
-		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
+		SwapProxyAndIterators((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
 		*(Int32*)((Byte*)(self) + 8) = *(Int32*)((Byte*)(_Right) + 8);
@@ -212,7 +212,7 @@ partial class Module1
 	}
 
 	internal static unsafe void DeallocateUInt16s(std.UInt16Allocator* self, UInt16* _Ptr, uint _Count) {
-		dhl(_Ptr, (_Count * 2));
+		DeallocateBytes(_Ptr, (_Count * 2));
 	}
 
 	internal static unsafe std.LargeStringAllocator* LargeStringAllocatorFromBase(std.LargeStringVectorPair* self) {
@@ -221,7 +221,7 @@ partial class Module1
 	}
 
 	internal static unsafe void MoveLargeStringStorage(std.LargeStringVectorData* self, std.LargeStringVectorData* _Right) {
-		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
+		SwapProxyAndIterators((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
 		*(Int32*)((Byte*)(self) + 8) = *(Int32*)((Byte*)(_Right) + 8);
@@ -232,7 +232,7 @@ partial class Module1
 
 	internal static unsafe void DeallocateLargeStrings(std.LargeStringAllocator* self, YExcel.LargeString* _Ptr, uint _Count) {
 		// 32 bytes per LargeString.
-		dhl(_Ptr, (_Count * 32));
+		DeallocateBytes(_Ptr, (_Count * 32));
 	}
 
 	internal static unsafe void AssignIterator(std.CharIterator* self, std.CharIterator* _Right) { }
@@ -258,7 +258,7 @@ partial class Module1
 
 	internal static unsafe void MoveWideCharStorage(std.WideCharVectorData* self, std.WideCharVectorData* _Right) {
 		// Same handoff; _Right ends with all three words zero.
-		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
+		SwapProxyAndIterators((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
 		*(Int32*)((Byte*)(self) + 8) = *(Int32*)((Byte*)(_Right) + 8);
@@ -273,7 +273,7 @@ partial class Module1
 	}
 
 	internal static unsafe void MoveUInt32Storage(std.UInt32VectorData* self, std.UInt32VectorData* _Right) {
-		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
+		SwapProxyAndIterators((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
 		*(Int32*)((Byte*)(self) + 8) = *(Int32*)((Byte*)(_Right) + 8);
@@ -288,7 +288,7 @@ partial class Module1
 	}
 
 	internal static unsafe void DeallocateUInt32s(std.UInt32Allocator* self, UInt32* _Ptr, uint _Count) {
-		dhl(_Ptr, (_Count * 4));
+		DeallocateBytes(_Ptr, (_Count * 4));
 	}
 
 	internal static unsafe std.CharAllocator* CharAllocatorFromBase(std.CharVectorPair* self) {
@@ -302,7 +302,7 @@ partial class Module1
 	}
 
 	internal static unsafe void MoveCharStorage(std.CharVectorData* self, std.CharVectorData* _Right) {
-		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
+		SwapProxyAndIterators((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 		*(Int32*)(self) = *(Int32*)(_Right);
 		*(Int32*)((Byte*)(self) + 4) = *(Int32*)((Byte*)(_Right) + 4);
 		*(Int32*)((Byte*)(self) + 8) = *(Int32*)((Byte*)(_Right) + 8);
@@ -322,7 +322,7 @@ partial class Module1
 	}
 
 	internal static unsafe void AdoptWideStringProxy(std.WideString* self, std.WideString* _Right) {
-		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
+		SwapProxyAndIterators((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 	}
 
 	internal static unsafe void CopyWideStringBuffer(std.WideString* self, std.WideString* _Right) {
@@ -351,7 +351,7 @@ partial class Module1
 
 	internal static unsafe void DeallocateWideChars(std.WideCharAllocator* self, char* _Ptr, uint _Count) {
 		// Two bytes per wide char: 10 chars release 20 bytes.
-		dhl(_Ptr, (_Count * 2));
+		DeallocateBytes(_Ptr, (_Count * 2));
 	}
 
 	internal static unsafe std.CharAllocator* CharAllocatorFromProxy(std.NarrowStringPair* self) {
@@ -365,7 +365,7 @@ partial class Module1
 	}
 
 	internal static unsafe void AdoptNarrowStringProxy(std.NarrowString* self, std.NarrowString* _Right) {
-		bnc((std._Container_base0*)(self), (std._Container_base0*)(_Right));
+		SwapProxyAndIterators((std._Container_base0*)(self), (std._Container_base0*)(_Right));
 	}
 
 	internal static unsafe void CopyNarrowStringBuffer(std.NarrowString* self, std.NarrowString* _Right) {
@@ -390,7 +390,7 @@ partial class Module1
 
 	internal static unsafe void DeallocateChars(std.CharAllocator* self, SByte* _Ptr, uint _Count) {
 		// One byte per char, so the count is already the byte size.
-		dhl(_Ptr, _Count);
+		DeallocateBytes(_Ptr, _Count);
 	}
 
 	internal static unsafe void AssignChar(SByte* _Left, SByte* _Right) {
@@ -454,8 +454,8 @@ partial class Module1
 
 	internal static unsafe void UninitializedMoveRefCountEntries(std.RefCountEntryVector* self, RefCount.Entry* _First, RefCount.Entry* _Last, RefCount.Entry* _Dest, std.cb __unnamed003) {
 		// The trailing tag argument is not read; only the range, the destination and the allocator
-		// from cns reach dik.
-		dik(_First, _Last, _Dest, cns(self));
+		// from RefCountEntryAllocatorFromVector reach dik.
+		dik(_First, _Last, _Dest, RefCountEntryAllocatorFromVector(self));
 	}
 
 	internal static unsafe std.MergedCellAllocator* MergedCellAllocatorFromBase(std.MergedCellVectorPair* self) {
@@ -464,7 +464,7 @@ partial class Module1
 	}
 
 	internal static unsafe void UninitializedMoveMergedCells(std.MergedCellVector* self, YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest, std.cu __unnamed003) {
-		erq(_First, _Last, _Dest, coe(self));
+		erq(_First, _Last, _Dest, MergedCellAllocatorFromVector(self));
 	}
 
 	internal static unsafe std.RowBlockAllocator* RowBlockAllocatorFromBase(std.RowBlockVectorPair* self) {
@@ -473,7 +473,7 @@ partial class Module1
 	}
 
 	internal static unsafe void UninitializedMoveRowBlocks(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest, std.cb __unnamed003) {
-		dio(_First, _Last, _Dest, com(self));
+		dio(_First, _Last, _Dest, RowBlockAllocatorFromVector(self));
 	}
 
 	internal static unsafe std.RefCountItemAllocator* RefCountItemAllocatorFromBase(std.RefCountItemVectorPair* self) {
@@ -482,7 +482,7 @@ partial class Module1
 	}
 
 	internal static unsafe void UninitializedMoveRefCountItems(std.RefCountItemVector* self, RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _Dest, std.cb __unnamed003) {
-		diq(_First, _Last, _Dest, cot(self));
+		diq(_First, _Last, _Dest, RefCountItemAllocatorFromVector(self));
 	}
 
 	internal static unsafe std.XfrkAllocator* XfrkAllocatorFromBase(std.XfrkVectorPair* self) {
@@ -614,7 +614,7 @@ partial class Module1
 	}
 
 	internal static unsafe SByte* UnwrapStringIterator(std.NarrowStringIterator* _It) {
-		var result = dko((_It));
+		var result = GetNarrowStringIteratorPointer((_It));
 		return result;
 	}
 

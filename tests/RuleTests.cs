@@ -317,8 +317,8 @@ public unsafe class RuleTests
         Assert.Equal(0, (int)large % 32);
         int raw = *(int*)((byte*)large - 4);
         Assert.InRange((int)large - raw, 4, 35);
-        Module1.dhl(large, 4096);
-        Module1.dhl(small, 4095);
+        Module1.DeallocateBytes(large, 4096);
+        Module1.DeallocateBytes(small, 4095);
         Assert.True(Module1.AllocateBytes(0) == null);
     }
 
