@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe void crm(std.WideString* self)
+    internal static unsafe void TidyWideString(std.WideString* self)
     {
         if (WideStringIsLarge((std.WideStringData*)self))
         {
@@ -14,12 +14,12 @@ internal partial class Module1
         *(ushort*)self = 0;
     }
 
-    internal static unsafe std.WideString* crp(std.WideString* self, char* _Ptr, uint _Count)
+    internal static unsafe std.WideString* AssignWideStringChars(std.WideString* self, char* _Ptr, uint _Count)
     {
         uint cap = (uint)*(int*)((byte*)self + 20);
         if (_Count <= cap)
         {
-            char* p = crv((std.WideStringData*)self);
+            char* p = GetWideStringChars((std.WideStringData*)self);
             *(int*)((byte*)self + 16) = (int)_Count;
             MoveWideChars(p, _Ptr, _Count);
             *(ushort*)(p + _Count) = 0;
@@ -44,7 +44,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void crt(std.WideString* self, std.WideString* _Right)
+    internal static unsafe void TakeWideStringContents(std.WideString* self, std.WideString* _Right)
     {
         AdoptWideStringProxy(self, _Right);
         CopyWideStringBuffer(self, _Right);
@@ -53,16 +53,16 @@ internal partial class Module1
         *(ushort*)_Right = 0;
     }
 
-    internal static unsafe char* crv(std.WideStringData* self) => WideStringIsLarge(self) ? *(char**)self : (char*)self;
+    internal static unsafe char* GetWideStringChars(std.WideStringData* self) => WideStringIsLarge(self) ? *(char**)self : (char*)self;
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ewx(std.WideString* _Left, std.WideString* _Right)
+    internal static unsafe bool WideStringsEqual(std.WideString* _Left, std.WideString* _Right)
     {
         uint size = (uint)*(int*)((byte*)_Left + 16);
-        return size == (uint)*(int*)((byte*)_Right + 16) && wmemcmp(crv((std.WideStringData*)_Left), crv((std.WideStringData*)_Right), size) == 0;
+        return size == (uint)*(int*)((byte*)_Right + 16) && wmemcmp(GetWideStringChars((std.WideStringData*)_Left), GetWideStringChars((std.WideStringData*)_Right), size) == 0;
     }
 
-    internal static unsafe std.StringMapNode* evd(std.StringMapTree* map, std.WideString* _Keyval)
+    internal static unsafe std.StringMapNode* FindStringMapNode(std.StringMapTree* map, std.WideString* _Keyval)
     {
         // Lower-bound walk from the root (head +4); leaf links point at the head (byte +13 set).
         int head = *(int*)map;
@@ -87,7 +87,7 @@ internal partial class Module1
         return (std.StringMapNode*)head;
     }
 
-    internal static unsafe std.IntMapNode* evi(std.IntMapTree* map, int* _Keyval)
+    internal static unsafe std.IntMapNode* FindIntMapNode(std.IntMapTree* map, int* _Keyval)
     {
         int head = *(int*)map;
         int bound = head;
@@ -111,7 +111,7 @@ internal partial class Module1
         return (std.IntMapNode*)head;
     }
 
-    internal static unsafe std.IntMapUncheckedIterator* euk(std.IntMapUncheckedIterator* self)
+    internal static unsafe std.IntMapUncheckedIterator* IncrementIntMapIterator(std.IntMapUncheckedIterator* self)
     {
         int p = *(int*)self;
         int q = *(int*)(p + 8);
@@ -136,7 +136,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void eve(std.StringMapData* _Data, std.StringMapNodeAllocator* _Al)
+    internal static unsafe void FreeStringMapTree(std.StringMapData* _Data, std.StringMapNodeAllocator* _Al)
     {
         int head = *(int*)_Data;
         if (head == 0)
@@ -144,12 +144,12 @@ internal partial class Module1
             return;
         }
         FreeMapSubtree(*(int*)(head + 4), 16);
-        ewu((int)_Al, head, 1u);
+        DeallocateMapNodes((int)_Al, head, 1u);
         *(int*)_Data = 0;
         *(int*)((byte*)_Data + 4) = 0;
     }
 
-    internal static unsafe void evj(std.IntMapData* _Data, std.IntMapNodeAllocator* _Al)
+    internal static unsafe void FreeIntMapTree(std.IntMapData* _Data, std.IntMapNodeAllocator* _Al)
     {
         int head = *(int*)_Data;
         if (head == 0)
@@ -157,25 +157,25 @@ internal partial class Module1
             return;
         }
         FreeMapSubtree(*(int*)(head + 4), 20);
-        ewu((int)_Al, head, 1u);
+        DeallocateMapNodes((int)_Al, head, 1u);
         *(int*)_Data = 0;
         *(int*)((byte*)_Data + 4) = 0;
     }
 
-    internal static unsafe uint ewn(std.StringMapTree* map) => GetStringMapMaxSize(GetStringMapAllocator(map));
+    internal static unsafe uint StringMapTreeMaxSize(std.StringMapTree* map) => GetStringMapMaxSize(GetStringMapAllocator(map));
 
-    internal static unsafe uint ewq(std.IntMapTree* map)
+    internal static unsafe uint IntMapTreeMaxSize(std.IntMapTree* map)
     {
         // 0xFFFFFFFF / 44, the same node size as the string map.
         return 97612893u;
     }
 
-    internal static unsafe void ewu(int _Al, int _Ptr, uint _Count)
+    internal static unsafe void DeallocateMapNodes(int _Al, int _Ptr, uint _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 44);
     }
 
-    internal static uint eyg(uint _Count)
+    internal static uint GetMapNodeBlockSize(uint _Count)
     {
         if (_Count > 97612893u)
         {
@@ -185,7 +185,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eoy(char* _First1, char* _Last1, char* _First2, char* _Last2)
+    internal static unsafe bool LexicographicalLessWideChars(char* _First1, char* _Last1, char* _First2, char* _Last2)
     {
         for (; _First1 != _Last1 && _First2 != _Last2; _First1++, _First2++)
         {
@@ -202,7 +202,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eoz(sbyte* _First1, sbyte* _Last1, sbyte* _First2, sbyte* _Last2)
+    internal static unsafe bool LexicographicalLessChars(sbyte* _First1, sbyte* _Last1, sbyte* _First2, sbyte* _Last2)
     {
         for (; _First1 != _Last1 && _First2 != _Last2; _First1++, _First2++)
         {
@@ -233,7 +233,7 @@ internal partial class Module1
     {
         uint leftSize = (uint)*(int*)((byte*)left + 16);
         uint rightSize = (uint)*(int*)((byte*)right + 16);
-        int c = wmemcmp(crv((std.WideStringData*)left), crv((std.WideStringData*)right), Math.Min(leftSize, rightSize));
+        int c = wmemcmp(GetWideStringChars((std.WideStringData*)left), GetWideStringChars((std.WideStringData*)right), Math.Min(leftSize, rightSize));
         if (c != 0)
         {
             return c;
@@ -247,7 +247,7 @@ internal partial class Module1
         {
             FreeMapSubtree(*(int*)(node + 8), stringOffset);
             int next = *(int*)node;
-            crm((std.WideString*)(node + stringOffset));
+            TidyWideString((std.WideString*)(node + stringOffset));
             DeallocateBytes((void*)node, 44);
             node = next;
         }

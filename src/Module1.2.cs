@@ -66,7 +66,7 @@ internal partial class Module1
             // Both calls run on the tail [new end, old last) before the last pointer is moved.
             // Once moved, that range is no longer reachable through the list.
             OrphanCellRange((std.CellVector*)__unnamed000, ptr2, *ptr);
-            cst((std.CellVector*)__unnamed000, ptr2, *ptr);
+            DestroyCells((std.CellVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -133,7 +133,7 @@ internal partial class Module1
         {
             ptr2 = (std.CellVector*)((nint)(*ptr3) + (int)(_Newsize * 12U));
             OrphanCellVectorRange((std.CellVectorVector*)__unnamed000, ptr2, *ptr);
-            ctg((std.CellVectorVector*)__unnamed000, ptr2, *ptr);
+            DestroyCellVectors((std.CellVectorVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -205,7 +205,7 @@ internal partial class Module1
     internal unsafe static void ConstructRefCountEntry(std.RefCountEntryAllocator* __unnamed000, RefCount.Entry* _Ptr, RefCount.Entry* _Arg)
     {
         var _NewPtr = (RefCount.Entry*)PlacementNew(4U, VoidifyRefCountEntry(_Ptr));
-        cdg(_NewPtr, ForwardRefCountEntry(_Arg));
+        ShareRefCountEntry(_NewPtr, ForwardRefCountEntry(_Arg));
     }
 
     internal unsafe static std.RefCountEntryVectorPair* InitRefCountEntryVectorPair(std.RefCountEntryVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
@@ -277,7 +277,7 @@ internal partial class Module1
         {
             ptr2 = (YExcel.Worksheet*)((nint)(*ptr3) + (int)(_Newsize * 356U));
             OrphanWorksheetRange((std.WorksheetVector*)__unnamed000, ptr2, *ptr);
-            cod((std.WorksheetVector*)__unnamed000, ptr2, *ptr);
+            DestroyWorksheets((std.WorksheetVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -323,7 +323,7 @@ internal partial class Module1
     {
         {
             var _NewPtr = (YExcel.Worksheet*)PlacementNew(356U, VoidifyWorksheet(_Ptr));
-            bsx(_NewPtr, ForwardWorksheet(_Arg));
+            InitWorksheet(_NewPtr, ForwardWorksheet(_Arg));
         }
     }
 
@@ -353,7 +353,7 @@ internal partial class Module1
     {
         
         var _NewPtr = (YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12U, VoidifyMergedCell(_Ptr));
-        byx(_NewPtr, ForwardMergedCellCopy(_Arg));
+        InitMergedCellCopy(_NewPtr, ForwardMergedCellCopy(_Arg));
        
     }
 
@@ -386,7 +386,7 @@ internal partial class Module1
         {
             ptr2 = (YExcel.Worksheet.CellTable.RowBlock*)((nint)(*ptr3) + (int)(_Newsize * 80U));
             OrphanRowBlockRange((std.RowBlockVector*)__unnamed000, ptr2, *ptr);
-            ctz((std.RowBlockVector*)__unnamed000, ptr2, *ptr);
+            DestroyRowBlocks((std.RowBlockVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -431,7 +431,7 @@ internal partial class Module1
     {
         
         var _NewPtr = (YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80U, VoidifyRowBlock(_Ptr));
-        byk(_NewPtr, ForwardRowBlock(_Arg));
+        InitRowBlockCopy(_NewPtr, ForwardRowBlock(_Arg));
 
     }
 
@@ -467,7 +467,7 @@ internal partial class Module1
     {
         {
             var ptr = (RefCount.Item*)PlacementNew(4U, VoidifyRefCountItem(_Ptr));
-            cdk(ptr, ForwardRefCountItem(_Arg));
+            ShareRefCountItem(ptr, ForwardRefCountItem(_Arg));
         }
     }
 
@@ -497,7 +497,7 @@ internal partial class Module1
     {
         
         var ptr = (YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56U, VoidifyRow(_Ptr));
-        bxj(ptr, ForwardRow(_Arg));
+        InitRowCopy(ptr, ForwardRow(_Arg));
 
     }
 
@@ -530,7 +530,7 @@ internal partial class Module1
         {
             ptr2 = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)((nint)(*ptr3) + (int)(_Newsize * 8U));
             OrphanXfrkRange((std.XfrkVector*)__unnamed000, ptr2, *ptr);
-            cpe((std.XfrkVector*)__unnamed000, ptr2, *ptr);
+            DestroyXfrks((std.XfrkVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -588,7 +588,7 @@ internal partial class Module1
     {
         
         var _NewPtr = (YExcel.Worksheet.ColInfo*)PlacementNew(52U, VoidifyColInfo(_Ptr));
-        bts(_NewPtr, ForwardColInfo(_Arg));
+        InitColInfoCopy(_NewPtr, ForwardColInfo(_Arg));
       
     }
 
@@ -694,7 +694,7 @@ internal partial class Module1
     {
         
         var _NewPtr = (YExcel.Workbook.BoundSheet*)PlacementNew(60U, VoidifyBoundSheet(_Ptr));
-        bsf(_NewPtr, ForwardBoundSheet(_Arg));
+        InitBoundSheet(_NewPtr, ForwardBoundSheet(_Arg));
 
     }
 
@@ -736,7 +736,7 @@ internal partial class Module1
     {
         
         var _NewPtr = (YExcel.Workbook.Format*)PlacementNew(76U, VoidifyFormat(_Ptr));
-        brp(_NewPtr, ForwardFormat(_Arg));
+        InitFormatCopy(_NewPtr, ForwardFormat(_Arg));
      
     }
 
@@ -824,7 +824,7 @@ internal partial class Module1
     {
         
         var _NewPtr = (YExcel.Workbook.Style*)PlacementNew(76U, VoidifyStyle(_Ptr));
-        brz(_NewPtr, ForwardStyle(_Arg));
+        InitStyle(_NewPtr, ForwardStyle(_Arg));
     }
 
     internal unsafe static std.StyleVector* AddressOfStyleVector(std.StyleVector* _Val)
@@ -913,7 +913,7 @@ internal partial class Module1
     {
         
         var _NewPtr = (YExcel.Workbook.XF*)PlacementNew(64U, VoidifyXF(_Ptr));
-        brv(_NewPtr, ForwardXF(_Arg));
+        InitXF(_NewPtr, ForwardXF(_Arg));
     
     }
 
@@ -1001,7 +1001,7 @@ internal partial class Module1
     {
         
         var _NewPtr = (YExcel.Workbook.Font*)PlacementNew(68U, VoidifyFont(_Ptr));
-        brj(_NewPtr, ForwardFont(_Arg));
+        InitFont(_NewPtr, ForwardFont(_Arg));
     }
 
     internal unsafe static std.FontVector* AddressOfFontVector(std.FontVector* _Val)
@@ -1038,7 +1038,7 @@ internal partial class Module1
         {
             ptr2 = (ushort*)((nint)(*ptr3) + (int)(_Newsize * 2U));
             OrphanUInt16Range((std.UInt16Vector*)__unnamed000, ptr2, *ptr);
-            cqg((std.UInt16Vector*)__unnamed000, ptr2, *ptr);
+            DestroyUInt16s((std.UInt16Vector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1143,7 +1143,7 @@ internal partial class Module1
         {
             ptr2 = (YExcel.LargeString*)((nint)(*ptr3) + (int)(_Newsize * 32U));
             OrphanLargeStringRange((std.LargeStringVector*)__unnamed000, ptr2, *ptr);
-            cql((std.LargeStringVector*)__unnamed000, ptr2, *ptr);
+            DestroyLargeStrings((std.LargeStringVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1188,7 +1188,7 @@ internal partial class Module1
     {
         
         var _NewPtr = (YExcel.LargeString*)PlacementNew(32U, VoidifyLargeString(_Ptr));
-        bqj(_NewPtr, ForwardLargeString(_Arg));
+        InitLargeString(_NewPtr, ForwardLargeString(_Arg));
 
     }
 
@@ -1255,7 +1255,7 @@ internal partial class Module1
         {
             ptr2 = (char*)((nint)(*ptr3) + (int)(_Newsize * 2U));
             OrphanWideCharRange((std.WideCharVector*)__unnamed000, ptr2, *ptr);
-            cqt((std.WideCharVector*)__unnamed000, ptr2, *ptr);
+            DestroyWideChars((std.WideCharVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1304,7 +1304,7 @@ internal partial class Module1
         {
             ptr2 = (char*)((nint)(*ptr3) + (int)(_Newsize * 2U));
             OrphanWideCharRange((std.WideCharVector*)__unnamed000, ptr2, *ptr);
-            cqt((std.WideCharVector*)__unnamed000, ptr2, *ptr);
+            DestroyWideChars((std.WideCharVector*)__unnamed000, ptr2, *ptr);
             *ptr = ptr2;
         }
         else

@@ -50,12 +50,12 @@ internal unsafe partial class Module1 {
         // Pointer difference counts elements, not bytes: begin and end 20 bytes apart give 5.
         oldSize = (uint)(*end - *begin);
         // Shrinking never reallocates. For old size 5 and new size 3, elements 3 and 4 are passed
-        // to OrphanUInt32Range and cqz, and then end moves back to begin + 3. Equal sizes match neither branch
+        // to OrphanUInt32Range and DestroyUInt32s, and then end moves back to begin + 3. Equal sizes match neither branch
         // and change nothing.
         if (newSize < oldSize) {
             newEnd = *begin + newSize;
             OrphanUInt32Range(vector, newEnd, *end);
-            cqz(vector, newEnd, *end);
+            DestroyUInt32s(vector, newEnd, *end);
             *end = newEnd;
         } else if (newSize > oldSize) {
             uint* oldEnd;
@@ -175,7 +175,7 @@ internal unsafe partial class Module1 {
         if (newSize < oldSize) {
             newEnd = *begin + newSize;
             OrphanCharRange(vector, newEnd, *end);
-            crg(vector, newEnd, *end);
+            DestroyChars(vector, newEnd, *end);
             *end = newEnd;
         } else if (newSize > oldSize) {
             sbyte* oldEnd;
@@ -208,7 +208,7 @@ internal unsafe partial class Module1 {
         if (newSize < oldSize) {
             newEnd = *begin + newSize;
             OrphanCharRange(vector, newEnd, *end);
-            crg(vector, newEnd, *end);
+            DestroyChars(vector, newEnd, *end);
             *end = newEnd;
         } else if (newSize > oldSize) {
             sbyte* oldEnd;
@@ -732,7 +732,7 @@ internal unsafe partial class Module1 {
     internal static void DestroyRowRange(YExcel.Worksheet.CellTable.RowBlock.Row* first, YExcel.Worksheet.CellTable.RowBlock.Row* last, std.RowAllocator* allocator)
     {
         while (first != last) {
-            dya(allocator, UnfancyRow(first));
+            DestroyRow(allocator, UnfancyRow(first));
             first = (YExcel.Worksheet.CellTable.RowBlock.Row*)((int)first + 56);
         }
     }
@@ -743,7 +743,7 @@ internal unsafe partial class Module1 {
     internal static void DestroyColInfoRange(YExcel.Worksheet.ColInfo* first, YExcel.Worksheet.ColInfo* last, std.ColInfoAllocator* allocator)
     {
         while (first != last) {
-            dyb(allocator, UnfancyColInfo(first));
+            DestroyColInfo(allocator, UnfancyColInfo(first));
             first = (YExcel.Worksheet.ColInfo*)((int)first + 52);
         }
     }
@@ -754,7 +754,7 @@ internal unsafe partial class Module1 {
     internal static void DestroyBoundSheetRange(YExcel.Workbook.BoundSheet* first, YExcel.Workbook.BoundSheet* last, std.BoundSheetAllocator* allocator)
     {
         while (first != last) {
-            dbm(allocator, UnfancyBoundSheet(first));
+            DestroyBoundSheet(allocator, UnfancyBoundSheet(first));
             first = (YExcel.Workbook.BoundSheet*)((int)first + 60);
         }
     }
@@ -765,7 +765,7 @@ internal unsafe partial class Module1 {
     internal static void DestroyFormatRange(YExcel.Workbook.Format* first, YExcel.Workbook.Format* last, std.FormatAllocator* allocator)
     {
         while (first != last) {
-            dyc(allocator, UnfancyFormat(first));
+            DestroyFormat(allocator, UnfancyFormat(first));
             first = (YExcel.Workbook.Format*)((int)first + 76);
         }
     }
@@ -773,7 +773,7 @@ internal unsafe partial class Module1 {
     internal static void DestroyStyleRange(YExcel.Workbook.Style* first, YExcel.Workbook.Style* last, std.StyleAllocator* allocator)
     {
         while (first != last) {
-            dyd(allocator, UnfancyStyle(first));
+            DestroyStyle(allocator, UnfancyStyle(first));
             first = (YExcel.Workbook.Style*)((int)first + 76);
         }
     }
@@ -784,7 +784,7 @@ internal unsafe partial class Module1 {
     internal static void DestroyXFRange(YExcel.Workbook.XF* first, YExcel.Workbook.XF* last, std.XFAllocator* allocator)
     {
         while (first != last) {
-            dye(allocator, UnfancyXF(first));
+            DestroyXF(allocator, UnfancyXF(first));
             first = (YExcel.Workbook.XF*)((int)first + 64);
         }
     }
@@ -795,7 +795,7 @@ internal unsafe partial class Module1 {
     internal static void DestroyFontRange(YExcel.Workbook.Font* first, YExcel.Workbook.Font* last, std.FontAllocator* allocator)
     {
         while (first != last) {
-            dyf(allocator, UnfancyFont(first));
+            DestroyFont(allocator, UnfancyFont(first));
             first = (YExcel.Workbook.Font*)((int)first + 68);
         }
     }
@@ -892,7 +892,7 @@ internal unsafe partial class Module1 {
     }
 
     /// <summary>
-    /// Runs cdf on the object, then frees its 4 bytes only when bit 0 of flags is set. With the bit
+    /// Runs ReleaseRefCountEntry on the object, then frees its 4 bytes only when bit 0 of flags is set. With the bit
     /// clear the storage stays with the caller. The pointer is returned in both cases and must not
     /// be dereferenced after a freeing call.
     /// </summary>
@@ -900,7 +900,7 @@ internal unsafe partial class Module1 {
     {
         void* result;
 
-        cdf(instance);
+        ReleaseRefCountEntry(instance);
         if ((flags & 1) != 0) {
             delete(instance, 4);
         }
@@ -919,32 +919,32 @@ internal unsafe partial class Module1 {
     {
         YExcel.Worksheet* result;
 
-        bzl((YExcel.BOF*)target, (YExcel.BOF*)source);
+        CopyBOF((YExcel.BOF*)target, (YExcel.BOF*)source);
         CopyWorksheetIndex((YExcel.Worksheet.Index*)((int)target + 56), (YExcel.Worksheet.Index*)((int)source + 56));
         CopyWorksheetColInfos((YExcel.Worksheet.ColInfos*)((int)target + 124), (YExcel.Worksheet.ColInfos*)((int)source + 124));
         CopyWorksheetDimensions((YExcel.Worksheet.Dimensions*)((int)target + 176), (YExcel.Worksheet.Dimensions*)((int)source + 176));
         CopyWorksheetCellTable((YExcel.Worksheet.CellTable*)((int)target + 232), (YExcel.Worksheet.CellTable*)((int)source + 232));
         CopyWorksheetWindow2((YExcel.Worksheet.Window2*)((int)target + 244), (YExcel.Worksheet.Window2*)((int)source + 244));
         CopyWorksheetMergedCells((YExcel.Worksheet.MergedCells*)((int)target + 304), (YExcel.Worksheet.MergedCells*)((int)source + 304));
-        bzq((YExcel.YEOF*)((int)target + 316), (YExcel.YEOF*)((int)source + 316));
+        CopyYEOF((YExcel.YEOF*)((int)target + 316), (YExcel.YEOF*)((int)source + 316));
         result = target;
         return result;
     }
 
     /// <summary>
-    /// The Record base is copied first by bzm. Then four 32-bit fields at offsets 40 to 52 are
-    /// copied, and the vector at 56 is copied through gag.
+    /// The Record base is copied first by CopyRecordBase. Then four 32-bit fields at offsets 40 to 52 are
+    /// copied, and the vector at 56 is copied through AssignUInt32Vector.
     /// </summary>
     internal static YExcel.Worksheet.Index* CopyWorksheetIndex(YExcel.Worksheet.Index* target, YExcel.Worksheet.Index* source)
     {
         YExcel.Worksheet.Index* result;
 
-        bzm((YExcel.Record*)target, (YExcel.Record*)source);
+        CopyRecordBase((YExcel.Record*)target, (YExcel.Record*)source);
         *(int*)((int)target + 40) = *(int*)((int)source + 40);
         *(int*)((int)target + 44) = *(int*)((int)source + 44);
         *(int*)((int)target + 48) = *(int*)((int)source + 48);
         *(int*)((int)target + 52) = *(int*)((int)source + 52);
-        gag((std.UInt32Vector*)((int)target + 56), (std.UInt32Vector*)((int)source + 56));
+        AssignUInt32Vector((std.UInt32Vector*)((int)target + 56), (std.UInt32Vector*)((int)source + 56));
         result = target;
         return result;
     }
@@ -953,8 +953,8 @@ internal unsafe partial class Module1 {
     {
         YExcel.Worksheet.ColInfos* result;
 
-        bzm((YExcel.Record*)target, (YExcel.Record*)source);
-        gae((std.ColInfoVector*)((int)target + 40), (std.ColInfoVector*)((int)source + 40));
+        CopyRecordBase((YExcel.Record*)target, (YExcel.Record*)source);
+        AssignColInfoVector((std.ColInfoVector*)((int)target + 40), (std.ColInfoVector*)((int)source + 40));
         result = target;
         return result;
     }
@@ -967,7 +967,7 @@ internal unsafe partial class Module1 {
     {
         YExcel.Worksheet.Dimensions* result;
 
-        bzm((YExcel.Record*)target, (YExcel.Record*)source);
+        CopyRecordBase((YExcel.Record*)target, (YExcel.Record*)source);
         *(int*)((int)target + 40) = *(int*)((int)source + 40);
         *(int*)((int)target + 44) = *(int*)((int)source + 44);
         *(ushort*)((int)target + 48) = *(ushort*)((int)source + 48);
@@ -981,7 +981,7 @@ internal unsafe partial class Module1 {
     {
         YExcel.Worksheet.CellTable* result;
 
-        dls((std.RowBlockVector*)target, (std.RowBlockVector*)source);
+        AssignRowBlockVector((std.RowBlockVector*)target, (std.RowBlockVector*)source);
         result = target;
         return result;
     }
@@ -993,7 +993,7 @@ internal unsafe partial class Module1 {
     {
         YExcel.Worksheet.Window2* result;
 
-        bzm((YExcel.Record*)target, (YExcel.Record*)source);
+        CopyRecordBase((YExcel.Record*)target, (YExcel.Record*)source);
         *(ushort*)((int)target + 40) = *(ushort*)((int)source + 40);
         *(ushort*)((int)target + 42) = *(ushort*)((int)source + 42);
         *(ushort*)((int)target + 44) = *(ushort*)((int)source + 44);
@@ -1010,7 +1010,7 @@ internal unsafe partial class Module1 {
     {
         YExcel.Worksheet.MergedCells* result;
 
-        dlm((std.MergedCellVector*)target, (std.MergedCellVector*)source);
+        AssignMergedCellVector((std.MergedCellVector*)target, (std.MergedCellVector*)source);
         result = target;
         return result;
     }
@@ -1022,7 +1022,7 @@ internal unsafe partial class Module1 {
     {
         void* result;
 
-        bzx(instance);
+        WorksheetDestructor(instance);
         if ((flags & 1) != 0) {
             delete(instance, 356);
         }
@@ -1033,13 +1033,13 @@ internal unsafe partial class Module1 {
 
     internal static YExcel.Worksheet.CellTable* ConstructCellTableCopy(YExcel.Worksheet.CellTable* target, YExcel.Worksheet.CellTable* source)
     {
-        gdi((std.RowBlockVector*)target, (std.RowBlockVector*)source);
+        InitRowBlockVectorCopy((std.RowBlockVector*)target, (std.RowBlockVector*)source);
         return target;
     }
 
     internal static YExcel.Worksheet.MergedCells* ConstructMergedCellsCopy(YExcel.Worksheet.MergedCells* target, YExcel.Worksheet.MergedCells* source)
     {
-        gdh((std.MergedCellVector*)target, (std.MergedCellVector*)source);
+        InitMergedCellVectorCopy((std.MergedCellVector*)target, (std.MergedCellVector*)source);
         return target;
     }
 
@@ -1051,11 +1051,11 @@ internal unsafe partial class Module1 {
     {
         YExcel.Workbook.BoundSheet* result;
 
-        bzm((YExcel.Record*)target, (YExcel.Record*)source);
+        CopyRecordBase((YExcel.Record*)target, (YExcel.Record*)source);
         *(int*)((int)target + 40) = *(int*)((int)source + 40);
         *(byte*)((int)target + 44) = *(byte*)((int)source + 44);
         *(byte*)((int)target + 45) = *(byte*)((int)source + 45);
-        bqc((YExcel.SmallString*)((int)target + 48), (YExcel.SmallString*)((int)source + 48));
+        CopySmallString((YExcel.SmallString*)((int)target + 48), (YExcel.SmallString*)((int)source + 48));
         result = target;
         return result;
     }
@@ -1187,20 +1187,20 @@ internal unsafe partial class Module1 {
     internal static void UInt32VectorTidyGuardDispose(std.UInt32VectorTidyGuard* guard)
     {
         if (*(int*)guard != 0) {
-            cqy(*(int*)guard);
+            TidyUInt32Vector(*(int*)guard);
         }
     }
 
     internal static void UInt16VectorTidyGuardDispose(std.UInt16VectorTidyGuard* guard)
     {
         if (*(int*)guard != 0) {
-            cqf(*(int*)guard);
+            TidyUInt16Vector(*(int*)guard);
         }
     }
 
     internal static void BoundSheetTemporaryDispose(std.BoundSheetTemporary* temporary)
     {
-        dbm(*(std.BoundSheetAllocator**)temporary, UnfancyBoundSheet(GetBoundSheetTemporaryValue(temporary)));
+        DestroyBoundSheet(*(std.BoundSheetAllocator**)temporary, UnfancyBoundSheet(GetBoundSheetTemporaryValue(temporary)));
     }
 
     internal static YExcel.Workbook.BoundSheet* GetBoundSheetTemporaryValue(std.BoundSheetTemporary* temporary)
@@ -1240,7 +1240,7 @@ internal unsafe partial class Module1 {
     internal static void UntypedVectorTidyGuardDispose(std.UntypedVectorTidyGuard* guard)
     {
         if (*(int*)guard != 0) {
-            cmw(*(int*)guard);
+            TidyUntypedVector(*(int*)guard);
         }
     }
 

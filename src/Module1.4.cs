@@ -878,14 +878,14 @@ internal partial class Module1 {
   }
 
   /// <summary>
-  /// Always runs bqk on the object. Bit 0 of _1 decides whether its 32 bytes are also freed. With
+  /// Always runs LargeStringDestructor on the object. Bit 0 of _1 decides whether its 32 bytes are also freed. With
   /// the flag at 0, the storage stays with its owner. The sizes passed to delete in the functions
   /// below (56, 12, 80, 4, 16, 16) match each record type.
   /// </summary>
   internal static unsafe void* DeleteLargeString(YExcel.LargeString* _0, uint _1) {
    void* _Result;
 
-   bqk(_0);
+   LargeStringDestructor(_0);
    if ((_1 & 0x1) != 0) {
     delete(_0, 32);
    }
@@ -896,7 +896,7 @@ internal partial class Module1 {
   internal static unsafe void* DeleteCell(YExcel.BasicExcelCell* _0, uint _1) {
    void* _Result;
 
-   ech(_0);
+   CellDestructor(_0);
    if ((_1 & 0x1) != 0) {
     delete(_0, 56);
    }
@@ -907,7 +907,7 @@ internal partial class Module1 {
   internal static unsafe void* DeleteCellVector(std.CellVector* _0, uint _1) {
    void* _Result;
 
-   cce(_0);
+   TidyCellVector(_0);
    if ((_1 & 0x1) != 0) {
     delete(_0, 12);
    }
@@ -918,7 +918,7 @@ internal partial class Module1 {
   internal static unsafe void* DeleteRowBlock(YExcel.Worksheet.CellTable.RowBlock* _0, uint _1) {
    void* _Result;
 
-   byl(_0);
+   RowBlockDestructor(_0);
    if ((_1 & 0x1) != 0) {
     delete(_0, 80);
    }
@@ -929,7 +929,7 @@ internal partial class Module1 {
   internal static unsafe void* DeleteRefCountItem(RefCount.Item* _0, uint _1) {
    void* _Result;
 
-   cdj(_0);
+   ReleaseRefCountItem(_0);
    if ((_1 & 0x1) != 0) {
     delete(_0, 4);
    }
@@ -960,11 +960,11 @@ internal partial class Module1 {
   }
 
   internal static unsafe void CharVectorHolderDestructor(std.CharVectorHolder* _This) {
-   clc((std.CharVector*)_This);
+   TidyCharVector((std.CharVector*)_This);
   }
 
   internal static unsafe void WideCharVectorHolderDestructor(std.WideCharVectorHolder* _This) {
-   ckd((std.WideCharVector*)_This);
+   TidyWideCharVector((std.WideCharVector*)_This);
   }
 
   /// <summary>

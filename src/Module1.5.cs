@@ -41,7 +41,7 @@ internal partial class Module1
 
 	internal static unsafe void AppendDefaultRowBlock(std.RowBlockBackoutGuard* _Args_0)
 	{
-		eni(*(int*)((nint)_Args_0 + 8), UnfancyRowBlock((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_Args_0 + 4)));
+		ConstructDefaultRowBlock(*(int*)((nint)_Args_0 + 8), UnfancyRowBlock((YExcel.Worksheet.CellTable.RowBlock*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 80;
 	}
 
@@ -161,7 +161,7 @@ internal partial class Module1
 
 	internal static unsafe void AppendDefaultUInt16(std.UInt16BackoutGuard* _Args_0)
 	{
-		ent(*(int*)((nint)_Args_0 + 8), UnfancyUInt16((ushort*)*(int*)((nint)_Args_0 + 4)));
+		ConstructDefaultUInt16(*(int*)((nint)_Args_0 + 8), UnfancyUInt16((ushort*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
@@ -183,7 +183,7 @@ internal partial class Module1
 
 	internal static unsafe void AppendDefaultWideChar(std.WideCharBackoutGuard* _Args_0)
 	{
-		eny(*(int*)((nint)_Args_0 + 8), UnfancyWideChar((char*)*(int*)((nint)_Args_0 + 4)));
+		ConstructDefaultWideChar(*(int*)((nint)_Args_0 + 8), UnfancyWideChar((char*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 
@@ -203,7 +203,7 @@ internal partial class Module1
 
 	internal static unsafe void AppendDefaultUInt32(std.UInt32BackoutGuard* _Args_0)
 	{
-		eod(*(int*)((nint)_Args_0 + 8), UnfancyUInt32((uint*)*(int*)((nint)_Args_0 + 4)));
+		ConstructDefaultUInt32(*(int*)((nint)_Args_0 + 8), UnfancyUInt32((uint*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 4;
 	}
 
@@ -216,7 +216,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void AppendDefaultChar(std.CharBackoutGuard* _Args_0)
 	{
-		eof(*(int*)((nint)_Args_0 + 8), UnfancyChar((sbyte*)*(int*)((nint)_Args_0 + 4)));
+		ConstructDefaultChar(*(int*)((nint)_Args_0 + 8), UnfancyChar((sbyte*)*(int*)((nint)_Args_0 + 4)));
 		*(int*)((nint)_Args_0 + 4) += 1;
 	}
 
@@ -287,7 +287,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool LessWideCharVector(std.WideCharVector* _Left, std.WideCharVector* _Right)
 	{
-		bool result = eoy(WideCharVectorUncheckedBegin(_Left), WideCharVectorUncheckedEnd(_Left), WideCharVectorUncheckedBegin(_Right), WideCharVectorUncheckedEnd(_Right));
+		bool result = LexicographicalLessWideChars(WideCharVectorUncheckedBegin(_Left), WideCharVectorUncheckedEnd(_Left), WideCharVectorUncheckedBegin(_Right), WideCharVectorUncheckedEnd(_Right));
 		return result;
 	}
 
@@ -297,7 +297,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool LessCharVector(std.CharVector* _Left, std.CharVector* _Right)
 	{
-		bool result = eoz(CharVectorUncheckedBegin(_Left), CharVectorUncheckedEnd(_Left), CharVectorUncheckedBegin(_Right), CharVectorUncheckedEnd(_Right));
+		bool result = LexicographicalLessChars(CharVectorUncheckedBegin(_Left), CharVectorUncheckedEnd(_Left), CharVectorUncheckedBegin(_Right), CharVectorUncheckedEnd(_Right));
 		return result;
 	}
 
@@ -330,7 +330,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe YExcel.Worksheet.ColInfo* CopyColInfo(YExcel.Worksheet.ColInfo* _This, YExcel.Worksheet.ColInfo* _Right)
 	{
-		bzm((YExcel.Record*)_This, (YExcel.Record*)_Right);
+		CopyRecordBase((YExcel.Record*)_This, (YExcel.Record*)_Right);
 		*(ushort*)((nint)_This + 40) = *(ushort*)((nint)_Right + 40);
 		*(ushort*)((nint)_This + 42) = *(ushort*)((nint)_Right + 42);
 		*(ushort*)((nint)_This + 44) = *(ushort*)((nint)_Right + 44);
@@ -444,14 +444,14 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ConstructDefaultCell(std.CellAllocator* _Al, YExcel.BasicExcelCell* _Ptr)
 	{
-		cbi((YExcel.BasicExcelCell*)PlacementNew(56u, VoidifyCell(_Ptr)));
+		InitCell((YExcel.BasicExcelCell*)PlacementNew(56u, VoidifyCell(_Ptr)));
 	}
 
 	internal static unsafe std.CellVector* ForwardCellVectorForCopy(std.CellVector* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructCellVector(std.CellVectorAllocator* _Al, std.CellVector* _Ptr, std.CellVector* _Val)
 	{
-		ccf((std.CellVector*)PlacementNew(12u, VoidifyCellVector(_Ptr)), ForwardCellVectorForCopy(_Val));
+		InitCellVectorCopy((std.CellVector*)PlacementNew(12u, VoidifyCellVector(_Ptr)), ForwardCellVectorForCopy(_Val));
 	}
 
 	/// <summary>
@@ -459,55 +459,55 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ConstructDefaultWorksheet(std.WorksheetAllocator* _Al, YExcel.Worksheet* _Ptr)
 	{
-		bsx((YExcel.Worksheet*)PlacementNew(356u, VoidifyWorksheet(_Ptr)));
+		InitWorksheet((YExcel.Worksheet*)PlacementNew(356u, VoidifyWorksheet(_Ptr)));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock* ForwardRowBlockForMove(YExcel.Worksheet.CellTable.RowBlock* _Arg) => _Arg;
 
 	internal static unsafe void MoveConstructRowBlock(std.RowBlockAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Val)
 	{
-		byk((YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80u, VoidifyRowBlock(_Ptr)), ForwardRowBlockForMove(_Val));
+		InitRowBlockCopy((YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80u, VoidifyRowBlock(_Ptr)), ForwardRowBlockForMove(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* ForwardRowForMove(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg) => _Arg;
 
 	internal static unsafe void MoveConstructRow(std.RowAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
-		bxj((YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56u, VoidifyRow(_Ptr)), ForwardRowForMove(_Val));
+		InitRowCopy((YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56u, VoidifyRow(_Ptr)), ForwardRowForMove(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* UnfancyXfrk(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr) => _Ptr;
 
 	internal static unsafe void ConstructDefaultXfrk(std.XfrkAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr)
 	{
-		bva((YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)PlacementNew(8u, VoidifyXfrk(_Ptr)));
+		InitXfrk((YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)PlacementNew(8u, VoidifyXfrk(_Ptr)));
 	}
 
 	internal static unsafe YExcel.Worksheet.ColInfo* ForwardColInfoForMove(YExcel.Worksheet.ColInfo* _Arg) => _Arg;
 
 	internal static unsafe void MoveConstructColInfo(std.ColInfoAllocator* _Al, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
 	{
-		bts((YExcel.Worksheet.ColInfo*)PlacementNew(52u, VoidifyColInfo(_Ptr)), ForwardColInfoForMove(_Val));
+		InitColInfoCopy((YExcel.Worksheet.ColInfo*)PlacementNew(52u, VoidifyColInfo(_Ptr)), ForwardColInfoForMove(_Val));
 	}
 
 	internal static unsafe void ConstructDefaultBoundSheet(std.BoundSheetAllocator* _Al, YExcel.Workbook.BoundSheet* _Ptr)
 	{
-		bsf((YExcel.Workbook.BoundSheet*)PlacementNew(60u, VoidifyBoundSheet(_Ptr)));
+		InitBoundSheet((YExcel.Workbook.BoundSheet*)PlacementNew(60u, VoidifyBoundSheet(_Ptr)));
 	}
 
 	internal static unsafe void ConstructDefaultStyle(std.StyleAllocator* _Al, YExcel.Workbook.Style* _Ptr)
 	{
-		brz((YExcel.Workbook.Style*)PlacementNew(76u, VoidifyStyle(_Ptr)));
+		InitStyle((YExcel.Workbook.Style*)PlacementNew(76u, VoidifyStyle(_Ptr)));
 	}
 
 	internal static unsafe void ConstructDefaultXF(std.XFAllocator* _Al, YExcel.Workbook.XF* _Ptr)
 	{
-		brv((YExcel.Workbook.XF*)PlacementNew(64u, VoidifyXF(_Ptr)));
+		InitXF((YExcel.Workbook.XF*)PlacementNew(64u, VoidifyXF(_Ptr)));
 	}
 
 	internal static unsafe void ConstructDefaultFont(std.FontAllocator* _Al, YExcel.Workbook.Font* _Ptr)
 	{
-		brj((YExcel.Workbook.Font*)PlacementNew(68u, VoidifyFont(_Ptr)));
+		InitFont((YExcel.Workbook.Font*)PlacementNew(68u, VoidifyFont(_Ptr)));
 	}
 
 	internal static unsafe void AppendUInt16(std.UInt16BackoutGuard* _This, ushort* _Val)
@@ -520,7 +520,7 @@ internal partial class Module1
 
 	internal static unsafe void MoveConstructLargeString(std.LargeStringAllocator* _Al, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
 	{
-		bqj((YExcel.LargeString*)PlacementNew(32u, VoidifyLargeString(_Ptr)), ForwardLargeStringForMove(_Val));
+		InitLargeString((YExcel.LargeString*)PlacementNew(32u, VoidifyLargeString(_Ptr)), ForwardLargeStringForMove(_Val));
 	}
 
 	/// <summary>
@@ -529,7 +529,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ConstructDefaultLargeString(std.LargeStringAllocator* _Al, YExcel.LargeString* _Ptr)
 	{
-		bqj((YExcel.LargeString*)PlacementNew(32u, VoidifyLargeString(_Ptr)));
+		InitLargeString((YExcel.LargeString*)PlacementNew(32u, VoidifyLargeString(_Ptr)));
 	}
 
 	internal static unsafe char* ForwardWideCharForMove(char* _Arg) => _Arg;
@@ -559,63 +559,63 @@ internal partial class Module1
 
 	internal static unsafe void CopyConstructWorksheet(std.WorksheetAllocator* _Al, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Val)
 	{
-		bsx((YExcel.Worksheet*)PlacementNew(356u, VoidifyWorksheet(_Ptr)), ForwardWorksheetForCopy(_Val));
+		InitWorksheet((YExcel.Worksheet*)PlacementNew(356u, VoidifyWorksheet(_Ptr)), ForwardWorksheetForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* ForwardRowForCopy(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructRow(std.RowAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Val)
 	{
-		bxj((YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56u, VoidifyRow(_Ptr)), ForwardRowForCopy(_Val));
+		InitRowCopy((YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56u, VoidifyRow(_Ptr)), ForwardRowForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Worksheet.ColInfo* ForwardColInfoForCopy(YExcel.Worksheet.ColInfo* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructColInfo(std.ColInfoAllocator* _Al, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Val)
 	{
-		bts((YExcel.Worksheet.ColInfo*)PlacementNew(52u, VoidifyColInfo(_Ptr)), ForwardColInfoForCopy(_Val));
+		InitColInfoCopy((YExcel.Worksheet.ColInfo*)PlacementNew(52u, VoidifyColInfo(_Ptr)), ForwardColInfoForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.BoundSheet* ForwardBoundSheetForCopy(YExcel.Workbook.BoundSheet* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructBoundSheet(std.BoundSheetAllocator* _Al, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Val)
 	{
-		bsf((YExcel.Workbook.BoundSheet*)PlacementNew(60u, VoidifyBoundSheet(_Ptr)), ForwardBoundSheetForCopy(_Val));
+		InitBoundSheet((YExcel.Workbook.BoundSheet*)PlacementNew(60u, VoidifyBoundSheet(_Ptr)), ForwardBoundSheetForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.Format* ForwardFormatForCopy(YExcel.Workbook.Format* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructFormat(std.FormatAllocator* _Al, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Val)
 	{
-		brp((YExcel.Workbook.Format*)PlacementNew(76u, VoidifyFormat(_Ptr)), ForwardFormatForCopy(_Val));
+		InitFormatCopy((YExcel.Workbook.Format*)PlacementNew(76u, VoidifyFormat(_Ptr)), ForwardFormatForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.Style* ForwardStyleForCopy(YExcel.Workbook.Style* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructStyle(std.StyleAllocator* _Al, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Val)
 	{
-		brz((YExcel.Workbook.Style*)PlacementNew(76u, VoidifyStyle(_Ptr)), ForwardStyleForCopy(_Val));
+		InitStyle((YExcel.Workbook.Style*)PlacementNew(76u, VoidifyStyle(_Ptr)), ForwardStyleForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.XF* ForwardXFForCopy(YExcel.Workbook.XF* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructXF(std.XFAllocator* _Al, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Val)
 	{
-		brv((YExcel.Workbook.XF*)PlacementNew(64u, VoidifyXF(_Ptr)), ForwardXFForCopy(_Val));
+		InitXF((YExcel.Workbook.XF*)PlacementNew(64u, VoidifyXF(_Ptr)), ForwardXFForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.Workbook.Font* ForwardFontForCopy(YExcel.Workbook.Font* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructFont(std.FontAllocator* _Al, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Val)
 	{
-		brj((YExcel.Workbook.Font*)PlacementNew(68u, VoidifyFont(_Ptr)), ForwardFontForCopy(_Val));
+		InitFont((YExcel.Workbook.Font*)PlacementNew(68u, VoidifyFont(_Ptr)), ForwardFontForCopy(_Val));
 	}
 
 	internal static unsafe YExcel.LargeString* ForwardLargeStringForCopy(YExcel.LargeString* _Arg) => _Arg;
 
 	internal static unsafe void CopyConstructLargeString(std.LargeStringAllocator* _Al, YExcel.LargeString* _Ptr, YExcel.LargeString* _Val)
 	{
-		bqj((YExcel.LargeString*)PlacementNew(32u, VoidifyLargeString(_Ptr)), ForwardLargeStringForCopy(_Val));
+		InitLargeString((YExcel.LargeString*)PlacementNew(32u, VoidifyLargeString(_Ptr)), ForwardLargeStringForCopy(_Val));
 	}
 
 	internal static unsafe void AppendChar(std.CharBackoutGuard* _This, sbyte* _Val)
@@ -642,7 +642,7 @@ internal partial class Module1
 
 	internal static unsafe void AppendXfrk(std.XfrkBackoutGuard* _This, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Val)
 	{
-		eqs(*(int*)((nint)_This + 8), UnfancyXfrk(*(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_This + 4)), ForwardXfrk(_Val));
+		ConstructXfrk(*(int*)((nint)_This + 8), UnfancyXfrk(*(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)_This + 4)), ForwardXfrk(_Val));
 		*(int*)((nint)_This + 4) += 8;
 	}
 
@@ -655,23 +655,23 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Assignment delegates the whole body to dls on the underlying container and returns _This for
+	/// Assignment delegates the whole body to AssignRowBlockVector on the underlying container and returns _This for
 	/// chaining.
 	/// </summary>
 	[SpecialName]
 	internal static unsafe YExcel.Worksheet.CellTable* CellTableOperatorAssign(YExcel.Worksheet.CellTable* _This, YExcel.Worksheet.CellTable* _Right)
 	{
-		dls((std.RowBlockVector*)_This, (std.RowBlockVector*)_Right);
+		AssignRowBlockVector((std.RowBlockVector*)_This, (std.RowBlockVector*)_Right);
 		return _This;
 	}
 
 	/// <summary>
-	/// Assignment delegates to dlm on the underlying container.
+	/// Assignment delegates to AssignMergedCellVector on the underlying container.
 	/// </summary>
 	[SpecialName]
 	internal static unsafe YExcel.Worksheet.MergedCells* MergedCellsOperatorAssign(YExcel.Worksheet.MergedCells* _This, YExcel.Worksheet.MergedCells* _Right)
 	{
-		dlm((std.MergedCellVector*)_This, (std.MergedCellVector*)_Right);
+		AssignMergedCellVector((std.MergedCellVector*)_This, (std.MergedCellVector*)_Right);
 		return _This;
 	}
 
@@ -682,7 +682,7 @@ internal partial class Module1
 	{
 		if (*(int*)_This != 0)
 		{
-			cph(*(int*)_This);
+			TidyColInfoVector(*(int*)_This);
 		}
 	}
 
@@ -693,7 +693,7 @@ internal partial class Module1
 	{
 		if (*(int*)_This != 0)
 		{
-			cop(*(int*)_This);
+			TidyRowBlockVector(*(int*)_This);
 		}
 	}
 
@@ -704,7 +704,7 @@ internal partial class Module1
 	{
 		if (*(int*)_This != 0)
 		{
-			coh(*(int*)_This);
+			TidyMergedCellVector(*(int*)_This);
 		}
 	}
 

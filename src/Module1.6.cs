@@ -139,7 +139,7 @@ internal partial class Module1
     internal static unsafe void ConstructCell(std.CellAllocator* allocator, YExcel.BasicExcelCell* _Ptr, YExcel.BasicExcelCell* value)
     {
         // A cell takes 56 bytes.
-        cbi((YExcel.BasicExcelCell*)PlacementNew(56u, VoidifyCell(_Ptr)), ForwardCell(value));
+        InitCell((YExcel.BasicExcelCell*)PlacementNew(56u, VoidifyCell(_Ptr)), ForwardCell(value));
     }
 
     internal static unsafe std.CellVector* ForwardCellVector(std.CellVector* _Arg)
@@ -150,7 +150,7 @@ internal partial class Module1
     internal static unsafe void ConstructCellVector(std.CellVectorAllocator* allocator, std.CellVector* _Ptr, std.CellVector* value)
     {
         // A CellVector element takes 12 bytes.
-        ccf((std.CellVector*)PlacementNew(12u, VoidifyCellVector(_Ptr)), ForwardCellVector(value));
+        InitCellVectorCopy((std.CellVector*)PlacementNew(12u, VoidifyCellVector(_Ptr)), ForwardCellVector(value));
     }
 
     internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* ForwardXfrk(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Arg)
@@ -405,7 +405,7 @@ internal partial class Module1
     internal static unsafe void ConstructMergedCell(std.MergedCellAllocator* allocator, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* value)
     {
         // A merged cell takes 12 bytes, which matches the step used in AppendMergedCell.
-        byx((YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12u, VoidifyMergedCell(_Ptr)), ForwardMergedCell(value));
+        InitMergedCellCopy((YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12u, VoidifyMergedCell(_Ptr)), ForwardMergedCell(value));
     }
 
     /// <summary>
@@ -500,7 +500,7 @@ internal partial class Module1
     /// <summary>
     /// Resolves a format's font index to a font record. Indices 0 to 4 are used as they are;
     /// anything above 4 is lowered by one, so indices 4 and 5 both land on slot 4 and index 9 lands
-    /// on slot 8. An index at or past the count from cio falls back to font 0, so a bad index never
+    /// on slot 8. An index at or past the count from FontVectorSize falls back to font 0, so a bad index never
     /// reads past the list.
     /// </summary>
     internal static unsafe YExcel.Workbook.Font* GetFont(ExcelFormat.XLSFormatManager* manager, ExcelFormat.CellFormat* fmt)
@@ -510,11 +510,11 @@ internal partial class Module1
         {
             fontIndex--;
         }
-        if (fontIndex >= cio(*(int*)manager + 120))
+        if (fontIndex >= FontVectorSize(*(int*)manager + 120))
         {
             fontIndex = 0u;
         }
-        return cin(*(int*)manager + 120, fontIndex);
+        return FontVectorAt(*(int*)manager + 120, fontIndex);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -577,7 +577,7 @@ internal partial class Module1
 
     internal static unsafe std.IntMapConstIterator* NextIntMapEntry(std.IntMapConstIterator* iterator)
     {
-        euk((std.IntMapUncheckedIterator*)iterator);
+        IncrementIntMapIterator((std.IntMapUncheckedIterator*)iterator);
         return iterator;
     }
 
@@ -588,7 +588,7 @@ internal partial class Module1
 
     internal static unsafe std.StringMapIterator* FindInStringMap(std.StringMapTree* map, std.StringMapIterator* result, std.WideString* _Keyval)
     {
-        ConstructStringMapIterator(result, evd(map, _Keyval), GetStringMapData(map));
+        ConstructStringMapIterator(result, FindStringMapNode(map, _Keyval), GetStringMapData(map));
         return result;
     }
 
@@ -603,12 +603,12 @@ internal partial class Module1
     internal static unsafe void TidyStringMap(std.StringMapTree* map)
     {
         std.StringMapData* data = GetStringMapData(map);
-        eve(data, GetStringMapAllocator(map));
+        FreeStringMapTree(data, GetStringMapAllocator(map));
     }
 
     internal static unsafe std.IntMapConstIterator* FindInIntMap(std.IntMapTree* map, std.IntMapConstIterator* result, int* _Keyval)
     {
-        ConstructIntMapConstIterator(result, evi(map, _Keyval), GetIntMapData(map));
+        ConstructIntMapConstIterator(result, FindIntMapNode(map, _Keyval), GetIntMapData(map));
         return result;
     }
 
@@ -631,7 +631,7 @@ internal partial class Module1
     internal static unsafe void TidyIntMap(std.IntMapTree* map)
     {
         std.IntMapData* data = GetIntMapDataMutable(map);
-        evj(data, GetIntMapAllocator(map));
+        FreeIntMapTree(data, GetIntMapAllocator(map));
     }
 
     /// <summary>
@@ -829,7 +829,7 @@ internal partial class Module1
     internal static unsafe void MoveAssignStringByCopy(std.WideString* target, std.WideString* _Right, std.cb tag)
     {
         KeepWideCharAllocator(WideStringAllocator(target), WideStringAllocator(_Right));
-        crp(target, crv((std.WideStringData*)_Right), (uint)(*(int*)((byte*)_Right + 16)));
+        AssignWideStringChars(target, GetWideStringChars((std.WideStringData*)_Right), (uint)(*(int*)((byte*)_Right + 16)));
     }
 
     /// <summary>
@@ -839,9 +839,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MoveAssignStringByTakingContents(std.WideString* target, std.WideString* _Right, std._Equal_allocators tag)
     {
-        crm(target);
+        TidyWideString(target);
         PropagateWideCharAllocatorOnMove(WideStringAllocator(target), WideStringAllocator(_Right));
-        crt(target, _Right);
+        TakeWideStringContents(target, _Right);
     }
 
     internal static unsafe void CheckXFIteratorsCompatible(std.XFConstIterator* iterator, std.XFConstIterator* _Right)
@@ -865,7 +865,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringsDiffer(std.WideString* _Left, std.WideString* _Right)
     {
-        return !ewx(_Left, _Right);
+        return !WideStringsEqual(_Left, _Right);
     }
 
     internal static unsafe int* ForwardInt(int* _Arg)
@@ -939,29 +939,29 @@ internal partial class Module1
 
     /// <summary>
     /// Must run before an insert. The element count at offset 4 of the list data is compared with
-    /// the value from ewn, and ThrowMapTooLong is called once the two are equal instead of letting the list
+    /// the value from StringMapTreeMaxSize, and ThrowMapTooLong is called once the two are equal instead of letting the list
     /// grow.
     /// </summary>
     internal static unsafe void CheckStringMapLength(std.StringMapTree* map)
     {
-        if ((int)ewn(map) == *(int*)((byte*)GetStringMapData(map) + 4))
+        if ((int)StringMapTreeMaxSize(map) == *(int*)((byte*)GetStringMapData(map) + 4))
         {
             ThrowMapTooLong();
         }
     }
 
     /// <summary>
-    /// The size per node is worked out by eyg, and the raw block comes from AllocateBytes. The node is not
+    /// The size per node is worked out by GetMapNodeBlockSize, and the raw block comes from AllocateBytes. The node is not
     /// constructed here.
     /// </summary>
     internal static unsafe std.StringMapNode* AllocateStringMapNodes(std.StringMapNodeAllocator* allocator, uint _Count)
     {
-        return (std.StringMapNode*)AllocateBytes(eyg(_Count));
+        return (std.StringMapNode*)AllocateBytes(GetMapNodeBlockSize(_Count));
     }
 
     internal static unsafe void CheckIntMapLength(std.IntMapTree* map)
     {
-        if ((int)ewq(map) == *(int*)((byte*)GetIntMapDataMutable(map) + 4))
+        if ((int)IntMapTreeMaxSize(map) == *(int*)((byte*)GetIntMapDataMutable(map) + 4))
         {
             ThrowMapTooLong();
         }
@@ -969,7 +969,7 @@ internal partial class Module1
 
     internal static unsafe std.IntMapNode* AllocateIntMapNodes(std.IntMapNodeAllocator* allocator, uint _Count)
     {
-        return (std.IntMapNode*)AllocateBytes(eyg(_Count));
+        return (std.IntMapNode*)AllocateBytes(GetMapNodeBlockSize(_Count));
     }
 
     internal static unsafe void DisposeStringMapNodeGuard(std.StringMapNodeGuard* guard)
@@ -991,7 +991,7 @@ internal partial class Module1
     {
         if (*(int*)((byte*)guard + 4) != 0)
         {
-            ewu(*(int*)guard, *(int*)((byte*)guard + 4), 1u);
+            DeallocateMapNodes(*(int*)guard, *(int*)((byte*)guard + 4), 1u);
         }
     }
 
@@ -1002,7 +1002,7 @@ internal partial class Module1
     {
         if (*(int*)((byte*)guard + 4) != 0)
         {
-            ewu(*(int*)guard, *(int*)((byte*)guard + 4), 1u);
+            DeallocateMapNodes(*(int*)guard, *(int*)((byte*)guard + 4), 1u);
         }
     }
 

@@ -2,7 +2,7 @@ using System;
 
 internal partial class Module1
 {
-    internal static unsafe YExcel.SmallString* bqc(YExcel.SmallString* target, YExcel.SmallString* source)
+    internal static unsafe YExcel.SmallString* CopySmallString(YExcel.SmallString* target, YExcel.SmallString* source)
     {
         if (target != source)
         {
@@ -11,82 +11,82 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe YExcel.LargeString* bqj(YExcel.LargeString* self)
+    internal static unsafe YExcel.LargeString* InitLargeString(YExcel.LargeString* self)
     {
         memset(self, 0, 32);
         return self;
     }
 
-    internal static unsafe YExcel.LargeString* bqj(YExcel.LargeString* self, YExcel.LargeString* source)
+    internal static unsafe YExcel.LargeString* InitLargeString(YExcel.LargeString* self, YExcel.LargeString* source)
     {
         memcpy(self, source, 32);
         return self;
     }
 
-    internal static unsafe void bqk(YExcel.LargeString* self) { }
+    internal static unsafe void LargeStringDestructor(YExcel.LargeString* self) { }
 
-    internal static unsafe YExcel.Workbook.Font* brj(YExcel.Workbook.Font* self)
+    internal static unsafe YExcel.Workbook.Font* InitFont(YExcel.Workbook.Font* self)
     {
         memset(self, 0, 68);
         return self;
     }
 
-    internal static unsafe YExcel.Workbook.Font* brj(YExcel.Workbook.Font* self, YExcel.Workbook.Font* source)
+    internal static unsafe YExcel.Workbook.Font* InitFont(YExcel.Workbook.Font* self, YExcel.Workbook.Font* source)
     {
         memcpy(self, source, 68);
         return self;
     }
 
-    internal static unsafe YExcel.Workbook.Format* brp(YExcel.Workbook.Format* self, YExcel.Workbook.Format* source)
+    internal static unsafe YExcel.Workbook.Format* InitFormatCopy(YExcel.Workbook.Format* self, YExcel.Workbook.Format* source)
     {
         memcpy(self, source, 76);
         return self;
     }
 
-    internal static unsafe YExcel.Workbook.XF* brv(YExcel.Workbook.XF* self)
+    internal static unsafe YExcel.Workbook.XF* InitXF(YExcel.Workbook.XF* self)
     {
         memset(self, 0, 64);
         return self;
     }
 
-    internal static unsafe YExcel.Workbook.XF* brv(YExcel.Workbook.XF* self, YExcel.Workbook.XF* source)
+    internal static unsafe YExcel.Workbook.XF* InitXF(YExcel.Workbook.XF* self, YExcel.Workbook.XF* source)
     {
         memcpy(self, source, 64);
         return self;
     }
 
-    internal static unsafe YExcel.Workbook.Style* brz(YExcel.Workbook.Style* self)
+    internal static unsafe YExcel.Workbook.Style* InitStyle(YExcel.Workbook.Style* self)
     {
         memset(self, 0, 76);
         return self;
     }
 
-    internal static unsafe YExcel.Workbook.Style* brz(YExcel.Workbook.Style* self, YExcel.Workbook.Style* source)
+    internal static unsafe YExcel.Workbook.Style* InitStyle(YExcel.Workbook.Style* self, YExcel.Workbook.Style* source)
     {
         memcpy(self, source, 76);
         return self;
     }
 
-    internal static unsafe YExcel.Workbook.BoundSheet* bsf(YExcel.Workbook.BoundSheet* self)
+    internal static unsafe YExcel.Workbook.BoundSheet* InitBoundSheet(YExcel.Workbook.BoundSheet* self)
     {
         memset(self, 0, 60);
         return self;
     }
 
-    internal static unsafe YExcel.Workbook.BoundSheet* bsf(YExcel.Workbook.BoundSheet* self, YExcel.Workbook.BoundSheet* source)
+    internal static unsafe YExcel.Workbook.BoundSheet* InitBoundSheet(YExcel.Workbook.BoundSheet* self, YExcel.Workbook.BoundSheet* source)
     {
         memcpy(self, source, 60);
         return self;
     }
 
-    internal static unsafe YExcel.Worksheet* bsx(YExcel.Worksheet* self)
+    internal static unsafe YExcel.Worksheet* InitWorksheet(YExcel.Worksheet* self)
     {
         // All four vectors start empty.
         memset(self, 0, 356);
         return self;
     }
 
-    internal static unsafe YExcel.Worksheet* bsx(YExcel.Worksheet* self, YExcel.Worksheet* source)
+    internal static unsafe YExcel.Worksheet* InitWorksheet(YExcel.Worksheet* self, YExcel.Worksheet* source)
     {
         // Assigning onto empty vectors gives the copy its own storage.
         memset(self, 0, 356);
@@ -94,39 +94,39 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe YExcel.Worksheet.ColInfo* bts(YExcel.Worksheet.ColInfo* self, YExcel.Worksheet.ColInfo* source)
+    internal static unsafe YExcel.Worksheet.ColInfo* InitColInfoCopy(YExcel.Worksheet.ColInfo* self, YExcel.Worksheet.ColInfo* source)
     {
         memcpy(self, source, 52);
         return self;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* bva(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* self)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* InitXfrk(YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* self)
     {
         memset(self, 0, 8);
         return self;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* bxj(YExcel.Worksheet.CellTable.RowBlock.Row* self, YExcel.Worksheet.CellTable.RowBlock.Row* source)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* InitRowCopy(YExcel.Worksheet.CellTable.RowBlock.Row* self, YExcel.Worksheet.CellTable.RowBlock.Row* source)
     {
         memcpy(self, source, 56);
         return self;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* byk(YExcel.Worksheet.CellTable.RowBlock* self, YExcel.Worksheet.CellTable.RowBlock* source)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* InitRowBlockCopy(YExcel.Worksheet.CellTable.RowBlock* self, YExcel.Worksheet.CellTable.RowBlock* source)
     {
         memcpy(self, source, 80);
         return self;
     }
 
-    internal static unsafe void byl(YExcel.Worksheet.CellTable.RowBlock* self) { }
+    internal static unsafe void RowBlockDestructor(YExcel.Worksheet.CellTable.RowBlock* self) { }
 
-    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* byx(YExcel.Worksheet.MergedCells.MergedCell* self, YExcel.Worksheet.MergedCells.MergedCell* source)
+    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* InitMergedCellCopy(YExcel.Worksheet.MergedCells.MergedCell* self, YExcel.Worksheet.MergedCells.MergedCell* source)
     {
         memcpy(self, source, 12);
         return self;
     }
 
-    internal static unsafe YExcel.BOF* bzl(YExcel.BOF* target, YExcel.BOF* source)
+    internal static unsafe YExcel.BOF* CopyBOF(YExcel.BOF* target, YExcel.BOF* source)
     {
         if (target != source)
         {
@@ -138,7 +138,7 @@ internal partial class Module1
     /// <summary>
     /// Copies only the 40-byte Record base; each caller copies its own fields from +40 on.
     /// </summary>
-    internal static unsafe YExcel.Record* bzm(YExcel.Record* target, YExcel.Record* source)
+    internal static unsafe YExcel.Record* CopyRecordBase(YExcel.Record* target, YExcel.Record* source)
     {
         if (target != source)
         {
@@ -147,9 +147,9 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe YExcel.YEOF* bzq(YExcel.YEOF* target, YExcel.YEOF* source)
+    internal static unsafe YExcel.YEOF* CopyYEOF(YExcel.YEOF* target, YExcel.YEOF* source)
     {
-        bzm((YExcel.Record*)target, (YExcel.Record*)source);
+        CopyRecordBase((YExcel.Record*)target, (YExcel.Record*)source);
         return target;
     }
 
@@ -157,38 +157,38 @@ internal partial class Module1
     /// Frees the storage of the four vectors: Index at +112, ColInfos at +164, CellTable at +232
     /// and MergedCells at +304. The other bytes hold nothing to release.
     /// </summary>
-    internal static unsafe void bzx(YExcel.Worksheet* self)
+    internal static unsafe void WorksheetDestructor(YExcel.Worksheet* self)
     {
-        cqy((int)self + 112);
-        cph((int)self + 164);
-        cop((int)self + 232);
-        coh((int)self + 304);
+        TidyUInt32Vector((int)self + 112);
+        TidyColInfoVector((int)self + 164);
+        TidyRowBlockVector((int)self + 232);
+        TidyMergedCellVector((int)self + 304);
     }
 
-    internal static unsafe YExcel.BasicExcelCell* cbi(YExcel.BasicExcelCell* self)
+    internal static unsafe YExcel.BasicExcelCell* InitCell(YExcel.BasicExcelCell* self)
     {
         memset(self, 0, 56);
         return self;
     }
 
-    internal static unsafe YExcel.BasicExcelCell* cbi(YExcel.BasicExcelCell* self, YExcel.BasicExcelCell* source)
+    internal static unsafe YExcel.BasicExcelCell* InitCell(YExcel.BasicExcelCell* self, YExcel.BasicExcelCell* source)
     {
         memcpy(self, source, 56);
         return self;
     }
 
-    internal static unsafe void cce(std.CellVector* self)
+    internal static unsafe void TidyCellVector(std.CellVector* self)
     {
         int first = *(int*)self;
         if (first != 0)
         {
-            cst(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)*(int*)((byte*)self + 4));
+            DestroyCells(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)*(int*)((byte*)self + 4));
             DeallocateBytes((void*)first, (uint)(*(int*)((byte*)self + 8) - first));
             InitEmptyVectorData((std.CellVectorData*)self);
         }
     }
 
-    internal static unsafe std.CellVector* ccf(std.CellVector* self, std.CellVector* source)
+    internal static unsafe std.CellVector* InitCellVectorCopy(std.CellVector* self, std.CellVector* source)
     {
         InitEmptyCellVectorPair((std.CellVectorPair*)self, default, CellAllocatorFromVector(source));
         uint count = (uint)((*(int*)((byte*)source + 4) - *(int*)source) / 56);
@@ -205,7 +205,7 @@ internal partial class Module1
     /// The handle points at a shared block whose first Int32 counts its holders; the last holder
     /// frees the block.
     /// </summary>
-    internal static unsafe void cdf(RefCount.Entry* self)
+    internal static unsafe void ReleaseRefCountEntry(RefCount.Entry* self)
     {
         int block = *(int*)self;
         if (block != 0 && --*(int*)block == 0)
@@ -214,7 +214,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe RefCount.Entry* cdg(RefCount.Entry* self, RefCount.Entry* source)
+    internal static unsafe RefCount.Entry* ShareRefCountEntry(RefCount.Entry* self, RefCount.Entry* source)
     {
         int block = *(int*)source;
         *(int*)self = block;
@@ -225,7 +225,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void cdj(RefCount.Item* self)
+    internal static unsafe void ReleaseRefCountItem(RefCount.Item* self)
     {
         int block = *(int*)self;
         if (block != 0 && --*(int*)block == 0)
@@ -234,7 +234,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe RefCount.Item* cdk(RefCount.Item* self, RefCount.Item* source)
+    internal static unsafe RefCount.Item* ShareRefCountItem(RefCount.Item* self, RefCount.Item* source)
     {
         int block = *(int*)source;
         *(int*)self = block;
@@ -245,53 +245,53 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void dbm(std.BoundSheetAllocator* _Al, YExcel.Workbook.BoundSheet* _Ptr) { }
+    internal static unsafe void DestroyBoundSheet(std.BoundSheetAllocator* _Al, YExcel.Workbook.BoundSheet* _Ptr) { }
 
-    internal static unsafe void dya(std.RowAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr) { }
+    internal static unsafe void DestroyRow(std.RowAllocator* _Al, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr) { }
 
-    internal static unsafe void dyb(std.ColInfoAllocator* _Al, YExcel.Worksheet.ColInfo* _Ptr) { }
+    internal static unsafe void DestroyColInfo(std.ColInfoAllocator* _Al, YExcel.Worksheet.ColInfo* _Ptr) { }
 
-    internal static unsafe void dyc(std.FormatAllocator* _Al, YExcel.Workbook.Format* _Ptr) { }
+    internal static unsafe void DestroyFormat(std.FormatAllocator* _Al, YExcel.Workbook.Format* _Ptr) { }
 
-    internal static unsafe void dyd(std.StyleAllocator* _Al, YExcel.Workbook.Style* _Ptr) { }
+    internal static unsafe void DestroyStyle(std.StyleAllocator* _Al, YExcel.Workbook.Style* _Ptr) { }
 
-    internal static unsafe void dye(std.XFAllocator* _Al, YExcel.Workbook.XF* _Ptr) { }
+    internal static unsafe void DestroyXF(std.XFAllocator* _Al, YExcel.Workbook.XF* _Ptr) { }
 
-    internal static unsafe void dyf(std.FontAllocator* _Al, YExcel.Workbook.Font* _Ptr) { }
+    internal static unsafe void DestroyFont(std.FontAllocator* _Al, YExcel.Workbook.Font* _Ptr) { }
 
-    internal static unsafe void ech(YExcel.BasicExcelCell* self) { }
+    internal static unsafe void CellDestructor(YExcel.BasicExcelCell* self) { }
 
-    internal static unsafe void eni(int _Al, YExcel.Worksheet.CellTable.RowBlock* _Ptr)
+    internal static unsafe void ConstructDefaultRowBlock(int _Al, YExcel.Worksheet.CellTable.RowBlock* _Ptr)
     {
         memset(PlacementNew(80u, VoidifyRowBlock(_Ptr)), 0, 80);
     }
 
-    internal static unsafe void ent(int _Al, ushort* _Ptr)
+    internal static unsafe void ConstructDefaultUInt16(int _Al, ushort* _Ptr)
     {
         *_Ptr = 0;
     }
 
-    internal static unsafe void eny(int _Al, char* _Ptr)
+    internal static unsafe void ConstructDefaultWideChar(int _Al, char* _Ptr)
     {
         *(ushort*)_Ptr = 0;
     }
 
-    internal static unsafe void eod(int _Al, uint* _Ptr)
+    internal static unsafe void ConstructDefaultUInt32(int _Al, uint* _Ptr)
     {
         *_Ptr = 0;
     }
 
-    internal static unsafe void eof(int _Al, sbyte* _Ptr)
+    internal static unsafe void ConstructDefaultChar(int _Al, sbyte* _Ptr)
     {
         *_Ptr = 0;
     }
 
-    internal static unsafe void eqs(int _Al, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Val)
+    internal static unsafe void ConstructXfrk(int _Al, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Ptr, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Val)
     {
         *(long*)PlacementNew(8u, VoidifyXfrk(_Ptr)) = *(long*)ForwardXfrk(_Val);
     }
 
-    internal static unsafe std.ColInfoVector* gae(std.ColInfoVector* target, std.ColInfoVector* source)
+    internal static unsafe std.ColInfoVector* AssignColInfoVector(std.ColInfoVector* target, std.ColInfoVector* source)
     {
         if (target != source)
         {
@@ -300,7 +300,7 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe std.UInt32Vector* gag(std.UInt32Vector* target, std.UInt32Vector* source)
+    internal static unsafe std.UInt32Vector* AssignUInt32Vector(std.UInt32Vector* target, std.UInt32Vector* source)
     {
         if (target != source)
         {
@@ -309,7 +309,7 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe std.MergedCellVector* gdh(std.MergedCellVector* self, std.MergedCellVector* source)
+    internal static unsafe std.MergedCellVector* InitMergedCellVectorCopy(std.MergedCellVector* self, std.MergedCellVector* source)
     {
         InitMergedCellVectorPair((std.MergedCellVectorPair*)self, default, MergedCellAllocatorFromVector(source));
         // 12 bytes per MergedCell
@@ -322,7 +322,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.RowBlockVector* gdi(std.RowBlockVector* self, std.RowBlockVector* source)
+    internal static unsafe std.RowBlockVector* InitRowBlockVectorCopy(std.RowBlockVector* self, std.RowBlockVector* source)
     {
         InitRowBlockVectorPair((std.RowBlockVectorPair*)self, default, RowBlockAllocatorFromVector(source));
         // 80 bytes per RowBlock
@@ -339,7 +339,7 @@ internal partial class Module1
     /// Copy-assigns the merged cells: the old block is kept when it holds them all, else it is
     /// freed and a block of exactly the new count is bought.
     /// </summary>
-    internal static unsafe std.MergedCellVector* dlm(std.MergedCellVector* self, std.MergedCellVector* _Right)
+    internal static unsafe std.MergedCellVector* AssignMergedCellVector(std.MergedCellVector* self, std.MergedCellVector* _Right)
     {
         if (self == _Right)
         {
@@ -361,9 +361,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copy-assigns the row blocks the same way as dlm, after destroying the old ones.
+    /// Copy-assigns the row blocks the same way as AssignMergedCellVector, after destroying the old ones.
     /// </summary>
-    internal static unsafe std.RowBlockVector* dls(std.RowBlockVector* self, std.RowBlockVector* _Right)
+    internal static unsafe std.RowBlockVector* AssignRowBlockVector(std.RowBlockVector* self, std.RowBlockVector* _Right)
     {
         if (self == _Right)
         {
@@ -385,23 +385,23 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe YExcel.Workbook.Font* cin(int _Vector, uint _Index)
+    internal static unsafe YExcel.Workbook.Font* FontVectorAt(int _Vector, uint _Index)
     {
         // 68 bytes per Font
         return (YExcel.Workbook.Font*)(*(int*)_Vector + (int)_Index * 68);
     }
 
-    internal static unsafe uint cio(int _Vector) => (uint)((*(int*)(_Vector + 4) - *(int*)_Vector) / 68);
+    internal static unsafe uint FontVectorSize(int _Vector) => (uint)((*(int*)(_Vector + 4) - *(int*)_Vector) / 68);
 
-    internal static unsafe sbyte* cks(std.CharVector* self, uint _Pos) => (sbyte*)(*(int*)self + (int)_Pos);
+    internal static unsafe sbyte* CharVectorAt(std.CharVector* self, uint _Pos) => (sbyte*)(*(int*)self + (int)_Pos);
 
-    internal static unsafe void cod(std.WorksheetVector* self, YExcel.Worksheet* _First, YExcel.Worksheet* _Last)
+    internal static unsafe void DestroyWorksheets(std.WorksheetVector* self, YExcel.Worksheet* _First, YExcel.Worksheet* _Last)
     {
         // The vector's own address serves as its allocator.
         DestroyWorksheetRange(_First, _Last, (std.WorksheetAllocator*)self);
     }
 
-    internal static unsafe void cph(int _Vector)
+    internal static unsafe void TidyColInfoVector(int _Vector)
     {
         int first = *(int*)_Vector;
         if (first != 0)
@@ -412,7 +412,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cop(int _Vector)
+    internal static unsafe void TidyRowBlockVector(int _Vector)
     {
         int first = *(int*)_Vector;
         if (first != 0)
@@ -423,7 +423,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void coh(int _Vector)
+    internal static unsafe void TidyMergedCellVector(int _Vector)
     {
         int first = *(int*)_Vector;
         if (first != 0)
@@ -433,7 +433,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cqf(int _Vector)
+    internal static unsafe void TidyUInt16Vector(int _Vector)
     {
         int first = *(int*)_Vector;
         if (first != 0)
@@ -443,22 +443,22 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cqg(std.UInt16Vector* self, ushort* _First, ushort* _Last)
+    internal static unsafe void DestroyUInt16s(std.UInt16Vector* self, ushort* _First, ushort* _Last)
     {
         DestroyUInt16Range(_First, _Last, UInt16AllocatorFromVector(self));
     }
 
-    internal static unsafe void cql(std.LargeStringVector* self, YExcel.LargeString* _First, YExcel.LargeString* _Last)
+    internal static unsafe void DestroyLargeStrings(std.LargeStringVector* self, YExcel.LargeString* _First, YExcel.LargeString* _Last)
     {
         DestroyLargeStringRange(_First, _Last, LargeStringAllocatorFromBase((std.LargeStringVectorPair*)self));
     }
 
-    internal static unsafe void cqt(std.WideCharVector* self, char* _First, char* _Last)
+    internal static unsafe void DestroyWideChars(std.WideCharVector* self, char* _First, char* _Last)
     {
         DestroyWideCharRange(_First, _Last, WideCharAllocatorFromVector(self));
     }
 
-    internal static unsafe void cqy(int _Vector)
+    internal static unsafe void TidyUInt32Vector(int _Vector)
     {
         int first = *(int*)_Vector;
         if (first != 0)
@@ -468,27 +468,27 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cqz(std.UInt32Vector* self, uint* _First, uint* _Last)
+    internal static unsafe void DestroyUInt32s(std.UInt32Vector* self, uint* _First, uint* _Last)
     {
         DestroyUInt32Range(_First, _Last, UInt32AllocatorFromVector(self));
     }
 
-    internal static unsafe void crg(std.CharVector* self, sbyte* _First, sbyte* _Last)
+    internal static unsafe void DestroyChars(std.CharVector* self, sbyte* _First, sbyte* _Last)
     {
         DestroyCharRange(_First, _Last, CharAllocatorFromVector(self));
     }
 
-    internal static unsafe void cst(std.CellVector* self, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last)
+    internal static unsafe void DestroyCells(std.CellVector* self, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last)
     {
         DestroyCellRange(_First, _Last, CellAllocatorFromVector(self));
     }
 
-    internal static unsafe void ctg(std.CellVectorVector* self, std.CellVector* _First, std.CellVector* _Last)
+    internal static unsafe void DestroyCellVectors(std.CellVectorVector* self, std.CellVector* _First, std.CellVector* _Last)
     {
         DestroyCellVectorRange(_First, _Last, MapAllocatorFromBase((std.CellVectorVectorPair*)self));
     }
 
-    internal static unsafe void ctz(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last)
+    internal static unsafe void DestroyRowBlocks(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last)
     {
         DestroyRowBlockRange(_First, _Last, RowBlockAllocatorFromVector(self));
     }
@@ -497,7 +497,7 @@ internal partial class Module1
     /// Frees the storage of the vector at _Vector. Its element type is not shown, so no element is
     /// destroyed.
     /// </summary>
-    internal static unsafe void cmw(int _Vector)
+    internal static unsafe void TidyUntypedVector(int _Vector)
     {
         int first = *(int*)_Vector;
         if (first != 0)
@@ -507,29 +507,29 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ckd(std.WideCharVector* self)
+    internal static unsafe void TidyWideCharVector(std.WideCharVector* self)
     {
         int first = *(int*)self;
         if (first != 0)
         {
-            cqt(self, (char*)first, (char*)*(int*)((byte*)self + 4));
+            DestroyWideChars(self, (char*)first, (char*)*(int*)((byte*)self + 4));
             DeallocateWideChars(WideCharAllocatorFromVector(self), (char*)first, (uint)((*(int*)((byte*)self + 8) - first) / 2));
             InitEmptyVectorData((std.CellVectorData*)self);
         }
     }
 
-    internal static unsafe void clc(std.CharVector* self)
+    internal static unsafe void TidyCharVector(std.CharVector* self)
     {
         int first = *(int*)self;
         if (first != 0)
         {
-            crg(self, (sbyte*)first, (sbyte*)*(int*)((byte*)self + 4));
+            DestroyChars(self, (sbyte*)first, (sbyte*)*(int*)((byte*)self + 4));
             DeallocateChars(CharAllocatorFromVector(self), (sbyte*)first, (uint)(*(int*)((byte*)self + 8) - first));
             InitEmptyVectorData((std.CellVectorData*)self);
         }
     }
 
-    internal static unsafe void cpe(std.XfrkVector* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _First, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Last)
+    internal static unsafe void DestroyXfrks(std.XfrkVector* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _First, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Last)
     {
         DestroyXfrkRange(_First, _Last, XfrkAllocatorFromVector(self));
     }

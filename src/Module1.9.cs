@@ -23,7 +23,7 @@ internal partial class Module1
         UninitializedCopyCells(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)last, storage);
         if (first != 0)
         {
-            cst(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)last);
+            DestroyCells(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)last);
             DeallocateBytes((void*)first, (uint)(end - first));
         }
         *(int*)self = (int)storage;
@@ -52,7 +52,7 @@ internal partial class Module1
         }
         if (first != 0)
         {
-            ctg(self, (std.CellVector*)first, (std.CellVector*)last);
+            DestroyCellVectors(self, (std.CellVector*)first, (std.CellVector*)last);
             DeallocateBytes((void*)first, (uint)(end - first));
         }
         *(int*)self = (int)storage;
@@ -80,7 +80,7 @@ internal partial class Module1
         }
         if (first != 0)
         {
-            cod(self, (YExcel.Worksheet*)first, (YExcel.Worksheet*)last);
+            DestroyWorksheets(self, (YExcel.Worksheet*)first, (YExcel.Worksheet*)last);
             DeallocateBytes((void*)first, (uint)(end - first));
         }
         *(int*)self = (int)storage;
@@ -104,7 +104,7 @@ internal partial class Module1
         UninitializedCopyRowBlocks(self, (YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)last, storage);
         if (first != 0)
         {
-            ctz(self, (YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)last);
+            DestroyRowBlocks(self, (YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)last);
             DeallocateBytes((void*)first, (uint)(end - first));
         }
         *(int*)self = (int)storage;
@@ -129,7 +129,7 @@ internal partial class Module1
         memmove(storage, (void*)first, (uint)(last - first));
         if (first != 0)
         {
-            cpe(self, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)first, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)last);
+            DestroyXfrks(self, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)first, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)last);
             DeallocateXfrks(XfrkAllocatorFromVector(self), (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)first, capacity);
         }
         *(int*)self = (int)storage;
@@ -265,7 +265,7 @@ internal partial class Module1
         UninitializedCopyUInt16s(self, (ushort*)first, (ushort*)last, storage);
         if (first != 0)
         {
-            cqg(self, (ushort*)first, (ushort*)last);
+            DestroyUInt16s(self, (ushort*)first, (ushort*)last);
             DeallocateUInt16s(UInt16AllocatorFromVector(self), (ushort*)first, capacity);
         }
         *(int*)self = (int)storage;
@@ -293,7 +293,7 @@ internal partial class Module1
         }
         if (first != 0)
         {
-            cql(self, (YExcel.LargeString*)first, (YExcel.LargeString*)last);
+            DestroyLargeStrings(self, (YExcel.LargeString*)first, (YExcel.LargeString*)last);
             DeallocateLargeStrings(LargeStringAllocatorFromBase((std.LargeStringVectorPair*)self), (YExcel.LargeString*)first, capacity);
         }
         *(int*)self = (int)storage;
@@ -318,7 +318,7 @@ internal partial class Module1
         UninitializedMoveWideChars(self, (char*)first, (char*)last, storage);
         if (first != 0)
         {
-            cqt(self, (char*)first, (char*)last);
+            DestroyWideChars(self, (char*)first, (char*)last);
             DeallocateWideChars(WideCharAllocatorFromVector(self), (char*)first, capacity);
         }
         *(int*)self = (int)storage;
@@ -342,7 +342,7 @@ internal partial class Module1
         UninitializedMoveWideChars(self, (char*)first, (char*)last, storage);
         if (first != 0)
         {
-            cqt(self, (char*)first, (char*)last);
+            DestroyWideChars(self, (char*)first, (char*)last);
             DeallocateWideChars(WideCharAllocatorFromVector(self), (char*)first, capacity);
         }
         *(int*)self = (int)storage;
@@ -366,7 +366,7 @@ internal partial class Module1
         UninitializedCopyUInt32s(self, (uint*)first, (uint*)last, storage);
         if (first != 0)
         {
-            cqz(self, (uint*)first, (uint*)last);
+            DestroyUInt32s(self, (uint*)first, (uint*)last);
             DeallocateUInt32s(UInt32AllocatorFromVector(self), (uint*)first, capacity);
         }
         *(int*)self = (int)storage;
@@ -391,7 +391,7 @@ internal partial class Module1
         UninitializedMoveChars(self, (sbyte*)first, (sbyte*)last, storage);
         if (first != 0)
         {
-            crg(self, (sbyte*)first, (sbyte*)last);
+            DestroyChars(self, (sbyte*)first, (sbyte*)last);
             DeallocateChars(CharAllocatorFromVector(self), (sbyte*)first, capacity);
         }
         *(int*)self = (int)storage;
@@ -415,7 +415,7 @@ internal partial class Module1
         UninitializedMoveChars(self, (sbyte*)first, (sbyte*)last, storage);
         if (first != 0)
         {
-            crg(self, (sbyte*)first, (sbyte*)last);
+            DestroyChars(self, (sbyte*)first, (sbyte*)last);
             DeallocateChars(CharAllocatorFromVector(self), (sbyte*)first, capacity);
         }
         *(int*)self = (int)storage;
@@ -546,7 +546,7 @@ internal partial class Module1
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 80)
         {
-            eni((int)RowBlockAllocatorFromVector(self), (YExcel.Worksheet.CellTable.RowBlock*)slot);
+            ConstructDefaultRowBlock((int)RowBlockAllocatorFromVector(self), (YExcel.Worksheet.CellTable.RowBlock*)slot);
         }
         return (YExcel.Worksheet.CellTable.RowBlock*)slot;
     }

@@ -652,7 +652,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*(Int16*)(retVal)) = ((Int16)(((*(retVal)) | (((Byte)((*cks(buffer, (pos + (uint)i)))) << (i * 8))))));
+			(*(Int16*)(retVal)) = ((Int16)(((*(retVal)) | (((Byte)((*CharVectorAt(buffer, (pos + (uint)i)))) << (i * 8))))));
 			i = (i + 1);
 		}
 	}
@@ -666,7 +666,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*(Int32*)(retVal)) = ((*(Int32*)(retVal)) | (((Byte)((*cks(buffer, (pos + (uint)i)))) << (i * 8))));
+			(*(Int32*)(retVal)) = ((*(Int32*)(retVal)) | (((Byte)((*CharVectorAt(buffer, (pos + (uint)i)))) << (i * 8))));
 			i = (i + 1);
 		}
 	}
@@ -679,7 +679,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*cks(buffer, (pos + (uint)i))) = ((SByte)(val));
+			(*CharVectorAt(buffer, (pos + (uint)i))) = ((SByte)(val));
 			val = ((UInt16)(((uint)(val) >> 8)));
 			i = (i + 1);
 		}
@@ -693,7 +693,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*cks(buffer, (pos + (uint)i))) = ((SByte)(val));
+			(*CharVectorAt(buffer, (pos + (uint)i))) = ((SByte)(val));
 			val = (val >> 8);
 			i = (i + 1);
 		}
@@ -771,7 +771,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*(SByte*)(retVal)) = ((SByte)(((*(retVal)) | (((Byte)((*cks(buffer, (pos + (uint)i)))) << (i * 8))))));
+			(*(SByte*)(retVal)) = ((SByte)(((*(retVal)) | (((Byte)((*CharVectorAt(buffer, (pos + (uint)i)))) << (i * 8))))));
 			i = (i + 1);
 		}
 	}
@@ -784,7 +784,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*cks(buffer, (pos + (uint)i))) = ((SByte)(val));
+			(*CharVectorAt(buffer, (pos + (uint)i))) = ((SByte)(val));
 			val = ((Byte)(((uint)(val) >> 8)));
 			i = (i + 1);
 		}
@@ -799,7 +799,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*(retVal)) = ((SByte)(((*(retVal)) | (((*cks(buffer, (pos + (uint)i)))) << (i * 8)))));
+			(*(retVal)) = ((SByte)(((*(retVal)) | (((*CharVectorAt(buffer, (pos + (uint)i)))) << (i * 8)))));
 			i = (i + 1);
 		}
 	}
@@ -813,7 +813,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*(Int32*)(retVal)) = ((*(Int32*)(retVal)) | (((Byte)((*cks(buffer, (pos + (uint)i)))) << (i * 8))));
+			(*(Int32*)(retVal)) = ((*(Int32*)(retVal)) | (((Byte)((*CharVectorAt(buffer, (pos + (uint)i)))) << (i * 8))));
 			i = (i + 1);
 		}
 	}
@@ -826,7 +826,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*cks(buffer, (pos + (uint)i))) = ((SByte)(val));
+			(*CharVectorAt(buffer, (pos + (uint)i))) = ((SByte)(val));
 			val = (val >> 8);
 			i = (i + 1);
 		}
@@ -873,7 +873,7 @@ partial class Module1
 		// masked to 0 and lay bytes 4 to 7 back over bytes 0 to 3.
 		while ((i < bytes))
 		{
-			(*(Int64*)(retVal)) = ((*(retVal)) | (((Int64)(Byte)((*cks(buffer, (pos + (uint)i))))) << (i * 8)));
+			(*(Int64*)(retVal)) = ((*(retVal)) | (((Int64)(Byte)((*CharVectorAt(buffer, (pos + (uint)i))))) << (i * 8)));
 			i = (i + 1);
 		}
 	}
@@ -887,7 +887,7 @@ partial class Module1
 		// The arithmetic shift fills the upper bytes of a negative value with 0xFF.
 		while ((i < bytes))
 		{
-			(*cks(buffer, (pos + (uint)i))) = ((SByte)(val));
+			(*CharVectorAt(buffer, (pos + (uint)i))) = ((SByte)(val));
 			val = (val >> 8);
 			i = (i + 1);
 		}
@@ -941,7 +941,7 @@ partial class Module1
 		// second byte.
 		while ((i < bytes))
 		{
-			(*(Int16*)(retVal)) = ((Int16)(((*(retVal)) | (((Byte)((*cks(buffer, (pos + (uint)i)))) << (i * 8))))));
+			(*(Int16*)(retVal)) = ((Int16)(((*(retVal)) | (((Byte)((*CharVectorAt(buffer, (pos + (uint)i)))) << (i * 8))))));
 			i = (i + 1);
 		}
 	}
@@ -954,7 +954,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*cks(buffer, (pos + (uint)i))) = ((SByte)(val));
+			(*CharVectorAt(buffer, (pos + (uint)i))) = ((SByte)(val));
 			val = ((Int16)((val >> 8)));
 			i = (i + 1);
 		}
@@ -968,7 +968,7 @@ partial class Module1
 		Int32 i = 0;
 		while ((i < bytes))
 		{
-			(*cks(buffer, (pos + (uint)i))) = (val);
+			(*CharVectorAt(buffer, (pos + (uint)i))) = (val);
 			val = ((SByte)((val >> 8)));
 			i = (i + 1);
 		}

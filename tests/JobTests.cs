@@ -31,7 +31,7 @@ public unsafe class JobTests
         Assert.Equal(0x0102030405060708, i64);
         Assert.Equal((ushort)0xBEEF, u16);
         Assert.Equal(0x08, *At(list, 4, 1));
-        Module1.clc(list);
+        Module1.TidyCharVector(list);
         Assert.Equal(0, *(int*)list);
     }
 
@@ -157,7 +157,7 @@ public unsafe class JobTests
         Assert.Equal(0, *(int*)index);
         Assert.Equal(3, Count(other, 4));
         Assert.Equal(30u, *(uint*)At(other, 2, 4));
-        Module1.cqy((int)other);
+        Module1.TidyUInt32Vector((int)other);
         Assert.Equal(0, *(int*)other);
     }
 

@@ -44,7 +44,7 @@ internal static unsafe class Layout
 
     internal static std.WideString* Wide(string text) => Wide(Zero(24), text);
 
-    internal static string Text(void* s) => new string(Module1.crv((std.WideStringData*)s), 0, *(int*)((byte*)s + 16));
+    internal static string Text(void* s) => new string(Module1.GetWideStringChars((std.WideStringData*)s), 0, *(int*)((byte*)s + 16));
 
     // The head node is end(): its parent is the root, left the smallest node, right the largest.
     internal static int Head(byte* map, bool intMap)
