@@ -39,7 +39,7 @@ internal partial class Module1
     /// <summary>
     /// Resizes a list of 56-byte cells to _Newsize. If it shrinks, the tail is released. If it
     /// grows within capacity, new slots are value-initialized in place. If it grows past capacity,
-    /// the work goes to dts. An equal size changes nothing.
+    /// the work goes to GrowCellVectorForResize. An equal size changes nothing.
     /// </summary>
     internal unsafe static void ResizeCellVector(std.CellVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
     {
@@ -84,14 +84,14 @@ internal partial class Module1
                 {
                     // Past capacity the whole resize is handed over, with the target size rather
                     // than the number of elements to add.
-                    dts((std.CellVector*)__unnamed000, _Newsize, _Val);
+                    GrowCellVectorForResize((std.CellVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     // The old last is kept so that construction starts right after the existing
                     // elements.
                     ptr2 = *ptr;
-                    *ptr = dkh((std.CellVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillCellsInVector((std.CellVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     // Both ends are the old last here, so this call receives an empty range.
                     OrphanCellRange((std.CellVector*)__unnamed000, ptr2, ptr2);
                 }
@@ -147,12 +147,12 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dun((std.CellVectorVector*)__unnamed000, _Newsize, _Val);
+                    GrowCellVectorVectorForResize((std.CellVectorVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dkr((std.CellVectorVector*)__unnamed000, ptr2, _Newsize - num, _Val);
+                    *ptr = UninitializedFillCellVectorsInVector((std.CellVectorVector*)__unnamed000, ptr2, _Newsize - num, _Val);
                     OrphanCellVectorRange((std.CellVectorVector*)__unnamed000, ptr2, ptr2);
                 }
             }
@@ -291,12 +291,12 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dus((std.WorksheetVector*)__unnamed000, _Newsize, _Val);
+                    GrowWorksheetVectorForResize((std.WorksheetVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dlf((std.WorksheetVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillWorksheetsInVector((std.WorksheetVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     OrphanWorksheetRange((std.WorksheetVector*)__unnamed000, ptr2, ptr2);
                 }
             }
@@ -400,12 +400,12 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    duy((std.RowBlockVector*)__unnamed000, _Newsize, _Val);
+                    GrowRowBlockVectorForResize((std.RowBlockVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dlr((std.RowBlockVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillRowBlocksInVector((std.RowBlockVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     OrphanRowBlockRange((std.RowBlockVector*)__unnamed000, ptr2, ptr2);
                 }
             }
@@ -544,12 +544,12 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvc((std.XfrkVector*)__unnamed000, _Newsize, _Val);
+                    GrowXfrkVectorForResize((std.XfrkVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dmj((std.XfrkVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillXfrksInVector((std.XfrkVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     OrphanXfrkRange((std.XfrkVector*)__unnamed000, ptr2, ptr2);
                 }
             }
@@ -663,12 +663,12 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dve((std.BoundSheetVector*)__unnamed000, _Newsize, _Val);
+                    GrowBoundSheetVectorForResize((std.BoundSheetVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dnb((std.BoundSheetVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillBoundSheetsInVector((std.BoundSheetVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     OrphanBoundSheetRange((std.BoundSheetVector*)__unnamed000, ptr2, ptr2);
                 }
             }
@@ -787,12 +787,12 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvk((std.StyleVector*)__unnamed000, _Newsize, _Val);
+                    GrowStyleVectorForResize((std.StyleVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dnu((std.StyleVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillStylesInVector((std.StyleVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     OrphanStyleRange((std.StyleVector*)__unnamed000, ptr2, ptr2);
                 }
             }
@@ -876,12 +876,12 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvm((std.XFVector*)__unnamed000, _Newsize, _Val);
+                    GrowXFVectorForResize((std.XFVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = doe((std.XFVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillXFsInVector((std.XFVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     OrphanXFRange((std.XFVector*)__unnamed000, ptr2, ptr2);
                 }
             }
@@ -964,12 +964,12 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvo((std.FontVector*)__unnamed000, _Newsize, _Val);
+                    GrowFontVectorForResize((std.FontVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = doo((std.FontVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillFontsInVector((std.FontVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     OrphanFontRange((std.FontVector*)__unnamed000, ptr2, ptr2);
                 }
             }
@@ -1052,12 +1052,12 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvq((std.UInt16Vector*)__unnamed000, _Newsize, _Val);
+                    GrowUInt16VectorForResize((std.UInt16Vector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = doz((std.UInt16Vector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillUInt16sInVector((std.UInt16Vector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     OrphanUInt16Range((std.UInt16Vector*)__unnamed000, ptr2, ptr2);
                 }
             }
@@ -1157,12 +1157,12 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvt((std.LargeStringVector*)__unnamed000, _Newsize, _Val);
+                    GrowLargeStringVectorForResize((std.LargeStringVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dpi((std.LargeStringVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillLargeStringsInVector((std.LargeStringVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     OrphanLargeStringRange((std.LargeStringVector*)__unnamed000, ptr2, ptr2);
                 }
             }
@@ -1269,12 +1269,12 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvv((std.WideCharVector*)__unnamed000, _Newsize, _Val);
+                    GrowWideCharVectorForResize((std.WideCharVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dpp((std.WideCharVector*)__unnamed000, ptr2, _Newsize - num, _Val);
+                    *ptr = UninitializedFillWideCharsInVector((std.WideCharVector*)__unnamed000, ptr2, _Newsize - num, _Val);
                     OrphanWideCharRange((std.WideCharVector*)__unnamed000, ptr2, ptr2);
                 }
             }
@@ -1318,12 +1318,12 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    dvw((std.WideCharVector*)__unnamed000, _Newsize, _Val);
+                    GrowWideCharVectorForResize((std.WideCharVector*)__unnamed000, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = dpp((std.WideCharVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillWideCharsInVector((std.WideCharVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
                     OrphanWideCharRange((std.WideCharVector*)__unnamed000, ptr2, ptr2);
                 }
             }

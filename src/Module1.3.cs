@@ -2,14 +2,14 @@ using System;
 
 internal unsafe partial class Module1 {
     /// <summary>
-    /// Copies [first, last) into dest using the vector's allocator, and returns the pointer dvy
+    /// Copies [first, last) into dest using the vector's allocator, and returns the pointer UninitializedCopyWideCharsWithAllocator
     /// gives back.
     /// </summary>
     internal static char* UninitializedMoveWideChars(std.WideCharVector* vector, char* first, char* last, char* dest)
     {
         char* result;
 
-        result = dvy(first, last, dest, WideCharAllocatorFromVector(vector));
+        result = UninitializedCopyWideCharsWithAllocator(first, last, dest, WideCharAllocatorFromVector(vector));
         return result;
     }
 
@@ -61,14 +61,14 @@ internal unsafe partial class Module1 {
             uint* oldEnd;
             uint capacity;
             capacity = (uint)(*(uint**)((int)storage + 8) - *begin);
-            // If growth needs more than the capacity, dwb gets the whole new size. Otherwise the
+            // If growth needs more than the capacity, GrowUInt32VectorForResize gets the whole new size. Otherwise the
             // newSize - oldSize extra elements are built in the spare room from the old end, and
-            // end takes the pointer dpx returns.
+            // end takes the pointer UninitializedFillUInt32sInVector returns.
             if (newSize > capacity) {
-                dwb(vector, newSize, value);
+                GrowUInt32VectorForResize(vector, newSize, value);
             } else {
                 oldEnd = *end;
-                *end = dpx(vector, oldEnd, newSize - oldSize, *value);
+                *end = UninitializedFillUInt32sInVector(vector, oldEnd, newSize - oldSize, *value);
                 OrphanUInt32Range(vector, oldEnd, oldEnd);
             }
         }
@@ -182,10 +182,10 @@ internal unsafe partial class Module1 {
             uint capacity;
             capacity = (uint)(*(sbyte**)((int)storage + 8) - *begin);
             if (newSize > capacity) {
-                dwe(vector, newSize, value);
+                GrowCharVectorForResize(vector, newSize, value);
             } else {
                 oldEnd = *end;
-                *end = dqe(vector, oldEnd, newSize - oldSize, value);
+                *end = UninitializedFillCharsInVector(vector, oldEnd, newSize - oldSize, value);
                 OrphanCharRange(vector, oldEnd, oldEnd);
             }
         }
@@ -215,10 +215,10 @@ internal unsafe partial class Module1 {
             uint capacity;
             capacity = (uint)(*(sbyte**)((int)storage + 8) - *begin);
             if (newSize > capacity) {
-                dwf(vector, newSize, value);
+                GrowCharVectorForResize(vector, newSize, value);
             } else {
                 oldEnd = *end;
-                *end = dqe(vector, oldEnd, newSize - oldSize, *value);
+                *end = UninitializedFillCharsInVector(vector, oldEnd, newSize - oldSize, *value);
                 OrphanCharRange(vector, oldEnd, oldEnd);
             }
         }
@@ -267,7 +267,7 @@ internal unsafe partial class Module1 {
     {
         sbyte* result;
 
-        result = dwp(first, last, dest, CharAllocatorFromVector(vector));
+        result = UninitializedCopyCharsWithAllocator(first, last, dest, CharAllocatorFromVector(vector));
         return result;
     }
 

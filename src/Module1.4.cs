@@ -35,7 +35,7 @@ internal partial class Module1 {
 
   internal static unsafe sbyte* CopyCharsUnchecked(sbyte* _First, sbyte* _Last, sbyte* _Dest) {
    sbyte* _Result;
-   _Result = egv(_First, _Last, _Dest);
+   _Result = CopyCharsByMemmove(_First, _Last, _Dest);
    return (_Result);
   }
 
@@ -89,7 +89,7 @@ internal partial class Module1 {
    std.ColInfoVectorData* _Vec;
    uint _Count;
 
-   _Count = (uint)ConvertSize((uint)eia(_First, _Last));
+   _Count = (uint)ConvertSize((uint)DistanceInColInfos(_First, _Last));
    _Vec = (std.ColInfoVectorData*)_This;
    _Myfirst = (YExcel.Worksheet.ColInfo**)_Vec;
    _Mylast = (YExcel.Worksheet.ColInfo**)((nint)_Vec + 4);
@@ -104,26 +104,26 @@ internal partial class Module1 {
    if (_Count > _Oldsize) {
     uint _Oldcapacity = (uint)((*(int*)_Mypair - *(int*)_Myfirst) / 52);
 
-    // After efh grows the storage, no element in it is live, so _Oldsize drops to 0. Every source
+    // After ClearAndReserveColInfoVector grows the storage, no element in it is live, so _Oldsize drops to 0. Every source
     // item is then handled by the second call on raw memory rather than written over an existing
     // element.
     if (_Count > _Oldcapacity) {
-     efh(_This, _Count);
+     ClearAndReserveColInfoVector(_This, _Count);
      _Oldsize = 0;
     }
 
     // The first _Oldsize source items go over live elements starting at *_Myfirst. The rest, from
     // _Newfirst on, go to the current end, and _Mylast takes the end that call returns.
-    YExcel.Worksheet.ColInfo* _Newfirst = (YExcel.Worksheet.ColInfo*)eib(_First, (int)_Oldsize);
+    YExcel.Worksheet.ColInfo* _Newfirst = (YExcel.Worksheet.ColInfo*)AdvanceColInfoPointer(_First, (int)_Oldsize);
 
-    eic(_First, _Newfirst, *_Myfirst);
-    *_Mylast = (YExcel.Worksheet.ColInfo*)eid(_This, _Newfirst, _Last, *_Mylast);
+    CopyColInfoRange(_First, _Newfirst, *_Myfirst);
+    *_Mylast = (YExcel.Worksheet.ColInfo*)UninitializedCopyColInfos(_This, _Newfirst, _Last, *_Mylast);
    } else {
     // When the new count fits in the current size, the split point is first + _Count * 52 bytes.
     // For example, 3 items give first + 156.
     YExcel.Worksheet.ColInfo* _Splitpoint = (YExcel.Worksheet.ColInfo*)(*(int*)_Myfirst + (int)(_Count * 52u));
 
-    eic(_First, _Last, *_Myfirst);
+    CopyColInfoRange(_First, _Last, *_Myfirst);
 
     // DestroyColInfos receives the surplus range [split point, old end) while _Mylast still marks the old end.
     // The end pointer is moved back only afterwards.
@@ -186,7 +186,7 @@ internal partial class Module1 {
    char** _Myfirst;
    uint _Count;
 
-   _Count = (uint)ConvertSize((uint)eie(_First, _Last));
+   _Count = (uint)ConvertSize((uint)DistanceInWideChars(_First, _Last));
    _Vec = (std.WideCharVectorData*)_This;
    _Myfirst = (char**)_Vec;
    char** _Mylast = (char**)((nint)_Vec + 4);
@@ -202,10 +202,10 @@ internal partial class Module1 {
    if (_Count > _Oldsize) {
     uint _Oldcapacity = (uint)((*(int*)_Mypair - *(int*)_Myfirst) / sizeof(char));
     if (_Count > _Oldcapacity) {
-     efm(_This, _Count);
+     ClearAndReserveWideCharVector(_This, _Count);
     }
    }
-   *(int*)_Mylast = (int)RefancyWideChar(eht(_First, _Last, UnfancyWideChar(*_Myfirst)));
+   *(int*)_Mylast = (int)RefancyWideChar(CopyWideCharsByMemmove(_First, _Last, UnfancyWideChar(*_Myfirst)));
   }
 
   internal static unsafe void CheckUInt32Range(uint** _First, uint** _Last) {
@@ -216,7 +216,7 @@ internal partial class Module1 {
    uint** _Myfirst;
    uint _Count;
 
-   _Count = (uint)ConvertSize((uint)eih(_First, _Last));
+   _Count = (uint)ConvertSize((uint)DistanceInUInt32s(_First, _Last));
    _Vec = (std.UInt32VectorData*)_This;
    _Myfirst = (uint**)_Vec;
    uint** _Mylast = (uint**)((nint)_Vec + 4);
@@ -228,10 +228,10 @@ internal partial class Module1 {
    if (_Count > _Oldsize) {
     uint _Oldcapacity = (uint)((*(int*)_Mypair - *(int*)_Myfirst) / sizeof(uint));
     if (_Count > _Oldcapacity) {
-     efn(_This, _Count);
+     ClearAndReserveUInt32Vector(_This, _Count);
     }
    }
-   *(int*)_Mylast = (int)UnfancyUInt32(eii(_First, _Last, UnfancyUInt32(*_Myfirst)));
+   *(int*)_Mylast = (int)UnfancyUInt32(CopyUInt32sByMemmove(_First, _Last, UnfancyUInt32(*_Myfirst)));
   }
 
   internal static unsafe std.UInt32Allocator* MoveUInt32Allocator(std.UInt32Allocator* _Arg) {
@@ -245,7 +245,7 @@ internal partial class Module1 {
    sbyte** _Myfirst;
    uint _Count;
 
-   _Count = (uint)ConvertSize((uint)ein(_First, _Last));
+   _Count = (uint)ConvertSize((uint)DistanceInChars(_First, _Last));
    _Vec = (std.CharVectorData*)_This;
    _Myfirst = (sbyte**)_Vec;
    sbyte** _Mylast = (sbyte**)((nint)_Vec + 4);
@@ -257,10 +257,10 @@ internal partial class Module1 {
    if (_Count > _Oldsize) {
     uint _Oldcapacity = (uint)((*(int*)_Mypair - *(int*)_Myfirst) / sizeof(sbyte));
     if (_Count > _Oldcapacity) {
-     efs(_This, _Count);
+     ClearAndReserveCharVector(_This, _Count);
     }
    }
-   *(int*)_Mylast = (int)RefancyChar(egv(_First, _Last, UnfancyChar(*_Myfirst)));
+   *(int*)_Mylast = (int)RefancyChar(CopyCharsByMemmove(_First, _Last, UnfancyChar(*_Myfirst)));
   }
 
   internal static unsafe char** AddressOfWideCharPointer(char** _Val) {
@@ -578,7 +578,7 @@ internal partial class Module1 {
 
   internal static unsafe RefCount.Item* UninitializedCopyRefCountItems(std.RefCountItemVector* _This, RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _Dest) {
    RefCount.Item* _Result;
-   _Result = diq(_First, _Last, _Dest, RefCountItemAllocatorFromVector(_This));
+   _Result = UninitializedCopyRefCountItemsWithAllocator(_First, _Last, _Dest, RefCountItemAllocatorFromVector(_This));
    return (_Result);
   }
 
@@ -596,7 +596,7 @@ internal partial class Module1 {
 
   internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* UninitializedCopyRows(std.RowVector* _This, YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _Dest) {
    YExcel.Worksheet.CellTable.RowBlock.Row* _Result;
-   _Result = ebr(_First, _Last, _Dest, RowAllocatorFromVector(_This));
+   _Result = UninitializedCopyRowsWithAllocator(_First, _Last, _Dest, RowAllocatorFromVector(_This));
    return (_Result);
   }
 
@@ -768,7 +768,7 @@ internal partial class Module1 {
    ushort* _Dest;
 
    _Dest = UnfancyUInt16(_First);
-   ekj(_Dest, (ushort*)((nint)_Dest + (int)_Count * sizeof(ushort)));
+   ZeroUInt16Range(_Dest, (ushort*)((nint)_Dest + (int)_Count * sizeof(ushort)));
    _Result = (ushort*)((nint)_First + (int)_Count * sizeof(ushort));
    return (_Result);
   }
@@ -781,7 +781,7 @@ internal partial class Module1 {
 
   internal static unsafe ushort* UninitializedCopyUInt16s(std.UInt16Vector* _This, ushort* _First, ushort* _Last, ushort* _Dest) {
    ushort* _Result;
-   _Result = ekm(_First, _Last, _Dest, UInt16AllocatorFromVector(_This));
+   _Result = UninitializedCopyUInt16sWithAllocator(_First, _Last, _Dest, UInt16AllocatorFromVector(_This));
    return (_Result);
   }
 
@@ -796,7 +796,7 @@ internal partial class Module1 {
    char* _Dest;
 
    _Dest = UnfancyWideChar(_First);
-   ekq(_Dest, (char*)((nint)_Dest + (int)_Count * sizeof(char)));
+   ZeroWideCharRange(_Dest, (char*)((nint)_Dest + (int)_Count * sizeof(char)));
    _Result = (char*)((nint)_First + (int)_Count * sizeof(char));
    return (_Result);
   }
@@ -812,7 +812,7 @@ internal partial class Module1 {
    uint* _Dest;
 
    _Dest = UnfancyUInt32(_First);
-   ekx(_Dest, (uint*)((nint)_Dest + (int)_Count * sizeof(uint)));
+   ZeroUInt32Range(_Dest, (uint*)((nint)_Dest + (int)_Count * sizeof(uint)));
    _Result = (uint*)((nint)_First + (int)_Count * sizeof(uint));
    return (_Result);
   }
@@ -841,7 +841,7 @@ internal partial class Module1 {
 
   internal static unsafe uint* UninitializedCopyUInt32s(std.UInt32Vector* _This, uint* _First, uint* _Last, uint* _Dest) {
    uint* _Result;
-   _Result = elb(_First, _Last, _Dest, UInt32AllocatorFromVector(_This));
+   _Result = UninitializedCopyUInt32sWithAllocator(_First, _Last, _Dest, UInt32AllocatorFromVector(_This));
    return (_Result);
   }
 
@@ -850,7 +850,7 @@ internal partial class Module1 {
    sbyte* _Dest;
 
    _Dest = UnfancyChar(_First);
-   elc(_Dest, (sbyte*)((nint)_Dest + (int)_Count * sizeof(sbyte)));
+   ZeroCharRange(_Dest, (sbyte*)((nint)_Dest + (int)_Count * sizeof(sbyte)));
    _Result = (sbyte*)((nint)_First + (int)_Count * sizeof(sbyte));
    return (_Result);
   }

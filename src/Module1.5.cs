@@ -730,7 +730,7 @@ internal partial class Module1
 		YExcel.Worksheet.MergedCells.MergedCell** _First = (YExcel.Worksheet.MergedCells.MergedCell**)_Vec;
 		last = (YExcel.Worksheet.MergedCells.MergedCell**)((nint)_Vec + 4);
 		_Memory = (YExcel.Worksheet.MergedCells.MergedCell**)((nint)_Vec + 8);
-		_Ptr = ctv(MergedCellAllocatorFromVector(_This), _Newcapacity);
+		_Ptr = AllocateMergedCells(MergedCellAllocatorFromVector(_This), _Newcapacity);
 		*_First = _Ptr;
 		*last = _Ptr;
 		*_Memory = (YExcel.Worksheet.MergedCells.MergedCell*)((nint)_Ptr + (int)_Newcapacity * 12);

@@ -14,7 +14,7 @@ internal partial class Module1
         YExcel.Worksheet.CellTable.RowBlock** first = (YExcel.Worksheet.CellTable.RowBlock**)data;
         YExcel.Worksheet.CellTable.RowBlock** last = (YExcel.Worksheet.CellTable.RowBlock**)((byte*)data + 4);
         YExcel.Worksheet.CellTable.RowBlock** end = (YExcel.Worksheet.CellTable.RowBlock**)((byte*)data + 8);
-        YExcel.Worksheet.CellTable.RowBlock* storage = cuc(RowBlockAllocatorFromVector(vector), _Newcapacity);
+        YExcel.Worksheet.CellTable.RowBlock* storage = AllocateRowBlocks(RowBlockAllocatorFromVector(vector), _Newcapacity);
         *(int*)first = (int)storage;
         *(int*)last = (int)storage;
         *(int*)end = (int)((byte*)storage + (int)_Newcapacity * 80);
@@ -180,7 +180,7 @@ internal partial class Module1
 
     internal static unsafe YExcel.BasicExcelCell* UninitializedCopyCells(std.CellVector* vector, YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last, YExcel.BasicExcelCell* _Dest)
     {
-        return elt(_First, _Last, _Dest, CellAllocatorFromVector(vector));
+        return UninitializedCopyCellsWithAllocator(_First, _Last, _Dest, CellAllocatorFromVector(vector));
     }
 
     internal static unsafe std.MergedCellVectorPair* InitMergedCellVectorPair(std.MergedCellVectorPair* pair, std._One_then_variadic_args_t tag, std.MergedCellAllocator* _Val1)
@@ -192,7 +192,7 @@ internal partial class Module1
 
     internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* UninitializedCopyMergedCells(std.MergedCellVector* vector, YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest)
     {
-        return erq(_First, _Last, _Dest, MergedCellAllocatorFromVector(vector));
+        return UninitializedCopyMergedCellsWithAllocator(_First, _Last, _Dest, MergedCellAllocatorFromVector(vector));
     }
 
     internal static unsafe std.RowBlockVectorPair* InitRowBlockVectorPair(std.RowBlockVectorPair* pair, std._One_then_variadic_args_t tag, std.RowBlockAllocator* _Val1)
@@ -204,7 +204,7 @@ internal partial class Module1
 
     internal static unsafe YExcel.Worksheet.CellTable.RowBlock* UninitializedCopyRowBlocks(std.RowBlockVector* vector, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest)
     {
-        return dio(_First, _Last, _Dest, RowBlockAllocatorFromVector(vector));
+        return UninitializedCopyRowBlocksWithAllocator(_First, _Last, _Dest, RowBlockAllocatorFromVector(vector));
     }
 
     internal static unsafe std.RefCountItemAllocator* ForwardRefCountItemAllocator(std.RefCountItemAllocator* _Arg)

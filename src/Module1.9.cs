@@ -3,11 +3,11 @@ using System;
 internal partial class Module1
 {
     /// <summary>
-    /// Grows a vector of 56-byte cells past its capacity (recipe R, shared by dun … dwf): the new
+    /// Grows a vector of 56-byte cells past its capacity (recipe R, shared by GrowCellVectorVectorForResize … GrowCharVectorForResize): the new
     /// slots are filled in the new block first, then the old elements are copied over and the old
     /// block is destroyed and freed.
     /// </summary>
-    internal static unsafe void dts(std.CellVector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowCellVectorForResize(std.CellVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 76695844u)
         {
@@ -19,7 +19,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 56);
         uint newCapacity = GrowVectorCapacity((uint)((end - first) / 56), _Newsize, 76695844u);
         YExcel.BasicExcelCell* storage = (YExcel.BasicExcelCell*)AllocateBytes(GetCellBlockSize(newCapacity));
-        dkh(self, (YExcel.BasicExcelCell*)((byte*)storage + oldSize * 56u), _Newsize - oldSize, *_Val);
+        UninitializedFillCellsInVector(self, (YExcel.BasicExcelCell*)((byte*)storage + oldSize * 56u), _Newsize - oldSize, *_Val);
         UninitializedCopyCells(self, (YExcel.BasicExcelCell*)first, (YExcel.BasicExcelCell*)last, storage);
         if (first != 0)
         {
@@ -31,7 +31,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 56u);
     }
 
-    internal static unsafe void dun(std.CellVectorVector* self, uint _Newsize, std.CellVector* _Val)
+    internal static unsafe void GrowCellVectorVectorForResize(std.CellVectorVector* self, uint _Newsize, std.CellVector* _Val)
     {
         if (_Newsize > 357913941u)
         {
@@ -44,7 +44,7 @@ internal partial class Module1
         uint newCapacity = GrowVectorCapacity((uint)((end - first) / 12), _Newsize, 357913941u);
         std.CellVector* storage = (std.CellVector*)AllocateBytes(Get12ByteBlockSize(newCapacity));
         // Fill before the old block is touched: _Val may be one of its elements.
-        dkr(self, (std.CellVector*)((byte*)storage + oldSize * 12u), _Newsize - oldSize, _Val);
+        UninitializedFillCellVectorsInVector(self, (std.CellVector*)((byte*)storage + oldSize * 12u), _Newsize - oldSize, _Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 12, dest += 12)
         {
@@ -60,7 +60,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 12u);
     }
 
-    internal static unsafe void dus(std.WorksheetVector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowWorksheetVectorForResize(std.WorksheetVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 12064514u)
         {
@@ -72,7 +72,7 @@ internal partial class Module1
         uint oldSize = (uint)((last - first) / 356);
         uint newCapacity = GrowVectorCapacity((uint)((end - first) / 356), _Newsize, 12064514u);
         YExcel.Worksheet* storage = (YExcel.Worksheet*)AllocateBytes(GetWorksheetBlockSize(newCapacity));
-        dlf(self, (YExcel.Worksheet*)((byte*)storage + oldSize * 356u), _Newsize - oldSize, *_Val);
+        UninitializedFillWorksheetsInVector(self, (YExcel.Worksheet*)((byte*)storage + oldSize * 356u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 356, dest += 356)
         {
@@ -88,7 +88,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 356u);
     }
 
-    internal static unsafe void duy(std.RowBlockVector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowRowBlockVectorForResize(std.RowBlockVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 53687091u)
         {
@@ -99,8 +99,8 @@ internal partial class Module1
         int end = *(int*)((byte*)self + 8);
         uint oldSize = (uint)((last - first) / 80);
         uint newCapacity = GrowVectorCapacity((uint)((end - first) / 80), _Newsize, 53687091u);
-        YExcel.Worksheet.CellTable.RowBlock* storage = cuc(RowBlockAllocatorFromVector(self), newCapacity);
-        dlr(self, (YExcel.Worksheet.CellTable.RowBlock*)((byte*)storage + oldSize * 80u), _Newsize - oldSize, *_Val);
+        YExcel.Worksheet.CellTable.RowBlock* storage = AllocateRowBlocks(RowBlockAllocatorFromVector(self), newCapacity);
+        UninitializedFillRowBlocksInVector(self, (YExcel.Worksheet.CellTable.RowBlock*)((byte*)storage + oldSize * 80u), _Newsize - oldSize, *_Val);
         UninitializedCopyRowBlocks(self, (YExcel.Worksheet.CellTable.RowBlock*)first, (YExcel.Worksheet.CellTable.RowBlock*)last, storage);
         if (first != 0)
         {
@@ -112,7 +112,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 80u);
     }
 
-    internal static unsafe void dvc(std.XfrkVector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowXfrkVectorForResize(std.XfrkVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 536870911u)
         {
@@ -124,7 +124,7 @@ internal partial class Module1
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 8);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 536870911u);
         YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* storage = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)AllocateBytes(GetXfrkBlockSize(newCapacity));
-        dmj(self, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)((byte*)storage + oldSize * 8u), _Newsize - oldSize, *_Val);
+        UninitializedFillXfrksInVector(self, (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)((byte*)storage + oldSize * 8u), _Newsize - oldSize, *_Val);
         // An XFRK is 8 plain bytes, so the old elements move as one block.
         memmove(storage, (void*)first, (uint)(last - first));
         if (first != 0)
@@ -137,7 +137,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 8u);
     }
 
-    internal static unsafe void dve(std.BoundSheetVector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowBoundSheetVectorForResize(std.BoundSheetVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 71582788u)
         {
@@ -149,7 +149,7 @@ internal partial class Module1
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 60);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 71582788u);
         YExcel.Workbook.BoundSheet* storage = (YExcel.Workbook.BoundSheet*)AllocateBytes(GetBoundSheetBlockSize(newCapacity));
-        dnb(self, (YExcel.Workbook.BoundSheet*)((byte*)storage + oldSize * 60u), _Newsize - oldSize, *_Val);
+        UninitializedFillBoundSheetsInVector(self, (YExcel.Workbook.BoundSheet*)((byte*)storage + oldSize * 60u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 60, dest += 60)
         {
@@ -165,7 +165,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 60u);
     }
 
-    internal static unsafe void dvk(std.StyleVector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowStyleVectorForResize(std.StyleVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 56512727u)
         {
@@ -177,7 +177,7 @@ internal partial class Module1
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 76);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 56512727u);
         YExcel.Workbook.Style* storage = (YExcel.Workbook.Style*)AllocateBytes(GetStyleBlockSize(newCapacity));
-        dnu(self, (YExcel.Workbook.Style*)((byte*)storage + oldSize * 76u), _Newsize - oldSize, *_Val);
+        UninitializedFillStylesInVector(self, (YExcel.Workbook.Style*)((byte*)storage + oldSize * 76u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 76, dest += 76)
         {
@@ -193,7 +193,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 76u);
     }
 
-    internal static unsafe void dvm(std.XFVector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowXFVectorForResize(std.XFVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 67108863u)
         {
@@ -205,7 +205,7 @@ internal partial class Module1
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 64);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 67108863u);
         YExcel.Workbook.XF* storage = (YExcel.Workbook.XF*)AllocateBytes(GetXFBlockSize(newCapacity));
-        doe(self, (YExcel.Workbook.XF*)((byte*)storage + oldSize * 64u), _Newsize - oldSize, *_Val);
+        UninitializedFillXFsInVector(self, (YExcel.Workbook.XF*)((byte*)storage + oldSize * 64u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 64, dest += 64)
         {
@@ -221,7 +221,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 64u);
     }
 
-    internal static unsafe void dvo(std.FontVector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowFontVectorForResize(std.FontVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 63161283u)
         {
@@ -233,7 +233,7 @@ internal partial class Module1
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 68);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 63161283u);
         YExcel.Workbook.Font* storage = (YExcel.Workbook.Font*)AllocateBytes(GetFontBlockSize(newCapacity));
-        doo(self, (YExcel.Workbook.Font*)((byte*)storage + oldSize * 68u), _Newsize - oldSize, *_Val);
+        UninitializedFillFontsInVector(self, (YExcel.Workbook.Font*)((byte*)storage + oldSize * 68u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 68, dest += 68)
         {
@@ -249,7 +249,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 68u);
     }
 
-    internal static unsafe void dvq(std.UInt16Vector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowUInt16VectorForResize(std.UInt16Vector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 2147483647u)
         {
@@ -261,7 +261,7 @@ internal partial class Module1
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 2);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
         ushort* storage = (ushort*)AllocateBytes(Get2ByteBlockSize(newCapacity));
-        doz(self, storage + oldSize, _Newsize - oldSize, *_Val);
+        UninitializedFillUInt16sInVector(self, storage + oldSize, _Newsize - oldSize, *_Val);
         UninitializedCopyUInt16s(self, (ushort*)first, (ushort*)last, storage);
         if (first != 0)
         {
@@ -273,7 +273,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void dvt(std.LargeStringVector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowLargeStringVectorForResize(std.LargeStringVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 134217727u)
         {
@@ -285,7 +285,7 @@ internal partial class Module1
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 32);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 134217727u);
         YExcel.LargeString* storage = (YExcel.LargeString*)AllocateBytes(GetLargeStringBlockSize(newCapacity));
-        dpi(self, (YExcel.LargeString*)((byte*)storage + oldSize * 32u), _Newsize - oldSize, *_Val);
+        UninitializedFillLargeStringsInVector(self, (YExcel.LargeString*)((byte*)storage + oldSize * 32u), _Newsize - oldSize, *_Val);
         byte* dest = (byte*)storage;
         for (int src = first; src != last; src += 32, dest += 32)
         {
@@ -301,7 +301,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 32u);
     }
 
-    internal static unsafe void dvv(std.WideCharVector* self, uint _Newsize, char* _Val)
+    internal static unsafe void GrowWideCharVectorForResize(std.WideCharVector* self, uint _Newsize, char* _Val)
     {
         if (_Newsize > 2147483647u)
         {
@@ -314,7 +314,7 @@ internal partial class Module1
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
         char* storage = AllocateWideChars(WideCharAllocatorFromVector(self), newCapacity);
         // Fill before the old block is touched: _Val may point into it.
-        dpp(self, storage + oldSize, _Newsize - oldSize, _Val);
+        UninitializedFillWideCharsInVector(self, storage + oldSize, _Newsize - oldSize, _Val);
         UninitializedMoveWideChars(self, (char*)first, (char*)last, storage);
         if (first != 0)
         {
@@ -326,7 +326,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void dvw(std.WideCharVector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowWideCharVectorForResize(std.WideCharVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 2147483647u)
         {
@@ -338,7 +338,7 @@ internal partial class Module1
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 2);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
         char* storage = AllocateWideChars(WideCharAllocatorFromVector(self), newCapacity);
-        dpp(self, storage + oldSize, _Newsize - oldSize, *_Val);
+        UninitializedFillWideCharsInVector(self, storage + oldSize, _Newsize - oldSize, *_Val);
         UninitializedMoveWideChars(self, (char*)first, (char*)last, storage);
         if (first != 0)
         {
@@ -350,7 +350,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void dwb(std.UInt32Vector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowUInt32VectorForResize(std.UInt32Vector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 1073741823u)
         {
@@ -362,7 +362,7 @@ internal partial class Module1
         uint capacity = (uint)((*(int*)((byte*)self + 8) - first) / 4);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 1073741823u);
         uint* storage = (uint*)AllocateBytes(Get4ByteBlockSize(newCapacity));
-        dpx(self, storage + oldSize, _Newsize - oldSize, *_Val);
+        UninitializedFillUInt32sInVector(self, storage + oldSize, _Newsize - oldSize, *_Val);
         UninitializedCopyUInt32s(self, (uint*)first, (uint*)last, storage);
         if (first != 0)
         {
@@ -374,7 +374,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void dwe(std.CharVector* self, uint _Newsize, sbyte* _Val)
+    internal static unsafe void GrowCharVectorForResize(std.CharVector* self, uint _Newsize, sbyte* _Val)
     {
         if (_Newsize > 2147483647u)
         {
@@ -387,7 +387,7 @@ internal partial class Module1
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
         sbyte* storage = AllocateChars(CharAllocatorFromVector(self), newCapacity);
         // Fill before the old block is touched: _Val may point into it.
-        dqe(self, storage + oldSize, _Newsize - oldSize, _Val);
+        UninitializedFillCharsInVector(self, storage + oldSize, _Newsize - oldSize, _Val);
         UninitializedMoveChars(self, (sbyte*)first, (sbyte*)last, storage);
         if (first != 0)
         {
@@ -399,7 +399,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void dwf(std.CharVector* self, uint _Newsize, std._Value_init_tag* _Val)
+    internal static unsafe void GrowCharVectorForResize(std.CharVector* self, uint _Newsize, std._Value_init_tag* _Val)
     {
         if (_Newsize > 2147483647u)
         {
@@ -411,7 +411,7 @@ internal partial class Module1
         uint capacity = (uint)(*(int*)((byte*)self + 8) - first);
         uint newCapacity = GrowVectorCapacity(capacity, _Newsize, 2147483647u);
         sbyte* storage = AllocateChars(CharAllocatorFromVector(self), newCapacity);
-        dqe(self, storage + oldSize, _Newsize - oldSize, *_Val);
+        UninitializedFillCharsInVector(self, storage + oldSize, _Newsize - oldSize, *_Val);
         UninitializedMoveChars(self, (sbyte*)first, (sbyte*)last, storage);
         if (first != 0)
         {
@@ -425,9 +425,9 @@ internal partial class Module1
 
     /// <summary>
     /// Releases the elements and storage, then allocates room for at least _Count ColInfos and
-    /// leaves the vector empty on it (recipe C, shared by efm, efn and efs).
+    /// leaves the vector empty on it (recipe C, shared by ClearAndReserveWideCharVector, ClearAndReserveUInt32Vector and ClearAndReserveCharVector).
     /// </summary>
-    internal static unsafe void efh(std.ColInfoVector* self, uint _Count)
+    internal static unsafe void ClearAndReserveColInfoVector(std.ColInfoVector* self, uint _Count)
     {
         if (_Count > 82595524u)
         {
@@ -448,7 +448,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)storage + (int)(newCapacity * 52u);
     }
 
-    internal static unsafe void efm(std.WideCharVector* self, uint _Count)
+    internal static unsafe void ClearAndReserveWideCharVector(std.WideCharVector* self, uint _Count)
     {
         if (_Count > 2147483647u)
         {
@@ -468,7 +468,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void efn(std.UInt32Vector* self, uint _Count)
+    internal static unsafe void ClearAndReserveUInt32Vector(std.UInt32Vector* self, uint _Count)
     {
         if (_Count > 1073741823u)
         {
@@ -488,7 +488,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe void efs(std.CharVector* self, uint _Count)
+    internal static unsafe void ClearAndReserveCharVector(std.CharVector* self, uint _Count)
     {
         if (_Count > 2147483647u)
         {
@@ -508,7 +508,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = (int)(storage + newCapacity);
     }
 
-    internal static unsafe YExcel.BasicExcelCell* dkh(std.CellVector* self, YExcel.BasicExcelCell* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.BasicExcelCell* UninitializedFillCellsInVector(std.CellVector* self, YExcel.BasicExcelCell* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 56)
@@ -521,7 +521,7 @@ internal partial class Module1
     /// <summary>
     /// Copies *_Val into each of the _Count slots; _Val itself is only read.
     /// </summary>
-    internal static unsafe std.CellVector* dkr(std.CellVectorVector* self, std.CellVector* _Dest, uint _Count, std.CellVector* _Val)
+    internal static unsafe std.CellVector* UninitializedFillCellVectorsInVector(std.CellVectorVector* self, std.CellVector* _Dest, uint _Count, std.CellVector* _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 12)
@@ -531,7 +531,7 @@ internal partial class Module1
         return (std.CellVector*)slot;
     }
 
-    internal static unsafe YExcel.Worksheet* dlf(std.WorksheetVector* self, YExcel.Worksheet* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Worksheet* UninitializedFillWorksheetsInVector(std.WorksheetVector* self, YExcel.Worksheet* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 356)
@@ -541,7 +541,7 @@ internal partial class Module1
         return (YExcel.Worksheet*)slot;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* dlr(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* UninitializedFillRowBlocksInVector(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 80)
@@ -551,7 +551,7 @@ internal partial class Module1
         return (YExcel.Worksheet.CellTable.RowBlock*)slot;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* dmj(std.XfrkVector* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* UninitializedFillXfrksInVector(std.XfrkVector* self, YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 8)
@@ -561,7 +561,7 @@ internal partial class Module1
         return (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)slot;
     }
 
-    internal static unsafe YExcel.Workbook.BoundSheet* dnb(std.BoundSheetVector* self, YExcel.Workbook.BoundSheet* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Workbook.BoundSheet* UninitializedFillBoundSheetsInVector(std.BoundSheetVector* self, YExcel.Workbook.BoundSheet* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 60)
@@ -571,7 +571,7 @@ internal partial class Module1
         return (YExcel.Workbook.BoundSheet*)slot;
     }
 
-    internal static unsafe YExcel.Workbook.Style* dnu(std.StyleVector* self, YExcel.Workbook.Style* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Workbook.Style* UninitializedFillStylesInVector(std.StyleVector* self, YExcel.Workbook.Style* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 76)
@@ -581,7 +581,7 @@ internal partial class Module1
         return (YExcel.Workbook.Style*)slot;
     }
 
-    internal static unsafe YExcel.Workbook.XF* doe(std.XFVector* self, YExcel.Workbook.XF* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Workbook.XF* UninitializedFillXFsInVector(std.XFVector* self, YExcel.Workbook.XF* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 64)
@@ -591,7 +591,7 @@ internal partial class Module1
         return (YExcel.Workbook.XF*)slot;
     }
 
-    internal static unsafe YExcel.Workbook.Font* doo(std.FontVector* self, YExcel.Workbook.Font* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.Workbook.Font* UninitializedFillFontsInVector(std.FontVector* self, YExcel.Workbook.Font* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 68)
@@ -601,9 +601,9 @@ internal partial class Module1
         return (YExcel.Workbook.Font*)slot;
     }
 
-    internal static unsafe ushort* doz(std.UInt16Vector* self, ushort* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructUInt16s(_Dest, _Count, UInt16AllocatorFromVector(self));
+    internal static unsafe ushort* UninitializedFillUInt16sInVector(std.UInt16Vector* self, ushort* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructUInt16s(_Dest, _Count, UInt16AllocatorFromVector(self));
 
-    internal static unsafe YExcel.LargeString* dpi(std.LargeStringVector* self, YExcel.LargeString* _Dest, uint _Count, std._Value_init_tag _Val)
+    internal static unsafe YExcel.LargeString* UninitializedFillLargeStringsInVector(std.LargeStringVector* self, YExcel.LargeString* _Dest, uint _Count, std._Value_init_tag _Val)
     {
         byte* slot = (byte*)_Dest;
         for (; _Count > 0u; _Count--, slot += 32)
@@ -613,21 +613,21 @@ internal partial class Module1
         return (YExcel.LargeString*)slot;
     }
 
-    internal static unsafe char* dpp(std.WideCharVector* self, char* _Dest, uint _Count, char* _Val)
+    internal static unsafe char* UninitializedFillWideCharsInVector(std.WideCharVector* self, char* _Dest, uint _Count, char* _Val)
     {
         AssignWideChar(_Dest, _Count, *_Val);
         return _Dest + _Count;
     }
 
-    internal static unsafe char* dpp(std.WideCharVector* self, char* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructWideChars(_Dest, _Count, WideCharAllocatorFromVector(self));
+    internal static unsafe char* UninitializedFillWideCharsInVector(std.WideCharVector* self, char* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructWideChars(_Dest, _Count, WideCharAllocatorFromVector(self));
 
-    internal static unsafe uint* dpx(std.UInt32Vector* self, uint* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructUInt32s(_Dest, _Count, UInt32AllocatorFromVector(self));
+    internal static unsafe uint* UninitializedFillUInt32sInVector(std.UInt32Vector* self, uint* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructUInt32s(_Dest, _Count, UInt32AllocatorFromVector(self));
 
-    internal static unsafe sbyte* dqe(std.CharVector* self, sbyte* _Dest, uint _Count, sbyte* _Val) => UninitializedFillChars(_Dest, _Count, _Val, CharAllocatorFromVector(self));
+    internal static unsafe sbyte* UninitializedFillCharsInVector(std.CharVector* self, sbyte* _Dest, uint _Count, sbyte* _Val) => UninitializedFillChars(_Dest, _Count, _Val, CharAllocatorFromVector(self));
 
-    internal static unsafe sbyte* dqe(std.CharVector* self, sbyte* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructChars(_Dest, _Count, CharAllocatorFromVector(self));
+    internal static unsafe sbyte* UninitializedFillCharsInVector(std.CharVector* self, sbyte* _Dest, uint _Count, std._Value_init_tag _Val) => UninitializedValueConstructChars(_Dest, _Count, CharAllocatorFromVector(self));
 
-    internal static unsafe RefCount.Entry* dik(RefCount.Entry* _First, RefCount.Entry* _Last, RefCount.Entry* _Dest, std.RefCountEntryAllocator* _Al)
+    internal static unsafe RefCount.Entry* UninitializedCopyRefCountEntriesWithAllocator(RefCount.Entry* _First, RefCount.Entry* _Last, RefCount.Entry* _Dest, std.RefCountEntryAllocator* _Al)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 4, dest += 4)
@@ -637,7 +637,7 @@ internal partial class Module1
         return (RefCount.Entry*)dest;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* dio(YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest, std.RowBlockAllocator* _Al)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* UninitializedCopyRowBlocksWithAllocator(YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest, std.RowBlockAllocator* _Al)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 80, dest += 80)
@@ -647,7 +647,7 @@ internal partial class Module1
         return (YExcel.Worksheet.CellTable.RowBlock*)dest;
     }
 
-    internal static unsafe RefCount.Item* diq(RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _Dest, std.RefCountItemAllocator* _Al)
+    internal static unsafe RefCount.Item* UninitializedCopyRefCountItemsWithAllocator(RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _Dest, std.RefCountItemAllocator* _Al)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 4, dest += 4)
@@ -657,7 +657,7 @@ internal partial class Module1
         return (RefCount.Item*)dest;
     }
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* ebr(YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _Dest, std.RowAllocator* _Al)
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock.Row* UninitializedCopyRowsWithAllocator(YExcel.Worksheet.CellTable.RowBlock.Row* _First, YExcel.Worksheet.CellTable.RowBlock.Row* _Last, YExcel.Worksheet.CellTable.RowBlock.Row* _Dest, std.RowAllocator* _Al)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 56, dest += 56)
@@ -667,7 +667,7 @@ internal partial class Module1
         return (YExcel.Worksheet.CellTable.RowBlock.Row*)dest;
     }
 
-    internal static unsafe YExcel.BasicExcelCell* elt(YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last, YExcel.BasicExcelCell* _Dest, std.CellAllocator* _Al)
+    internal static unsafe YExcel.BasicExcelCell* UninitializedCopyCellsWithAllocator(YExcel.BasicExcelCell* _First, YExcel.BasicExcelCell* _Last, YExcel.BasicExcelCell* _Dest, std.CellAllocator* _Al)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 56, dest += 56)
@@ -677,7 +677,7 @@ internal partial class Module1
         return (YExcel.BasicExcelCell*)dest;
     }
 
-    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* erq(YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest, std.MergedCellAllocator* _Al)
+    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* UninitializedCopyMergedCellsWithAllocator(YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest, std.MergedCellAllocator* _Al)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 12, dest += 12)
@@ -687,7 +687,7 @@ internal partial class Module1
         return (YExcel.Worksheet.MergedCells.MergedCell*)dest;
     }
 
-    internal static unsafe YExcel.Worksheet.ColInfo* eid(std.ColInfoVector* self, YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last, YExcel.Worksheet.ColInfo* _Dest)
+    internal static unsafe YExcel.Worksheet.ColInfo* UninitializedCopyColInfos(std.ColInfoVector* self, YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last, YExcel.Worksheet.ColInfo* _Dest)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 52, dest += 52)
@@ -697,15 +697,15 @@ internal partial class Module1
         return (YExcel.Worksheet.ColInfo*)dest;
     }
 
-    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* ctv(std.MergedCellAllocator* self, uint _Count) => (YExcel.Worksheet.MergedCells.MergedCell*)AllocateBytes(Get12ByteBlockSize(_Count));
+    internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* AllocateMergedCells(std.MergedCellAllocator* self, uint _Count) => (YExcel.Worksheet.MergedCells.MergedCell*)AllocateBytes(Get12ByteBlockSize(_Count));
 
-    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* cuc(std.RowBlockAllocator* self, uint _Count) => (YExcel.Worksheet.CellTable.RowBlock*)AllocateBytes(Get80ByteBlockSize(_Count));
+    internal static unsafe YExcel.Worksheet.CellTable.RowBlock* AllocateRowBlocks(std.RowBlockAllocator* self, uint _Count) => (YExcel.Worksheet.CellTable.RowBlock*)AllocateBytes(Get80ByteBlockSize(_Count));
 
-    internal static unsafe int eia(YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last) => ((int)_Last - (int)_First) / 52;
+    internal static unsafe int DistanceInColInfos(YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last) => ((int)_Last - (int)_First) / 52;
 
-    internal static unsafe YExcel.Worksheet.ColInfo* eib(YExcel.Worksheet.ColInfo* _First, int _Off) => (YExcel.Worksheet.ColInfo*)((byte*)_First + _Off * 52);
+    internal static unsafe YExcel.Worksheet.ColInfo* AdvanceColInfoPointer(YExcel.Worksheet.ColInfo* _First, int _Off) => (YExcel.Worksheet.ColInfo*)((byte*)_First + _Off * 52);
 
-    internal static unsafe YExcel.Worksheet.ColInfo* eic(YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last, YExcel.Worksheet.ColInfo* _Dest)
+    internal static unsafe YExcel.Worksheet.ColInfo* CopyColInfoRange(YExcel.Worksheet.ColInfo* _First, YExcel.Worksheet.ColInfo* _Last, YExcel.Worksheet.ColInfo* _Dest)
     {
         byte* dest = (byte*)_Dest;
         for (byte* src = (byte*)_First; src != (byte*)_Last; src += 52, dest += 52)
@@ -715,42 +715,42 @@ internal partial class Module1
         return (YExcel.Worksheet.ColInfo*)dest;
     }
 
-    internal static unsafe int eie(char* _First, char* _Last) => ((int)_Last - (int)_First) / 2;
+    internal static unsafe int DistanceInWideChars(char* _First, char* _Last) => ((int)_Last - (int)_First) / 2;
 
-    internal static unsafe int eih(uint* _First, uint* _Last) => ((int)_Last - (int)_First) / 4;
+    internal static unsafe int DistanceInUInt32s(uint* _First, uint* _Last) => ((int)_Last - (int)_First) / 4;
 
-    internal static unsafe uint* eii(uint* _First, uint* _Last, uint* _Dest) => (uint*)egv((sbyte*)_First, (sbyte*)_Last, (sbyte*)_Dest);
+    internal static unsafe uint* CopyUInt32sByMemmove(uint* _First, uint* _Last, uint* _Dest) => (uint*)CopyCharsByMemmove((sbyte*)_First, (sbyte*)_Last, (sbyte*)_Dest);
 
-    internal static unsafe int ein(sbyte* _First, sbyte* _Last) => (int)_Last - (int)_First;
+    internal static unsafe int DistanceInChars(sbyte* _First, sbyte* _Last) => (int)_Last - (int)_First;
 
-    internal static unsafe sbyte* egv(sbyte* _First, sbyte* _Last, sbyte* _Dest)
+    internal static unsafe sbyte* CopyCharsByMemmove(sbyte* _First, sbyte* _Last, sbyte* _Dest)
     {
         uint bytes = (uint)((byte*)_Last - (byte*)_First);
         memmove(_Dest, _First, bytes);
         return (sbyte*)((byte*)_Dest + bytes);
     }
 
-    internal static unsafe char* eht(char* _First, char* _Last, char* _Dest) => (char*)egv((sbyte*)_First, (sbyte*)_Last, (sbyte*)_Dest);
+    internal static unsafe char* CopyWideCharsByMemmove(char* _First, char* _Last, char* _Dest) => (char*)CopyCharsByMemmove((sbyte*)_First, (sbyte*)_Last, (sbyte*)_Dest);
 
-    internal static unsafe ushort* ekj(ushort* _First, ushort* _Last) => (ushort*)elc((sbyte*)_First, (sbyte*)_Last);
+    internal static unsafe ushort* ZeroUInt16Range(ushort* _First, ushort* _Last) => (ushort*)ZeroCharRange((sbyte*)_First, (sbyte*)_Last);
 
-    internal static unsafe ushort* ekm(ushort* _First, ushort* _Last, ushort* _Dest, std.UInt16Allocator* _Al) => (ushort*)egv((sbyte*)_First, (sbyte*)_Last, (sbyte*)_Dest);
+    internal static unsafe ushort* UninitializedCopyUInt16sWithAllocator(ushort* _First, ushort* _Last, ushort* _Dest, std.UInt16Allocator* _Al) => (ushort*)CopyCharsByMemmove((sbyte*)_First, (sbyte*)_Last, (sbyte*)_Dest);
 
-    internal static unsafe char* ekq(char* _First, char* _Last) => (char*)elc((sbyte*)_First, (sbyte*)_Last);
+    internal static unsafe char* ZeroWideCharRange(char* _First, char* _Last) => (char*)ZeroCharRange((sbyte*)_First, (sbyte*)_Last);
 
-    internal static unsafe uint* ekx(uint* _First, uint* _Last) => (uint*)elc((sbyte*)_First, (sbyte*)_Last);
+    internal static unsafe uint* ZeroUInt32Range(uint* _First, uint* _Last) => (uint*)ZeroCharRange((sbyte*)_First, (sbyte*)_Last);
 
-    internal static unsafe uint* elb(uint* _First, uint* _Last, uint* _Dest, std.UInt32Allocator* _Al) => eii(_First, _Last, _Dest);
+    internal static unsafe uint* UninitializedCopyUInt32sWithAllocator(uint* _First, uint* _Last, uint* _Dest, std.UInt32Allocator* _Al) => CopyUInt32sByMemmove(_First, _Last, _Dest);
 
-    internal static unsafe sbyte* elc(sbyte* _First, sbyte* _Last)
+    internal static unsafe sbyte* ZeroCharRange(sbyte* _First, sbyte* _Last)
     {
         memset(_First, 0, (uint)((byte*)_Last - (byte*)_First));
         return _Last;
     }
 
-    internal static unsafe char* dvy(char* _First, char* _Last, char* _Dest, std.WideCharAllocator* _Al) => eht(_First, _Last, _Dest);
+    internal static unsafe char* UninitializedCopyWideCharsWithAllocator(char* _First, char* _Last, char* _Dest, std.WideCharAllocator* _Al) => CopyWideCharsByMemmove(_First, _Last, _Dest);
 
-    internal static unsafe sbyte* dwp(sbyte* _First, sbyte* _Last, sbyte* _Dest, std.CharAllocator* _Al) => egv(_First, _Last, _Dest);
+    internal static unsafe sbyte* UninitializedCopyCharsWithAllocator(sbyte* _First, sbyte* _Last, sbyte* _Dest, std.CharAllocator* _Al) => CopyCharsByMemmove(_First, _Last, _Dest);
 
     /// <summary>
     /// The new capacity for at least newSize elements: half as much again as oldCapacity, or

@@ -454,8 +454,8 @@ partial class Module1
 
 	internal static unsafe void UninitializedMoveRefCountEntries(std.RefCountEntryVector* self, RefCount.Entry* _First, RefCount.Entry* _Last, RefCount.Entry* _Dest, std.cb __unnamed003) {
 		// The trailing tag argument is not read; only the range, the destination and the allocator
-		// from RefCountEntryAllocatorFromVector reach dik.
-		dik(_First, _Last, _Dest, RefCountEntryAllocatorFromVector(self));
+		// from RefCountEntryAllocatorFromVector reach UninitializedCopyRefCountEntriesWithAllocator.
+		UninitializedCopyRefCountEntriesWithAllocator(_First, _Last, _Dest, RefCountEntryAllocatorFromVector(self));
 	}
 
 	internal static unsafe std.MergedCellAllocator* MergedCellAllocatorFromBase(std.MergedCellVectorPair* self) {
@@ -464,7 +464,7 @@ partial class Module1
 	}
 
 	internal static unsafe void UninitializedMoveMergedCells(std.MergedCellVector* self, YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest, std.cu __unnamed003) {
-		erq(_First, _Last, _Dest, MergedCellAllocatorFromVector(self));
+		UninitializedCopyMergedCellsWithAllocator(_First, _Last, _Dest, MergedCellAllocatorFromVector(self));
 	}
 
 	internal static unsafe std.RowBlockAllocator* RowBlockAllocatorFromBase(std.RowBlockVectorPair* self) {
@@ -473,7 +473,7 @@ partial class Module1
 	}
 
 	internal static unsafe void UninitializedMoveRowBlocks(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest, std.cb __unnamed003) {
-		dio(_First, _Last, _Dest, RowBlockAllocatorFromVector(self));
+		UninitializedCopyRowBlocksWithAllocator(_First, _Last, _Dest, RowBlockAllocatorFromVector(self));
 	}
 
 	internal static unsafe std.RefCountItemAllocator* RefCountItemAllocatorFromBase(std.RefCountItemVectorPair* self) {
@@ -482,7 +482,7 @@ partial class Module1
 	}
 
 	internal static unsafe void UninitializedMoveRefCountItems(std.RefCountItemVector* self, RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _Dest, std.cb __unnamed003) {
-		diq(_First, _Last, _Dest, RefCountItemAllocatorFromVector(self));
+		UninitializedCopyRefCountItemsWithAllocator(_First, _Last, _Dest, RefCountItemAllocatorFromVector(self));
 	}
 
 	internal static unsafe std.XfrkAllocator* XfrkAllocatorFromBase(std.XfrkVectorPair* self) {
