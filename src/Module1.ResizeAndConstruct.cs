@@ -30,9 +30,9 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static sbyte* UnwrapNarrowStringIterator(std.NarrowStringIterator* __unnamed000)
+    internal unsafe static sbyte* UnwrapNarrowStringIterator(std.NarrowStringIterator* _It)
     {
-        sbyte* result = GetNarrowStringIteratorPointer(__unnamed000);
+        sbyte* result = GetNarrowStringIteratorPointer(_It);
         return result;
     }
 
@@ -41,7 +41,7 @@ internal partial class Module1
     /// grows within capacity, new slots are value-initialized in place. If it grows past capacity,
     /// the work goes to GrowCellVectorForResize. An equal size changes nothing.
     /// </summary>
-    internal unsafe static void ResizeCellVector(std.CellVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeCellVector(std.CellVector* _Vector, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.BasicExcelCell** ptr = null;
         YExcel.BasicExcelCell* ptr2 = null;
@@ -51,7 +51,7 @@ internal partial class Module1
         // The list object is three pointers 4 bytes apart: first element at offset 0, one past the
         // last element at 4, and end of storage at 8. Reading them as int matches that 32-bit
         // layout.
-        std.CellVectorData* ptr4 = (std.CellVectorData*)__unnamed000;
+        std.CellVectorData* ptr4 = (std.CellVectorData*)_Vector;
         ptr3 = (YExcel.BasicExcelCell**)ptr4;
         ptr = (YExcel.BasicExcelCell**)((nint)ptr4 + 4);
         // The count is the byte distance divided by the element size. It relies on last never
@@ -65,8 +65,8 @@ internal partial class Module1
             ptr2 = (YExcel.BasicExcelCell*)((nint)(*ptr3) + (int)(_Newsize * 56U));
             // Both calls run on the tail [new end, old last) before the last pointer is moved.
             // Once moved, that range is no longer reachable through the list.
-            OrphanCellRange((std.CellVector*)__unnamed000, ptr2, *ptr);
-            DestroyCells((std.CellVector*)__unnamed000, ptr2, *ptr);
+            OrphanCellRange((std.CellVector*)_Vector, ptr2, *ptr);
+            DestroyCells((std.CellVector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -84,16 +84,16 @@ internal partial class Module1
                 {
                     // Past capacity the whole resize is handed over, with the target size rather
                     // than the number of elements to add.
-                    GrowCellVectorForResize((std.CellVector*)__unnamed000, _Newsize, _Val);
+                    GrowCellVectorForResize((std.CellVector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     // The old last is kept so that construction starts right after the existing
                     // elements.
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillCellsInVector((std.CellVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillCellsInVector((std.CellVector*)_Vector, ptr2, _Newsize - num, *_Val);
                     // Both ends are the old last here, so this call receives an empty range.
-                    OrphanCellRange((std.CellVector*)__unnamed000, ptr2, ptr2);
+                    OrphanCellRange((std.CellVector*)_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -103,11 +103,11 @@ internal partial class Module1
     /// The first argument goes to ForwardCellAllocator before the object itself is set up through InitEmptyVectorData. The object is
     /// returned.
     /// </summary>
-    internal unsafe static std.CellVectorPair* InitCellVectorPairWithAllocator(std.CellVectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.CellAllocator* _Val1)
+    internal unsafe static std.CellVectorPair* InitCellVectorPairWithAllocator(std.CellVectorPair* _Pair, std._One_then_variadic_args_t _Tag, std.CellAllocator* _Val1)
     {
         ForwardCellAllocator(_Val1);
-        InitEmptyVectorData((std.CellVectorData*)__unnamed000);
-        return __unnamed000;
+        InitEmptyVectorData((std.CellVectorData*)_Pair);
+        return _Pair;
     }
 
     /// <summary>
@@ -115,14 +115,14 @@ internal partial class Module1
     /// ResizeCellVector resizes. This is a list of cell lists. New slots are filled from the list at _Val rather
     /// than value-initialized.
     /// </summary>
-    internal unsafe static void ResizeCellVectorVector(std.CellVectorVector* __unnamed000, uint _Newsize, std.CellVector* _Val)
+    internal unsafe static void ResizeCellVectorVector(std.CellVectorVector* _Vector, uint _Newsize, std.CellVector* _Val)
     {
         std.CellVector** ptr = null;
         std.CellVector* ptr2 = null;
         uint num = 0U;
         std.CellVector** ptr3 = null;
 
-        std.CellVectorVectorData* ptr4 = (std.CellVectorVectorData*)__unnamed000;
+        std.CellVectorVectorData* ptr4 = (std.CellVectorVectorData*)_Vector;
         ptr3 = (std.CellVector**)ptr4;
         ptr = (std.CellVector**)((nint)ptr4 + 4);
         // Example: a byte distance of 36 means three inner lists.
@@ -132,8 +132,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (std.CellVector*)((nint)(*ptr3) + (int)(_Newsize * 12U));
-            OrphanCellVectorRange((std.CellVectorVector*)__unnamed000, ptr2, *ptr);
-            DestroyCellVectors((std.CellVectorVector*)__unnamed000, ptr2, *ptr);
+            OrphanCellVectorRange((std.CellVectorVector*)_Vector, ptr2, *ptr);
+            DestroyCellVectors((std.CellVectorVector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -147,13 +147,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    GrowCellVectorVectorForResize((std.CellVectorVector*)__unnamed000, _Newsize, _Val);
+                    GrowCellVectorVectorForResize((std.CellVectorVector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillCellVectorsInVector((std.CellVectorVector*)__unnamed000, ptr2, _Newsize - num, _Val);
-                    OrphanCellVectorRange((std.CellVectorVector*)__unnamed000, ptr2, ptr2);
+                    *ptr = UninitializedFillCellVectorsInVector((std.CellVectorVector*)_Vector, ptr2, _Newsize - num, _Val);
+                    OrphanCellVectorRange((std.CellVectorVector*)_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -163,11 +163,11 @@ internal partial class Module1
     /// Runs InitCellVectorAllocator and then InitCellVectorVectorData on the same object and returns it, so the call can be used as an
     /// initializer expression.
     /// </summary>
-    internal unsafe static std.CellVectorVectorPair* InitCellVectorVectorPair(std.CellVectorVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.CellVectorVectorPair* InitCellVectorVectorPair(std.CellVectorVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitCellVectorAllocator((std.CellVectorAllocator*)__unnamed000);
-        InitCellVectorVectorData((std.CellVectorVectorData*)__unnamed000);
-        return __unnamed000;
+        InitCellVectorAllocator((std.CellVectorAllocator*)_Pair);
+        InitCellVectorVectorData((std.CellVectorVectorData*)_Pair);
+        return _Pair;
     }
 
     internal unsafe static std.RefCountEntryVectorData* AddressOfRefCountEntryVectorData(std.RefCountEntryVectorData* _Val)
@@ -185,7 +185,7 @@ internal partial class Module1
     /// <summary>
     /// Passes zero as the second argument of DeleteRefCountEntry for the element at _Ptr.
     /// </summary>
-    internal unsafe static void DestroyRefCountEntry(std.RefCountEntryAllocator* __unnamed000, RefCount.Entry* _Ptr)
+    internal unsafe static void DestroyRefCountEntry(std.RefCountEntryAllocator* _Allocator, RefCount.Entry* _Ptr)
     {
         DeleteRefCountEntry(_Ptr, 0U);
     }
@@ -202,17 +202,17 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void ConstructRefCountEntry(std.RefCountEntryAllocator* __unnamed000, RefCount.Entry* _Ptr, RefCount.Entry* _Arg)
+    internal unsafe static void ConstructRefCountEntry(std.RefCountEntryAllocator* _Allocator, RefCount.Entry* _Ptr, RefCount.Entry* _Arg)
     {
         var _NewPtr = (RefCount.Entry*)PlacementNew(4U, VoidifyRefCountEntry(_Ptr));
         ShareRefCountEntry(_NewPtr, ForwardRefCountEntry(_Arg));
     }
 
-    internal unsafe static std.RefCountEntryVectorPair* InitRefCountEntryVectorPair(std.RefCountEntryVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.RefCountEntryVectorPair* InitRefCountEntryVectorPair(std.RefCountEntryVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitRefCountEntryAllocator((std.RefCountEntryAllocator*)__unnamed000);
-        InitRefCountEntryVectorData((std.RefCountEntryVectorData*)__unnamed000);
-        return __unnamed000;
+        InitRefCountEntryAllocator((std.RefCountEntryAllocator*)_Pair);
+        InitRefCountEntryVectorData((std.RefCountEntryVectorData*)_Pair);
+        return _Pair;
     }
 
     internal unsafe static std.WorksheetVectorData* AddressOfWorksheetVectorData(std.WorksheetVectorData* _Val)
@@ -250,7 +250,7 @@ internal partial class Module1
     /// <summary>
     /// Passes zero as the second argument of DeleteWorksheet for the worksheet at _Ptr.
     /// </summary>
-    internal unsafe static void DestroyWorksheet(std.WorksheetAllocator* __unnamed000, YExcel.Worksheet* _Ptr)
+    internal unsafe static void DestroyWorksheet(std.WorksheetAllocator* _Allocator, YExcel.Worksheet* _Ptr)
     {
         DeleteWorksheet(_Ptr, 0U);
     }
@@ -259,14 +259,14 @@ internal partial class Module1
     /// Resizes the worksheet list using the same shrink, in-place grow and reallocate paths as ResizeCellVector.
     /// The element stride is 356 bytes.
     /// </summary>
-    internal unsafe static void ResizeWorksheetVector(std.WorksheetVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeWorksheetVector(std.WorksheetVector* _Vector, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Worksheet** ptr = null;
         YExcel.Worksheet* ptr2 = null;
         uint num = 0U;
         YExcel.Worksheet** ptr3 = null;
 
-        std.WorksheetVectorData* ptr4 = (std.WorksheetVectorData*)__unnamed000;
+        std.WorksheetVectorData* ptr4 = (std.WorksheetVectorData*)_Vector;
         ptr3 = (YExcel.Worksheet**)ptr4;
         ptr = (YExcel.Worksheet**)((nint)ptr4 + 4);
         // Example: a byte distance of 712 means two worksheets.
@@ -276,8 +276,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Worksheet*)((nint)(*ptr3) + (int)(_Newsize * 356U));
-            OrphanWorksheetRange((std.WorksheetVector*)__unnamed000, ptr2, *ptr);
-            DestroyWorksheets((std.WorksheetVector*)__unnamed000, ptr2, *ptr);
+            OrphanWorksheetRange((std.WorksheetVector*)_Vector, ptr2, *ptr);
+            DestroyWorksheets((std.WorksheetVector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -291,13 +291,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    GrowWorksheetVectorForResize((std.WorksheetVector*)__unnamed000, _Newsize, _Val);
+                    GrowWorksheetVectorForResize((std.WorksheetVector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillWorksheetsInVector((std.WorksheetVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    OrphanWorksheetRange((std.WorksheetVector*)__unnamed000, ptr2, ptr2);
+                    *ptr = UninitializedFillWorksheetsInVector((std.WorksheetVector*)_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanWorksheetRange((std.WorksheetVector*)_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -319,7 +319,7 @@ internal partial class Module1
     /// Copy-constructs the worksheet _Arg into the slot at _Ptr. The 356 passed must equal the
     /// stride in MoveAssignWorksheets and ResizeWorksheetVector.
     /// </summary>
-    internal unsafe static void ConstructWorksheet(std.WorksheetAllocator* __unnamed000, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Arg)
+    internal unsafe static void ConstructWorksheet(std.WorksheetAllocator* _Allocator, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Arg)
     {
         {
             var _NewPtr = (YExcel.Worksheet*)PlacementNew(356U, VoidifyWorksheet(_Ptr));
@@ -327,11 +327,11 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.WorksheetVectorPair* InitWorksheetVectorPair(std.WorksheetVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.WorksheetVectorPair* InitWorksheetVectorPair(std.WorksheetVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitWorksheetAllocator((std.WorksheetAllocator*)__unnamed000);
-        InitWorksheetVectorData((std.WorksheetVectorData*)__unnamed000);
-        return __unnamed000;
+        InitWorksheetAllocator((std.WorksheetAllocator*)_Pair);
+        InitWorksheetVectorData((std.WorksheetVectorData*)_Pair);
+        return _Pair;
     }
 
     internal unsafe static YExcel.Worksheet.MergedCells.MergedCell* ForwardMergedCellCopy(YExcel.Worksheet.MergedCells.MergedCell* _Arg)
@@ -349,7 +349,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a merged cell into a 12-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void ConstructMergedCellCopy(std.MergedCellAllocator* __unnamed000, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* _Arg)
+    internal unsafe static void ConstructMergedCellCopy(std.MergedCellAllocator* _Allocator, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* _Arg)
     {
         
         var _NewPtr = (YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12U, VoidifyMergedCell(_Ptr));
@@ -357,17 +357,17 @@ internal partial class Module1
        
     }
 
-    internal unsafe static std.MergedCellVectorPair* InitMergedCellVectorPair(std.MergedCellVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.MergedCellVectorPair* InitMergedCellVectorPair(std.MergedCellVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitMergedCellAllocator((std.MergedCellAllocator*)__unnamed000);
-        InitMergedCellVectorData((std.MergedCellVectorData*)__unnamed000);
-        return __unnamed000;
+        InitMergedCellAllocator((std.MergedCellAllocator*)_Pair);
+        InitMergedCellVectorData((std.MergedCellVectorData*)_Pair);
+        return _Pair;
     }
 
     /// <summary>
     /// Resizes the row-block list at an 80-byte stride, following the same three paths as ResizeCellVector.
     /// </summary>
-    internal unsafe static void ResizeRowBlockVector(std.RowBlockVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeRowBlockVector(std.RowBlockVector* _Vector, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Worksheet.CellTable.RowBlock** ptr = null;
         YExcel.Worksheet.CellTable.RowBlock* ptr2 = null;
@@ -375,7 +375,7 @@ internal partial class Module1
         YExcel.Worksheet.CellTable.RowBlock** ptr3 = null;
 
 
-        std.RowBlockVectorData* ptr4 = (std.RowBlockVectorData*)__unnamed000;
+        std.RowBlockVectorData* ptr4 = (std.RowBlockVectorData*)_Vector;
         ptr3 = (YExcel.Worksheet.CellTable.RowBlock**)ptr4;
         ptr = (YExcel.Worksheet.CellTable.RowBlock**)((nint)ptr4 + 4);
         // Example: a byte distance of 240 means three row blocks.
@@ -385,8 +385,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Worksheet.CellTable.RowBlock*)((nint)(*ptr3) + (int)(_Newsize * 80U));
-            OrphanRowBlockRange((std.RowBlockVector*)__unnamed000, ptr2, *ptr);
-            DestroyRowBlocks((std.RowBlockVector*)__unnamed000, ptr2, *ptr);
+            OrphanRowBlockRange((std.RowBlockVector*)_Vector, ptr2, *ptr);
+            DestroyRowBlocks((std.RowBlockVector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -400,13 +400,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    GrowRowBlockVectorForResize((std.RowBlockVector*)__unnamed000, _Newsize, _Val);
+                    GrowRowBlockVectorForResize((std.RowBlockVector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillRowBlocksInVector((std.RowBlockVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    OrphanRowBlockRange((std.RowBlockVector*)__unnamed000, ptr2, ptr2);
+                    *ptr = UninitializedFillRowBlocksInVector((std.RowBlockVector*)_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanRowBlockRange((std.RowBlockVector*)_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -427,7 +427,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a row block into its 80-byte slot. This matches the stride in ResizeRowBlockVector.
     /// </summary>
-    internal unsafe static void ConstructRowBlock(std.RowBlockAllocator* __unnamed000, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Arg)
+    internal unsafe static void ConstructRowBlock(std.RowBlockAllocator* _Allocator, YExcel.Worksheet.CellTable.RowBlock* _Ptr, YExcel.Worksheet.CellTable.RowBlock* _Arg)
     {
         
         var _NewPtr = (YExcel.Worksheet.CellTable.RowBlock*)PlacementNew(80U, VoidifyRowBlock(_Ptr));
@@ -435,11 +435,11 @@ internal partial class Module1
 
     }
 
-    internal unsafe static std.RowBlockVectorPair* InitRowBlockVectorPair(std.RowBlockVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.RowBlockVectorPair* InitRowBlockVectorPair(std.RowBlockVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitRowBlockAllocator((std.RowBlockAllocator*)__unnamed000);
-        InitRowBlockVectorData((std.RowBlockVectorData*)__unnamed000);
-        return __unnamed000;
+        InitRowBlockAllocator((std.RowBlockAllocator*)_Pair);
+        InitRowBlockVectorData((std.RowBlockVectorData*)_Pair);
+        return _Pair;
     }
 
     internal unsafe static RefCount.Item* MoveRefCountItem(RefCount.Item* _Arg)
@@ -463,7 +463,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs the 4-byte element _Arg into the slot at _Ptr.
     /// </summary>
-    internal unsafe static void ConstructRefCountItem(std.RefCountItemAllocator* __unnamed000, RefCount.Item* _Ptr, RefCount.Item* _Arg)
+    internal unsafe static void ConstructRefCountItem(std.RefCountItemAllocator* _Allocator, RefCount.Item* _Ptr, RefCount.Item* _Arg)
     {
         {
             var ptr = (RefCount.Item*)PlacementNew(4U, VoidifyRefCountItem(_Ptr));
@@ -471,11 +471,11 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.RefCountItemVectorPair* InitRefCountItemVectorPair(std.RefCountItemVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.RefCountItemVectorPair* InitRefCountItemVectorPair(std.RefCountItemVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitRefCountItemAllocator((std.RefCountItemAllocator*)__unnamed000);
-        InitRefCountItemVectorData((std.RefCountItemVectorData*)__unnamed000);
-        return __unnamed000;
+        InitRefCountItemAllocator((std.RefCountItemAllocator*)_Pair);
+        InitRefCountItemVectorData((std.RefCountItemVectorData*)_Pair);
+        return _Pair;
     }
 
     internal unsafe static YExcel.Worksheet.CellTable.RowBlock.Row* ForwardRow(YExcel.Worksheet.CellTable.RowBlock.Row* _Arg)
@@ -493,7 +493,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a row into a 56-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void ConstructRow(std.RowAllocator* __unnamed000, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Arg)
+    internal unsafe static void ConstructRow(std.RowAllocator* _Allocator, YExcel.Worksheet.CellTable.RowBlock.Row* _Ptr, YExcel.Worksheet.CellTable.RowBlock.Row* _Arg)
     {
         
         var ptr = (YExcel.Worksheet.CellTable.RowBlock.Row*)PlacementNew(56U, VoidifyRow(_Ptr));
@@ -501,17 +501,17 @@ internal partial class Module1
 
     }
 
-    internal unsafe static std.RowVectorPair* InitRowVectorPair(std.RowVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.RowVectorPair* InitRowVectorPair(std.RowVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitRowAllocator((std.RowAllocator*)__unnamed000);
-        InitRowVectorData((std.RowVectorData*)__unnamed000);
-        return __unnamed000;
+        InitRowAllocator((std.RowAllocator*)_Pair);
+        InitRowVectorData((std.RowVectorData*)_Pair);
+        return _Pair;
     }
 
     /// <summary>
     /// Resizes the XFRK list. Elements are 8 bytes, so the shift by 3 divides by 8.
     /// </summary>
-    internal unsafe static void ResizeXfrkVector(std.XfrkVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeXfrkVector(std.XfrkVector* _Vector, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK** ptr = null;
         YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK* ptr2 = null;
@@ -519,7 +519,7 @@ internal partial class Module1
         YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK** ptr3 = null;
 
 
-        std.XfrkVectorData* ptr4 = (std.XfrkVectorData*)__unnamed000;
+        std.XfrkVectorData* ptr4 = (std.XfrkVectorData*)_Vector;
         ptr3 = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)ptr4;
         ptr = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)ptr4 + 4);
         // Example: a byte distance of 40 shifted right by 3 gives 5 entries.
@@ -529,8 +529,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)((nint)(*ptr3) + (int)(_Newsize * 8U));
-            OrphanXfrkRange((std.XfrkVector*)__unnamed000, ptr2, *ptr);
-            DestroyXfrks((std.XfrkVector*)__unnamed000, ptr2, *ptr);
+            OrphanXfrkRange((std.XfrkVector*)_Vector, ptr2, *ptr);
+            DestroyXfrks((std.XfrkVector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -544,23 +544,23 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    GrowXfrkVectorForResize((std.XfrkVector*)__unnamed000, _Newsize, _Val);
+                    GrowXfrkVectorForResize((std.XfrkVector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillXfrksInVector((std.XfrkVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    OrphanXfrkRange((std.XfrkVector*)__unnamed000, ptr2, ptr2);
+                    *ptr = UninitializedFillXfrksInVector((std.XfrkVector*)_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanXfrkRange((std.XfrkVector*)_Vector, ptr2, ptr2);
                 }
             }
         }
     }
 
-    internal unsafe static std.XfrkVectorPair* InitXfrkVectorPair(std.XfrkVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.XfrkVectorPair* InitXfrkVectorPair(std.XfrkVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitXfrkAllocator((std.XfrkAllocator*)__unnamed000);
-        InitXfrkVectorData((std.XfrkVectorData*)__unnamed000);
-        return __unnamed000;
+        InitXfrkAllocator((std.XfrkAllocator*)_Pair);
+        InitXfrkVectorData((std.XfrkVectorData*)_Pair);
+        return _Pair;
     }
 
     internal unsafe static std.ColInfoVector* AddressOfColInfoVector(std.ColInfoVector* _Val)
@@ -584,7 +584,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs column info into a 52-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void ConstructColInfo(std.ColInfoAllocator* __unnamed000, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Arg)
+    internal unsafe static void ConstructColInfo(std.ColInfoAllocator* _Allocator, YExcel.Worksheet.ColInfo* _Ptr, YExcel.Worksheet.ColInfo* _Arg)
     {
         
         var _NewPtr = (YExcel.Worksheet.ColInfo*)PlacementNew(52U, VoidifyColInfo(_Ptr));
@@ -592,11 +592,11 @@ internal partial class Module1
       
     }
 
-    internal unsafe static std.ColInfoVectorPair* InitColInfoVectorPair(std.ColInfoVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.ColInfoVectorPair* InitColInfoVectorPair(std.ColInfoVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitColInfoAllocator((std.ColInfoAllocator*)__unnamed000);
-        InitColInfoVectorData((std.ColInfoVectorData*)__unnamed000);
-        return __unnamed000;
+        InitColInfoAllocator((std.ColInfoAllocator*)_Pair);
+        InitColInfoVectorData((std.ColInfoVectorData*)_Pair);
+        return _Pair;
     }
 
     internal unsafe static std.BoundSheetVectorData* AddressOfBoundSheetVectorData(std.BoundSheetVectorData* _Val)
@@ -632,14 +632,14 @@ internal partial class Module1
     /// <summary>
     /// Resizes the bound-sheet list at a 60-byte stride, following the same three paths as ResizeCellVector.
     /// </summary>
-    internal unsafe static void ResizeBoundSheetVector(std.BoundSheetVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeBoundSheetVector(std.BoundSheetVector* _Vector, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Workbook.BoundSheet** ptr = null;
         YExcel.Workbook.BoundSheet* ptr2 = null;
         uint num = 0U;
         YExcel.Workbook.BoundSheet** ptr3 = null;
 
-        std.BoundSheetVectorData* ptr4 = (std.BoundSheetVectorData*)__unnamed000;
+        std.BoundSheetVectorData* ptr4 = (std.BoundSheetVectorData*)_Vector;
         ptr3 = (YExcel.Workbook.BoundSheet**)ptr4;
         ptr = (YExcel.Workbook.BoundSheet**)((nint)ptr4 + 4);
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 60);
@@ -648,8 +648,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Workbook.BoundSheet*)((nint)(*ptr3) + (int)(_Newsize * 60U));
-            OrphanBoundSheetRange((std.BoundSheetVector*)__unnamed000, ptr2, *ptr);
-            DestroyBoundSheets((std.BoundSheetVector*)__unnamed000, ptr2, *ptr);
+            OrphanBoundSheetRange((std.BoundSheetVector*)_Vector, ptr2, *ptr);
+            DestroyBoundSheets((std.BoundSheetVector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -663,13 +663,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    GrowBoundSheetVectorForResize((std.BoundSheetVector*)__unnamed000, _Newsize, _Val);
+                    GrowBoundSheetVectorForResize((std.BoundSheetVector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillBoundSheetsInVector((std.BoundSheetVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    OrphanBoundSheetRange((std.BoundSheetVector*)__unnamed000, ptr2, ptr2);
+                    *ptr = UninitializedFillBoundSheetsInVector((std.BoundSheetVector*)_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanBoundSheetRange((std.BoundSheetVector*)_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -690,7 +690,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a bound sheet into its slot. The 60 bytes match the stride in MoveAssignBoundSheets and ResizeBoundSheetVector.
     /// </summary>
-    internal unsafe static void ConstructBoundSheet(std.BoundSheetAllocator* __unnamed000, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Arg)
+    internal unsafe static void ConstructBoundSheet(std.BoundSheetAllocator* _Allocator, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.BoundSheet*)PlacementNew(60U, VoidifyBoundSheet(_Ptr));
@@ -704,11 +704,11 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.BoundSheetVectorPair* InitBoundSheetVectorPair(std.BoundSheetVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.BoundSheetVectorPair* InitBoundSheetVectorPair(std.BoundSheetVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitBoundSheetAllocator((std.BoundSheetAllocator*)__unnamed000);
-        InitBoundSheetVectorData((std.BoundSheetVectorData*)__unnamed000);
-        return __unnamed000;
+        InitBoundSheetAllocator((std.BoundSheetAllocator*)_Pair);
+        InitBoundSheetVectorData((std.BoundSheetVectorData*)_Pair);
+        return _Pair;
     }
 
     internal unsafe static YExcel.Workbook.Format* MoveFormat(YExcel.Workbook.Format* _Arg)
@@ -732,7 +732,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a format into a 76-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void ConstructFormat(std.FormatAllocator* __unnamed000, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Arg)
+    internal unsafe static void ConstructFormat(std.FormatAllocator* _Allocator, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.Format*)PlacementNew(76U, VoidifyFormat(_Ptr));
@@ -746,24 +746,24 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.FormatVectorPair* InitFormatVectorPair(std.FormatVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.FormatVectorPair* InitFormatVectorPair(std.FormatVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitFormatAllocator((std.FormatAllocator*)__unnamed000);
-        InitFormatVectorData((std.FormatVectorData*)__unnamed000);
-        return __unnamed000;
+        InitFormatAllocator((std.FormatAllocator*)_Pair);
+        InitFormatVectorData((std.FormatVectorData*)_Pair);
+        return _Pair;
     }
 
     /// <summary>
     /// Resizes the style list at a 76-byte stride, following the same three paths as ResizeCellVector.
     /// </summary>
-    internal unsafe static void ResizeStyleVector(std.StyleVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeStyleVector(std.StyleVector* _Vector, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Workbook.Style** ptr = null;
         YExcel.Workbook.Style* ptr2 = null;
         uint num = 0U;
         YExcel.Workbook.Style** ptr3 = null;
 
-        std.StyleVectorData* ptr4 = (std.StyleVectorData*)__unnamed000;
+        std.StyleVectorData* ptr4 = (std.StyleVectorData*)_Vector;
         ptr3 = (YExcel.Workbook.Style**)ptr4;
         ptr = (YExcel.Workbook.Style**)((nint)ptr4 + 4);
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 76);
@@ -772,8 +772,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Workbook.Style*)((nint)(*ptr3) + (int)(_Newsize * 76U));
-            OrphanStyleRange((std.StyleVector*)__unnamed000, ptr2, *ptr);
-            DestroyStyles((std.StyleVector*)__unnamed000, ptr2, *ptr);
+            OrphanStyleRange((std.StyleVector*)_Vector, ptr2, *ptr);
+            DestroyStyles((std.StyleVector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -787,13 +787,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    GrowStyleVectorForResize((std.StyleVector*)__unnamed000, _Newsize, _Val);
+                    GrowStyleVectorForResize((std.StyleVector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillStylesInVector((std.StyleVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    OrphanStyleRange((std.StyleVector*)__unnamed000, ptr2, ptr2);
+                    *ptr = UninitializedFillStylesInVector((std.StyleVector*)_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanStyleRange((std.StyleVector*)_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -820,7 +820,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a style into its slot. The 76 bytes match the stride in ResizeStyleVector.
     /// </summary>
-    internal unsafe static void ConstructStyle(std.StyleAllocator* __unnamed000, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Arg)
+    internal unsafe static void ConstructStyle(std.StyleAllocator* _Allocator, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.Style*)PlacementNew(76U, VoidifyStyle(_Ptr));
@@ -833,17 +833,17 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.StyleVectorPair* InitStyleVectorPair(std.StyleVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.StyleVectorPair* InitStyleVectorPair(std.StyleVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitStyleAllocator((std.StyleAllocator*)__unnamed000);
-        InitStyleVectorData((std.StyleVectorData*)__unnamed000);
-        return __unnamed000;
+        InitStyleAllocator((std.StyleAllocator*)_Pair);
+        InitStyleVectorData((std.StyleVectorData*)_Pair);
+        return _Pair;
     }
 
     /// <summary>
     /// Resizes the XF list. Elements are 64 bytes, so the shift by 6 divides by 64.
     /// </summary>
-    internal unsafe static void ResizeXFVector(std.XFVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeXFVector(std.XFVector* _Vector, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Workbook.XF** ptr = null;
         YExcel.Workbook.XF* ptr2 = null;
@@ -851,7 +851,7 @@ internal partial class Module1
         YExcel.Workbook.XF** ptr3 = null;
 
 
-        std.XFVectorData* ptr4 = (std.XFVectorData*)__unnamed000;
+        std.XFVectorData* ptr4 = (std.XFVectorData*)_Vector;
         ptr3 = (YExcel.Workbook.XF**)ptr4;
         ptr = (YExcel.Workbook.XF**)((nint)ptr4 + 4);
         // Example: a byte distance of 192 shifted right by 6 gives 3 XF entries.
@@ -861,8 +861,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Workbook.XF*)((nint)(*ptr3) + (int)(_Newsize * 64U));
-            OrphanXFRange((std.XFVector*)__unnamed000, ptr2, *ptr);
-            DestroyXfs((std.XFVector*)__unnamed000, ptr2, *ptr);
+            OrphanXFRange((std.XFVector*)_Vector, ptr2, *ptr);
+            DestroyXfs((std.XFVector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -876,13 +876,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    GrowXFVectorForResize((std.XFVector*)__unnamed000, _Newsize, _Val);
+                    GrowXFVectorForResize((std.XFVector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillXFsInVector((std.XFVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    OrphanXFRange((std.XFVector*)__unnamed000, ptr2, ptr2);
+                    *ptr = UninitializedFillXFsInVector((std.XFVector*)_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanXFRange((std.XFVector*)_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -909,7 +909,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs an XF entry into its slot. The 64 bytes match the shift by 6 in ResizeXFVector.
     /// </summary>
-    internal unsafe static void ConstructXF(std.XFAllocator* __unnamed000, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Arg)
+    internal unsafe static void ConstructXF(std.XFAllocator* _Allocator, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.XF*)PlacementNew(64U, VoidifyXF(_Ptr));
@@ -923,24 +923,24 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.XFVectorPair* InitXFVectorPair(std.XFVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.XFVectorPair* InitXFVectorPair(std.XFVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitXFAllocator((std.XFAllocator*)__unnamed000);
-        InitXFVectorData((std.XFVectorData*)__unnamed000);
-        return __unnamed000;
+        InitXFAllocator((std.XFAllocator*)_Pair);
+        InitXFVectorData((std.XFVectorData*)_Pair);
+        return _Pair;
     }
 
     /// <summary>
     /// Resizes the font list at a 68-byte stride, following the same three paths as ResizeCellVector.
     /// </summary>
-    internal unsafe static void ResizeFontVector(std.FontVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeFontVector(std.FontVector* _Vector, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.Workbook.Font** ptr = null;
         YExcel.Workbook.Font* ptr2 = null;
         uint num = 0U;
         YExcel.Workbook.Font** ptr3 = null;
 
-        std.FontVectorData* ptr4 = (std.FontVectorData*)__unnamed000;
+        std.FontVectorData* ptr4 = (std.FontVectorData*)_Vector;
         ptr3 = (YExcel.Workbook.Font**)ptr4;
         ptr = (YExcel.Workbook.Font**)((nint)ptr4 + 4);
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 68);
@@ -949,8 +949,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.Workbook.Font*)((nint)(*ptr3) + (int)(_Newsize * 68U));
-            OrphanFontRange((std.FontVector*)__unnamed000, ptr2, *ptr);
-            DestroyFonts((std.FontVector*)__unnamed000, ptr2, *ptr);
+            OrphanFontRange((std.FontVector*)_Vector, ptr2, *ptr);
+            DestroyFonts((std.FontVector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -964,13 +964,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    GrowFontVectorForResize((std.FontVector*)__unnamed000, _Newsize, _Val);
+                    GrowFontVectorForResize((std.FontVector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillFontsInVector((std.FontVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    OrphanFontRange((std.FontVector*)__unnamed000, ptr2, ptr2);
+                    *ptr = UninitializedFillFontsInVector((std.FontVector*)_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanFontRange((std.FontVector*)_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -997,7 +997,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a font into its slot. The 68 bytes match the stride in ResizeFontVector.
     /// </summary>
-    internal unsafe static void ConstructFont(std.FontAllocator* __unnamed000, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Arg)
+    internal unsafe static void ConstructFont(std.FontAllocator* _Allocator, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.Font*)PlacementNew(68U, VoidifyFont(_Ptr));
@@ -1010,24 +1010,24 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.FontVectorPair* InitFontVectorPair(std.FontVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.FontVectorPair* InitFontVectorPair(std.FontVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitFontAllocator((std.FontAllocator*)__unnamed000);
-        InitFontVectorData((std.FontVectorData*)__unnamed000);
-        return __unnamed000;
+        InitFontAllocator((std.FontAllocator*)_Pair);
+        InitFontVectorData((std.FontVectorData*)_Pair);
+        return _Pair;
     }
 
     /// <summary>
     /// Resizes a list of 16-bit values. The shift by 1 turns a byte distance into an element count.
     /// </summary>
-    internal unsafe static void ResizeUInt16Vector(std.UInt16Vector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeUInt16Vector(std.UInt16Vector* _Vector, uint _Newsize, std._Value_init_tag* _Val)
     {
         ushort** ptr = null;
         ushort* ptr2 = null;
         uint num = 0U;
         ushort** ptr3 = null;
 
-        std.UInt16VectorData* ptr4 = (std.UInt16VectorData*)__unnamed000;
+        std.UInt16VectorData* ptr4 = (std.UInt16VectorData*)_Vector;
         ptr3 = (ushort**)ptr4;
         ptr = (ushort**)((nint)ptr4 + 4);
         // Example: a byte distance of 10 gives 5 values.
@@ -1037,8 +1037,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (ushort*)((nint)(*ptr3) + (int)(_Newsize * 2U));
-            OrphanUInt16Range((std.UInt16Vector*)__unnamed000, ptr2, *ptr);
-            DestroyUInt16s((std.UInt16Vector*)__unnamed000, ptr2, *ptr);
+            OrphanUInt16Range((std.UInt16Vector*)_Vector, ptr2, *ptr);
+            DestroyUInt16s((std.UInt16Vector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1052,13 +1052,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    GrowUInt16VectorForResize((std.UInt16Vector*)__unnamed000, _Newsize, _Val);
+                    GrowUInt16VectorForResize((std.UInt16Vector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillUInt16sInVector((std.UInt16Vector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    OrphanUInt16Range((std.UInt16Vector*)__unnamed000, ptr2, ptr2);
+                    *ptr = UninitializedFillUInt16sInVector((std.UInt16Vector*)_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanUInt16Range((std.UInt16Vector*)_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -1086,7 +1086,7 @@ internal partial class Module1
     /// A 16-bit value is copied by plain assignment into the 2-byte slot at _Ptr. There is no copy
     /// routine as there is for the struct element types.
     /// </summary>
-    internal unsafe static void ConstructUInt16Copy(std.UInt16Allocator* __unnamed000, ushort* _Ptr, ushort* _Arg)
+    internal unsafe static void ConstructUInt16Copy(std.UInt16Allocator* _Allocator, ushort* _Ptr, ushort* _Arg)
     {
         
         // The size requested matches the 2-byte stride that ResizeUInt16Vector uses.
@@ -1105,34 +1105,34 @@ internal partial class Module1
     /// Like InitUInt16VectorPair, except that the first step takes the supplied _Val1 instead of running on the
     /// object itself.
     /// </summary>
-    internal unsafe static std.UInt16VectorPair* InitUInt16VectorPairWithAllocator(std.UInt16VectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.UInt16Allocator* _Val1)
+    internal unsafe static std.UInt16VectorPair* InitUInt16VectorPairWithAllocator(std.UInt16VectorPair* _Pair, std._One_then_variadic_args_t _Tag, std.UInt16Allocator* _Val1)
     {
         ForwardUInt16Allocator(_Val1);
-        InitUInt16VectorData((std.UInt16VectorData*)__unnamed000);
-        return __unnamed000;
+        InitUInt16VectorData((std.UInt16VectorData*)_Pair);
+        return _Pair;
     }
 
     /// <summary>
     /// Initializes through InitUInt16Allocator, then InitUInt16VectorData, and returns the same object.
     /// </summary>
-    internal unsafe static std.UInt16VectorPair* InitUInt16VectorPair(std.UInt16VectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.UInt16VectorPair* InitUInt16VectorPair(std.UInt16VectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitUInt16Allocator((std.UInt16Allocator*)__unnamed000);
-        InitUInt16VectorData((std.UInt16VectorData*)__unnamed000);
-        return __unnamed000;
+        InitUInt16Allocator((std.UInt16Allocator*)_Pair);
+        InitUInt16VectorData((std.UInt16VectorData*)_Pair);
+        return _Pair;
     }
 
     /// <summary>
     /// Resizes the large-string list. Elements are 32 bytes, so the shift by 5 divides by 32.
     /// </summary>
-    internal unsafe static void ResizeLargeStringVector(std.LargeStringVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeLargeStringVector(std.LargeStringVector* _Vector, uint _Newsize, std._Value_init_tag* _Val)
     {
         YExcel.LargeString** ptr = null;
         YExcel.LargeString* ptr2 = null;
         uint num = 0U;
         YExcel.LargeString** ptr3 = null;
 
-        std.LargeStringVectorData* ptr4 = (std.LargeStringVectorData*)__unnamed000;
+        std.LargeStringVectorData* ptr4 = (std.LargeStringVectorData*)_Vector;
         ptr3 = (YExcel.LargeString**)ptr4;
         ptr = (YExcel.LargeString**)((nint)ptr4 + 4);
         // Example: a byte distance of 96 shifted right by 5 gives 3 strings.
@@ -1142,8 +1142,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (YExcel.LargeString*)((nint)(*ptr3) + (int)(_Newsize * 32U));
-            OrphanLargeStringRange((std.LargeStringVector*)__unnamed000, ptr2, *ptr);
-            DestroyLargeStrings((std.LargeStringVector*)__unnamed000, ptr2, *ptr);
+            OrphanLargeStringRange((std.LargeStringVector*)_Vector, ptr2, *ptr);
+            DestroyLargeStrings((std.LargeStringVector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1157,13 +1157,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    GrowLargeStringVectorForResize((std.LargeStringVector*)__unnamed000, _Newsize, _Val);
+                    GrowLargeStringVectorForResize((std.LargeStringVector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillLargeStringsInVector((std.LargeStringVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    OrphanLargeStringRange((std.LargeStringVector*)__unnamed000, ptr2, ptr2);
+                    *ptr = UninitializedFillLargeStringsInVector((std.LargeStringVector*)_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanLargeStringRange((std.LargeStringVector*)_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -1184,7 +1184,7 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a large string into its slot. The 32 bytes match the shift by 5 in ResizeLargeStringVector.
     /// </summary>
-    internal unsafe static void ConstructLargeString(std.LargeStringAllocator* __unnamed000, YExcel.LargeString* _Ptr, YExcel.LargeString* _Arg)
+    internal unsafe static void ConstructLargeString(std.LargeStringAllocator* _Allocator, YExcel.LargeString* _Ptr, YExcel.LargeString* _Arg)
     {
         
         var _NewPtr = (YExcel.LargeString*)PlacementNew(32U, VoidifyLargeString(_Ptr));
@@ -1198,11 +1198,11 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.LargeStringVectorPair* InitLargeStringVectorPair(std.LargeStringVectorPair* __unnamed000, std._Zero_then_variadic_args_t __unnamed001)
+    internal unsafe static std.LargeStringVectorPair* InitLargeStringVectorPair(std.LargeStringVectorPair* _Pair, std._Zero_then_variadic_args_t _Tag)
     {
-        InitLargeStringAllocator((std.LargeStringAllocator*)__unnamed000);
-        InitLargeStringVectorData((std.LargeStringVectorData*)__unnamed000);
-        return __unnamed000;
+        InitLargeStringAllocator((std.LargeStringAllocator*)_Pair);
+        InitLargeStringVectorData((std.LargeStringVectorData*)_Pair);
+        return _Pair;
     }
 
     internal unsafe static std.WideCharVectorData* AddressOfWideCharVectorData(std.WideCharVectorData* _Val)
@@ -1226,7 +1226,7 @@ internal partial class Module1
     /// <summary>
     /// A char needs no destruction, so releasing one slot does nothing.
     /// </summary>
-    internal unsafe static void DestroyWideChar(std.WideCharAllocator* __unnamed000, char* _Ptr)
+    internal unsafe static void DestroyWideChar(std.WideCharAllocator* _Allocator, char* _Ptr)
     {
     }
 
@@ -1234,7 +1234,7 @@ internal partial class Module1
     /// Resizes a char list. New slots are filled with the char at _Val, which is passed on as a
     /// pointer.
     /// </summary>
-    internal unsafe static void ResizeWideCharVectorWithValue(std.WideCharVector* __unnamed000, uint _Newsize, char* _Val)
+    internal unsafe static void ResizeWideCharVectorWithValue(std.WideCharVector* _Vector, uint _Newsize, char* _Val)
     {
         char** ptr = null;
         char* ptr2 = null;
@@ -1243,7 +1243,7 @@ internal partial class Module1
 
 
 
-        var ptr4 = (std.WideCharVectorData*)__unnamed000;
+        var ptr4 = (std.WideCharVectorData*)_Vector;
         ptr3 = (char**)ptr4;
         ptr = (char**)((nint)ptr4 + 4);
         // Chars here are 2 bytes, so the shift by 1 gives the count. Example: a byte distance of 8
@@ -1254,8 +1254,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (char*)((nint)(*ptr3) + (int)(_Newsize * 2U));
-            OrphanWideCharRange((std.WideCharVector*)__unnamed000, ptr2, *ptr);
-            DestroyWideChars((std.WideCharVector*)__unnamed000, ptr2, *ptr);
+            OrphanWideCharRange((std.WideCharVector*)_Vector, ptr2, *ptr);
+            DestroyWideChars((std.WideCharVector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1269,13 +1269,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    GrowWideCharVectorForResize((std.WideCharVector*)__unnamed000, _Newsize, _Val);
+                    GrowWideCharVectorForResize((std.WideCharVector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillWideCharsInVector((std.WideCharVector*)__unnamed000, ptr2, _Newsize - num, _Val);
-                    OrphanWideCharRange((std.WideCharVector*)__unnamed000, ptr2, ptr2);
+                    *ptr = UninitializedFillWideCharsInVector((std.WideCharVector*)_Vector, ptr2, _Newsize - num, _Val);
+                    OrphanWideCharRange((std.WideCharVector*)_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -1285,7 +1285,7 @@ internal partial class Module1
     /// Matches ResizeWideCharVectorWithValue, except that new chars are value-initialized through the tag instead of copied
     /// from a given char.
     /// </summary>
-    internal unsafe static void ResizeWideCharVector(std.WideCharVector* __unnamed000, uint _Newsize, std._Value_init_tag* _Val)
+    internal unsafe static void ResizeWideCharVector(std.WideCharVector* _Vector, uint _Newsize, std._Value_init_tag* _Val)
     {
         char** ptr = null;
         char* ptr2 = null;
@@ -1294,7 +1294,7 @@ internal partial class Module1
 
 
 
-        var ptr4 = (std.WideCharVectorData*)__unnamed000;
+        var ptr4 = (std.WideCharVectorData*)_Vector;
         ptr3 = (char**)ptr4;
         ptr = (char**)((nint)ptr4 + 4);
         num = (uint)(*(int*)ptr - *(int*)ptr3 >> 1);
@@ -1303,8 +1303,8 @@ internal partial class Module1
         if (flag2)
         {
             ptr2 = (char*)((nint)(*ptr3) + (int)(_Newsize * 2U));
-            OrphanWideCharRange((std.WideCharVector*)__unnamed000, ptr2, *ptr);
-            DestroyWideChars((std.WideCharVector*)__unnamed000, ptr2, *ptr);
+            OrphanWideCharRange((std.WideCharVector*)_Vector, ptr2, *ptr);
+            DestroyWideChars((std.WideCharVector*)_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1318,13 +1318,13 @@ internal partial class Module1
                 bool flag6 = flag5;
                 if (flag6)
                 {
-                    GrowWideCharVectorForResize((std.WideCharVector*)__unnamed000, _Newsize, _Val);
+                    GrowWideCharVectorForResize((std.WideCharVector*)_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillWideCharsInVector((std.WideCharVector*)__unnamed000, ptr2, _Newsize - num, *_Val);
-                    OrphanWideCharRange((std.WideCharVector*)__unnamed000, ptr2, ptr2);
+                    *ptr = UninitializedFillWideCharsInVector((std.WideCharVector*)_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanWideCharRange((std.WideCharVector*)_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -1345,10 +1345,10 @@ internal partial class Module1
     /// <summary>
     /// Hands _Val1 to MoveWideCharAllocator, then sets up the char list pointers through InitWideCharVectorData.
     /// </summary>
-    internal unsafe static std.WideCharVectorPair* InitWideCharVectorPairWithAllocator(std.WideCharVectorPair* __unnamed000, std._One_then_variadic_args_t __unnamed001, std.WideCharAllocator* _Val1)
+    internal unsafe static std.WideCharVectorPair* InitWideCharVectorPairWithAllocator(std.WideCharVectorPair* _Pair, std._One_then_variadic_args_t _Tag, std.WideCharAllocator* _Val1)
     {
         MoveWideCharAllocator(_Val1);
-        InitWideCharVectorData((std.WideCharVectorData*)__unnamed000);
-        return __unnamed000;
+        InitWideCharVectorData((std.WideCharVectorData*)_Pair);
+        return _Pair;
     }
 }

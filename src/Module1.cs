@@ -452,7 +452,7 @@ partial class Module1
 		return result;
 	}
 
-	internal static unsafe void UninitializedMoveRefCountEntries(std.RefCountEntryVector* self, RefCount.Entry* _First, RefCount.Entry* _Last, RefCount.Entry* _Dest, std.cb __unnamed003) {
+	internal static unsafe void UninitializedMoveRefCountEntries(std.RefCountEntryVector* self, RefCount.Entry* _First, RefCount.Entry* _Last, RefCount.Entry* _Dest, std.cb _Tag) {
 		// The trailing tag argument is not read; only the range, the destination and the allocator
 		// from RefCountEntryAllocatorFromVector reach UninitializedCopyRefCountEntriesWithAllocator.
 		UninitializedCopyRefCountEntriesWithAllocator(_First, _Last, _Dest, RefCountEntryAllocatorFromVector(self));
@@ -463,7 +463,7 @@ partial class Module1
 		return result;
 	}
 
-	internal static unsafe void UninitializedMoveMergedCells(std.MergedCellVector* self, YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest, std.cu __unnamed003) {
+	internal static unsafe void UninitializedMoveMergedCells(std.MergedCellVector* self, YExcel.Worksheet.MergedCells.MergedCell* _First, YExcel.Worksheet.MergedCells.MergedCell* _Last, YExcel.Worksheet.MergedCells.MergedCell* _Dest, std.cu _Tag) {
 		UninitializedCopyMergedCellsWithAllocator(_First, _Last, _Dest, MergedCellAllocatorFromVector(self));
 	}
 
@@ -472,7 +472,7 @@ partial class Module1
 		return result;
 	}
 
-	internal static unsafe void UninitializedMoveRowBlocks(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest, std.cb __unnamed003) {
+	internal static unsafe void UninitializedMoveRowBlocks(std.RowBlockVector* self, YExcel.Worksheet.CellTable.RowBlock* _First, YExcel.Worksheet.CellTable.RowBlock* _Last, YExcel.Worksheet.CellTable.RowBlock* _Dest, std.cb _Tag) {
 		UninitializedCopyRowBlocksWithAllocator(_First, _Last, _Dest, RowBlockAllocatorFromVector(self));
 	}
 
@@ -481,7 +481,7 @@ partial class Module1
 		return result;
 	}
 
-	internal static unsafe void UninitializedMoveRefCountItems(std.RefCountItemVector* self, RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _Dest, std.cb __unnamed003) {
+	internal static unsafe void UninitializedMoveRefCountItems(std.RefCountItemVector* self, RefCount.Item* _First, RefCount.Item* _Last, RefCount.Item* _Dest, std.cb _Tag) {
 		UninitializedCopyRefCountItemsWithAllocator(_First, _Last, _Dest, RefCountItemAllocatorFromVector(self));
 	}
 
