@@ -3,7 +3,7 @@ using System;
 internal partial class Module1
 {
     /// <summary>
-    /// Grows a vector of 56-byte cells past its capacity (recipe R, shared by GrowCellVectorVectorForResize … GrowCharVectorForResize): the new
+    /// Grows a vector of 56-byte cells past its capacity (the other Grow...VectorForResize functions work the same way): the new
     /// slots are filled in the new block first, then the old elements are copied over and the old
     /// block is destroyed and freed.
     /// </summary>
@@ -425,7 +425,7 @@ internal partial class Module1
 
     /// <summary>
     /// Releases the elements and storage, then allocates room for at least _Count ColInfos and
-    /// leaves the vector empty on it (recipe C, shared by ClearAndReserveWideCharVector, ClearAndReserveUInt32Vector and ClearAndReserveCharVector).
+    /// leaves the vector empty on it (the other ClearAndReserve functions work the same way).
     /// </summary>
     internal static unsafe void ClearAndReserveColInfoVector(std.ColInfoVector* self, uint _Count)
     {

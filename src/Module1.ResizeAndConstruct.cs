@@ -11,9 +11,7 @@ internal partial class Module1
     {
         *(int*)retVal = 0;
         // A byte count of zero means a full 4-byte read, so callers can pass 0 for a 32-bit field.
-        bool flag = bytes == 0;
-        bool flag2 = flag;
-        if (flag2)
+        if (bytes == 0)
         {
             bytes = 4;
         }
@@ -21,12 +19,10 @@ internal partial class Module1
         // are cast to byte before shifting so that values of 0x80 and above are not sign-extended
         // into the upper bits.
         int e = 0;
-        bool flag3 = e < bytes;
-        while (flag3)
+        while (e < bytes)
         {
             *(int*)retVal |= (int)((byte)buffer[(int)pos + e]) << e * 8;
             e++;
-            flag3 = e < bytes;
         }
     }
 
@@ -57,9 +53,7 @@ internal partial class Module1
         // The count is the byte distance divided by the element size. It relies on last never
         // being below first. Example: first 0x1000 and last 0x10A8 give 168 / 56 = 3 cells.
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 56);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             // New end of the kept range. Example: first 0x1000 and _Newsize 1 give 0x1038.
             ptr2 = (YExcel.BasicExcelCell*)((nint)(*ptr3) + (int)(_Newsize * 56U));
@@ -71,16 +65,12 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 // Capacity comes from the storage end at offset 8, using the same division as the
                 // count.
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 56);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     // Past capacity the whole resize is handed over, with the target size rather
                     // than the number of elements to add.
@@ -127,9 +117,7 @@ internal partial class Module1
         ptr = (std.CellVector**)((nint)ptr4 + 4);
         // Example: a byte distance of 36 means three inner lists.
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 12);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             ptr2 = (std.CellVector*)((nint)(*ptr3) + (int)(_Newsize * 12U));
             OrphanCellVectorRange((std.CellVectorVector*)_Vector, ptr2, *ptr);
@@ -138,14 +126,10 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 12);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     GrowCellVectorVectorForResize((std.CellVectorVector*)_Vector, _Newsize, _Val);
                 }
@@ -227,15 +211,13 @@ internal partial class Module1
     /// </summary>
     internal unsafe static YExcel.Worksheet* MoveAssignWorksheets(YExcel.Worksheet* _First, YExcel.Worksheet* _Last, YExcel.Worksheet* _Dest)
     {
-        bool flag = _First != _Last;
-        while (flag)
+        while (_First != _Last)
         {
             CopyWorksheet(_Dest, MoveWorksheet(_First));
             // Both cursors step by the worksheet size of 356 bytes. This stride must match the one
             // used by ResizeWorksheetVector and ConstructWorksheet.
             _Dest = (YExcel.Worksheet*)((nint)_Dest + 356);
             _First = (YExcel.Worksheet*)((nint)_First + 356);
-            flag = _First != _Last;
         }
         YExcel.Worksheet* result = _Dest;
         return result;
@@ -271,9 +253,7 @@ internal partial class Module1
         ptr = (YExcel.Worksheet**)((nint)ptr4 + 4);
         // Example: a byte distance of 712 means two worksheets.
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 356);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             ptr2 = (YExcel.Worksheet*)((nint)(*ptr3) + (int)(_Newsize * 356U));
             OrphanWorksheetRange((std.WorksheetVector*)_Vector, ptr2, *ptr);
@@ -282,14 +262,10 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 356);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     GrowWorksheetVectorForResize((std.WorksheetVector*)_Vector, _Newsize, _Val);
                 }
@@ -380,9 +356,7 @@ internal partial class Module1
         ptr = (YExcel.Worksheet.CellTable.RowBlock**)((nint)ptr4 + 4);
         // Example: a byte distance of 240 means three row blocks.
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 80);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             ptr2 = (YExcel.Worksheet.CellTable.RowBlock*)((nint)(*ptr3) + (int)(_Newsize * 80U));
             OrphanRowBlockRange((std.RowBlockVector*)_Vector, ptr2, *ptr);
@@ -391,14 +365,10 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 80);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     GrowRowBlockVectorForResize((std.RowBlockVector*)_Vector, _Newsize, _Val);
                 }
@@ -524,9 +494,7 @@ internal partial class Module1
         ptr = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK**)((nint)ptr4 + 4);
         // Example: a byte distance of 40 shifted right by 3 gives 5 entries.
         num = (uint)(*(int*)ptr - *(int*)ptr3 >> 3);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             ptr2 = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)((nint)(*ptr3) + (int)(_Newsize * 8U));
             OrphanXfrkRange((std.XfrkVector*)_Vector, ptr2, *ptr);
@@ -535,14 +503,10 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 uint num2 = (uint)(*(int*)((nint)ptr4 + 8) - *(int*)ptr3 >> 3);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     GrowXfrkVectorForResize((std.XfrkVector*)_Vector, _Newsize, _Val);
                 }
@@ -611,13 +575,11 @@ internal partial class Module1
     /// </summary>
     internal unsafe static YExcel.Workbook.BoundSheet* MoveAssignBoundSheets(YExcel.Workbook.BoundSheet* _First, YExcel.Workbook.BoundSheet* _Last, YExcel.Workbook.BoundSheet* _Dest)
     {
-        bool flag = _First != _Last;
-        while (flag)
+        while (_First != _Last)
         {
             CopyBoundSheet(_Dest, MoveBoundSheet(_First));
             _Dest = (YExcel.Workbook.BoundSheet*)((nint)_Dest + 60);
             _First = (YExcel.Workbook.BoundSheet*)((nint)_First + 60);
-            flag = _First != _Last;
         }
         YExcel.Workbook.BoundSheet* result = _Dest;
         return result;
@@ -643,9 +605,7 @@ internal partial class Module1
         ptr3 = (YExcel.Workbook.BoundSheet**)ptr4;
         ptr = (YExcel.Workbook.BoundSheet**)((nint)ptr4 + 4);
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 60);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             ptr2 = (YExcel.Workbook.BoundSheet*)((nint)(*ptr3) + (int)(_Newsize * 60U));
             OrphanBoundSheetRange((std.BoundSheetVector*)_Vector, ptr2, *ptr);
@@ -654,14 +614,10 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 60);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     GrowBoundSheetVectorForResize((std.BoundSheetVector*)_Vector, _Newsize, _Val);
                 }
@@ -767,9 +723,7 @@ internal partial class Module1
         ptr3 = (YExcel.Workbook.Style**)ptr4;
         ptr = (YExcel.Workbook.Style**)((nint)ptr4 + 4);
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 76);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             ptr2 = (YExcel.Workbook.Style*)((nint)(*ptr3) + (int)(_Newsize * 76U));
             OrphanStyleRange((std.StyleVector*)_Vector, ptr2, *ptr);
@@ -778,14 +732,10 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 76);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     GrowStyleVectorForResize((std.StyleVector*)_Vector, _Newsize, _Val);
                 }
@@ -856,9 +806,7 @@ internal partial class Module1
         ptr = (YExcel.Workbook.XF**)((nint)ptr4 + 4);
         // Example: a byte distance of 192 shifted right by 6 gives 3 XF entries.
         num = (uint)(*(int*)ptr - *(int*)ptr3 >> 6);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             ptr2 = (YExcel.Workbook.XF*)((nint)(*ptr3) + (int)(_Newsize * 64U));
             OrphanXFRange((std.XFVector*)_Vector, ptr2, *ptr);
@@ -867,14 +815,10 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 uint num2 = (uint)(*(int*)((nint)ptr4 + 8) - *(int*)ptr3 >> 6);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     GrowXFVectorForResize((std.XFVector*)_Vector, _Newsize, _Val);
                 }
@@ -944,9 +888,7 @@ internal partial class Module1
         ptr3 = (YExcel.Workbook.Font**)ptr4;
         ptr = (YExcel.Workbook.Font**)((nint)ptr4 + 4);
         num = (uint)((*(int*)ptr - *(int*)ptr3) / 68);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             ptr2 = (YExcel.Workbook.Font*)((nint)(*ptr3) + (int)(_Newsize * 68U));
             OrphanFontRange((std.FontVector*)_Vector, ptr2, *ptr);
@@ -955,14 +897,10 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 68);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     GrowFontVectorForResize((std.FontVector*)_Vector, _Newsize, _Val);
                 }
@@ -1032,9 +970,7 @@ internal partial class Module1
         ptr = (ushort**)((nint)ptr4 + 4);
         // Example: a byte distance of 10 gives 5 values.
         num = (uint)(*(int*)ptr - *(int*)ptr3 >> 1);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             ptr2 = (ushort*)((nint)(*ptr3) + (int)(_Newsize * 2U));
             OrphanUInt16Range((std.UInt16Vector*)_Vector, ptr2, *ptr);
@@ -1043,14 +979,10 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 uint num2 = (uint)(*(int*)((nint)ptr4 + 8) - *(int*)ptr3 >> 1);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     GrowUInt16VectorForResize((std.UInt16Vector*)_Vector, _Newsize, _Val);
                 }
@@ -1137,9 +1069,7 @@ internal partial class Module1
         ptr = (YExcel.LargeString**)((nint)ptr4 + 4);
         // Example: a byte distance of 96 shifted right by 5 gives 3 strings.
         num = (uint)(*(int*)ptr - *(int*)ptr3 >> 5);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             ptr2 = (YExcel.LargeString*)((nint)(*ptr3) + (int)(_Newsize * 32U));
             OrphanLargeStringRange((std.LargeStringVector*)_Vector, ptr2, *ptr);
@@ -1148,14 +1078,10 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 uint num2 = (uint)(*(int*)((nint)ptr4 + 8) - *(int*)ptr3 >> 5);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     GrowLargeStringVectorForResize((std.LargeStringVector*)_Vector, _Newsize, _Val);
                 }
@@ -1249,9 +1175,7 @@ internal partial class Module1
         // Chars here are 2 bytes, so the shift by 1 gives the count. Example: a byte distance of 8
         // means 4 chars.
         num = (uint)(*(int*)ptr - *(int*)ptr3 >> 1);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             ptr2 = (char*)((nint)(*ptr3) + (int)(_Newsize * 2U));
             OrphanWideCharRange((std.WideCharVector*)_Vector, ptr2, *ptr);
@@ -1260,14 +1184,10 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 uint num2 = (uint)(*(int*)((nint)ptr4 + 8) - *(int*)ptr3 >> 1);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     GrowWideCharVectorForResize((std.WideCharVector*)_Vector, _Newsize, _Val);
                 }
@@ -1298,9 +1218,7 @@ internal partial class Module1
         ptr3 = (char**)ptr4;
         ptr = (char**)((nint)ptr4 + 4);
         num = (uint)(*(int*)ptr - *(int*)ptr3 >> 1);
-        bool flag = _Newsize < num;
-        bool flag2 = flag;
-        if (flag2)
+        if (_Newsize < num)
         {
             ptr2 = (char*)((nint)(*ptr3) + (int)(_Newsize * 2U));
             OrphanWideCharRange((std.WideCharVector*)_Vector, ptr2, *ptr);
@@ -1309,14 +1227,10 @@ internal partial class Module1
         }
         else
         {
-            bool flag3 = _Newsize > num;
-            bool flag4 = flag3;
-            if (flag4)
+            if (_Newsize > num)
             {
                 uint num2 = (uint)(*(int*)((nint)ptr4 + 8) - *(int*)ptr3 >> 1);
-                bool flag5 = _Newsize > num2;
-                bool flag6 = flag5;
-                if (flag6)
+                if (_Newsize > num2)
                 {
                     GrowWideCharVectorForResize((std.WideCharVector*)_Vector, _Newsize, _Val);
                 }
