@@ -18,15 +18,11 @@ internal partial class Module1 {
   }
 
   internal static unsafe sbyte* AddressOfCharTemporaryValue(sbyte* _Val) {
-   sbyte* _Uarg;
-   _Uarg = _Val;
-   return (_Uarg);
+   return _Val;
   }
 
   internal static unsafe sbyte* ForwardCharArgument(sbyte* _Arg) {
-   sbyte* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe void ConstructCharForBackout(std.CharAllocator* _0, sbyte* _Ptr, sbyte* _P0) {
@@ -40,9 +36,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.CharAllocator* ForwardCharAllocator(std.CharAllocator* _Arg) {
-   std.CharAllocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe sbyte* UnwrapCharPointer(sbyte** _It) {
@@ -52,27 +46,19 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.CharAllocator* PassCharAllocator(std.CharAllocator* _Arg) {
-   std.CharAllocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe std.ip* ForwardTreeComparator(std.ip* _Arg) {
-   std.ip* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe std._Zero_then_variadic_args_t* ForwardZeroThenVariadicArgs(std._Zero_then_variadic_args_t* _Arg) {
-   std._Zero_then_variadic_args_t* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe std.ir* ForwardTreeComparator(std.ir* _Arg) {
-   std.ir* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe void CheckColInfoRange(YExcel.Worksheet.ColInfo** _First, YExcel.Worksheet.ColInfo** _Last) {
@@ -133,39 +119,27 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.BoundSheetAllocator* MoveBoundSheetAllocator(std.BoundSheetAllocator* _Arg) {
-   std.BoundSheetAllocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe std.FormatAllocator* MoveFormatAllocator(std.FormatAllocator* _Arg) {
-   std.FormatAllocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe std.StyleAllocator* MoveStyleAllocator(std.StyleAllocator* _Arg) {
-   std.StyleAllocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe std.XFAllocator* MoveXFAllocator(std.XFAllocator* _Arg) {
-   std.XFAllocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe std.FontAllocator* MoveFontAllocator(std.FontAllocator* _Arg) {
-   std.FontAllocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe std.UInt16Allocator* MoveUInt16Allocator(std.UInt16Allocator* _Arg) {
-   std.UInt16Allocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   /// <summary>
@@ -176,9 +150,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.LargeStringAllocator* MoveLargeStringAllocator(std.LargeStringAllocator* _Arg) {
-   std.LargeStringAllocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe void AssignWideCharRange(std.WideCharVector* _This, char* _First, char* _Last, std.forward_iterator_tag _0) {
@@ -235,9 +207,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.UInt32Allocator* MoveUInt32Allocator(std.UInt32Allocator* _Arg) {
-   std.UInt32Allocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe void AssignCharRange(std.CharVector* _This, sbyte* _First, sbyte* _Last, std.forward_iterator_tag _0) {
@@ -264,9 +234,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe char** AddressOfWideCharPointer(char** _Val) {
-   char** _Uarg;
-   _Uarg = _Val;
-   return (_Uarg);
+   return _Val;
   }
 
   internal static unsafe void* VoidifyWideCharPointer(char** _It) {
@@ -276,15 +244,11 @@ internal partial class Module1 {
   }
 
   internal static unsafe char** ForwardWideCharPointer(char** _Arg) {
-   char** _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe sbyte** AddressOfCharPointer(sbyte** _Val) {
-   sbyte** _Uarg;
-   _Uarg = _Val;
-   return (_Uarg);
+   return _Val;
   }
 
   internal static unsafe void* VoidifyCharPointer(sbyte** _It) {
@@ -294,21 +258,15 @@ internal partial class Module1 {
   }
 
   internal static unsafe sbyte** ForwardCharPointer(sbyte** _Arg) {
-   sbyte** _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe sbyte** ForwardCharPointerFromConst(sbyte** _Arg) {
-   sbyte** _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe YExcel.BasicExcelCell* UnfancyCell(YExcel.BasicExcelCell* _Ptr) {
-   YExcel.BasicExcelCell* _Uarg;
-   _Uarg = _Ptr;
-   return (_Uarg);
+   return _Ptr;
   }
 
   internal static unsafe void DestroyCell(std.CellAllocator* _0, YExcel.BasicExcelCell* _Ptr) {
@@ -327,9 +285,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.CellVector* UnfancyCellVector(std.CellVector* _Ptr) {
-   std.CellVector* _Uarg;
-   _Uarg = _Ptr;
-   return (_Uarg);
+   return _Ptr;
   }
 
   internal static unsafe void DestroyCellVector(std.CellVectorAllocator* _0, std.CellVector* _Ptr) {
@@ -379,9 +335,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe char** ForwardWideCharPointerFromConst(char** _Arg) {
-   char** _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   /// <summary>
@@ -395,9 +349,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* ForwardMergedCellArgument(YExcel.Worksheet.MergedCells.MergedCell* _Arg) {
-   YExcel.Worksheet.MergedCells.MergedCell* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   /// <summary>
@@ -440,8 +392,7 @@ internal partial class Module1 {
   internal static unsafe std.hw* ExchangeOpaquePointer(std.hw** _Val, void** _New_val) {
    std.hw* _Ptr = *_Val;
    *(int*)_Val = *(int*)_New_val;
-   std.hw* _Result = _Ptr;
-   return (_Result);
+   return _Ptr;
   }
 
   internal static unsafe void DestroyOpaquePointer(std.hu** _Obj) {
@@ -455,21 +406,17 @@ internal partial class Module1 {
   internal static unsafe std.hu* ExchangeOpaquePointer(std.hu** _Val, void** _New_val) {
    std.hu* _Ptr = *_Val;
    *(int*)_Val = *(int*)_New_val;
-   std.hu* _Result = _Ptr;
-   return (_Result);
+   return _Ptr;
   }
 
   internal static unsafe std._Facet_base* ExchangeFacetPointer(std._Facet_base** _Val, void** _New_val) {
    std._Facet_base* _Ptr = *_Val;
    *(int*)_Val = *(int*)_New_val;
-   std._Facet_base* _Result = _Ptr;
-   return (_Result);
+   return _Ptr;
   }
 
   internal static unsafe std.hv* AddressOfOpaqueValue(std.hv* _Val) {
-   std.hv* _Uarg;
-   _Uarg = _Val;
-   return (_Uarg);
+   return _Val;
   }
 
   /// <summary>
@@ -489,9 +436,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.hx* AddressOfOpaqueValue(std.hx* _Val) {
-   std.hx* _Uarg;
-   _Uarg = _Val;
-   return (_Uarg);
+   return _Val;
   }
 
   internal static unsafe YExcel.Worksheet* UnwrapWorksheetIterator(YExcel.Worksheet** _It) {
@@ -517,22 +462,17 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.MergedCellVector* AddressOfMovedMergedCellVector(std.MergedCellVector* _Val) {
-   std.MergedCellVector* _Uarg;
-   _Uarg = _Val;
-   return (_Uarg);
+   return _Val;
   }
 
   internal static unsafe std.MergedCellAllocator* MoveMergedCellAllocator(std.MergedCellAllocator* _Arg) {
-   std.MergedCellAllocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe YExcel.Worksheet.MergedCells.MergedCell* ExchangeMergedCellPointer(YExcel.Worksheet.MergedCells.MergedCell** _Val, void** _New_val) {
    YExcel.Worksheet.MergedCells.MergedCell* _Ptr = *_Val;
    *(int*)_Val = *(int*)_New_val;
-   YExcel.Worksheet.MergedCells.MergedCell* _Result = _Ptr;
-   return (_Result);
+   return _Ptr;
   }
 
   /// <summary>
@@ -546,22 +486,17 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.RowBlockVector* AddressOfMovedRowBlockVector(std.RowBlockVector* _Val) {
-   std.RowBlockVector* _Uarg;
-   _Uarg = _Val;
-   return (_Uarg);
+   return _Val;
   }
 
   internal static unsafe std.RowBlockAllocator* MoveRowBlockAllocator(std.RowBlockAllocator* _Arg) {
-   std.RowBlockAllocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe YExcel.Worksheet.CellTable.RowBlock* ExchangeRowBlockPointer(YExcel.Worksheet.CellTable.RowBlock** _Val, void** _New_val) {
    YExcel.Worksheet.CellTable.RowBlock* _Ptr = *_Val;
    *(int*)_Val = *(int*)_New_val;
-   YExcel.Worksheet.CellTable.RowBlock* _Result = _Ptr;
-   return (_Result);
+   return _Ptr;
   }
 
   internal static unsafe std.RowBlockVectorPair* InitRowBlockVectorPairFromPointers(std.RowBlockVectorPair* _This, std._One_then_variadic_args_t _0, std.RowBlockAllocator* __first_val1, YExcel.Worksheet.CellTable.RowBlock** __first_val, YExcel.Worksheet.CellTable.RowBlock** _0_0_, YExcel.Worksheet.CellTable.RowBlock** _P0) {
@@ -622,22 +557,17 @@ internal partial class Module1 {
   }
 
   internal static unsafe std.ColInfoVector* AddressOfMovedColInfoVector(std.ColInfoVector* _Val) {
-   std.ColInfoVector* _Uarg;
-   _Uarg = _Val;
-   return (_Uarg);
+   return _Val;
   }
 
   internal static unsafe std.ColInfoAllocator* MoveColInfoAllocator(std.ColInfoAllocator* _Arg) {
-   std.ColInfoAllocator* _Uarg;
-   _Uarg = _Arg;
-   return (_Uarg);
+   return _Arg;
   }
 
   internal static unsafe YExcel.Worksheet.ColInfo* ExchangeColInfoPointer(YExcel.Worksheet.ColInfo** _Val, void** _New_val) {
    YExcel.Worksheet.ColInfo* _Ptr = *_Val;
    *(int*)_Val = *(int*)_New_val;
-   YExcel.Worksheet.ColInfo* _Result = _Ptr;
-   return (_Result);
+   return _Ptr;
   }
 
   internal static unsafe std.ColInfoVectorPair* InitColInfoVectorPairFromPointers(std.ColInfoVectorPair* _This, std._One_then_variadic_args_t _0, std.ColInfoAllocator* __first_val1, YExcel.Worksheet.ColInfo** __first_val, YExcel.Worksheet.ColInfo** _0_0_, YExcel.Worksheet.ColInfo** _P0) {
@@ -820,8 +750,7 @@ internal partial class Module1 {
   internal static unsafe uint* ExchangeUInt32Pointer(uint** _Val, void** _New_val) {
    uint* _Ptr = *_Val;
    *(int*)_Val = *(int*)_New_val;
-   uint* _Result = _Ptr;
-   return (_Result);
+   return _Ptr;
   }
 
   internal static unsafe std.UInt32VectorPair* InitUInt32VectorPairFromPointers(std.UInt32VectorPair* _This, std._One_then_variadic_args_t _0, std.UInt32Allocator* __first_val1, uint** __first_val, uint** _0_0_, uint** _P0) {
