@@ -59,8 +59,8 @@ internal partial class Module1
             ptr2 = (YExcel.BasicExcelCell*)((nint)(*ptr3) + (int)(_Newsize * 56U));
             // Both calls run on the tail [new end, old last) before the last pointer is moved.
             // Once moved, that range is no longer reachable through the list.
-            OrphanCellRange((std.CellVector*)_Vector, ptr2, *ptr);
-            DestroyCells((std.CellVector*)_Vector, ptr2, *ptr);
+            OrphanCellRange(_Vector, ptr2, *ptr);
+            DestroyCells(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -74,16 +74,16 @@ internal partial class Module1
                 {
                     // Past capacity the whole resize is handed over, with the target size rather
                     // than the number of elements to add.
-                    GrowCellVectorForResize((std.CellVector*)_Vector, _Newsize, _Val);
+                    GrowCellVectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     // The old last is kept so that construction starts right after the existing
                     // elements.
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillCellsInVector((std.CellVector*)_Vector, ptr2, _Newsize - num, *_Val);
+                    *ptr = UninitializedFillCellsInVector(_Vector, ptr2, _Newsize - num, *_Val);
                     // Both ends are the old last here, so this call receives an empty range.
-                    OrphanCellRange((std.CellVector*)_Vector, ptr2, ptr2);
+                    OrphanCellRange(_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -120,8 +120,8 @@ internal partial class Module1
         if (_Newsize < num)
         {
             ptr2 = (std.CellVector*)((nint)(*ptr3) + (int)(_Newsize * 12U));
-            OrphanCellVectorRange((std.CellVectorVector*)_Vector, ptr2, *ptr);
-            DestroyCellVectors((std.CellVectorVector*)_Vector, ptr2, *ptr);
+            OrphanCellVectorRange(_Vector, ptr2, *ptr);
+            DestroyCellVectors(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -131,13 +131,13 @@ internal partial class Module1
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 12);
                 if (_Newsize > num2)
                 {
-                    GrowCellVectorVectorForResize((std.CellVectorVector*)_Vector, _Newsize, _Val);
+                    GrowCellVectorVectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillCellVectorsInVector((std.CellVectorVector*)_Vector, ptr2, _Newsize - num, _Val);
-                    OrphanCellVectorRange((std.CellVectorVector*)_Vector, ptr2, ptr2);
+                    *ptr = UninitializedFillCellVectorsInVector(_Vector, ptr2, _Newsize - num, _Val);
+                    OrphanCellVectorRange(_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -256,8 +256,8 @@ internal partial class Module1
         if (_Newsize < num)
         {
             ptr2 = (YExcel.Worksheet*)((nint)(*ptr3) + (int)(_Newsize * 356U));
-            OrphanWorksheetRange((std.WorksheetVector*)_Vector, ptr2, *ptr);
-            DestroyWorksheets((std.WorksheetVector*)_Vector, ptr2, *ptr);
+            OrphanWorksheetRange(_Vector, ptr2, *ptr);
+            DestroyWorksheets(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -267,13 +267,13 @@ internal partial class Module1
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 356);
                 if (_Newsize > num2)
                 {
-                    GrowWorksheetVectorForResize((std.WorksheetVector*)_Vector, _Newsize, _Val);
+                    GrowWorksheetVectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillWorksheetsInVector((std.WorksheetVector*)_Vector, ptr2, _Newsize - num, *_Val);
-                    OrphanWorksheetRange((std.WorksheetVector*)_Vector, ptr2, ptr2);
+                    *ptr = UninitializedFillWorksheetsInVector(_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanWorksheetRange(_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -359,8 +359,8 @@ internal partial class Module1
         if (_Newsize < num)
         {
             ptr2 = (YExcel.Worksheet.CellTable.RowBlock*)((nint)(*ptr3) + (int)(_Newsize * 80U));
-            OrphanRowBlockRange((std.RowBlockVector*)_Vector, ptr2, *ptr);
-            DestroyRowBlocks((std.RowBlockVector*)_Vector, ptr2, *ptr);
+            OrphanRowBlockRange(_Vector, ptr2, *ptr);
+            DestroyRowBlocks(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -370,13 +370,13 @@ internal partial class Module1
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 80);
                 if (_Newsize > num2)
                 {
-                    GrowRowBlockVectorForResize((std.RowBlockVector*)_Vector, _Newsize, _Val);
+                    GrowRowBlockVectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillRowBlocksInVector((std.RowBlockVector*)_Vector, ptr2, _Newsize - num, *_Val);
-                    OrphanRowBlockRange((std.RowBlockVector*)_Vector, ptr2, ptr2);
+                    *ptr = UninitializedFillRowBlocksInVector(_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanRowBlockRange(_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -497,8 +497,8 @@ internal partial class Module1
         if (_Newsize < num)
         {
             ptr2 = (YExcel.Worksheet.CellTable.RowBlock.CellBlock.MulRK.XFRK*)((nint)(*ptr3) + (int)(_Newsize * 8U));
-            OrphanXfrkRange((std.XfrkVector*)_Vector, ptr2, *ptr);
-            DestroyXfrks((std.XfrkVector*)_Vector, ptr2, *ptr);
+            OrphanXfrkRange(_Vector, ptr2, *ptr);
+            DestroyXfrks(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -508,13 +508,13 @@ internal partial class Module1
                 uint num2 = (uint)(*(int*)((nint)ptr4 + 8) - *(int*)ptr3 >> 3);
                 if (_Newsize > num2)
                 {
-                    GrowXfrkVectorForResize((std.XfrkVector*)_Vector, _Newsize, _Val);
+                    GrowXfrkVectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillXfrksInVector((std.XfrkVector*)_Vector, ptr2, _Newsize - num, *_Val);
-                    OrphanXfrkRange((std.XfrkVector*)_Vector, ptr2, ptr2);
+                    *ptr = UninitializedFillXfrksInVector(_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanXfrkRange(_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -608,8 +608,8 @@ internal partial class Module1
         if (_Newsize < num)
         {
             ptr2 = (YExcel.Workbook.BoundSheet*)((nint)(*ptr3) + (int)(_Newsize * 60U));
-            OrphanBoundSheetRange((std.BoundSheetVector*)_Vector, ptr2, *ptr);
-            DestroyBoundSheets((std.BoundSheetVector*)_Vector, ptr2, *ptr);
+            OrphanBoundSheetRange(_Vector, ptr2, *ptr);
+            DestroyBoundSheets(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -619,13 +619,13 @@ internal partial class Module1
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 60);
                 if (_Newsize > num2)
                 {
-                    GrowBoundSheetVectorForResize((std.BoundSheetVector*)_Vector, _Newsize, _Val);
+                    GrowBoundSheetVectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillBoundSheetsInVector((std.BoundSheetVector*)_Vector, ptr2, _Newsize - num, *_Val);
-                    OrphanBoundSheetRange((std.BoundSheetVector*)_Vector, ptr2, ptr2);
+                    *ptr = UninitializedFillBoundSheetsInVector(_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanBoundSheetRange(_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -726,8 +726,8 @@ internal partial class Module1
         if (_Newsize < num)
         {
             ptr2 = (YExcel.Workbook.Style*)((nint)(*ptr3) + (int)(_Newsize * 76U));
-            OrphanStyleRange((std.StyleVector*)_Vector, ptr2, *ptr);
-            DestroyStyles((std.StyleVector*)_Vector, ptr2, *ptr);
+            OrphanStyleRange(_Vector, ptr2, *ptr);
+            DestroyStyles(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -737,13 +737,13 @@ internal partial class Module1
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 76);
                 if (_Newsize > num2)
                 {
-                    GrowStyleVectorForResize((std.StyleVector*)_Vector, _Newsize, _Val);
+                    GrowStyleVectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillStylesInVector((std.StyleVector*)_Vector, ptr2, _Newsize - num, *_Val);
-                    OrphanStyleRange((std.StyleVector*)_Vector, ptr2, ptr2);
+                    *ptr = UninitializedFillStylesInVector(_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanStyleRange(_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -809,8 +809,8 @@ internal partial class Module1
         if (_Newsize < num)
         {
             ptr2 = (YExcel.Workbook.XF*)((nint)(*ptr3) + (int)(_Newsize * 64U));
-            OrphanXFRange((std.XFVector*)_Vector, ptr2, *ptr);
-            DestroyXfs((std.XFVector*)_Vector, ptr2, *ptr);
+            OrphanXFRange(_Vector, ptr2, *ptr);
+            DestroyXfs(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -820,13 +820,13 @@ internal partial class Module1
                 uint num2 = (uint)(*(int*)((nint)ptr4 + 8) - *(int*)ptr3 >> 6);
                 if (_Newsize > num2)
                 {
-                    GrowXFVectorForResize((std.XFVector*)_Vector, _Newsize, _Val);
+                    GrowXFVectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillXFsInVector((std.XFVector*)_Vector, ptr2, _Newsize - num, *_Val);
-                    OrphanXFRange((std.XFVector*)_Vector, ptr2, ptr2);
+                    *ptr = UninitializedFillXFsInVector(_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanXFRange(_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -891,8 +891,8 @@ internal partial class Module1
         if (_Newsize < num)
         {
             ptr2 = (YExcel.Workbook.Font*)((nint)(*ptr3) + (int)(_Newsize * 68U));
-            OrphanFontRange((std.FontVector*)_Vector, ptr2, *ptr);
-            DestroyFonts((std.FontVector*)_Vector, ptr2, *ptr);
+            OrphanFontRange(_Vector, ptr2, *ptr);
+            DestroyFonts(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -902,13 +902,13 @@ internal partial class Module1
                 uint num2 = (uint)((*(int*)((nint)ptr4 + 8) - *(int*)ptr3) / 68);
                 if (_Newsize > num2)
                 {
-                    GrowFontVectorForResize((std.FontVector*)_Vector, _Newsize, _Val);
+                    GrowFontVectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillFontsInVector((std.FontVector*)_Vector, ptr2, _Newsize - num, *_Val);
-                    OrphanFontRange((std.FontVector*)_Vector, ptr2, ptr2);
+                    *ptr = UninitializedFillFontsInVector(_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanFontRange(_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -973,8 +973,8 @@ internal partial class Module1
         if (_Newsize < num)
         {
             ptr2 = (ushort*)((nint)(*ptr3) + (int)(_Newsize * 2U));
-            OrphanUInt16Range((std.UInt16Vector*)_Vector, ptr2, *ptr);
-            DestroyUInt16s((std.UInt16Vector*)_Vector, ptr2, *ptr);
+            OrphanUInt16Range(_Vector, ptr2, *ptr);
+            DestroyUInt16s(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -984,13 +984,13 @@ internal partial class Module1
                 uint num2 = (uint)(*(int*)((nint)ptr4 + 8) - *(int*)ptr3 >> 1);
                 if (_Newsize > num2)
                 {
-                    GrowUInt16VectorForResize((std.UInt16Vector*)_Vector, _Newsize, _Val);
+                    GrowUInt16VectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillUInt16sInVector((std.UInt16Vector*)_Vector, ptr2, _Newsize - num, *_Val);
-                    OrphanUInt16Range((std.UInt16Vector*)_Vector, ptr2, ptr2);
+                    *ptr = UninitializedFillUInt16sInVector(_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanUInt16Range(_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -1072,8 +1072,8 @@ internal partial class Module1
         if (_Newsize < num)
         {
             ptr2 = (YExcel.LargeString*)((nint)(*ptr3) + (int)(_Newsize * 32U));
-            OrphanLargeStringRange((std.LargeStringVector*)_Vector, ptr2, *ptr);
-            DestroyLargeStrings((std.LargeStringVector*)_Vector, ptr2, *ptr);
+            OrphanLargeStringRange(_Vector, ptr2, *ptr);
+            DestroyLargeStrings(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1083,13 +1083,13 @@ internal partial class Module1
                 uint num2 = (uint)(*(int*)((nint)ptr4 + 8) - *(int*)ptr3 >> 5);
                 if (_Newsize > num2)
                 {
-                    GrowLargeStringVectorForResize((std.LargeStringVector*)_Vector, _Newsize, _Val);
+                    GrowLargeStringVectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillLargeStringsInVector((std.LargeStringVector*)_Vector, ptr2, _Newsize - num, *_Val);
-                    OrphanLargeStringRange((std.LargeStringVector*)_Vector, ptr2, ptr2);
+                    *ptr = UninitializedFillLargeStringsInVector(_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanLargeStringRange(_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -1178,8 +1178,8 @@ internal partial class Module1
         if (_Newsize < num)
         {
             ptr2 = (char*)((nint)(*ptr3) + (int)(_Newsize * 2U));
-            OrphanWideCharRange((std.WideCharVector*)_Vector, ptr2, *ptr);
-            DestroyWideChars((std.WideCharVector*)_Vector, ptr2, *ptr);
+            OrphanWideCharRange(_Vector, ptr2, *ptr);
+            DestroyWideChars(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1189,13 +1189,13 @@ internal partial class Module1
                 uint num2 = (uint)(*(int*)((nint)ptr4 + 8) - *(int*)ptr3 >> 1);
                 if (_Newsize > num2)
                 {
-                    GrowWideCharVectorForResize((std.WideCharVector*)_Vector, _Newsize, _Val);
+                    GrowWideCharVectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillWideCharsInVector((std.WideCharVector*)_Vector, ptr2, _Newsize - num, _Val);
-                    OrphanWideCharRange((std.WideCharVector*)_Vector, ptr2, ptr2);
+                    *ptr = UninitializedFillWideCharsInVector(_Vector, ptr2, _Newsize - num, _Val);
+                    OrphanWideCharRange(_Vector, ptr2, ptr2);
                 }
             }
         }
@@ -1221,8 +1221,8 @@ internal partial class Module1
         if (_Newsize < num)
         {
             ptr2 = (char*)((nint)(*ptr3) + (int)(_Newsize * 2U));
-            OrphanWideCharRange((std.WideCharVector*)_Vector, ptr2, *ptr);
-            DestroyWideChars((std.WideCharVector*)_Vector, ptr2, *ptr);
+            OrphanWideCharRange(_Vector, ptr2, *ptr);
+            DestroyWideChars(_Vector, ptr2, *ptr);
             *ptr = ptr2;
         }
         else
@@ -1232,13 +1232,13 @@ internal partial class Module1
                 uint num2 = (uint)(*(int*)((nint)ptr4 + 8) - *(int*)ptr3 >> 1);
                 if (_Newsize > num2)
                 {
-                    GrowWideCharVectorForResize((std.WideCharVector*)_Vector, _Newsize, _Val);
+                    GrowWideCharVectorForResize(_Vector, _Newsize, _Val);
                 }
                 else
                 {
                     ptr2 = *ptr;
-                    *ptr = UninitializedFillWideCharsInVector((std.WideCharVector*)_Vector, ptr2, _Newsize - num, *_Val);
-                    OrphanWideCharRange((std.WideCharVector*)_Vector, ptr2, ptr2);
+                    *ptr = UninitializedFillWideCharsInVector(_Vector, ptr2, _Newsize - num, *_Val);
+                    OrphanWideCharRange(_Vector, ptr2, ptr2);
                 }
             }
         }
