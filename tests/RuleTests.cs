@@ -310,7 +310,7 @@ public unsafe class RuleTests
     }
 
     [Fact]
-    public void J6_LargeBlocksAreAlignedAndFreedThroughDhl()
+    public void J6_LargeBlocksAreAlignedAndFreedThroughDeallocateBytes()
     {
         var small = Module1.AllocateBytes(4095);
         var large = Module1.AllocateBytes(4096);
