@@ -10,7 +10,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void AppendMovedWorksheet(std.WorksheetBackoutGuard* _Args_0, YExcel.Worksheet* _Val)
 	{
-		ConstructWorksheet((std.WorksheetAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyWorksheet((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)), ForwardWorksheet(_Val));
+		MoveConstructWorksheet((std.WorksheetAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyWorksheet((YExcel.Worksheet*)*(int*)((nint)_Args_0 + 4)), ForwardWorksheetForMove(_Val));
 		*(int*)((nint)_Args_0 + 4) += 356;
 	}
 
@@ -96,7 +96,7 @@ internal partial class Module1
 
 	internal static unsafe void AppendMovedBoundSheet(std.BoundSheetBackoutGuard* _Args_0, YExcel.Workbook.BoundSheet* _Val)
 	{
-		ConstructBoundSheet((std.BoundSheetAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyBoundSheet((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)), ForwardBoundSheet(_Val));
+		MoveConstructBoundSheet((std.BoundSheetAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyBoundSheet((YExcel.Workbook.BoundSheet*)*(int*)((nint)_Args_0 + 4)), ForwardBoundSheetForMove(_Val));
 		*(int*)((nint)_Args_0 + 4) += 60;
 	}
 
@@ -108,13 +108,13 @@ internal partial class Module1
 
 	internal static unsafe void AppendMovedFormat(std.FormatBackoutGuard* _Args_0, YExcel.Workbook.Format* _Val)
 	{
-		ConstructFormat((std.FormatAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyFormat((YExcel.Workbook.Format*)*(int*)((nint)_Args_0 + 4)), ForwardFormat(_Val));
+		MoveConstructFormat((std.FormatAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyFormat((YExcel.Workbook.Format*)*(int*)((nint)_Args_0 + 4)), ForwardFormatForMove(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
 	internal static unsafe void AppendMovedStyle(std.StyleBackoutGuard* _Args_0, YExcel.Workbook.Style* _Val)
 	{
-		ConstructStyle((std.StyleAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyStyle((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)), ForwardStyle(_Val));
+		MoveConstructStyle((std.StyleAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyStyle((YExcel.Workbook.Style*)*(int*)((nint)_Args_0 + 4)), ForwardStyleForMove(_Val));
 		*(int*)((nint)_Args_0 + 4) += 76;
 	}
 
@@ -126,7 +126,7 @@ internal partial class Module1
 
 	internal static unsafe void AppendMovedXF(std.XFBackoutGuard* _Args_0, YExcel.Workbook.XF* _Val)
 	{
-		ConstructXF((std.XFAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyXF((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)), ForwardXF(_Val));
+		MoveConstructXF((std.XFAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyXF((YExcel.Workbook.XF*)*(int*)((nint)_Args_0 + 4)), ForwardXFForMove(_Val));
 		*(int*)((nint)_Args_0 + 4) += 64;
 	}
 
@@ -138,7 +138,7 @@ internal partial class Module1
 
 	internal static unsafe void AppendMovedFont(std.FontBackoutGuard* _Args_0, YExcel.Workbook.Font* _Val)
 	{
-		ConstructFont((std.FontAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyFont((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)), ForwardFont(_Val));
+		MoveConstructFont((std.FontAllocator*)*(int*)((nint)_Args_0 + 8), UnfancyFont((YExcel.Workbook.Font*)*(int*)((nint)_Args_0 + 4)), ForwardFontForMove(_Val));
 		*(int*)((nint)_Args_0 + 4) += 68;
 	}
 
@@ -155,7 +155,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void AppendMovedUInt16(std.UInt16BackoutGuard* _Args_0, ushort* _Val)
 	{
-		ConstructUInt16Copy((std.UInt16Allocator*)*(int*)((nint)_Args_0 + 8), UnfancyUInt16((ushort*)*(int*)((nint)_Args_0 + 4)), ForwardUInt16Copy(_Val));
+		MoveConstructUInt16((std.UInt16Allocator*)*(int*)((nint)_Args_0 + 8), UnfancyUInt16((ushort*)*(int*)((nint)_Args_0 + 4)), ForwardUInt16ForMove(_Val));
 		*(int*)((nint)_Args_0 + 4) += 2;
 	}
 

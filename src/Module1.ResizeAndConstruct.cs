@@ -215,7 +215,7 @@ internal partial class Module1
         {
             CopyWorksheet(_Dest, MoveWorksheet(_First));
             // Both cursors step by the worksheet size of 356 bytes. This stride must match the one
-            // used by ResizeWorksheetVector and ConstructWorksheet.
+            // used by ResizeWorksheetVector and MoveConstructWorksheet.
             _Dest = (YExcel.Worksheet*)((nint)_Dest + 356);
             _First = (YExcel.Worksheet*)((nint)_First + 356);
         }
@@ -285,7 +285,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static YExcel.Worksheet* ForwardWorksheet(YExcel.Worksheet* _Arg)
+    internal unsafe static YExcel.Worksheet* ForwardWorksheetForMove(YExcel.Worksheet* _Arg)
     {
         YExcel.Worksheet* result = _Arg;
         return result;
@@ -295,11 +295,11 @@ internal partial class Module1
     /// Copy-constructs the worksheet _Arg into the slot at _Ptr. The 356 passed must equal the
     /// stride in MoveAssignWorksheets and ResizeWorksheetVector.
     /// </summary>
-    internal unsafe static void ConstructWorksheet(std.WorksheetAllocator* _Allocator, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Arg)
+    internal unsafe static void MoveConstructWorksheet(std.WorksheetAllocator* _Allocator, YExcel.Worksheet* _Ptr, YExcel.Worksheet* _Arg)
     {
         {
             var _NewPtr = (YExcel.Worksheet*)PlacementNew(356U, VoidifyWorksheet(_Ptr));
-            InitWorksheet(_NewPtr, ForwardWorksheet(_Arg));
+            InitWorksheet(_NewPtr, ForwardWorksheetForMove(_Arg));
         }
     }
 
@@ -310,7 +310,7 @@ internal partial class Module1
         return _Pair;
     }
 
-    internal unsafe static YExcel.Worksheet.MergedCells.MergedCell* ForwardMergedCellCopy(YExcel.Worksheet.MergedCells.MergedCell* _Arg)
+    internal unsafe static YExcel.Worksheet.MergedCells.MergedCell* ForwardMergedCellForCopy(YExcel.Worksheet.MergedCells.MergedCell* _Arg)
     {
         YExcel.Worksheet.MergedCells.MergedCell* result = _Arg;
         return result;
@@ -325,11 +325,11 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a merged cell into a 12-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void ConstructMergedCellCopy(std.MergedCellAllocator* _Allocator, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* _Arg)
+    internal unsafe static void CopyConstructMergedCell(std.MergedCellAllocator* _Allocator, YExcel.Worksheet.MergedCells.MergedCell* _Ptr, YExcel.Worksheet.MergedCells.MergedCell* _Arg)
     {
         
         var _NewPtr = (YExcel.Worksheet.MergedCells.MergedCell*)PlacementNew(12U, VoidifyMergedCell(_Ptr));
-        InitMergedCellCopy(_NewPtr, ForwardMergedCellCopy(_Arg));
+        InitMergedCellCopy(_NewPtr, ForwardMergedCellForCopy(_Arg));
        
     }
 
@@ -637,7 +637,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.BoundSheet* ForwardBoundSheet(YExcel.Workbook.BoundSheet* _Arg)
+    internal unsafe static YExcel.Workbook.BoundSheet* ForwardBoundSheetForMove(YExcel.Workbook.BoundSheet* _Arg)
     {
         YExcel.Workbook.BoundSheet* result = _Arg;
         return result;
@@ -646,11 +646,11 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a bound sheet into its slot. The 60 bytes match the stride in MoveAssignBoundSheets and ResizeBoundSheetVector.
     /// </summary>
-    internal unsafe static void ConstructBoundSheet(std.BoundSheetAllocator* _Allocator, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Arg)
+    internal unsafe static void MoveConstructBoundSheet(std.BoundSheetAllocator* _Allocator, YExcel.Workbook.BoundSheet* _Ptr, YExcel.Workbook.BoundSheet* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.BoundSheet*)PlacementNew(60U, VoidifyBoundSheet(_Ptr));
-        InitBoundSheet(_NewPtr, ForwardBoundSheet(_Arg));
+        InitBoundSheet(_NewPtr, ForwardBoundSheetForMove(_Arg));
 
     }
 
@@ -673,7 +673,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.Format* ForwardFormat(YExcel.Workbook.Format* _Arg)
+    internal unsafe static YExcel.Workbook.Format* ForwardFormatForMove(YExcel.Workbook.Format* _Arg)
     {
         YExcel.Workbook.Format* result = _Arg;
         return result;
@@ -688,11 +688,11 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a format into a 76-byte slot at _Ptr.
     /// </summary>
-    internal unsafe static void ConstructFormat(std.FormatAllocator* _Allocator, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Arg)
+    internal unsafe static void MoveConstructFormat(std.FormatAllocator* _Allocator, YExcel.Workbook.Format* _Ptr, YExcel.Workbook.Format* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.Format*)PlacementNew(76U, VoidifyFormat(_Ptr));
-        InitFormatCopy(_NewPtr, ForwardFormat(_Arg));
+        InitFormatCopy(_NewPtr, ForwardFormatForMove(_Arg));
      
     }
 
@@ -755,7 +755,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.Style* ForwardStyle(YExcel.Workbook.Style* _Arg)
+    internal unsafe static YExcel.Workbook.Style* ForwardStyleForMove(YExcel.Workbook.Style* _Arg)
     {
         YExcel.Workbook.Style* result = _Arg;
         return result;
@@ -770,11 +770,11 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a style into its slot. The 76 bytes match the stride in ResizeStyleVector.
     /// </summary>
-    internal unsafe static void ConstructStyle(std.StyleAllocator* _Allocator, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Arg)
+    internal unsafe static void MoveConstructStyle(std.StyleAllocator* _Allocator, YExcel.Workbook.Style* _Ptr, YExcel.Workbook.Style* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.Style*)PlacementNew(76U, VoidifyStyle(_Ptr));
-        InitStyle(_NewPtr, ForwardStyle(_Arg));
+        InitStyle(_NewPtr, ForwardStyleForMove(_Arg));
     }
 
     internal unsafe static std.StyleVector* AddressOfStyleVector(std.StyleVector* _Val)
@@ -838,7 +838,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.XF* ForwardXF(YExcel.Workbook.XF* _Arg)
+    internal unsafe static YExcel.Workbook.XF* ForwardXFForMove(YExcel.Workbook.XF* _Arg)
     {
         YExcel.Workbook.XF* result = _Arg;
         return result;
@@ -853,11 +853,11 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs an XF entry into its slot. The 64 bytes match the shift by 6 in ResizeXFVector.
     /// </summary>
-    internal unsafe static void ConstructXF(std.XFAllocator* _Allocator, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Arg)
+    internal unsafe static void MoveConstructXF(std.XFAllocator* _Allocator, YExcel.Workbook.XF* _Ptr, YExcel.Workbook.XF* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.XF*)PlacementNew(64U, VoidifyXF(_Ptr));
-        InitXF(_NewPtr, ForwardXF(_Arg));
+        InitXF(_NewPtr, ForwardXFForMove(_Arg));
     
     }
 
@@ -920,7 +920,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static YExcel.Workbook.Font* ForwardFont(YExcel.Workbook.Font* _Arg)
+    internal unsafe static YExcel.Workbook.Font* ForwardFontForMove(YExcel.Workbook.Font* _Arg)
     {
         YExcel.Workbook.Font* result = _Arg;
         return result;
@@ -935,11 +935,11 @@ internal partial class Module1
     /// <summary>
     /// Copy-constructs a font into its slot. The 68 bytes match the stride in ResizeFontVector.
     /// </summary>
-    internal unsafe static void ConstructFont(std.FontAllocator* _Allocator, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Arg)
+    internal unsafe static void MoveConstructFont(std.FontAllocator* _Allocator, YExcel.Workbook.Font* _Ptr, YExcel.Workbook.Font* _Arg)
     {
         
         var _NewPtr = (YExcel.Workbook.Font*)PlacementNew(68U, VoidifyFont(_Ptr));
-        InitFont(_NewPtr, ForwardFont(_Arg));
+        InitFont(_NewPtr, ForwardFontForMove(_Arg));
     }
 
     internal unsafe static std.FontVector* AddressOfFontVector(std.FontVector* _Val)
@@ -1002,7 +1002,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static ushort* ForwardUInt16Copy(ushort* _Arg)
+    internal unsafe static ushort* ForwardUInt16ForMove(ushort* _Arg)
     {
         ushort* result = _Arg;
         return result;
@@ -1018,12 +1018,12 @@ internal partial class Module1
     /// A 16-bit value is copied by plain assignment into the 2-byte slot at _Ptr. There is no copy
     /// routine as there is for the struct element types.
     /// </summary>
-    internal unsafe static void ConstructUInt16Copy(std.UInt16Allocator* _Allocator, ushort* _Ptr, ushort* _Arg)
+    internal unsafe static void MoveConstructUInt16(std.UInt16Allocator* _Allocator, ushort* _Ptr, ushort* _Arg)
     {
         
         // The size requested matches the 2-byte stride that ResizeUInt16Vector uses.
         var ptr = (ushort*)PlacementNew(2U, VoidifyUInt16(_Ptr));
-        *ptr = *ForwardUInt16Copy(_Arg);
+        *ptr = *ForwardUInt16ForMove(_Arg);
 
     }
 
